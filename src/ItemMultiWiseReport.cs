@@ -1,0 +1,697 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+namespace School
+{
+    public partial class ItemMultiWiseReport : Form
+    {
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            string str1 = "";
+            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
+            DataSet dataSet = new DataSet();
+            string str2 = "0";
+            string str3 = "";
+            DataGridViewRow dataGridViewRow = null;
+            // The progress bar runs over 0 to 200, and it is moved by hand at fixed points during
+            // the search.
+            this.mainPgbar.Maximum = 200;
+            this.mainPgbar.Visible = true;
+            this.mainPgbar.Value = 25;
+            // The grid is unbound first so a failed search does not leave the old results on
+            // screen.
+            this.g1.DataSource = (object)null;
+            try
+            {
+                // If the lookup throws, the location id stays "0" and the search still runs with
+                // that id.
+                str2 = DbModule.getSingleFieldT("locationMaster", "locationId", "location='" + this.cmbLocation.Text.Replace("'", "''") + "'");
+            }
+            catch (Exception ex)
+            {
+            }
+            try
+            {
+                // The order of these tests matters because they match substrings. Issue and Return
+                // are told apart inside each branch, and Purchase and Supply share the same
+                // procedures. If the text matches no branch, CommandText and the heading keep
+                // whatever the previous search set.
+                if (this.cmbType.Text.Contains("Issue"))
+                {
+                    if (this.cmbType.Text.Contains("Return"))
+                    {
+                        this.cmdR.CommandText = "get_stock_issueReturn_itemwise_search";
+                        this.txtHeading.Text = "Material Issue Return Report";
+                    }
+                    else
+                    {
+                        this.cmdR.CommandText = "get_stock_issue_itemwise_search";
+                        this.txtHeading.Text = "Material Issue Report";
+                    }
+                }
+                else if (this.cmbType.Text.Contains("Transfer"))
+                {
+                    this.cmdR.CommandText = "get_stock_transfer_itemwise_search";
+                    this.txtHeading.Text = "Itemwise Transfer Report";
+                }
+                else if (this.cmbType.Text.Contains("Consumption"))
+                {
+                    this.cmdR.CommandText = "get_consumption_itemwise_search";
+                    this.txtHeading.Text = "Itemwise Consumption [To Mfg Unit] Report";
+                }
+                else if (this.cmbType.Text.Contains("Receipt"))
+                {
+                    this.cmdR.CommandText = "get_stock_receipt_itemwise_search";
+                    this.txtHeading.Text = "Itemwise Receipt Report";
+                }
+                else if (this.cmbType.Text.Contains("Finished Products"))
+                {
+                    this.cmdR.CommandText = "get_stock_finished_products_itemwise_search";
+                    this.txtHeading.Text = "Itemwise Finished Products [From Mfg Unit] Report";
+                }
+                else if (this.cmbType.Text.Contains("Purchase") || this.cmbType.Text.Contains("Supply"))
+                {
+                    // Only the heading changes between Purchase and Supply. Both words run the
+                    // same stored procedures.
+                    string str4 = this.cmbType.Text.Contains("Purchase") ? "Purchase" : "Supply";
+                    if (this.cmbType.Text.Contains("Return"))
+                    {
+                        this.cmdR.CommandText = "get_stock_purReturn_itemwise_search";
+                        this.txtHeading.Text = "Itemwise " + str4 + " Return Report";
+                    }
+                    else
+                    {
+                        this.cmdR.CommandText = "get_stock_purchase_multi_itemwise_search";
+                        this.txtHeading.Text = "Itemwise " + str4 + "  Report";
+                    }
+                }
+                else if (this.cmbType.Text.Contains("Sales"))
+                {
+                    if (this.cmbType.Text.Contains("Return"))
+                    {
+                        this.cmdR.CommandText = "get_stock_salesReturn_itemwise_search";
+                        this.txtHeading.Text = "Itemwise Sales Return Report";
+                    }
+                    else
+                    {
+                        this.cmdR.CommandText = "get_stock_sales_multi_itemwise_search";
+                        this.txtHeading.Text = "Itemwise Sales Report";
+                    }
+                }
+                this.mainPgbar.Value = 100;
+                // Parameters are cleared because cmdR is reused on every search. Without this, a
+                // second search would add duplicate names.
+                this.cmdR.Parameters.Clear();
+                this.cmdR.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = (object)this.cmbCommodity.Text;
+                this.cmdR.Parameters.Add("@pItemGroup", SqlDbType.VarChar).Value = (object)this.cmbItemGroup.Text;
+                // Both dates are sent as long-date text, and ADO.NET converts them to
+                // SmallDateTime when the command runs. The conversion follows the current culture.
+                this.cmdR.Parameters.Add("@pDateFrom", SqlDbType.SmallDateTime).Value = (object)this.dtpFrom.Value.ToLongDateString();
+                this.cmdR.Parameters.Add("@pDateTo", SqlDbType.SmallDateTime).Value = (object)this.dtpTo.Value.ToLongDateString();
+                this.cmdR.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = (object)str2;
+                // The placeholder entry is sent as "NA" so the procedure gets a fixed marker when
+                // no customer is chosen.
+                this.cmdR.Parameters.Add("@pCustomer", SqlDbType.VarChar).Value = (object)(this.cmbCustomer.Text.Equals("-Select One-") ? "NA" : this.cmbCustomer.Text);
+                sqlDataAdapter.SelectCommand = this.cmdR;
+                sqlDataAdapter.Fill(dataSet);
+                int index = 0;
+                float num1 = 0.0f;
+                float num2 = 0.0f;
+                string[] items = new string[dataSet.Tables[0].Columns.Count];
+                // The totals row is added to the DataTable before binding, so it always sits last
+                // in the grid. The indexes 2, 3 and 5 assume the stored procedure returns at least
+                // six columns.
+                items[2] = "T O T A L";
+                items[3] = string.Format(this.fmtStr, (object)num1);
+                items[5] = string.Format(this.fmtStr, (object)num2);
+                dataSet.Tables[0].Rows.Add(items);
+                this.g1.DataSource = (object)dataSet.Tables[0];
+                this.mainPgbar.Value = 175;
+                // The bound table now ends with the appended totals row, and the grid may add its
+                // own new-row placeholder after it. Stopping at RowCount - 2 keeps both out of the
+                // numbering and the sums. With 3 data rows, RowCount is 5, the loop covers rows 0
+                // to 2, and index ends at 3, which is the totals row.
+                for (index = 0; index < this.g1.RowCount - 2; ++index)
+                {
+                    dataGridViewRow = this.g1.Rows[index];
+                    dataGridViewRow.Cells[0].Value = (object)(index + 1).ToString();
+                    // Column 3 is rewritten to two decimals first, and the sum on the next line
+                    // reads that rounded text back. So the quantity total is the sum of the
+                    // displayed values, not of the raw ones. For example, 1.005 and 2.004 become
+                    // 1.00 and 2.00, and the total is 3.
+                    dataGridViewRow.Cells[3].Value = (object)string.Format("{0:0.00}", (float.Parse(dataGridViewRow.Cells[3].Value.ToString())));
+                    num1 += float.Parse(dataGridViewRow.Cells[3].Value.ToString());
+                    num2 += float.Parse(dataGridViewRow.Cells[5].Value.ToString());
+                }
+                this.g1.Columns[0].Width = 50;
+                this.g1.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.g1.Columns[1].Width = 80;
+                this.g1.Columns[2].Width = 280;
+                this.g1.Columns[2].HeaderText = str3;
+                this.g1.Columns[3].Width = 80;
+                this.g1.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.g1.Columns[4].Width = 100;
+                this.g1.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.g1.Columns[5].Width = 150;
+                this.g1.Columns[5].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                // index still holds the value the loop stopped at, so these lines style and fill
+                // the totals row. They rely on the loop having run to completion.
+                this.g1.Rows[index].MinimumHeight = 30;
+                // The quantity total is printed with the default float format, while the amount
+                // total on the next line uses thousands separators and two decimals.
+                this.g1.Rows[index].Cells[3].Value = (object)num1.ToString();
+                this.g1.Rows[index].Cells[5].Value = (object)num2.ToString("#,##0.00");
+                this.g1.Rows[index].DefaultCellStyle.ForeColor = Color.Red;
+                this.g1.Rows[index].DefaultCellStyle.Font = new System.Drawing.Font("Arial", 10f, FontStyle.Bold);
+                this.mainPgbar.Visible = false;
+            }
+            catch (Exception ex)
+            {
+                // The error is recognised by its text, so this branch depends on the exact wording
+                // of the ADO.NET conversion message. Any other failure falls through to the raw
+                // message.
+                if (ex.ToString().Contains("Failed to convert parameter value from a String to a Int32"))
+                {
+                    str1 = "Incorrect Item Code/Code Selected, but Catalogue/Mic No given..";
+                    int num = (int)MessageBox.Show(str1, "Code Vs Catalogue/Mic No Selection Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else
+                {
+                    int num = (int)MessageBox.Show(ex.Message.ToString());
+                }
+            }
+        }
+        
+        private void btnIssuePrint_Click(object sender, EventArgs e)
+        {
+            int index1 = 0;
+            int num1 = 0;
+            int num2 = 0;
+            string str1 = "";
+            string text1 = "";
+            string text2 = "";
+            string text3 = "";
+            // The heading from the last search is reused here, so printing before any search gives
+            // an empty title followed by the date range.
+            string str2 = this.txtHeading.Text + "[" + (object)this.dtpFrom.Text + " to " + (object)this.dtpTo.Text + "]";
+            string text4 = this.lblProduct0.Text;
+            string text5 = "0";
+            int num3 = 0;
+            iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A3, 50f, 50f, 50f, 35f);
+            iTextSharp.text.Font font1 = FontFactory.GetFont(DbModule.pdfFontName, 20f, 1);
+            iTextSharp.text.Font font2 = FontFactory.GetFont(DbModule.pdfFontName, 15f, 1);
+            iTextSharp.text.Font font3 = FontFactory.GetFont(DbModule.pdfFontName, 12f, 1);
+            try
+            {
+                string str3 = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine') UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize','showBorderInLogoPdf')";
+                this.cmdT.CommandText = str3;
+                // The reader must be closed before cmdT is used again. The connection allows only
+                // one open reader at a time.
+                SqlDataReader sqlDataReader = this.cmdT.ExecuteReader();
+                while (sqlDataReader.Read())
+                {
+                    if (sqlDataReader[0].ToString().Equals("companyName"))
+                        text1 = sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("secondLine"))
+                        text2 = sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("thirdLine"))
+                        sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("reportContentBold"))
+                        text5 = sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("reportContentSize"))
+                        num3 = int.Parse(sqlDataReader[1].ToString());
+                    else if (sqlDataReader[0].ToString().Equals("showBorderInLogoPdf"))
+                        sqlDataReader[1].ToString();
+                }
+                sqlDataReader.Close();
+                iTextSharp.text.Font font4 = FontFactory.GetFont(DbModule.pdfFontName, 10f, 1);
+                iTextSharp.text.Font font5 = FontFactory.GetFont(DbModule.pdfFontName, 9f, 0);
+                str1 = ConfigurationManager.AppSettings["printingMedia"];
+                string singleFieldT = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='coExperienceLabel'");
+                // The body font comes from the registry values read above. With no
+                // reportContentSize entry, the size is 0.
+                iTextSharp.text.Font font6 = FontFactory.GetFont(DbModule.pdfFontName, (float)num3, text5.Equals("1") ? 1 : 0);
+                // Each run overwrites ItemsTransactionReport.pdf in the folder set by the
+                // printingMedia app setting. That setting is used as a plain prefix, so it needs
+                // its trailing separator.
+                PdfWriter instance = PdfWriter.GetInstance(document, (Stream)new FileStream(str1 + "ItemsTransactionReport.pdf", FileMode.Create));
+                TwoColumnHeaderFooter headerFooter = new TwoColumnHeaderFooter();
+                instance.PageEvent = (IPdfPageEvent)headerFooter;
+                document.Open();
+                PdfPTable pdfPtable1 = new PdfPTable(3);
+                pdfPtable1.WidthPercentage = 100f;
+                PdfPCell pdfPcell = new PdfPCell();
+                PdfPCell cell1 = new PdfPCell(new Phrase(text1, font1));
+                cell1.BorderWidth = 0.0f;
+                cell1.Colspan = 11;
+                cell1.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell1);
+                PdfPCell cell2 = new PdfPCell(new Phrase(text2, font4));
+                cell2.BorderWidth = 0.0f;
+                cell2.Colspan = 11;
+                cell2.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell2);
+                PdfPCell cell3 = new PdfPCell(new Phrase("[" + this.cmbLocation.Text + "]", font2));
+                cell3.BorderWidth = 0.0f;
+                cell3.Colspan = 11;
+                cell3.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell3);
+                PdfPCell cell4 = new PdfPCell(new Phrase(text3, font1));
+                cell4.BorderWidth = 0.0f;
+                cell4.Colspan = 11;
+                cell4.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell4);
+                for (num2 = 0; num2 < 2; ++num2)
+                {
+                    PdfPCell cell5 = new PdfPCell(new Phrase("", font4));
+                    cell5.BorderWidth = 0.0f;
+                    cell5.Colspan = 11;
+                    cell5.Rowspan = 2;
+                    cell5.HorizontalAlignment = 1;
+                    pdfPtable1.AddCell(cell5);
+                }
+                PdfPCell cell6 = new PdfPCell(new Phrase(str2, font1));
+                cell6.BorderWidth = 0.0f;
+                cell6.Colspan = 11;
+                cell6.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell6);
+                PdfPCell cell7 = new PdfPCell(new Phrase("", font4));
+                cell7.BorderWidth = 0.0f;
+                cell7.Colspan = 11;
+                cell7.Rowspan = 2;
+                cell7.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell7);
+                PdfPCell cell8 = new PdfPCell(new Phrase(text4, font3));
+                cell8.BorderWidth = 0.0f;
+                cell8.Colspan = 11;
+                cell8.HorizontalAlignment = 0;
+                pdfPtable1.AddCell(cell8);
+                for (num2 = 0; num2 < 1; ++num2)
+                {
+                    PdfPCell cell9 = new PdfPCell(new Phrase("", font4));
+                    cell9.BorderWidth = 0.0f;
+                    cell9.Colspan = 11;
+                    cell9.Rowspan = 2;
+                    cell9.HorizontalAlignment = 1;
+                    pdfPtable1.AddCell(cell9);
+                }
+                PdfPTable pdfPtable3 = new PdfPTable(9);
+                pdfPtable3.WidthPercentage = 100f;
+                pdfPtable3.SetWidths(new float[9]
+                {
+         1.5f,
+         3.5f,
+         2f,
+         5f,
+         2f,
+         4f,
+         4f,
+         4f,
+         5.5f
+                });
+                pdfPtable3.SpacingBefore = 4f;
+                string[] strArray1 = new string[9]
+                {
+         "S#",
+         "Ref#",
+         "Date",
+         "Name of Team",
+         "Qty",
+         "Project",
+         "Work",
+         "Cabinet",
+         "Remarks"
+                };
+                // The header labels are added with the default font, not the configured report
+                // font.
+                for (num1 = 0; num1 < 9; ++num1)
+                {
+                    PdfPCell cell5 = new PdfPCell(new Phrase(strArray1[num1]));
+                    cell5.BackgroundColor = new BaseColor(204, 204, 204);
+                    cell5.HorizontalAlignment = 1;
+                    pdfPtable3.AddCell(cell5);
+                }
+                num2 = 1;
+                // Marking the header row makes iTextSharp repeat it on every page.
+                pdfPtable3.HeaderRows = 1;
+                // RowCount - 1 leaves out the grid's new-row placeholder. The loop also stops at
+                // the first row whose column 1 is null.
+                for (index1 = 0; index1 < this.g1.RowCount - 1; ++index1)
+                {
+                    DataGridViewRow row = this.g1.Rows[index1];
+                    if (row.Cells[1].Value == null)
+                        break;
+                    // This row reads grid columns up to 9, so the grid must have at least ten
+                    // columns. Any other column that holds null throws and ends the export.
+                    PdfPCell cell5 = new PdfPCell(new Phrase((index1 + 1).ToString(), font6));
+                    cell5.HorizontalAlignment = 1;
+                    pdfPtable3.AddCell(cell5);
+                    PdfPCell cell10 = new PdfPCell(new Phrase(row.Cells[1].Value.ToString(), font6));
+                    cell10.HorizontalAlignment = 0;
+                    pdfPtable3.AddCell(cell10);
+                    PdfPCell cell11 = new PdfPCell(new Phrase(row.Cells[2].Value.ToString(), font6));
+                    cell11.HorizontalAlignment = 1;
+                    pdfPtable3.AddCell(cell11);
+                    PdfPCell cell12 = new PdfPCell(new Phrase(row.Cells[4].Value.ToString(), font6));
+                    cell12.HorizontalAlignment = 0;
+                    pdfPtable3.AddCell(cell12);
+                    PdfPCell cell13 = new PdfPCell(new Phrase(row.Cells[5].Value.ToString(), font6));
+                    cell13.HorizontalAlignment = 0;
+                    pdfPtable3.AddCell(cell13);
+                    PdfPCell cell14 = new PdfPCell(new Phrase(row.Cells[6].Value.ToString(), font6));
+                    cell14.HorizontalAlignment = 0;
+                    pdfPtable3.AddCell(cell14);
+                    PdfPCell cell15 = new PdfPCell(new Phrase(row.Cells[7].Value.ToString(), font6));
+                    cell15.HorizontalAlignment = 0;
+                    pdfPtable3.AddCell(cell15);
+                    PdfPCell cell16 = new PdfPCell(new Phrase(row.Cells[8].Value.ToString(), font6));
+                    cell16.HorizontalAlignment = 0;
+                    pdfPtable3.AddCell(cell16);
+                    PdfPCell cell17 = new PdfPCell(new Phrase(row.Cells[9].Value.ToString(), font6));
+                    cell17.HorizontalAlignment = 0;
+                    pdfPtable3.AddCell(cell17);
+                }
+                document.Add((IElement)pdfPtable1);
+                document.Add((IElement)pdfPtable3);
+                document.Close();
+                // The finished PDF is opened through the shell with whatever program is associated
+                // with .pdf.
+                new Process()
+                {
+                    StartInfo = new ProcessStartInfo(str1 + "ItemsTransactionReport.pdf")
+                }.Start();
+            }
+            catch (Exception ex)
+            {
+                // The catch tells apart a locked file and a denied drive by matching exception
+                // text. Anything else shows the bare message.
+                if (ex.ToString().Contains("used by another process"))
+                {
+                    int num4 = (int)MessageBox.Show("Close Open Document..", "Print Screen Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else if (ex.ToString().Contains("required privilege") || ex.ToString().Contains("UnauthorizedAccess"))
+                {
+                    int num5 = (int)MessageBox.Show("Change Printing Media to E/F Drive..\n[Settings->Printer Settings]", "Drive Access Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else
+                {
+                    int num6 = (int)MessageBox.Show(ex.Message.ToString());
+                }
+            }
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            this.mainPgbar.Maximum = 200;
+            this.mainPgbar.Visible = true;
+            this.mainPgbar.Value = 25;
+            int index1 = 0;
+            int num1 = 0;
+            int num2 = 0;
+            string str1 = "";
+            string text1 = "";
+            string text2 = "";
+            string str2 = "";
+            float num3 = 0.0f;
+            string str3 = this.txtHeading.Text + " [" + (object)this.dtpFrom.Text + " to " + (object)this.dtpTo.Text + "]";
+            string str4 = "0";
+            int num4 = 0;
+            // This report is A4 with five columns. The issue printout uses A3 because its table is
+            // wider.
+            iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 50f, 50f, 50f, 35f);
+            iTextSharp.text.Font font1 = FontFactory.GetFont(DbModule.pdfFontName, 20f, 1);
+            iTextSharp.text.Font font2 = FontFactory.GetFont(DbModule.pdfFontName, 15f, 1);
+            iTextSharp.text.Font font3 = FontFactory.GetFont(DbModule.pdfFontName, 12f, 1);
+            try
+            {
+                string str5 = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine') UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize','showBorderInLogoPdf')";
+                this.cmdT.CommandText = str5;
+                SqlDataReader sqlDataReader = this.cmdT.ExecuteReader();
+                // The UNION returns name and value pairs from two tables, and each value is routed
+                // by its name. A missing entry keeps its default: the content size stays 0 and the
+                // content is not bold.
+                while (sqlDataReader.Read())
+                {
+                    if (sqlDataReader[0].ToString().Equals("companyName"))
+                        text1 = sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("secondLine"))
+                        text2 = sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("thirdLine"))
+                        sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("reportContentBold"))
+                        str4 = sqlDataReader[1].ToString();
+                    else if (sqlDataReader[0].ToString().Equals("reportContentSize"))
+                        num4 = int.Parse(sqlDataReader[1].ToString());
+                    else if (sqlDataReader[0].ToString().Equals("showBorderInLogoPdf"))
+                        sqlDataReader[1].ToString();
+                }
+                sqlDataReader.Close();
+                iTextSharp.text.Font font4 = FontFactory.GetFont(DbModule.pdfFontName, 10f, 1);
+                iTextSharp.text.Font font5 = FontFactory.GetFont(DbModule.pdfFontName, 9f, 0);
+                iTextSharp.text.Font font6 = FontFactory.GetFont(DbModule.pdfFontName, 8f, 0);
+                str1 = ConfigurationManager.AppSettings["printingMedia"];
+                string singleFieldT = DbModule.getSingleFieldT("users", "usar", "userId=" + (object)DbModule.loginUserId);
+                this.mainPgbar.Value = 125;
+                // reportContentSize sets the size of the body font. "1" in reportContentBold
+                // selects bold, and any other value gives normal weight.
+                iTextSharp.text.Font font7 = FontFactory.GetFont(DbModule.pdfFontName, (float)num4, str4.Equals("1") ? 1 : 0);
+                PdfWriter instance;
+                TwoColumnHeaderFooter headerFooter;
+                // Opening the file gets its own handler so drive errors can show a targeted
+                // message. The return that follows stops before any table is built.
+                try
+                {
+                    // FileMode.Create overwrites the previous PDF each time. If the file is still
+                    // open in a viewer, the "used by another process" branch below catches it.
+                    instance = PdfWriter.GetInstance(document, (Stream)new FileStream(str1 + "PersonalLedger.pdf", FileMode.Create));
+                    headerFooter = new TwoColumnHeaderFooter();
+                    instance.PageEvent = (IPdfPageEvent)headerFooter;
+                    document.Open();
+                }
+                catch (Exception ex)
+                {
+                    str2 = "Avoid C Drive/CD Drive as Printing Media..[See Printer Settings->Printing Media]";
+                    int num5 = (int)MessageBox.Show(ex.ToString().Contains("privilege") ? str2 : ex.Message.ToString() + " " + str1 + " [To Change this, See Printer Settings->Printing Media]", "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+                PdfPTable pdfPtable1 = new PdfPTable(5);
+                pdfPtable1.WidthPercentage = 100f;
+                PdfPCell pdfPcell = new PdfPCell();
+                PdfPCell cell1 = new PdfPCell(new Phrase(text1, font1));
+                cell1.BorderWidth = 0.0f;
+                cell1.Colspan = 5;
+                cell1.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell1);
+                PdfPCell cell2 = new PdfPCell(new Phrase(text2, font4));
+                cell2.BorderWidth = 0.0f;
+                cell2.Colspan = 5;
+                cell2.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell2);
+                for (num2 = 0; num2 < 2; ++num2)
+                {
+                    PdfPCell cell3 = new PdfPCell(new Phrase("", font4));
+                    cell3.BorderWidth = 0.0f;
+                    cell3.Colspan = 5;
+                    cell3.Rowspan = 2;
+                    cell3.HorizontalAlignment = 1;
+                    pdfPtable1.AddCell(cell3);
+                }
+                PdfPCell cell4 = new PdfPCell(new Phrase(str3, font2));
+                cell4.BorderWidth = 0.0f;
+                cell4.Colspan = 5;
+                cell4.HorizontalAlignment = 1;
+                pdfPtable1.AddCell(cell4);
+                for (num2 = 0; num2 < 2; ++num2)
+                {
+                    PdfPCell cell3 = new PdfPCell(new Phrase("", font4));
+                    cell3.BorderWidth = 0.0f;
+                    cell3.Colspan = 5;
+                    cell3.Rowspan = 2;
+                    cell3.HorizontalAlignment = 1;
+                    pdfPtable1.AddCell(cell3);
+                }
+                PdfPTable pdfPtable2 = new PdfPTable(5);
+                pdfPtable2.WidthPercentage = 100f;
+                pdfPtable2.SetWidths(new float[5]
+                {
+         1f,
+         2f,
+         6.75f,
+         3f,
+         3f
+                });
+                pdfPtable2.SpacingBefore = 5f;
+                string[] strArray1 = new string[5]
+                {
+         "S#",
+         "Code",
+         "Product Name",
+         "Qty",
+         "Amount"
+                };
+                for (num1 = 0; num1 < 5; ++num1)
+                {
+                    PdfPCell cell3 = new PdfPCell(new Phrase(strArray1[num1]));
+                    cell3.BackgroundColor = new BaseColor(204, 204, 204);
+                    cell3.HorizontalAlignment = 1;
+                    pdfPtable2.AddCell(cell3);
+                }
+                for (index1 = 0; index1 < this.g1.RowCount - 1; ++index1)
+                {
+                    DataGridViewRow row = this.g1.Rows[index1];
+                    // The totals row built by the search has no serial number in column 0, so it
+                    // is skipped here. That keeps the amount from being counted twice, because the
+                    // PDF computes its own total below.
+                    if (row.Cells[0].Value != null && !row.Cells[0].Value.ToString().Equals(""))
+                    {
+                        PdfPCell cell3 = new PdfPCell(new Phrase(row.Cells[0].Value.ToString(), font7));
+                        cell3.HorizontalAlignment = 1;
+                        pdfPtable2.AddCell(cell3);
+                        PdfPCell cell5 = new PdfPCell(new Phrase(row.Cells[1].Value.ToString(), font7));
+                        cell5.HorizontalAlignment = 0;
+                        pdfPtable2.AddCell(cell5);
+                        PdfPCell cell6 = new PdfPCell(new Phrase(row.Cells[2].Value.ToString(), font7));
+                        cell6.HorizontalAlignment = 0;
+                        pdfPtable2.AddCell(cell6);
+                        // The Qty cell joins grid columns 3 and 4 into one text, so the PDF has
+                        // five columns while the grid has six.
+                        str2 = row.Cells[3].Value.ToString() + " " + row.Cells[4].Value.ToString();
+                        PdfPCell cell7 = new PdfPCell(new Phrase(str2, font7));
+                        cell7.HorizontalAlignment = 0;
+                        pdfPtable2.AddCell(cell7);
+                        PdfPCell cell8 = new PdfPCell(new Phrase(row.Cells[5].Value.ToString(), font7));
+                        cell8.HorizontalAlignment = 2;
+                        pdfPtable2.AddCell(cell8);
+                        // Column 5 must parse as a float for every printed row. Text that fails to
+                        // parse ends the whole export through the outer catch.
+                        num3 += float.Parse(row.Cells[5].Value.ToString());
+                    }
+                }
+                // The TOTAL label spans the first four columns, so the amount sits in the fifth
+                // column, under Amount.
+                PdfPCell cell9 = new PdfPCell(new Phrase("TOTAL", font4));
+                cell9.Colspan = 4;
+                cell9.HorizontalAlignment = 1;
+                pdfPtable2.AddCell(cell9);
+                PdfPCell cell10 = new PdfPCell(new Phrase(string.Format(this.fmtStr, (object)num3), font4));
+                cell10.HorizontalAlignment = 2;
+                pdfPtable2.AddCell(cell10);
+                // The blank rows after the total only add space at the foot of the table.
+                for (num2 = 0; num2 < 4; ++num2)
+                {
+                    PdfPCell cell3 = new PdfPCell(new Phrase("", font4));
+                    cell3.BorderWidth = 0.0f;
+                    cell3.Colspan = 5;
+                    cell3.Rowspan = 2;
+                    cell3.HorizontalAlignment = 1;
+                    pdfPtable2.AddCell(cell3);
+                }
+                document.Add((IElement)pdfPtable1);
+                document.Add((IElement)pdfPtable2);
+                document.Close();
+                new Process()
+                {
+                    StartInfo = new ProcessStartInfo(str1 + "PersonalLedger.pdf")
+                }.Start();
+            }
+            catch (Exception ex)
+            {
+                if (ex.ToString().Contains("used by another process"))
+                {
+                    int num5 = (int)MessageBox.Show("Close Open Document..", "Print Screen Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else if (ex.ToString().Contains("required privilege") || ex.ToString().Contains("UnauthorizedAccess"))
+                {
+                    int num6 = (int)MessageBox.Show("Change Printing Media to E/F Drive..\n[Settings->Printer Settings]", "Drive Access Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                else
+                {
+                    int num7 = (int)MessageBox.Show(ex.Message.ToString());
+                }
+            }
+            // The bar is hidden after both success and a caught error. The early return above
+            // leaves it as it is.
+            this.mainPgbar.Visible = false;
+        }
+
+        private void linkLabel1_Click(object sender, EventArgs e)
+        {
+            string str1 = "";
+            string str2 = "";
+            try
+            {
+                if (str2 != "")
+                {
+                    // This collects the characters before the first digit. For example, "AB12"
+                    // gives "AB". The result is passed to the search dialog after "tranPage;".
+                    for (int startIndex = 0; startIndex < str2.Length; ++startIndex)
+                    {
+                        char ch = Convert.ToChar(str2.Substring(startIndex, 1));
+                        if (char.IsDigit(ch))
+                        {
+                            str2.Substring(startIndex);
+                            break;
+                        }
+                        str1 = str2.Substring(0, startIndex + 1);
+                    }
+                }
+                // ItemsSearch reads its mode and any prefix from Tag, in the form "tranPage;"
+                // followed by the prefix. Here the prefix is empty when str2 is empty.
+                new ItemsSearch() { Tag = (object)("tranPage;" + str1) }.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private void cmbType_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            // The word used in the title follows the medicalStore flag, not which of Purchase or
+            // Supply was picked in the list.
+            string str = this.medicalStore ? "Purchase" : "Supply";
+            // The title is chosen by substring match in the same spirit as the search. Transfer
+            // and Receipt are tested before the others.
+            if (this.cmbType.Text.Contains("Transfer"))
+                this.Text = "Item Wise Report [Transfer]";
+            else if (this.cmbType.Text.Contains("Receipt"))
+                this.Text = "Item Wise Report [Receipt]";
+            else if (this.cmbType.Text.Contains("Issue"))
+            {
+                if (this.cmbType.Text.Contains("Return"))
+                    this.Text = "Item Wise Report [Issue Return]";
+                else
+                    this.Text = "Item Wise Report [Issue]";
+            }
+            else if (this.cmbType.Text.Contains("Purchase") || this.cmbType.Text.Contains("Supply"))
+            {
+                if (this.cmbType.Text.Contains("Return"))
+                    this.Text = "Item Wise Report [" + str + " Return]";
+                else
+                    this.Text = "Item Wise Report [" + str + "]";
+            }
+            else if (this.cmbType.Text.Contains("Sales"))
+            {
+                if (this.cmbType.Text.Contains("Return"))
+                    this.Text = "Item Wise Report [Sales Return]";
+                else
+                    this.Text = "Item Wise Report [Sales]";
+            }
+            else
+            {
+                if (!this.cmbType.Text.Contains("Issue"))
+                    return;
+                if (this.cmbType.Text.Contains("Return"))
+                    this.Text = "Item Wise Report [Issue Return]";
+                else
+                    this.Text = "Item Wise Report [Issue]";
+            }
+        }
+    }
+}
