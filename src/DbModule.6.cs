@@ -9,7 +9,6 @@ using System.Text;
 using System.Configuration;
 using System.Xml;
 using System.Globalization;
-using ExcelLibrary.SpreadSheet;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 #endregion

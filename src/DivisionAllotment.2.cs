@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using ExcelLibrary.SpreadSheet;
 using System.Drawing.Printing;
 using Microsoft.Win32;
 using iTextSharp.text;

@@ -8,7 +8,6 @@ using iTextSharp.text.pdf;
 
 using System.IO.Compression;
 
-using ExcelLibrary.SpreadSheet;
 
 
 

@@ -1,4 +1,3 @@
-using ExcelLibrary.SpreadSheet;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System;
@@ -2924,13 +2923,13 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
             string caption2 = "";
 
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
-            Font fontTitle = FontFactory.GetFont("Courier-Bold", 20, Font.BOLD);
+            Font fontTitle = FontFactory.GetFont("Courier-Bold", 20, iTextSharp.text.Font.BOLD);
             Font fontSubTitle = FontFactory.GetFont("Courier-Bold", 0);
-            Font fontSubTitle2 = FontFactory.GetFont("Courier-Bold", 15, Font.BOLD);
-            Font fontNormal = FontFactory.GetFont("Courier-Bold", 10, Font.NORMAL);
-            Font fontNormalBold = FontFactory.GetFont("Courier-Bold", 10, Font.BOLD);
-            Font fontNormalUnderline = FontFactory.GetFont("Courier-Bold", 12, Font.BOLD);
-            Font fontSamllBold = FontFactory.GetFont("Courier-Bold", 9, Font.NORMAL);
+            Font fontSubTitle2 = FontFactory.GetFont("Courier-Bold", 15, iTextSharp.text.Font.BOLD);
+            Font fontNormal = FontFactory.GetFont("Courier-Bold", 10, iTextSharp.text.Font.NORMAL);
+            Font fontNormalBold = FontFactory.GetFont("Courier-Bold", 10, iTextSharp.text.Font.BOLD);
+            Font fontNormalUnderline = FontFactory.GetFont("Courier-Bold", 12, iTextSharp.text.Font.BOLD);
+            Font fontSamllBold = FontFactory.GetFont("Courier-Bold", 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -2980,7 +2979,7 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                 // The report font size and boldness come from the registry table. A non-numeric
                 // size throws and is shown by the catch below.
                 int fontSize = int.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
-                fontNormal = FontFactory.GetFont("Courier-Bold", fontSize, (bold.Equals("1")) ? Font.BOLD : Font.NORMAL);
+                fontNormal = FontFactory.GetFont("Courier-Bold", fontSize, (bold.Equals("1")) ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL);
                 //Common Printing
                 PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(media + "ExamReport.pdf", FileMode.Create));
                 TwoColumnHeaderFooter PageEventHandler = new TwoColumnHeaderFooter();

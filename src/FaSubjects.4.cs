@@ -7,7 +7,6 @@ using System.Data;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
-using ExcelLibrary.SpreadSheet;
 
 
 namespace School

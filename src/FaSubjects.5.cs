@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using iTextSharp.text.pdf;
-using iTextSharp.text;
 
 namespace School
 {

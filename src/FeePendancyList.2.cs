@@ -6,10 +6,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Management;
 using System.Windows.Forms;
-using ExcelLibrary.BinaryDrawingFormat;
-using ExcelLibrary.BinaryFileFormat;
-using ExcelLibrary.SpreadSheet;
-using iTextSharp.text;
 using iTextSharp.text.pdf;
 
 namespace School

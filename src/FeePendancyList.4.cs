@@ -8,7 +8,6 @@ using System.IO;
 using System.Reflection;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using ExcelLibrary.SpreadSheet;
 
 namespace School
 {

@@ -7,7 +7,6 @@ using System.Management;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-using RegisterNow;
 
 namespace School
 {

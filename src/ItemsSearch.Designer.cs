@@ -746,7 +746,6 @@ namespace School
             this.cmdExcel.TabIndex = 36;
             this.cmdExcel.Text = "&To Excel";
             this.cmdExcel.UseVisualStyleBackColor = true;
-            this.cmdExcel.Visible = false;
             this.cmdExcel.Click += new System.EventHandler(this.cmdExcel_Click);
             // 
             // btExit

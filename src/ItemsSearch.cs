@@ -733,7 +733,7 @@ namespace School
                     
                     if (!cmbSupplier.Text.Equals("-Select One-"))
                     {
-                        sqlStr += " AND sp.supplier=@pSupplier";
+                        sqlStr += " AND convert(varchar,im.itemId)+':'+convert(varchar,im.igId) in (select convert(varchar,vs.itemId)+':'+convert(varchar,vs.igId) from itemsVsSupplier vs JOIN customers sp ON vs.accId=sp.accId where sp.customer=@pSupplier)";
                         cmdT.Parameters.Add("@pSupplier", SqlDbType.VarChar).Value = cmbSupplier.Text;
                     }
 
@@ -1703,13 +1703,13 @@ namespace School
 
             Document doc = new Document(PageSize.A4,50,50,50,35);
 
-            Font fontL = FontFactory.GetFont("Courier-Bold", 20, Font.BOLD);
+            Font fontL = FontFactory.GetFont("Courier-Bold", 20, iTextSharp.text.Font.BOLD);
             Font fontL1 = FontFactory.GetFont("Courier-Bold", 0);
-            Font fontH = FontFactory.GetFont("Courier-Bold", 15f,Font.BOLD);
-            Font fontH2 = FontFactory.GetFont("Courier-Bold", 10,Font.NORMAL);
-            Font fontH1 = FontFactory.GetFont("Courier-Bold", 10,Font.BOLD);
-            Font fonth3 = FontFactory.GetFont("Courier-Bold", 12, Font.BOLD);
-            Font fonth4 = FontFactory.GetFont("Courier-Bold", 9, Font.NORMAL);
+            Font fontH = FontFactory.GetFont("Courier-Bold", 15f,iTextSharp.text.Font.BOLD);
+            Font fontH2 = FontFactory.GetFont("Courier-Bold", 10,iTextSharp.text.Font.NORMAL);
+            Font fontH1 = FontFactory.GetFont("Courier-Bold", 10,iTextSharp.text.Font.BOLD);
+            Font fonth3 = FontFactory.GetFont("Courier-Bold", 12, iTextSharp.text.Font.BOLD);
+            Font fonth4 = FontFactory.GetFont("Courier-Bold", 9, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -1721,7 +1721,7 @@ namespace School
                 // non-numeric size throws before the file is created.
                 fontSize = int.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
 
-                Font fonth5 = FontFactory.GetFont("Courier-Bold", fontSize,(boldStr.Equals("1") ? Font.BOLD : Font.NORMAL));
+                Font fonth5 = FontFactory.GetFont("Courier-Bold", fontSize,(boldStr.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL));
 
 
                 PdfWriter writer;
@@ -1744,7 +1744,7 @@ namespace School
                 }
 
 
-                PdfPTable table1 = new PdfPTable(4);
+                PdfPTable table1 = new PdfPTable(gridCol);
 
                 table1.WidthPercentage = 100;
 
@@ -2043,10 +2043,10 @@ namespace School
                
                 try
                 {
-                    // Uses the grid's current row, not the row whose icon was clicked. Cells 30
+                    // Uses the row whose icon was clicked (its index is the icon's Tag). Cells 30
                     // and 32 are passed on in Tag as "itemsSearch;<first>;<second>".
-                    igCode = g1.CurrentRow.Cells[30].Value.ToString();
-                    itemId = g1.CurrentRow.Cells[32].Value.ToString();
+                    igCode = g1.Rows[int.Parse(((Control)sender).Tag.ToString())].Cells[30].Value.ToString();
+                    itemId = g1.Rows[int.Parse(((Control)sender).Tag.ToString())].Cells[32].Value.ToString();
                     ItemsTransactionReport itr = new ItemsTransactionReport();
                     itr.Tag = "itemsSearch;" + igCode + ";" + itemId;
 

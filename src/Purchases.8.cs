@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using RegisterNow;
 using System.Drawing.Printing;
 
 namespace School

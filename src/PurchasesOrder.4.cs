@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing;
-using School.Reports_Forms;
-using School.Master_forms;
 
 
 namespace School

@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using ExcelLibrary.SpreadSheet;
-using RegisterNow;
 using System.Configuration;
 
 

@@ -3,14 +3,11 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Configuration;
-using ExcelLibrary.SpreadSheet;
 using System.IO;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
-using PharmaLibrary;
 using System.Media;
 using System.Drawing;
-using RegisterNow;
 
 namespace School
 {

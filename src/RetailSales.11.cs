@@ -425,7 +425,7 @@ namespace School
 				headerTable.AddCell(cell);
 				// The student line reuses the sales-to and return-entry fields. The second one is
 				// printed as the class.
-				temp = "Student:" + cmbSalesTo.Text + "   Class:" + txtRetEntryNo.Text.Trim();
+				temp = "Student:" + cmbSalesTo.Text + "   Class:" + lblStatus.Text.Trim();
 				cell = new PdfPCell(new iTextSharp.text.Phrase(temp, boldFont));
 				cell.BorderWidth = 0f;
 				cell.Colspan = 6;

@@ -562,7 +562,8 @@ namespace School
 
         private void txtIc_MouseLeave(object sender, EventArgs e)
         {
-            txtIc.Text = "";
+            lblHover.Visible = true;
+            lblHelp.Visible = false;
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

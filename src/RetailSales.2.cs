@@ -122,6 +122,7 @@ namespace School
                 psDpp = System.Configuration.ConfigurationManager.AppSettings["salesPrintInDwp"];
                 // Refresh Patient List in Pharmamints
                 astTemp = System.Configuration.ConfigurationManager.AppSettings["refreshPatientListPharmaMints"];
+                medicalStore = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='medicalStore'").Equals("1");
                 cmdR.CommandText = "select_entryValue";
                 cmdR.Parameters.Clear();
                 cmdR.Parameters.Add("@pFEntry", SqlDbType.VarChar);

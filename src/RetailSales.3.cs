@@ -617,10 +617,10 @@ namespace School
 					// from it is looked up again to get its id.
 					if (!this.g1.CurrentRow.Cells[this.bhp].Value.ToString().Equals(this.txtBh.Text))
 					{
-						this.cmdBhId.Parameters[0].Value = this.g1.CurrentRow.Cells[this.ith].Value.ToString();
-						this.cmdBhId.Parameters[1].Value = this.g1.CurrentRow.Cells[this.igh].Value.ToString();
-						this.cmdBhId.Parameters[3].Value = this.txtBh.Text;
-						this.g1.CurrentRow.Cells[this.bih].Value = this.cmdBhId.ExecuteScalar().ToString();
+						this.cmdBn.Parameters[0].Value = this.g1.CurrentRow.Cells[this.ith].Value.ToString();
+						this.cmdBn.Parameters[1].Value = this.g1.CurrentRow.Cells[this.igh].Value.ToString();
+						this.cmdBn.Parameters[3].Value = this.txtBh.Text;
+						this.g1.CurrentRow.Cells[this.bih].Value = this.cmdBn.ExecuteScalar().ToString();
 					}
 				}
 				catch (Exception ex)

@@ -68,9 +68,9 @@ namespace School
                     tabMiddle.Controls.Remove(lblDr);
                     tabMiddle.Controls.Remove(txtDr);
                 }
-                // The Mic field and column are hidden when showMic is true, the opposite sense of
-                // the showFree and showDiscountRate flags above.
-                if (showMic)
+                // The Mic field and column are hidden when showMic is false, like the showFree and
+                // showDiscountRate flags above.
+                if (!showMic)
                 {
 
                     tabMiddle.ColumnStyles[mc + 1].SizeType = SizeType.Absolute;
@@ -505,7 +505,7 @@ namespace School
                 {
                     if (newEntryNo)
                     {
-                        if (this.Tag.ToString().Contains("Sales"))
+                        if (!this.Tag.ToString().ToLower().Contains("returns"))
                         {
                             if (this.Tag.ToString().Contains("Estimate"))
                             {
@@ -722,7 +722,7 @@ namespace School
                         btnPdfPrint.Enabled = true;
                         btnWinPrint.Enabled = true;
                         btnRemove.Enabled = true;
-                        changes = this.Tag.ToString().Contains("Sales") ? true : false;
+                        changes = !this.Tag.ToString().ToLower().Contains("returns");
                         btnCancel.Enabled = true;
                         cmdR.CommandText = "select_salesSubDetails_on_SrcId_locationId";
                         cmdR.Parameters.Clear();

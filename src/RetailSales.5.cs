@@ -165,7 +165,7 @@ namespace School
                         int.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='printContinously'"));
                         cashActId = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='cashDiscountAllowedId'");
                         salesId = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='salesAccId'");
-                        DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='bankChargesCollectedId'");
+                        bankCharges = int.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='bankChargesCollectedId'"));
                  
                         if (sender == btnAdd)
                         {
@@ -295,7 +295,7 @@ namespace School
                             cmdW.Parameters.Add("@pCustomerId", SqlDbType.SmallInt).Value = salAccId;
                             cmdW.Parameters.Add("@pDiscount", SqlDbType.Float).Value = txtLessRs.Text.Equals("") ? "0" : txtLessRs.Text;
                             cmdW.Parameters.Add("@pExpenses", SqlDbType.Float).Value = txtExpense.Text.Equals("") ? "0" : txtExpense.Text;
-                            cmdW.Parameters.Add("@pRounded", SqlDbType.Float).Value = 0;
+                            cmdW.Parameters.Add("@pRounded", SqlDbType.Float).Value = rounded;
                             cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
                             cmdW.Parameters.Add("@pPmId", SqlDbType.SmallInt).Value = actCode;
                             cmdW.Parameters.Add("@pCarrierCo", SqlDbType.VarChar).Value = ("-Select One-");
@@ -468,6 +468,7 @@ namespace School
                                 cmdW.Parameters.Clear();
                                 cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = encBy;
                                 cmdW.Parameters.Add("@pfName", SqlDbType.VarChar).Value =myTI.ToTitleCase(myTI.ToLower(cmbSalesTo.Text));
+                                cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
                                 cmdW.Parameters.Add("@pAdd", SqlDbType.Char, 1).Value = changes ? "N" : "Y"; 
                                 cmdW.ExecuteNonQuery();
                             }

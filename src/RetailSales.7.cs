@@ -13,7 +13,6 @@ using System.Management;
 using System.Data.OleDb;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using ExcelLibrary.SpreadSheet;
 
 
 namespace School
@@ -320,8 +319,8 @@ namespace School
                     string buffer = prefix + txtEntryNo.Text.Trim() + "   Date: " + dtpSalesDate.Text + new string(' ', 1);
                     SW.WriteLine(resetBold + new string(' ', leftMargin) + buffer);
                     SW.WriteLine("");
-                    // The class is taken from txtRetEntryNo.
-                    buffer = "Student: " + cmbSalesTo.Text + "   Class: " + txtRetEntryNo.Text.Trim();
+                    // The class is taken from lblStatus, as in the Windows print.
+                    buffer = "Student: " + cmbSalesTo.Text + "   Class: " + lblStatus.Text.Trim();
                     SW.WriteLine(resetBold + new string(' ', leftMargin) + buffer);
                     buffer = new string('-', lineSize);
                     SW.WriteLine(resetBold + new string(' ', leftMargin) + buffer);
@@ -582,8 +581,9 @@ namespace School
                         SW.WriteLine(resetBold + new string(' ', leftMargin) + buffer);
                         SW.WriteLine(resetBold + new string(' ', leftMargin) + fentry2);
                     }
-                    // The batch file is started by its relative name, so it is found from the
-                    // process's current directory.
+                    // The file is closed before the batch file prints it. The batch file is started
+                    // by its relative name, so it is found from the process's current directory.
+                    SW.Close();
                     System.Diagnostics.Process.Start("pbat.bat");
                 }
                 catch (Exception e2)

@@ -205,8 +205,7 @@ namespace School
                 estimateTitile = cmdR.ExecuteScalar().ToString();
                 // The declaration lines come from one of three key sets: wholesale (W suffix),
                 // medical store (M suffix), or plain. Wholesale takes precedence over
-                // medicalStore. declarationLine6 is never read in any branch, so it stays "" and
-                // passes the "NA" check further down.
+                // medicalStore.
                 if (this.Tag.ToString().Contains("Ws"))
                 {
                     cmdR.Parameters[0].Value = "declarationLine1W";
@@ -219,8 +218,8 @@ namespace School
                     declarationLine4 = cmdR.ExecuteScalar().ToString();
                     cmdR.Parameters[0].Value = "declarationLine5W";
                     declarationLine5 = cmdR.ExecuteScalar().ToString();
-                    cmdR.Parameters[0].Value = "declarationLine5W";
-                    declarationLine5 = cmdR.ExecuteScalar().ToString();
+                    cmdR.Parameters[0].Value = "declarationLine6W";
+                    declarationLine6 = cmdR.ExecuteScalar().ToString();
 
                     cmdR.Parameters[0].Value = "toBePrepared1";
                     toBePrepared1 = cmdR.ExecuteScalar().ToString();
@@ -239,8 +238,8 @@ namespace School
                     declarationLine4 = cmdR.ExecuteScalar().ToString();
                     cmdR.Parameters[0].Value = "declarationLine5M";
                     declarationLine5 = cmdR.ExecuteScalar().ToString();
-                    cmdR.Parameters[0].Value = "declarationLine5M";
-                    declarationLine5 = cmdR.ExecuteScalar().ToString();
+                    cmdR.Parameters[0].Value = "declarationLine6M";
+                    declarationLine6 = cmdR.ExecuteScalar().ToString();
                 }
                 else
                 {
@@ -254,8 +253,8 @@ namespace School
                     declarationLine4 = cmdR.ExecuteScalar().ToString();
                     cmdR.Parameters[0].Value = "declarationLine5";
                     declarationLine5 = cmdR.ExecuteScalar().ToString();
-                    cmdR.Parameters[0].Value = "declarationLine5";
-                    declarationLine5 = cmdR.ExecuteScalar().ToString();
+                    cmdR.Parameters[0].Value = "declarationLine6";
+                    declarationLine6 = cmdR.ExecuteScalar().ToString();
                 }
                 cmdR.Parameters[0].Value = "taxBillCaption1";
                 estimatecaption1 = cmdR.ExecuteScalar().ToString();
@@ -716,9 +715,8 @@ namespace School
                                      endOfTable, paperSize, className, showTaxRate, taxWidth, rateWidthw, qtyWidthw, batchWidthw, totalWidthw, ref totalCaptionW, leftMarginm, paperWidthm, snW, dnW, fmlaW, batchW, qtyW, rateW, disW, tslW, expW, amW, tamW, freeW,
                                      ref totalValueW);
                 x = leftMarginm;
-                // k is never changed from 0, so this rule is drawn at the top of the page, not
-                // under the totals.
-                e.Graphics.DrawLine(System.Drawing.Pens.Red, new System.Drawing.Point(x, k), new System.Drawing.Point(leftMarginw + paperWidthw, k));
+                // The rule goes under the totals row.
+                e.Graphics.DrawLine(System.Drawing.Pens.Red, new System.Drawing.Point(x, g), new System.Drawing.Point(leftMarginw + paperWidthw, g));
                 g += 25;
 
                 // Each text box must parse as a number. An empty box makes float.Parse throw, and

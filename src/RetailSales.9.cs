@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using ExcelLibrary.SpreadSheet;
 
 namespace School
 {
@@ -559,10 +558,8 @@ namespace School
 					{
 						g2.Columns[am].HeaderText = string.Format(fmtStr, amountTotal);
 					}
-					// A format of "" ignores its argument, so the qty and free headers become
-					// empty. float.Parse on them would then throw.
-					g2.Columns[qy].HeaderText = string.Format("", qtyTotal);
-					g2.Columns[fr].HeaderText = string.Format("", freeTotal);
+					g2.Columns[qy].HeaderText = string.Format("{0}", qtyTotal);
+					g2.Columns[fr].HeaderText = string.Format("{0}", freeTotal);
 					g2.Columns[cm].HeaderText = string.Format(fmtStr, cmTotal);
 					g2.Columns[xh].HeaderText = string.Format(fmtStr, xhTotal);
 				}
@@ -579,12 +576,12 @@ namespace School
 					split = amt.Split(new char[] { '.' });
 
 					// The fraction is read as the digits after the point of fmtStr's output, so it
-					// assumes a "." separator and two decimals. With no point, split[1] throws.
+					// assumes a "." separator. With no point, split[1] throws.
 					if (float.Parse(split[1]) > 0)
 					{
 						// Below .50 rounds down, otherwise up. For 123.40 rounded is -0.40; for
 						// 123.75 it is 0.25.
-						if ((float.Parse(split[1]) > 0) && (float.Parse(split[1]) < 50))
+						if ((float.Parse(split[1]) > 0) && (float.Parse("0." + split[1]) < 0.5))
 							rounded = (float.Parse("0." + split[1])) * -1;
 						else
 							rounded = 1 - (float.Parse("0." + split[1]));

@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ExcelLibrary.SpreadSheet;
-using Shell32;
 using System.Management;
 
 using System.Drawing.Printing;

@@ -79,10 +79,11 @@ namespace School
 
             catch (Exception exc)
             {
-                // A failed save shows the error but falls through to the app-settings block. The
-                // user then also sees "OK.." from below.
+                // A failed save shows the error and stops there: no app setting is written and no
+                // "OK.." is shown.
                 tr.Rollback();
                 MessageBox.Show(exc.Message.ToString());
+                return;
 
 
 
@@ -92,9 +93,9 @@ namespace School
 
             #region "AppSettings Update"
 
-            // The app-setting writes are not part of the database transaction. They run even when
-            // the update above has rolled back. Any exception in this block is swallowed, which
-            // leaves the settings partly saved with no message.
+            // The app-setting writes are not part of the database transaction; they run once the
+            // update above has committed. Any exception in this block is swallowed, which leaves
+            // the settings partly saved with no message.
             try
             {
                 entryValue = chkShowTaxRate.Checked ? "1" : "0";
@@ -225,12 +226,9 @@ namespace School
 
                 DbModule.UpdateAppSettings("printingMedia", cmbPrintingMedia.Text);
 
-                // Only the first two characters of the printing media text are compared with
-                // oldprintingMedia. Changing the rest of the text therefore does not rewrite
-                // pbat.bat unless the printer port also changes. A media text shorter than two
-                // characters throws here, and the empty catch below hides that, so the "OK.."
-                // message is never shown.
-                if ((!cmbPrintingMedia.Text.Substring(0, 2).ToString().Equals(oldprintingMedia)) || (!txtPrinterPort.Text.Equals(oldPrinterPort)))
+                // pbat.bat is rewritten only when the printing media or the printer port differs
+                // from what was loaded.
+                if ((!cmbPrintingMedia.Text.Equals(oldprintingMedia)) || (!txtPrinterPort.Text.Equals(oldPrinterPort)))
                 {
                     // The batch files are written with relative names, so they land in the
                     // process's current directory.
@@ -392,6 +390,8 @@ namespace School
                 DbModule.UpdateAppSettings("showMfgInSp", entryValue);
                 entryValue = chkShowCatalogueCodeInSp.Checked ? "1" : "0";
                 DbModule.UpdateAppSettings("showCatalogueCodeInSp", entryValue);
+                entryValue = chkShowRackNoInSp.Checked ? "1" : "0";
+                DbModule.UpdateAppSettings("showRackNoInSp", entryValue);
 
                 entryValue = chkShowStockInPp.Checked ? "1" : "0";
                 DbModule.UpdateAppSettings("showStockInPp", entryValue);
@@ -411,6 +411,8 @@ namespace School
                 DbModule.UpdateAppSettings("showMfgInPp", entryValue);
                 entryValue = chkShowCatalogueCodeInPp.Checked ? "1" : "0";
                 DbModule.UpdateAppSettings("showCatalogueCodeInPp", entryValue);
+                entryValue = chkShowRackNoInPp.Checked ? "1" : "0";
+                DbModule.UpdateAppSettings("showRackNoInPp", entryValue);
 
                 entryValue = chkShowStockInOp.Checked ? "1" : "0";
                 DbModule.UpdateAppSettings("showStockInOp", entryValue);
@@ -429,6 +431,8 @@ namespace School
                 DbModule.UpdateAppSettings("showMfgInOp", entryValue);
                 entryValue = chkShowCatalogueCodeInOp.Checked ? "1" : "0";
                 DbModule.UpdateAppSettings("showCatalogueCodeInOp", entryValue);
+                entryValue = chkShowRackNoInOp.Checked ? "1" : "0";
+                DbModule.UpdateAppSettings("showRackNoInOp", entryValue);
                 // The stored value is "C" when optItemCode2Product is checked and "N" otherwise.
                 optItemCode2Product.Tag = optItemCode2Product.Checked ? "C" : "N";
                 string SqlCommandText = "update registrytable set entryvalue='" + optItemCode2Product.Tag.ToString() + "' where fentry='productListOnCNBM';";

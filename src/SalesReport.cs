@@ -238,7 +238,7 @@ namespace School
                 // The class filter matches the selected text anywhere after "] " in entryNo2, so
                 // it is a substring match and not an exact one.
                 if (!cmbSemester.Text.Equals("-Select One-")) { strSQL += " AND s.entryNo2 like '%] ' + @pSemester + '%'"; }
-                if (!txtCustNo.Text.Trim().Equals("")) { strSQL += " AND c.custNo=@pCustNo"; }
+                if (!txtCustNo.Text.Trim().Equals("")) { strSQL += " AND st.usrNo=@pCustNo"; }
                 if (!cmbUser.Text.Equals("-Select One-")) { strSQL += " AND ur.usar=@pUser"; }
                 // The cancel condition is always added, so the list holds either only cancelled
                 // receipts or only uncancelled ones, never both.
@@ -680,6 +680,8 @@ namespace School
         {
             string decs = fmtStr == "{0:0.00}" ? "2" : "3";
             float amt = 0, cpd = 0, exc = 0, rvd = 0;
+            // Column positions of the returns query below.
+            cu = 4; am = 5; dc = 6; ex = 7; rd = 8; na = 9; emp = 10; tb = 12; lch = 13;
             string strSQL = "";
 
             SqlDataAdapter da = new SqlDataAdapter();

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using RegisterNow;
 using System.Data.OleDb;
 namespace School
 {

@@ -7,7 +7,6 @@ using System.Configuration;
 using System.Data;
 using System.Drawing.Printing;
 using System.Management;
-using RegisterNow;
 
 namespace School
 {

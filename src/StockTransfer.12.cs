@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 
-using ExcelLibrary.SpreadSheet;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.xml;

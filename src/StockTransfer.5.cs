@@ -39,11 +39,11 @@ namespace School
             string reportBold = "0";
             int reportSize = 0;
             Document doc = new Document(PageSize.A4, 50f, 50f, 50f, 35f);
-            Font font0 = FontFactory.GetFont("Courier-Bold", 20, Font.BOLD);
-            Font font1 = FontFactory.GetFont("Courier-Bold", 15, Font.BOLD);
-            Font font3 = FontFactory.GetFont("Courier-Bold", 10, Font.BOLD);
-            Font font4 = FontFactory.GetFont("Courier-Bold", 12, Font.BOLD);
-            Font font6 = FontFactory.GetFont("Times-BoldItalic", 8, Font.NORMAL);
+            Font font0 = FontFactory.GetFont("Courier-Bold", 20, iTextSharp.text.Font.BOLD);
+            Font font1 = FontFactory.GetFont("Courier-Bold", 15, iTextSharp.text.Font.BOLD);
+            Font font3 = FontFactory.GetFont("Courier-Bold", 10, iTextSharp.text.Font.BOLD);
+            Font font4 = FontFactory.GetFont("Courier-Bold", 12, iTextSharp.text.Font.BOLD);
+            Font font6 = FontFactory.GetFont("Times-BoldItalic", 8, iTextSharp.text.Font.NORMAL);
 
             try
             {
@@ -56,7 +56,7 @@ namespace School
                 reportSize = int.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='reportContentSize'"));
                 // Only the exact value "1" makes the item text bold; any other value is normal
                 // weight.
-                Font fontS = FontFactory.GetFont("Courier-Bold", reportSize, reportBold.Equals("1") ? Font.BOLD : Font.NORMAL);
+                Font fontS = FontFactory.GetFont("Courier-Bold", reportSize, reportBold.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL);
 
                 PdfWriter writer;
                 TwoColumnHeaderFooter PageEventHandler;

@@ -9,7 +9,6 @@ using System.Data;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Globalization;
-using ExcelLibrary.SpreadSheet;
 
 namespace School
 {

@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Management;
-using Shell32;
 
-using ExcelLibrary.SpreadSheet;
-using ExcelLibrary.BinaryFileFormat;
 
 using iTextSharp;
 using iTextSharp.text;

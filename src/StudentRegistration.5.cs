@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using iTextSharp.text.pdf;
-using iTextSharp.text;
 
 using System.Drawing;
 using System.IO.Ports;

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ExcelLibrary.BinaryFileFormat;
-using RegisterNow;
 
 namespace School
 {

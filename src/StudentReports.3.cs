@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using RegisterNow;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using ExcelLibrary;
 using System.Globalization;
-using RegisterNowMillionNameSpace;
 
 using iTextSharp.text.pdf;
 using iTextSharp.text;
@@ -39,13 +38,13 @@ namespace School
                 // The report colour is an integer app setting. A missing or non-numeric value
                 // throws before any PDF is created.
                 BaseColor greenColor = CModule.getForeColor(int.Parse(ConfigurationManager.AppSettings["pdfReportContentColor"]));
-                Font subFont = FontFactory.GetFont(DbModule.pdfFontName, 20, Font.BOLD, greenColor);
+                Font subFont = FontFactory.GetFont(DbModule.pdfFontName, 20, iTextSharp.text.Font.BOLD, greenColor);
                 Font subFontSmall = FontFactory.GetFont(DbModule.pdfFontName, 0, greenColor);
-                Font subFontSmall2 = FontFactory.GetFont(DbModule.pdfFontName, 15, Font.BOLD, greenColor);
-                Font subFontSmall3 = FontFactory.GetFont(DbModule.pdfFontName, 10, Font.NORMAL, greenColor);
-                Font subFontSmall25 = FontFactory.GetFont(DbModule.pdfFontName, 10, Font.BOLD, greenColor);
-                Font subFontSmall4 = FontFactory.GetFont(DbModule.pdfFontName, 12, Font.BOLD, greenColor);
-                Font subFontSmall5 = FontFactory.GetFont(DbModule.pdfFontName, 9, Font.NORMAL, greenColor);
+                Font subFontSmall2 = FontFactory.GetFont(DbModule.pdfFontName, 15, iTextSharp.text.Font.BOLD, greenColor);
+                Font subFontSmall3 = FontFactory.GetFont(DbModule.pdfFontName, 10, iTextSharp.text.Font.NORMAL, greenColor);
+                Font subFontSmall25 = FontFactory.GetFont(DbModule.pdfFontName, 10, iTextSharp.text.Font.BOLD, greenColor);
+                Font subFontSmall4 = FontFactory.GetFont(DbModule.pdfFontName, 12, iTextSharp.text.Font.BOLD, greenColor);
+                Font subFontSmall5 = FontFactory.GetFont(DbModule.pdfFontName, 9, iTextSharp.text.Font.NORMAL, greenColor);
 
 
                 // Both halves of the UNION must return two columns, name then value, so "select *"
@@ -95,7 +94,7 @@ namespace School
 
                 // Body text size and weight come from the registry. Weight is bold only when
                 // reportContentBold is exactly "1".
-                Font pdfBodyFont = FontFactory.GetFont(DbModule.pdfFontName, pdfReportContentSize, (pdfReportContentBold.Equals("1") ? Font.BOLD : Font.NORMAL), greenColor);
+                Font pdfBodyFont = FontFactory.GetFont(DbModule.pdfFontName, pdfReportContentSize, (pdfReportContentBold.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL), greenColor);
 
                 PdfWriter writer;
                 try
@@ -272,13 +271,13 @@ namespace School
             try
             {
                 BaseColor greenColor = CModule.getForeColor(int.Parse(ConfigurationManager.AppSettings["pdfReportContentColor"]));
-                Font subFont = FontFactory.GetFont(DbModule.pdfFontName, 20, Font.BOLD, greenColor);
+                Font subFont = FontFactory.GetFont(DbModule.pdfFontName, 20, iTextSharp.text.Font.BOLD, greenColor);
                 Font subFontSmall = FontFactory.GetFont(DbModule.pdfFontName, 0, greenColor);
-                Font subFontSmall2 = FontFactory.GetFont(DbModule.pdfFontName, 15, Font.BOLD, greenColor);
-                Font subFontSmall3 = FontFactory.GetFont(DbModule.pdfFontName, 10, Font.NORMAL, greenColor);
-                Font subFontSmall25 = FontFactory.GetFont(DbModule.pdfFontName, 10, Font.BOLD, greenColor);
-                Font subFontSmall4 = FontFactory.GetFont(DbModule.pdfFontName, 12, Font.BOLD, greenColor);
-                Font subFontSmall5 = FontFactory.GetFont(DbModule.pdfFontName, 9, Font.NORMAL, greenColor);
+                Font subFontSmall2 = FontFactory.GetFont(DbModule.pdfFontName, 15, iTextSharp.text.Font.BOLD, greenColor);
+                Font subFontSmall3 = FontFactory.GetFont(DbModule.pdfFontName, 10, iTextSharp.text.Font.NORMAL, greenColor);
+                Font subFontSmall25 = FontFactory.GetFont(DbModule.pdfFontName, 10, iTextSharp.text.Font.BOLD, greenColor);
+                Font subFontSmall4 = FontFactory.GetFont(DbModule.pdfFontName, 12, iTextSharp.text.Font.BOLD, greenColor);
+                Font subFontSmall5 = FontFactory.GetFont(DbModule.pdfFontName, 9, iTextSharp.text.Font.NORMAL, greenColor);
 
 
                 string str = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine')" +
@@ -321,7 +320,7 @@ namespace School
 
                 pdfPath = ConfigurationManager.AppSettings["printingMedia"];
 
-                Font pdfBodyFont = FontFactory.GetFont(DbModule.pdfFontName, pdfReportContentSize, (pdfReportContentBold1.Equals("1") ? Font.BOLD : Font.NORMAL), greenColor);
+                Font pdfBodyFont = FontFactory.GetFont(DbModule.pdfFontName, pdfReportContentSize, (pdfReportContentBold1.Equals("1") ? iTextSharp.text.Font.BOLD : iTextSharp.text.Font.NORMAL), greenColor);
 
                 PdfWriter writer;
                 try

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Management;
-using RegisterNow;
 using System.Globalization;
 using iTextSharp.text;
 using iTextSharp.text.pdf;

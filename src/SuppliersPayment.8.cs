@@ -6,7 +6,6 @@ using System.IO;
 using System.Data.SqlClient;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using ExcelLibrary.SpreadSheet;
 using System.Diagnostics;
 using System.Configuration;
 

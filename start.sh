@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Builds the program and the SQL Server stand-in, starts the stand-in on 127.0.0.1:1433 (its data
+# in ./data), makes the registry key that DbModule.connect() opens, and starts School.exe with a
+# dd/MM/yyyy culture, under xvfb-run when there is no display.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build School.csproj -nologo -v q
+dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
+
+# Mono keeps HKCU under ~/.mono/registry; connect() opens this key for writing before it runs the
+# upgrade steps, and OpenSubKey returns null when it does not exist.
+csharp -e 'Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();'
+# printingMedia in School.exe.config: the folder the reports are written to.
+mkdir -p "$HOME/School/printing"
+
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --data ./data --scripts ./db &
+server=$!
+trap 'kill $server' EXIT
+for i in $(seq 1 100); do
+  (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break
+  sleep 0.2
+done
+
+export LANG=en_GB.UTF-8 MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then
+  mono bin/Debug/net48/School.exe
+else
+  xvfb-run -a mono bin/Debug/net48/School.exe
+fi

@@ -1,0 +1,61 @@
+// SQL Server stand-in: plays SQL Server Express (TDS on TCP 127.0.0.1:1433, SQL Browser on UDP 1434) for the unchanged System.Data.SqlClient.
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using SqlServerStandIn.Tds;
+
+namespace SqlServerStandIn
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            string data = Environment.GetEnvironmentVariable("SQLSTANDIN_DATA");
+            string scripts = Environment.GetEnvironmentVariable("SQLSTANDIN_SCRIPTS");
+            int port = 1433;
+            for (int i = 0; i < args.Length; i++)
+            {
+                string next = i + 1 < args.Length ? args[i + 1] : null;
+                switch (args[i])
+                {
+                    case "--data": data = next; i++; break;
+                    case "--scripts": scripts = next; i++; break;
+                    case "--port": port = int.Parse(next); i++; break;
+                    default:
+                        Console.Error.WriteLine("usage: SqlServer [--data DIR] [--scripts DIR] [--port N]");
+                        return 2;
+                }
+            }
+            if (string.IsNullOrEmpty(data)) data = Path.Combine(Directory.GetCurrentDirectory(), "data");
+            if (string.IsNullOrEmpty(scripts)) scripts = FindDb(Directory.GetCurrentDirectory()) ?? FindDb(AppContext.BaseDirectory);
+            if (scripts == null) { Console.Error.WriteLine("warning: no db folder found; use --scripts DIR"); scripts = ""; }
+            data = Path.GetFullPath(data);
+            Directory.CreateDirectory(data);
+
+            var engine = new Engine.SqlEngine(data, scripts);
+            var server = new TdsServer(engine, port);
+            var stop = new ManualResetEventSlim();
+            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+            using (PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; stop.Set(); }))
+            {
+                server.Start();
+                Console.WriteLine("listening on 127.0.0.1:" + port);
+                stop.Wait();
+            }
+            server.Stop();
+            ((object)engine as IDisposable)?.Dispose();
+            return 0;
+        }
+
+        static string FindDb(string start)
+        {
+            for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
+            {
+                string db = Path.Combine(d.FullName, "db");
+                if (Directory.Exists(db)) return db;
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace School.Tests
+{
+    /// <summary>The program as its start joins it: the SQL Server stand-in on a new database made from db/,
+    /// DbModule.connect(), the login, setCompanyInfo() and a shown MainForm.</summary>
+    public sealed class AppFixture : IDisposable
+    {
+        public const string User = "manager", Password = "manager";
+        public static readonly string Root = FindRoot();
+        readonly Process server;
+        public readonly string ConnectResult;
+        public readonly MainForm Main;
+        /// <summary>Texts of the message boxes the program showed, answered with <see cref="Answer"/>.</summary>
+        public readonly List<string> Messages = new List<string>();
+        public DialogResult Answer = DialogResult.Yes;
+        readonly Timer boxes = new Timer { Interval = 30 };
+
+        public AppFixture()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "school-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            server = StartServer(data);
+            boxes.Tick += AnswerBoxes;
+            boxes.Start();
+            Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();
+            ConnectResult = DbModule.connect();
+            Assert.True(Login.check(User, Password) > 0, "login of the seeded user");
+            DbModule.setCompanyInfo();
+            CModule.systemDate = DateTime.Today;
+            Main = new MainForm();
+            Main.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the modal message boxes (Mono's MessageBoxForm) while the code waits on them.</summary>
+        void AnswerBoxes(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Messages.Add((string)text?.GetValue(f));
+                var buttons = f.Controls.OfType<Button>().ToList();
+                (buttons.FirstOrDefault(b => b.DialogResult == Answer) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.First()).PerformClick();
+            }
+        }
+
+        static string FindRoot()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "School.sln"))) dir = dir.Parent;
+            return dir.FullName;
+        }
+
+        static Process StartServer(string data)
+        {
+            string dll = Path.Combine(Root, "stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll");
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + data + "\" --scripts \"" + Path.Combine(Root, "db") + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var p = Process.Start(psi);
+            string line;
+            while ((line = p.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
+            Assert.NotNull(line);
+            p.BeginOutputReadLine(); p.BeginErrorReadLine();
+            return p;
+        }
+
+        /// <summary>Opens a form the way a menu entry does: the class by name, its mode as Tag, as an MDI child.</summary>
+        public Form Open(string className, string mode)
+        {
+            var f = Main.openMenuForm(className + ";" + className + ";1;" + mode);
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Rows the stand-in holds, read on a connection of the test's own.</summary>
+        public static DataTable Query(string sql)
+        {
+            var t = new DataTable();
+            using (var c = new SqlConnection(DbModule.con.ConnectionString))
+            using (var a = new SqlDataAdapter(sql, c)) a.Fill(t);
+            return t;
+        }
+
+        public static object Scalar(string sql)
+        {
+            var t = Query(sql);
+            return t.Rows.Count == 0 ? null : t.Rows[0][0];
+        }
+
+        public void Dispose()
+        {
+            boxes.Stop();
+            try { Main.Close(); DbModule.con.Close(); } catch { }
+            try { if (!server.HasExited) server.Kill(); } catch { }
+        }
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+}

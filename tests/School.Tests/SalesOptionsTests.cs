@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace School.Tests
+{
+    /// <summary>Issue 7: the store's sales and printing settings (SalesOptions) and the hidden switches
+    /// (SalesOptionsHidden). Each test puts back the app settings and registryTable rows it changed.</summary>
+    [Collection("app")]
+    public class SalesOptionsTests : IDisposable
+    {
+        readonly AppFixture fx;
+        readonly Dictionary<string, string> settings;
+        readonly DataTable registry;
+        readonly string cwd = Environment.CurrentDirectory, dir;
+
+        public SalesOptionsTests(AppFixture fx)
+        {
+            this.fx = fx;
+            fx.Messages.Clear();
+            settings = ConfigurationManager.AppSettings.AllKeys.ToDictionary(k => k, k => ConfigurationManager.AppSettings[k]);
+            registry = AppFixture.Query("SELECT fentry, entryValue FROM registryTable");
+            dir = Path.Combine(Path.GetTempPath(), "so-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;   // the .bat files are written here
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = cwd;
+            foreach (var f in fx.Main.MdiChildren) f.Close();
+            foreach (var kv in settings)
+                if (ConfigurationManager.AppSettings[kv.Key] != kv.Value) DbModule.UpdateAppSettings(kv.Key, kv.Value);
+            var now = AppFixture.Query("SELECT fentry, entryValue FROM registryTable").Rows.Cast<DataRow>()
+                .ToDictionary(r => r[0].ToString(), r => r[1].ToString());
+            foreach (DataRow r in registry.Rows)
+                if (now[r[0].ToString()] != r[1].ToString()) Set(r[0].ToString(), r[1].ToString());
+        }
+
+        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+        static void Set(string fentry, string value) =>
+            AppFixture.Query("UPDATE registryTable SET entryValue='" + value + "' WHERE fentry='" + fentry + "'");
+        static string Entry(string fentry) => AppFixture.Scalar("SELECT entryValue FROM registryTable WHERE fentry='" + fentry + "'")?.ToString();
+        static string App(string key) => ConfigurationManager.AppSettings[key];
+        static void Page(Form f, string page) { var t = C<TabControl>(f, "tabControl1"); t.SelectedTab = (TabPage)t.Controls[page]; Application.DoEvents(); }
+
+        [Fact]
+        public void Load_fills_the_settings_from_registry_and_config()
+        {
+            Set("collectTax", "1"); Set("taxBillCaption1", "GST INVOICE"); Set("productListOnCNBM", "C");
+            DbModule.UpdateAppSettings("showRackNoInOp", "1");
+            var f = fx.Open("SalesOptions", "menu");
+            Assert.True(C<CheckBox>(f, "chkCollectTax").Checked);
+            Assert.Equal("GST INVOICE", C<TextBox>(f, "txttaxBillCaption1").Text);
+            Assert.True(C<RadioButton>(f, "optItemCode2Product").Checked);
+            Assert.Equal(App("rateWidth"), C<TextBox>(f, "txtRateWidth").Text);
+            Assert.True(C<CheckBox>(f, "chkShowRackNoInOp").Checked);   // the last of the column flags is reached
+            Assert.Empty(fx.Messages);
+        }
+
+        [Fact]
+        public void Ok_saves_store_and_print_settings_and_writes_the_printer_batch_files()
+        {
+            Set("collectTax", "0");
+            var f = fx.Open("SalesOptions", "menu");
+            C<CheckBox>(f, "chkCollectTax").Checked = true;
+            C<ComboBox>(f, "cmbFontName2").Text = "Courier";
+            C<TextBox>(f, "txtRateWidth").Text = "9";
+            C<RadioButton>(f, "optWindows").Checked = true;
+            C<TextBox>(f, "txtPrinterPort").Text = "LPT2";
+            C<Button>(f, "cmdOk").PerformClick();
+            Assert.Equal(new[] { "OK.." }, fx.Messages);
+            Assert.Equal("1", Entry("collectTax"));
+            Assert.Equal("Courier", Entry("captionFontName"));
+            Assert.Equal("9", App("rateWidth"));
+            Assert.Equal("W", App("salesPrintInDwp"));
+            Assert.Equal("LPT2", App("printerPort"));
+            Assert.Equal("Copy " + App("printingMedia") + "printOutDoc.Prn LPT2", File.ReadAllText(Path.Combine(dir, "pbat.bat")).Trim());
+            Assert.StartsWith("Net Use LPT2: \\\\", File.ReadAllText(Path.Combine(dir, "NetSet.bat")));
+        }
+
+        [Fact]
+        public void Ok_with_media_and_port_unchanged_leaves_pbat_alone()
+        {
+            var f = fx.Open("SalesOptions", "menu");
+            C<Button>(f, "cmdOk").PerformClick();
+            Assert.Equal(new[] { "OK.." }, fx.Messages);
+            Assert.False(File.Exists(Path.Combine(dir, "pbat.bat")));
+        }
+
+        [Fact]
+        public void Ok_refuses_a_share_not_in_pc_printer_form()
+        {
+            var f = fx.Open("SalesOptions", "menu");
+            string share = App("printerShare");
+            C<TextBox>(f, "txtPrintShareName").Text = "printer";
+            C<TextBox>(f, "txtPrinterPort").Text = "LPT3";
+            C<Button>(f, "cmdOk").PerformClick();
+            Assert.StartsWith("Incorrect Printer\\Share printer", fx.Messages.Single());
+            Assert.Equal(share, App("printerShare"));
+            Assert.False(File.Exists(Path.Combine(dir, "pbat.bat")));
+        }
+
+        [Fact]
+        public void Ok3_saves_bill_captions_and_declarations()
+        {
+            var f = fx.Open("SalesOptions", "menu");
+            Page(f, "tabPage3");
+            C<TextBox>(f, "txttaxBillCaption2").Text = "Original for buyer";
+            C<TextBox>(f, "txtdeclarationLine6").Text = "Goods once sold";
+            C<TextBox>(f, "txtNewArrivals").Text = "Pens, inks";
+            C<CheckBox>(f, "chkShowTaxBillCaption").Checked = false;
+            C<Button>(f, "btnOk3").PerformClick();
+            Assert.Equal(new[] { "OK.." }, fx.Messages);
+            Assert.Equal("Original for buyer", Entry("taxBillCaption2"));
+            Assert.Equal("Goods once sold", Entry("declarationLine6"));
+            Assert.Equal("Pens, inks", Entry("NewArrivals"));
+            Assert.Equal("0", App("showTaxBillCaption"));
+        }
+
+        [Fact]
+        public void Ok4_saves_product_list_columns_and_list_mode()
+        {
+            Set("productListOnCNBM", "N");
+            foreach (var s in new[] { "Sp", "Pp", "Op" }) DbModule.UpdateAppSettings("showRackNoIn" + s, "0");
+            var f = fx.Open("SalesOptions", "menu");
+            C<Button>(f, "cmdOk").PerformClick();   // cmdT then carries a finished transaction and old parameters
+            Page(f, "tabPage4");
+            foreach (var s in new[] { "Sp", "Pp", "Op" }) C<CheckBox>(f, "chkShowRackNoIn" + s).Checked = true;
+            C<CheckBox>(f, "chkShowMfgInPp").Checked = true;
+            C<RadioButton>(f, "optItemCode2Product").Checked = true;
+            C<Button>(f, "btnOk4").PerformClick();
+            Assert.Equal(new[] { "OK..", "OK" }, fx.Messages);
+            Assert.Equal("C", Entry("productListOnCNBM"));
+            Assert.Equal(new[] { "1", "1", "1", "1" }, new[] { App("showRackNoInSp"), App("showRackNoInPp"), App("showRackNoInOp"), App("showMfgInPp") });
+        }
+
+        [Fact]
+        public void Width_boxes_take_digits_and_backspace_only()
+        {
+            var f = fx.Open("SalesOptions", "menu");
+            var raise = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var (key, handled) in new[] { ('7', false), ('\b', false), ('a', true), ('.', true) })
+            {
+                var e = new KeyPressEventArgs(key);
+                raise.Invoke(C<TextBox>(f, "txtpaperWidthw"), new object[] { e });
+                Assert.Equal(handled, e.Handled);
+            }
+        }
+
+        [Fact]
+        public void Close_closes_the_form()
+        {
+            var f = fx.Open("SalesOptions", "menu");
+            C<Button>(f, "cmdClose").PerformClick();
+            Application.DoEvents();
+            Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void Hidden_loads_the_switches_and_saves_them_to_the_keys_it_loaded()
+        {
+            Set("CBSEschool", "1"); Set("medicalStore", "0"); Set("showElecode", "0");
+            var f = fx.Open("SalesOptionsHidden", "menu");
+            Assert.True(C<CheckBox>(f, "chkCBSESchool").Checked);
+            Assert.False(C<CheckBox>(f, "chkMedicalStore").Checked);
+            C<CheckBox>(f, "chkMedicalStore").Checked = true;
+            C<CheckBox>(f, "chkShowElecode").Checked = true;
+            C<CheckBox>(f, "chkCBSESchool").Checked = false;
+            C<Button>(f, "cmdOk").PerformClick();
+            Assert.Equal(new[] { "OK.." }, fx.Messages);
+            Assert.Equal(new[] { "1", "1", "0" }, new[] { Entry("medicalStore"), Entry("showElecode"), Entry("CBSEschool") });
+        }
+
+        [Fact]
+        public void Hidden_close_resets_the_status_bar_and_closes()
+        {
+            var f = fx.Open("SalesOptionsHidden", "menu");
+            fx.Main.statusStrip.Items[4].Text = "busy";
+            C<Button>(f, "cmdClose").PerformClick();
+            Application.DoEvents();
+            Assert.True(f.IsDisposed);
+            Assert.Equal(CModule.softwareBy, fx.Main.statusStrip.Items[4].Text);
+        }
+    }
+}
