@@ -2,6 +2,50 @@
 -- creates, written from what the form sends and reads, and the registryTable and locations rows it
 -- reads where nothing inserts them (a row an earlier script already holds is left as it is).
 
+-- Columns the bill reads and writes that the base tables lack and no upgrade step adds: the bill
+-- line's serial, free quantity, batch, account, bags and tax %; the return's discount, kind, surcharge,
+-- payment account and date id; the retail rate, MRP and discount of a product's retail unit; the
+-- tax % of a group; a product's extra name; a kit's products and quantities.
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesSub' AND COLUMN_NAME = 'slNo')
+EXEC('ALTER TABLE salesSub ADD slNo smallint')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesSub' AND COLUMN_NAME = 'gift')
+EXEC('ALTER TABLE salesSub ADD gift float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesSub' AND COLUMN_NAME = 'batchId')
+EXEC('ALTER TABLE salesSub ADD batchId int')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesSub' AND COLUMN_NAME = 'accId')
+EXEC('ALTER TABLE salesSub ADD accId int')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesSub' AND COLUMN_NAME = 'bag')
+EXEC('ALTER TABLE salesSub ADD bag float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesSub' AND COLUMN_NAME = 'taxRate')
+EXEC('ALTER TABLE salesSub ADD taxRate float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'discount')
+EXEC('ALTER TABLE salesReturnMaster ADD discount float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'account')
+EXEC('ALTER TABLE salesReturnMaster ADD account tinyint')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'ast')
+EXEC('ALTER TABLE salesReturnMaster ADD ast float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'pmId')
+EXEC('ALTER TABLE salesReturnMaster ADD pmId smallint')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'lmyDateId')
+EXEC('ALTER TABLE salesReturnMaster ADD lmyDateId int')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsSub' AND COLUMN_NAME = 'sp1')
+EXEC('ALTER TABLE itemsSub ADD sp1 float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsSub' AND COLUMN_NAME = 'mrp')
+EXEC('ALTER TABLE itemsSub ADD mrp float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsSub' AND COLUMN_NAME = 'discount')
+EXEC('ALTER TABLE itemsSub ADD discount float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsGroup' AND COLUMN_NAME = 'salesTax')
+EXEC('ALTER TABLE itemsGroup ADD salesTax float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsXtraNames' AND COLUMN_NAME = 'xtraName')
+EXEC('ALTER TABLE itemsXtraNames ADD xtraName varchar(100)')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'bundleSub' AND COLUMN_NAME = 'itemId')
+EXEC('ALTER TABLE bundleSub ADD itemId int')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'bundleSub' AND COLUMN_NAME = 'igId')
+EXEC('ALTER TABLE bundleSub ADD igId int')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'bundleSub' AND COLUMN_NAME = 'quantity')
+EXEC('ALTER TABLE bundleSub ADD quantity float')
+GO
+
 -- Entry numbers kept per location in locations(fentry, entryValue, locationId): DbModule.getEntryNo
 -- reads the last number used and adds one; the save writes the number it used back.
 CREATE PROCEDURE select_entryValue_fromlocation @pFentry varchar(25), @pLocationId int AS
@@ -31,7 +75,7 @@ GO
 CREATE PROCEDURE itemDetails_on_IgCode_itemId @pIgCode varchar(10), @pItemId int = 0, @pLocationId smallint, @pDc tinyint = 2, @pRtp tinyint = 1, @pInventory1 char(1) = 'Y' AS
 SELECT ig.igCode + CONVERT(varchar(10), im.itemId) 'itemCode', cm.code 'cyCode', im.itemId 'ItemId', im.igId 'IgId', im.item 'Item', im.ruRatio,
  m.code 'makerCode', im.makerId, pu.unit 'pUnit', ru.unit 'sUnit', ru.upn,
- CASE @pRtp WHEN 2 THEN im.sp1 / im.ruRatio WHEN 3 THEN im.sp2 / im.ruRatio WHEN 4 THEN im.sp3 / im.ruRatio ELSE ib.sp END 'rate',
+ CASE @pRtp WHEN 2 THEN im.sp1 / im.ruRatio WHEN 3 THEN im.sp2 / im.ruRatio WHEN 4 THEN im.sp3 / im.ruRatio ELSE ib.sp1 END 'rate',
  CASE @pRtp WHEN 2 THEN im.sp2 WHEN 3 THEN im.sp3 ELSE im.sp1 END 'wrate', ib.mrp, im.mwp,
  '' 'catelogCode', CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  ig.bhMust, ISNULL(ig.salesTax, 0) 'salesTax', ib.discount, im.medical, '' 'shelflocation', im.pr, im.prA 'landingCost',
@@ -50,7 +94,7 @@ GO
 CREATE PROCEDURE itemDetails_on_igCode_for_lvw @pCyCode varchar(5) = '', @pIgCode varchar(10), @pLocationId smallint, @pDc tinyint = 2, @pRtp tinyint = 1, @pInventory1 char(1) = 'Y' AS
 SELECT ig.igCode + CONVERT(varchar(10), im.itemId) 'itemCode', cm.code 'cyCode', im.itemId 'ItemId', im.igId 'IgId', im.item 'Item', im.ruRatio,
  m.code 'makerCode', im.makerId, pu.unit 'pUnit', ru.unit 'sUnit',
- CASE @pRtp WHEN 2 THEN im.sp1 / im.ruRatio WHEN 3 THEN im.sp2 / im.ruRatio WHEN 4 THEN im.sp3 / im.ruRatio ELSE ib.sp END 'rate',
+ CASE @pRtp WHEN 2 THEN im.sp1 / im.ruRatio WHEN 3 THEN im.sp2 / im.ruRatio WHEN 4 THEN im.sp3 / im.ruRatio ELSE ib.sp1 END 'rate',
  CASE @pRtp WHEN 2 THEN im.sp2 WHEN 3 THEN im.sp3 ELSE im.sp1 END 'wrate', ib.mrp, im.mwp,
  '' 'catelogCode', CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  ig.bhMust, '' 'shelflocation', im.pr, im.prA 'landingCost', ISNULL(ig.salesTax, 0) 'salesTax'
@@ -66,7 +110,7 @@ GO
 -- The products whose name starts with the typed text, for the pick list (rate type 1).
 CREATE PROCEDURE itemDetails_on_item @pItem varchar(50), @pLocationId smallint, @pDc tinyint = 2, @pInventory1 char(1) = 'Y' AS
 SELECT ig.igCode + CONVERT(varchar(10), im.itemId) 'itemCode', cm.code 'cyCode', im.itemId 'ItemId', im.igId 'IgId', im.item 'Item', im.ruRatio,
- m.code 'makerCode', im.makerId, pu.unit 'pUnit', ru.unit 'sUnit', ib.sp 'rate', im.sp1 'wrate', ib.mrp, im.mwp,
+ m.code 'makerCode', im.makerId, pu.unit 'pUnit', ru.unit 'sUnit', ib.sp1 'rate', im.sp1 'wrate', ib.mrp, im.mwp,
  '' 'catelogCode', CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  ig.bhMust, '' 'shelflocation', im.pr, im.prA 'landingCost', ISNULL(ig.salesTax, 0) 'salesTax'
 FROM itemsMaster im JOIN itemsGroup ig ON im.igId = ig.igId
@@ -81,7 +125,7 @@ GO
 -- The batches of a product at the location that have not expired by the bill date.
 CREATE PROCEDURE select_batchNos_on_itemId_IgId @pItemId int, @pIgId int, @pLocationId smallint, @pCutOffDate smalldatetime, @pDc tinyint = 2 AS
 SELECT b.batchNo, SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5) 'expiry', b.mrp, b.stockA, 0 'discountR', b.batchId, m.code,
- ib.sp 'rate', im.sp1 'wrate'
+ ib.sp1 'rate', im.sp1 'wrate'
 FROM itemsBatchStock b JOIN itemsMaster im ON b.itemId = im.itemId AND b.igId = im.igId
  LEFT JOIN itemsSub ib ON b.itemId = ib.itemId AND b.igId = ib.igId
  LEFT JOIN makers m ON im.makerId = m.makerId
@@ -96,7 +140,7 @@ GO
 -- A kit: its products with the quantities and rates of the kit.
 CREATE PROCEDURE get_Items_list_on_bundle_specific @pBundle varchar(50), @pDc tinyint = 2 AS
 SELECT ig.igCode + CONVERT(varchar(10), im.itemId) 'itemCode', cm.code 'cyCode', im.itemId 'ItemId', im.igId 'IgId', im.item 'Item',
- pu.unit 'pUnit', ru.unit 'sUnit', ib.sp 'rate', ib.mrp, im.sp1 'wrate', im.mwp,
+ pu.unit 'pUnit', ru.unit 'sUnit', ib.sp1 'rate', ib.mrp, im.sp1 'wrate', im.mwp,
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  ig.bhMust, bs.quantity, im.ruRatio
 FROM bundleMaster bm JOIN bundleSub bs ON bm.bundleId = bs.bundleId
@@ -107,7 +151,7 @@ FROM bundleMaster bm JOIN bundleSub bs ON bm.bundleId = bs.bundleId
  LEFT JOIN itemsStock ik ON im.itemId = ik.itemId AND im.igId = ik.igId AND ik.locationId = 1
  LEFT JOIN units pu ON im.unitId = pu.unitId LEFT JOIN units ru ON ib.unitId = ru.unitId
 WHERE bm.bundle = @pBundle
-ORDER BY bs.bsId
+ORDER BY bs.itemId
 GO
 
 -- The journal's highest line number on the bill date.
@@ -275,13 +319,8 @@ IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine3M') I
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine4M') INSERT INTO registryTable (fentry, entryValue) VALUES ('declarationLine4M', '')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine5M') INSERT INTO registryTable (fentry, entryValue) VALUES ('declarationLine5M', '')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine6M') INSERT INTO registryTable (fentry, entryValue) VALUES ('declarationLine6M', '')
--- The accounts the bill posts to: sales, cash discount allowed, expenses (bank charges) collected.
-IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'SALES A/C') INSERT INTO accounts (accId, account) VALUES (9001, 'SALES A/C')
-IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'CASH DISCOUNT ALLOWED') INSERT INTO accounts (accId, account) VALUES (9002, 'CASH DISCOUNT ALLOWED')
-IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'LOADING CHARGES COLLECTED') INSERT INTO accounts (accId, account) VALUES (9003, 'LOADING CHARGES COLLECTED')
-IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'salesAccId') INSERT INTO registryTable (fentry, entryValue) SELECT 'salesAccId', CONVERT(varchar(10), accId) FROM accounts WHERE account = 'SALES A/C'
-IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'cashDiscountAllowedId') INSERT INTO registryTable (fentry, entryValue) SELECT 'cashDiscountAllowedId', CONVERT(varchar(10), accId) FROM accounts WHERE account = 'CASH DISCOUNT ALLOWED'
-IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'bankChargesCollectedId') INSERT INTO registryTable (fentry, entryValue) SELECT 'bankChargesCollectedId', CONVERT(varchar(10), accId) FROM accounts WHERE account = 'LOADING CHARGES COLLECTED'
+-- The cash account (accId 1) that bills are paid into unless another is chosen.
+IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'CASH') INSERT INTO accounts (account) VALUES ('CASH')
 -- Bill, estimate and return numbers at location 1 (the last number used).
 IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry = 'billNo' AND locationId = 1) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('billNo', 'B0', 1, 'Bill No', 0)
 IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry = 'BillNoWs' AND locationId = 1) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('BillNoWs', 'W0', 1, 'Bill No [W]', 0)

@@ -1,14 +1,8 @@
--- Store sales and printing settings (SalesOptions, SalesOptionsHidden).
--- select_entryValue / update_entryValue: one registryTable entry by its name.
--- The registryTable rows these two forms read and update, where no upgrade step inserts them;
--- a row that an earlier script already holds is left as it is.
+-- Store sales and printing settings (SalesOptions, SalesOptionsHidden): the registryTable rows
+-- these two forms read and update (through select_entryValue/update_entryValue of
+-- 01-base-procs.sql and inline SQL), where no upgrade step inserts them; a row that an earlier
+-- script already holds is left as it is.
 
-CREATE PROCEDURE select_entryValue @pFEntry varchar(50) AS
-SELECT entryValue FROM registryTable WHERE fentry = @pFEntry
-GO
-CREATE PROCEDURE update_entryValue @pFEntry varchar(50), @pEntryValue varchar(200) AS
-UPDATE registryTable SET entryValue = @pEntryValue WHERE fentry = @pFEntry
-GO
 
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'collectTax') INSERT INTO registryTable (fentry, entryValue) VALUES ('collectTax', '0')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'estimateRecorded') INSERT INTO registryTable (fentry, entryValue) VALUES ('estimateRecorded', '0')

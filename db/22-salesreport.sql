@@ -2,6 +2,34 @@
 -- upgrade step and no earlier script creates, the mail list table, and the registryTable rows they
 -- read where nothing inserts them (a row that an earlier script already holds is left as it is).
 
+-- Tables and columns that the two forms' queries read and that neither the base schema, the
+-- upgrade steps nor an earlier script holds (the search's joins, the returns register's joins).
+IF OBJECT_ID('itemsshelflocations') IS NULL
+EXEC('CREATE TABLE itemsshelflocations (shelflocationId int IDENTITY(1,1) NOT NULL PRIMARY KEY, shelfLocation varchar(50), locationId smallint)')
+IF OBJECT_ID('itemsVsLocation') IS NULL
+EXEC('CREATE TABLE itemsVsLocation (itemId int, igId int, locationId smallint)')
+IF OBJECT_ID('brandNames') IS NULL
+EXEC('CREATE TABLE brandNames (brandId int IDENTITY(1,1) NOT NULL PRIMARY KEY, brandName varchar(50))')
+IF OBJECT_ID('careOfs') IS NULL
+EXEC('CREATE TABLE careOfs (careOfId smallint IDENTITY(1,1) NOT NULL PRIMARY KEY, careOf varchar(100))')
+IF OBJECT_ID('patients') IS NULL
+EXEC('CREATE TABLE patients (patientId int IDENTITY(1,1) NOT NULL PRIMARY KEY, patient varchar(100), semNameId smallint)')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'commodities' AND COLUMN_NAME = 'inventory')
+EXEC('ALTER TABLE commodities ADD inventory char(1)')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsStock' AND COLUMN_NAME = 'opStockA')
+EXEC('ALTER TABLE itemsStock ADD opStockA float')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsStock' AND COLUMN_NAME = 'shelflocationId')
+EXEC('ALTER TABLE itemsStock ADD shelflocationId int')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'itemsCatelogOldcode' AND COLUMN_NAME = 'catelogCode')
+EXEC('ALTER TABLE itemsCatelogOldcode ADD catelogCode varchar(50)')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'employeeId')
+EXEC('ALTER TABLE salesReturnMaster ADD employeeId int')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'careOfId')
+EXEC('ALTER TABLE salesReturnMaster ADD careOfId smallint')
+IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'salesReturnMaster' AND COLUMN_NAME = 'semNameId')
+EXEC('ALTER TABLE salesReturnMaster ADD semNameId smallint')
+GO
+
 -- SalesReport: filter lists.
 CREATE PROCEDURE select_all_users AS
 SELECT usar FROM users ORDER BY usar

@@ -169,7 +169,7 @@ namespace School
 
         public static string beginFinYearX()
         {
-            return beginFinYear.ToLongDateString();
+            return beginFinYear.ToString("dd-MM-yyyy");
         }
 
         /// <summary>Date and time text (15 characters at most) for lmyDate columns.</summary>

@@ -249,14 +249,6 @@ namespace School
             }
 
 
-            // This ALTER and the other unguarded procedure changes below run on every start-up.
-            // Each one replaces the procedure text with the same definition, so a rerun has no
-            // further effect.
-            sqlCommand = "ALTER proc add_edit_instalmentnames(@pInstalment smallint,@pName varchar(75),@pTypeId smallint,@pAdd char(1)) as " +
-                  "if @pAdd='Y' insert into instalmentnames(instalment,fname,feeTypeId) values(@pInstalment,@pName,@pTypeId) else " +
-                  " update instalmentnames set fname=@pName where instalment=@pInstalment and feeTypeId=@pTypeId";
-            cmdT.CommandText = sqlCommand;
-            cmdT.ExecuteNonQuery();
 
             // With @pOpEntry 'Y' it reads only the opening-entry rows (one side 0) on @pOpDate.
             // Otherwise it sums journal movements between @pOpDate and @pDate. Missing sums count
@@ -311,12 +303,12 @@ namespace School
             cmdT.ExecuteNonQuery();
 
 
-            // Adds the purchasesub quantities for this srcId and location back to the item stock
+            // Adds the purReturnSub quantities for this srcId and location back to the item stock
             // and batch stock. Running it twice for the same entry would add the stock twice.
             sqlCommand = "create proc update_stock_on_purReturn_remove(@pSrcId int,@pLocationId smallint) as " +
-            "update ik set ik.stockA=ik.stockA+pb.quantity from itemsStock ik inner join purchasesub pb  on ik.itemId=pb.itemId and ik.igId=pb.igId " +
+            "update ik set ik.stockA=ik.stockA+pb.quantity from itemsStock ik inner join purReturnSub pb  on ik.itemId=pb.itemId and ik.igId=pb.igId " +
             " where pb.srcId=@pSrcId and pb.locationId=@pLocationId " +
-            "update ibk set ibk.stockA=ibk.stockA+pb2.quantity  from itemsbatchstock ibk inner join  purchasesub pb2 on ibk.batchId=pb2.batchId " +
+            "update ibk set ibk.stockA=ibk.stockA+pb2.quantity  from itemsbatchstock ibk inner join  purReturnSub pb2 on ibk.batchId=pb2.batchId " +
             " where pb2.srcId=@pSrcId and pb2.locationId=@pLocationId";
             checkAndRemoveProc("update_stock_on_purReturn_remove");
             cmdT.CommandText = sqlCommand;
@@ -380,6 +372,15 @@ namespace School
                 cmdT.CommandText = sqlCommand;
                 cmdT.ExecuteNonQuery();
             }
+
+            // This ALTER and the other unguarded procedure changes below run on every start-up.
+            // Each one replaces the procedure text with the same definition, so a rerun has no
+            // further effect.
+            sqlCommand = "ALTER proc add_edit_instalmentnames(@pInstalment smallint,@pName varchar(75),@pTypeId smallint,@pAdd char(1)) as " +
+                  "if @pAdd='Y' insert into instalmentnames(instalment,fname,feeTypeId) values(@pInstalment,@pName,@pTypeId) else " +
+                  " update instalmentnames set fname=@pName where instalment=@pInstalment and feeTypeId=@pTypeId";
+            cmdT.CommandText = sqlCommand;
+            cmdT.ExecuteNonQuery();
 
             // Finds the student's latest payment for the fee type, with ties on paymentDate broken
             // by the highest srcId. If the student has none, @pSrcId is NULL and the result set is

@@ -386,9 +386,9 @@ namespace School
             this.label6 = new System.Windows.Forms.Label();
             this.cmbSubject = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.dtpToDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpToDate = new DateTimePicker();
             this.label3 = new System.Windows.Forms.Label();
-            this.dtpFromDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpFromDate = new DateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
             this.cmbDivision = new System.Windows.Forms.ComboBox();
             this.lblDivision1 = new System.Windows.Forms.Label();
@@ -409,7 +409,7 @@ namespace School
             this.grpMain2 = new System.Windows.Forms.GroupBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.label13 = new System.Windows.Forms.Label();
-            this.dtpDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpDate = new DateTimePicker();
             this.label12 = new System.Windows.Forms.Label();
             this.cmbExamCode2 = new System.Windows.Forms.ComboBox();
             this.label11 = new System.Windows.Forms.Label();
@@ -494,7 +494,7 @@ namespace School
             this.label5 = new System.Windows.Forms.Label();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.lblStudDetails4 = new System.Windows.Forms.Label();
-            this.dtpDate4 = new System.Windows.Forms.DateTimePicker();
+            this.dtpDate4 = new DateTimePicker();
             this.btnUsrNoSearch4 = new System.Windows.Forms.Button();
             this.txtUsrNo4 = new System.Windows.Forms.TextBox();
             this.lblUsrNo = new System.Windows.Forms.Label();

@@ -25,7 +25,7 @@ namespace School
             this.chkShowPassportDetails = new System.Windows.Forms.CheckBox();
             this.chkSalaryForSameMonth = new System.Windows.Forms.CheckBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.dtpOsBalanceCutOffDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpOsBalanceCutOffDate = new DateTimePicker();
             this.chkshowInterestInLoanRemittanceReport = new System.Windows.Forms.CheckBox();
             this.chkAskB4SavingHr = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();

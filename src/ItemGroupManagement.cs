@@ -117,7 +117,7 @@ namespace School
             this.lblDiscount = new System.Windows.Forms.Label();
             this.cmbSchedule = new System.Windows.Forms.ComboBox();
             this.lblWef = new System.Windows.Forms.Label();
-            this.dtpWef = new System.Windows.Forms.DateTimePicker();
+            this.dtpWef = new DateTimePicker();
             this.lblSchedule = new System.Windows.Forms.Label();
             this.txtSalesTax = new System.Windows.Forms.TextBox();
             this.lblTax = new System.Windows.Forms.Label();

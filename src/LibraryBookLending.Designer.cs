@@ -24,7 +24,7 @@ namespace School
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.lblIssuedDate2 = new System.Windows.Forms.Label();
             this.lblIssuedDate = new System.Windows.Forms.Label();
-            this.dtpReturnableDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpReturnableDate = new DateTimePicker();
             this.lblReturnableDate = new System.Windows.Forms.Label();
             this.lblBookStatus = new System.Windows.Forms.Label();
             this.cmbBookStatus = new System.Windows.Forms.ComboBox();
@@ -34,10 +34,10 @@ namespace School
             this.label6 = new System.Windows.Forms.Label();
             this.lblAvailableHelp = new System.Windows.Forms.Label();
             this.chkAuto = new System.Windows.Forms.CheckBox();
-            this.dtpReturnDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpReturnDate = new DateTimePicker();
             this.lblReturn = new System.Windows.Forms.Label();
             this.lblIssueDate = new System.Windows.Forms.Label();
-            this.dtpIssueDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpIssueDate = new DateTimePicker();
             this.cmbBookNo = new System.Windows.Forms.ComboBox();
             this.lblBookNo = new System.Windows.Forms.Label();
             this.btnSearch = new System.Windows.Forms.Button();

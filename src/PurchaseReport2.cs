@@ -262,8 +262,8 @@ namespace School {
                     dgr.Cells[sl].Value = (i + 1).ToString();
                 }
                 // g1_CellClick reads CurrentRow, not the row index passed to it. So the item lines
-                // loaded next are those of the row made current here, which is the second row.
-                g1.CurrentCell = g1.Rows[1].Cells[sl];
+                // loaded next are those of the row made current here, the first row.
+                g1.CurrentCell = g1.Rows[0].Cells[sl];
                 g1_CellClick(sender, new DataGridViewCellEventArgs(0, 0));
             }
             catch (Exception) { }
@@ -870,7 +870,7 @@ namespace School {
                     dgr = g1.Rows[i];
                     dgr.Cells[sl].Value = (i + 1).ToString();
                 }
-                g1.CurrentCell = g1.Rows[1].Cells[sl];
+                g1.CurrentCell = g1.Rows[0].Cells[sl];
                 g1_CellClick(sender, new DataGridViewCellEventArgs(0, 0));
             }
             catch (Exception) { }

@@ -454,8 +454,8 @@ namespace School
                     cmdW.Parameters[1].Value = id;
                     cmdW.Parameters[2].Value = disc;	//HEAD:disc (Disc Rcvd)
                     cmdW.Parameters[4].Value = txtLessRs.Text;
-                    cmdW.Parameters[5].Value = sno;
                     sno++;
+                    cmdW.Parameters[5].Value = sno;
                     cmdW.ExecuteNonQuery();
                 }
                 //atomPaid

@@ -290,7 +290,7 @@ namespace School
                     tabMiddle.Controls.Remove(lblDr);
                     tabMiddle.Controls.Remove(txtDr);
                 }
-                if (showMic)
+                if (!showMic)
                 {
                     tabMiddle.ColumnStyles[mc + 1].SizeType = SizeType.Absolute;
                     tabMiddle.ColumnStyles[mc + 1].Width = 0;

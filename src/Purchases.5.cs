@@ -31,6 +31,8 @@ namespace School
 				if(clearEntryNo==true){
 					txtEntryNo.Text = "";
 					txtRetEntryNo.Text = "";
+					txtEntryNo.Tag = "0";
+					txtRetEntryNo.Tag = "0";
 				}
 				txtIc.Text = "";
 				txtQy.Text = "0";
@@ -361,6 +363,7 @@ namespace School
 							row.Cells[fr].Value = gi;
 						}
 						dr.Close();
+						gOldItemsCount = rbCtr;
 
 						mainPgbar.Value = 100;
 						// Edit and remove are enabled only when no estimate or normal-bill

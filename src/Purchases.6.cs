@@ -199,8 +199,7 @@ namespace School
                 }
                 this.cmdW.CommandText = "Add_edit_purchaseFile";
                 this.cmdW.Parameters.Clear();
-                // The parameter name contains a trailing space. It is passed as written.
-                this.cmdW.Parameters.Add("@pSrcId ", SqlDbType.Int).Value = srcId;
+                this.cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                 this.cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
                 this.cmdW.Parameters.Add("@pImagefile", SqlDbType.Image).Value = buffer2;
                 this.cmdW.Parameters.Add("@pfFilename", SqlDbType.VarChar).Value = fileName2;

@@ -290,6 +290,7 @@ namespace School
                 }
                 else if (this.Tag.ToString().Contains("Returns"))
                 {
+                    returnz = true;
                     txtRetEntryNo.Text = DbModule.getEntryNo("debitNoteNo", DbModule.loginLocationId);
                     chkAuto.Visible = false;
                     dtpPurDate.Enabled = false;

@@ -150,6 +150,7 @@ namespace School
 				this.g1.CurrentRow.Cells[1].Value = this.txtCy.Text;
 				this.g1.CurrentRow.Cells[ith].Value = this.lvwDetails.SelectedItems[0].SubItems[2].Text;
 				this.g1.CurrentRow.Cells[igh].Value = this.lvwDetails.SelectedItems[0].SubItems[3].Text;
+				this.g1.CurrentRow.Cells[ruh].Value = this.lvwDetails.SelectedItems[0].SubItems[5].Text;
 				this.g1.CurrentRow.Cells[it].Value = this.txtIt.Text;
 				this.g1.CurrentRow.Cells[3].Value = this.txtMfg.Text;
 				this.g1.CurrentRow.Cells[7].Value = this.txtRt.Text;

@@ -408,7 +408,7 @@ namespace School
                 tableDy.HeaderRows = 1;    //1st row is the header
 
                 //Adding Data to PDF
-                for (i = 0; i < dgv1.Rows.Count; i++)
+                for (i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
                     dgvRow = dgv1.Rows[i];
                     // A grid row is printed only when its quantity, description and unit price
@@ -426,7 +426,7 @@ namespace School
                         cellHead.HorizontalAlignment = 0;   //0-left,1-center,2-right
                         tableDy.AddCell(cellHead);
 
-                        cellHead = new PdfPCell(new Phrase(dgvRow.Cells[(int)FieldsOfGrid.ePricePerUnit].Value.ToString(), fContB));
+                        cellHead = new PdfPCell(new Phrase(dgvRow.Cells[(int)FieldsOfGrid.AnyQty].Value.ToString(), fContB));
                         cellHead.HorizontalAlignment = 1;   //0-left,1-center,2-right
                         tableDy.AddCell(cellHead);
 
@@ -434,13 +434,14 @@ namespace School
                         cellHead.HorizontalAlignment = 1;   //0-left,1-center,2-right
                         tableDy.AddCell(cellHead);
 
+                        cellHead = new PdfPCell(new Phrase(dgvRow.Cells[(int)FieldsOfGrid.ePricePerUnit].Value.ToString(), fContB));
                         cellHead.HorizontalAlignment = 2;   //0-left,1-center,2-right
                         tableDy.AddCell(cellHead);
                         cellHead = new PdfPCell(new Phrase("", fContB));
                         cellHead.HorizontalAlignment = 2;   //0-left,1-center,2-right
                         tableDy.AddCell(cellHead);
 
-                        cellHead = new PdfPCell(new Phrase(dgvRow.Cells[(int)FieldsOfGrid.AnyQty].Value.ToString(), fContB));
+                        cellHead = new PdfPCell(new Phrase(dgvRow.Cells[am].Value.ToString(), fContB));
                         cellHead.HorizontalAlignment = 2;   //0-left,1-center,2-right
                         tableDy.AddCell(cellHead);
                         cellHead = new PdfPCell(new Phrase("", fContB));

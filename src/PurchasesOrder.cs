@@ -42,7 +42,7 @@ namespace School
         /// The format keeps exactly three decimal places and rounds beyond that, so 12.5 shows as
         /// "12.500" and 3.14159 as "3.142".
         /// </summary>
-        readonly string fmtStr = "{0:0.000}";
+        string fmtStr = "{0:0.000}";
         ToolStripProgressBar mainPgbar;
 
         LinkLabel[] lnk;

@@ -121,7 +121,7 @@ namespace School
                     for (i = 1; i <= US; i++)
                         sw.WriteLine("");
 
-                    str = "PURCHASE RETURNS";
+                    str = "PURCHASE ORDER";
                     sw.WriteLine(a + new string(' ', u1) + CModule.acc(str, 46));
                     str = new string('-', str.Length);
                     sw.WriteLine(a + new string(' ', u1) + CModule.acc(str, 46));
@@ -154,7 +154,7 @@ namespace School
                         if (dr.Cells[5].Value.ToString() != "" && dr.Cells[5].Value.ToString() != "NA")
                             edt = CModule.ddmmyy(dr.Cells[6].Value.ToString());
 
-                        str = string.Format("", float.Parse(dr.Cells[4].Value.ToString())) + " " + dr.Cells[14].Value.ToString();
+                        str = string.Format(fmtStr, float.Parse(dr.Cells[4].Value.ToString())) + " " + dr.Cells[14].Value.ToString();
                         
 
                         str = new string(' ', 1) + CModule.rjj((i + 1).ToString(), 2) + new string(' ', 1) + CModule.Ljj(dr.Cells[2].Value.ToString(), 7) + new string(' ', 1) + CModule.Ljj(dr.Cells[13].Value.ToString(), 26) + new string(' ', 1)
@@ -478,6 +478,7 @@ namespace School
                     dr.Cells[17].Value = r["igId"].ToString();
                     dr.Cells[21].Value = r["batchId"].ToString();
                     dr.Cells[18].Value = r["itemId"].ToString();
+                    dr.Cells[ruh].Value = r["ruRatio"].ToString();
                     dr.Cells[12].Value = r["catelogCode"].ToString();
 
                     // The running total is quantity × rate per line. For example, 10 × 2.50 adds

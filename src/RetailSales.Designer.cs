@@ -39,8 +39,8 @@ namespace School
             this.lblUnitType = new System.Windows.Forms.Label();
             this.cmbUnitType = new System.Windows.Forms.ComboBox();
             this.lblDate = new System.Windows.Forms.Label();
-            this.dtpSalesDate = new System.Windows.Forms.DateTimePicker();
-            this.dtpReturnDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpSalesDate = new DateTimePicker();
+            this.dtpReturnDate = new DateTimePicker();
             this.lblBundle = new System.Windows.Forms.Label();
             this.cmbBundle = new System.Windows.Forms.ComboBox();
             this.chkShowKit = new System.Windows.Forms.CheckBox();

@@ -1525,9 +1525,9 @@ namespace School
             this.label7 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.dtpTo = new System.Windows.Forms.DateTimePicker();
+            this.dtpTo = new DateTimePicker();
             this.label15 = new System.Windows.Forms.Label();
-            this.dtpFrom = new System.Windows.Forms.DateTimePicker();
+            this.dtpFrom = new DateTimePicker();
             this.g2 = new System.Windows.Forms.DataGridView();
             this.btnHelp = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.g3)).BeginInit();

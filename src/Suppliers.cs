@@ -819,9 +819,11 @@ namespace School
                         // CO". The procedure returns the new account id, which becomes supId.
                         cmdW.CommandText = "add_account_details_from_similarAccount";
                         cmdW.Parameters.Clear();
+                        cmdW.Parameters.Add("@pAccId", SqlDbType.Int).Value = 0;
                         cmdW.Parameters.Add("@pAccount", SqlDbType.VarChar).Value = txtSupplier.Text;
                         cmdW.Parameters.Add("@pFormalName", SqlDbType.VarChar).Value = txtSupplier.Text;
                         cmdW.Parameters.Add("@pSimilarName", SqlDbType.VarChar).Value = "CREDITOR & CO";
+                        cmdW.Parameters.Add("@pAdd", SqlDbType.Char).Value = "Y";
                         supId = int.Parse(cmdW.ExecuteScalar().ToString());
                     }
                     else //if edit
@@ -866,9 +868,6 @@ namespace School
                         cmdW.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = CModule.beginFinYear.ToLongDateString();
                         cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
                         srcId = int.Parse(cmdW.ExecuteScalar().ToString());
-                        // add_edit_sources is executed a second time with the same parameters
-                        // right after ExecuteScalar.
-                        cmdW.ExecuteNonQuery();
                         cmdW.CommandText = "add_edit_journal";
                         cmdW.Parameters.Clear();
                         cmdW.Parameters.Add("@pJournalId", SqlDbType.Int).Value = 0;

@@ -62,8 +62,8 @@ public class TrialBalanceReport:Form
    this.g1=new System.Windows.Forms.DataGridView();
    this.txtHeading=new System.Windows.Forms.TextBox();
    this.cmbCategory=new System.Windows.Forms.ComboBox();
-   this.dtpTo=new System.Windows.Forms.DateTimePicker();
-   this.dtpFrom=new System.Windows.Forms.DateTimePicker();
+   this.dtpTo=new DateTimePicker();
+   this.dtpFrom=new DateTimePicker();
    this.tabMain=new System.Windows.Forms.TableLayoutPanel();
    this.tableLayoutPanel2=new System.Windows.Forms.TableLayoutPanel();
    this.button1=new System.Windows.Forms.Button();

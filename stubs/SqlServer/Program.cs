@@ -14,6 +14,7 @@ namespace SqlServerStandIn
             string data = Environment.GetEnvironmentVariable("SQLSTANDIN_DATA");
             string scripts = Environment.GetEnvironmentVariable("SQLSTANDIN_SCRIPTS");
             int port = 1433;
+            bool exitWithStdin = false;
             for (int i = 0; i < args.Length; i++)
             {
                 string next = i + 1 < args.Length ? args[i + 1] : null;
@@ -22,8 +23,10 @@ namespace SqlServerStandIn
                     case "--data": data = next; i++; break;
                     case "--scripts": scripts = next; i++; break;
                     case "--port": port = int.Parse(next); i++; break;
+                    // Stops when standard input closes, i.e. when the process that started it is gone.
+                    case "--exit-with-stdin": exitWithStdin = true; break;
                     default:
-                        Console.Error.WriteLine("usage: SqlServer [--data DIR] [--scripts DIR] [--port N]");
+                        Console.Error.WriteLine("usage: SqlServer [--data DIR] [--scripts DIR] [--port N] [--exit-with-stdin]");
                         return 2;
                 }
             }
@@ -36,6 +39,7 @@ namespace SqlServerStandIn
             var engine = new Engine.SqlEngine(data, scripts);
             var server = new TdsServer(engine, port);
             var stop = new ManualResetEventSlim();
+            if (exitWithStdin) new Thread(() => { while (Console.In.Read() != -1) { } stop.Set(); }) { IsBackground = true }.Start();
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             using (PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; stop.Set(); }))
             {

@@ -35,7 +35,9 @@ namespace School.Tests
             boxes.Start();
             Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();
             ConnectResult = DbModule.connect();
-            Assert.True(Login.check(User, Password) > 0, "login of the seeded user");
+            int userId = Login.check(User, Password);
+            Assert.True(userId > 0, "login of the seeded user");
+            Login.logOn(userId, 1);
             DbModule.setCompanyInfo();
             CModule.systemDate = DateTime.Today;
             Main = new MainForm();
@@ -66,13 +68,14 @@ namespace School.Tests
         static Process StartServer(string data)
         {
             string dll = Path.Combine(Root, "stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll");
-            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + data + "\" --scripts \"" + Path.Combine(Root, "db") + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + data + "\" --scripts \"" + Path.Combine(Root, "db") + "\" --exit-with-stdin")
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
             var p = Process.Start(psi);
             string line;
             while ((line = p.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
             Assert.NotNull(line);
-            p.BeginOutputReadLine(); p.BeginErrorReadLine();
+            new System.Threading.Thread(() => { while (p.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            p.BeginErrorReadLine();
             return p;
         }
 

@@ -29,10 +29,11 @@ namespace School.Tests
             // Two products of a commodity of their own at location 1; one sale bill of a student with a
             // line of each, a cash bill, and one sales return.
             AppFixture.Query(
-                "INSERT INTO commodities (cyId, commodity, code, inventory) VALUES (981, 'ISTESTCOMM', 'IT', 'Y');" +
+                "SET IDENTITY_INSERT commodities ON;INSERT INTO commodities (cyId, commodity, code, inventory) VALUES (981, 'ISTESTCOMM', 'IT', 'Y');SET IDENTITY_INSERT commodities OFF;" +
+                "SET IDENTITY_INSERT itemsGroup ON;" +
                 "INSERT INTO itemsGroup (igId, igCode, itemGroup, cyId) VALUES (981, 'ISX', 'ISCAT1', 981);" +
-                "INSERT INTO itemsGroup (igId, igCode, itemGroup, cyId) VALUES (982, 'ISY', 'ISCAT2', 981);" +
-                "INSERT INTO units (unitId, unit, upn) VALUES (981, 'NOS', 1);" +
+                "INSERT INTO itemsGroup (igId, igCode, itemGroup, cyId) VALUES (982, 'ISY', 'ISCAT2', 981);SET IDENTITY_INSERT itemsGroup OFF;" +
+                "SET IDENTITY_INSERT units ON;INSERT INTO units (unitId, unit, upn) VALUES (981, 'NOS', 1);SET IDENTITY_INSERT units OFF;" +
                 "INSERT INTO itemsMaster (itemId, igId, item, pr, ruRatio, unitId) VALUES (1, 981, 'ISPEN', 10, 1, 981);" +
                 "INSERT INTO itemsMaster (itemId, igId, item, pr, ruRatio, unitId) VALUES (2, 982, 'ISBOOK', 50, 1, 981);" +
                 "INSERT INTO itemsSub (itemId, igId, mrp, sp1, discount, unitId) VALUES (1, 981, 12, 11, 0, 981);" +
@@ -43,9 +44,10 @@ namespace School.Tests
                 "INSERT INTO itemsVsLocation (itemId, igId, locationId) VALUES (2, 982, 1);" +
                 "INSERT INTO customers (accId, custNo, customer) VALUES (9811, 'ISS1', 'IS SUPPLIER ONE');" +
                 "INSERT INTO itemsVsSupplier (itemId, igId, accId) VALUES (2, 982, 9811);" +
-                "INSERT INTO studentMaster (studId, usrNo, student) VALUES (9801, 'A981', 'IS STUDENT');" +
+                "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student) VALUES (9801, 'A981', 'IS STUDENT');SET IDENTITY_INSERT studentMaster OFF;" +
+                "SET IDENTITY_INSERT sources ON;" +
                 "INSERT INTO sources (srcId, entryNo, entryNo2) VALUES (9801, 'S/Bill#: 981', 'IS STUDENT [A981] VII A');" +
-                "INSERT INTO sources (srcId, entryNo, entryNo2) VALUES (9802, 'S/Bill#: 982', 'WALK IN');" +
+                "INSERT INTO sources (srcId, entryNo, entryNo2) VALUES (9802, 'S/Bill#: 982', 'WALK IN');SET IDENTITY_INSERT sources OFF;" +
                 "INSERT INTO salesMaster (srcId, entryNo, salesDate, accId, amount, received, discount, expenses, rounded, lmyuserId, locationId, cancel, wSale)" +
                 " VALUES (9801, 'B981', '" + Today + "', 9801, 120, 100, 5, 0, 0, 1, 1, 0, 'N');" +
                 "INSERT INTO salesMaster (srcId, entryNo, salesDate, accId, amount, received, discount, expenses, rounded, lmyuserId, locationId, cancel, wSale)" +
@@ -277,7 +279,7 @@ namespace School.Tests
             string line;
             while ((line = p.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
             Assert.NotNull(line);
-            p.BeginOutputReadLine();
+            new System.Threading.Thread(() => { while (p.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
             return p;
         }
     }

@@ -159,9 +159,11 @@ namespace SqlServerStandIn.Tds
             if (db.Length == 0) db = "master";
             var w = new TdsWriter();
             try { session = engine.OpenSession(db); }
-            catch (SqlEngineException e)
+            catch (Exception e) when (!(e is IOException) && !(e is SocketException))
             {
-                w.Message(true, e.Error, serverName);
+                if (!(e is SqlEngineException)) Console.Error.WriteLine("login failed: " + e);
+                var error = e is SqlEngineException se ? se.Error : new SqlError { Number = 4060, Class = 11, Message = "Cannot open database \"" + db + "\" requested by the login. " + e.Message };
+                w.Message(true, error, serverName);
                 w.Done(TdsWriter.TokDone, TdsWriter.DoneError, 0, 0);
                 Send(w);
                 return false;
@@ -359,21 +361,25 @@ namespace SqlServerStandIn.Tds
             w.ReturnStatus(result.ReturnStatus ?? 0);
             if (handleOut.HasValue) w.ReturnValue(0, pars[0].Name, types[0], handleOut.Value);
 
-            // output parameters: matched by name, else by position among the output parameters
-            var used = new HashSet<int>();
+            // output parameters, in the order received: the engine's value (matched by name, else by position), else the value sent
+            var values = new Dictionary<int, object>();
             foreach (var o in result.Outputs)
             {
                 int ci = -1;
                 for (int i = 0; i < callPars.Count && ci < 0; i++)
-                    if (callPars[i].IsOutput && !used.Contains(i) && NameMatches(callPars[i], o)) ci = i;
+                    if (callPars[i].IsOutput && !values.ContainsKey(i) && NameMatches(callPars[i], o)) ci = i;
                 for (int i = 0; i < callPars.Count && ci < 0; i++)
-                    if (callPars[i].IsOutput && !used.Contains(i)) ci = i;
-                if (ci < 0) continue;
-                used.Add(ci);
-                int reqIndex = pars.IndexOf(callPars[ci]);
-                var t = (reqIndex >= 0 ? types[reqIndex] : TypeDesc.ForSqlType(o.Type, o.MaxLength, o.Precision, o.Scale)).Clone();
-                t.Fit(new[] { o.Value });
-                w.ReturnValue(Math.Max(reqIndex, 0), callPars[ci].Name, t, o.Value);
+                    if (callPars[i].IsOutput && !values.ContainsKey(i)) ci = i;
+                if (ci >= 0) values[ci] = o.Value;
+            }
+            for (int i = 0; i < callPars.Count; i++)
+            {
+                int reqIndex = pars.IndexOf(callPars[i]);
+                if (!callPars[i].IsOutput || reqIndex < 0) continue;
+                object v = values.TryGetValue(i, out var ov) ? ov : callPars[i].Value;
+                var t = types[reqIndex].Clone();
+                t.Fit(new[] { v });
+                w.ReturnValue(reqIndex, callPars[i].Name, t, v);
             }
             w.Done(TdsWriter.TokDoneProc, (ushort)(TdsWriter.DoneMore | (anyError ? TdsWriter.DoneError : 0)), 0, 0);
         }

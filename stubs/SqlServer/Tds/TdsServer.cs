@@ -24,17 +24,27 @@ namespace SqlServerStandIn.Tds
 
         public void Start()
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            new Thread(AcceptLoop) { IsBackground = true, Name = "tds-accept" }.Start();
-            try
+            // Another instance on this machine (a test run, say) keeps the ports: wait until it is gone.
+            for (DateTime until = DateTime.Now.AddMinutes(20); ; Thread.Sleep(500))
             {
-                browser = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
-                new Thread(BrowserLoop) { IsBackground = true, Name = "sql-browser" }.Start();
+                try { listener = new TcpListener(IPAddress.Loopback, port); listener.Start(); break; }
+                catch (SocketException) when (DateTime.Now < until) { }
             }
-            catch (SocketException e)
+            new Thread(AcceptLoop) { IsBackground = true, Name = "tds-accept" }.Start();
+            for (int tries = 0; ; tries++, Thread.Sleep(500))
             {
-                Console.Error.WriteLine("warning: SQL Browser not started on UDP 127.0.0.1:1434 (" + e.Message + "); connect with Server=127.0.0.1," + port);
+                try
+                {
+                    browser = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
+                    new Thread(BrowserLoop) { IsBackground = true, Name = "sql-browser" }.Start();
+                    break;
+                }
+                catch (SocketException e) when (tries >= 20)
+                {
+                    Console.Error.WriteLine("warning: SQL Browser not started on UDP 127.0.0.1:1434 (" + e.Message + "); connect with Server=127.0.0.1," + port);
+                    break;
+                }
+                catch (SocketException) { }
             }
         }
 

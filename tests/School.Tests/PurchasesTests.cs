@@ -1,0 +1,291 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace School.Tests
+{
+    /// <summary>Issue 9: purchase invoices and returns (Purchases), the supplier master (Suppliers) and the
+    /// master editors they open (Master2FieldLocal, Miscellaneous).</summary>
+    [Collection("app")]
+    public class PurchasesTests : IDisposable
+    {
+        readonly AppFixture fx;
+        static int item, group, supplier;
+
+        public PurchasesTests(AppFixture fx)
+        {
+            this.fx = fx;
+            fx.Messages.Clear();
+            Login.logOn(1, 1);
+            if (item != 0) return;
+            Q("UPDATE registryTable SET entryValue='1' WHERE fentry='showBatchExpiry'");
+            Q("INSERT INTO accounts (account, formalName) VALUES ('PURCHASES A/C', 'Purchases')");
+            Q("UPDATE registryTable SET entryValue=(SELECT CONVERT(varchar(10), MAX(accId)) FROM accounts) WHERE fentry IN ('purchaseAccId', 'purReturnAccId', 'discountRcvdId')");
+            Q("INSERT INTO units (unit, upn) VALUES ('NOS', '1')");
+            Q("INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) VALUES ('PENS', 'PN', 0, 0, 0, 'N')");
+            group = Convert.ToInt32(S("SELECT MAX(igId) FROM itemsGroup"));
+            item = 7;
+            Q("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, makerId) VALUES (7, " + group + ", 'BLUE PEN', (SELECT MAX(unitId) FROM units), 1, 0)");
+            supplier = NewSupplier("ACME TRADERS", "GENERAL");
+        }
+
+        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); }
+
+        static void Q(string sql) => AppFixture.Query(sql);
+        static object S(string sql) => AppFixture.Scalar(sql);
+        static double Stock() => Convert.ToDouble(S("SELECT ISNULL(SUM(stockA), 0) FROM itemsStock WHERE itemId=" + item + " AND igId=" + group));
+        static int NewSupplier(string name, string category)
+        {
+            Q("INSERT INTO accounts (account, formalName) VALUES ('" + name + "', '" + name + "')");
+            int id = Convert.ToInt32(S("SELECT MAX(accId) FROM accounts"));
+            Q("INSERT INTO customers (accId, custNo, customer, csb) VALUES (" + id + ", 'S" + id + "', '" + name + "', 'S')");
+            Q("IF NOT EXISTS (SELECT 1 FROM customercategories WHERE category='" + category + "') INSERT INTO customercategories (category) VALUES ('" + category + "')");
+            Q("INSERT INTO customerVsCategory (accId, catId) SELECT " + id + ", catId FROM customercategories WHERE category='" + category + "'");
+            return id;
+        }
+
+        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+        static void Raise(object target, string method, EventArgs e)
+        {
+            var m = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(x => x.Name == method && x.GetParameters().Length == 1 && x.GetParameters()[0].ParameterType.IsInstanceOfType(e));
+            m.Invoke(target, new object[] { e });
+            Application.DoEvents();
+        }
+        static void Type(TextBox t, string text) { Raise(t, "OnEnter", EventArgs.Empty); t.Text = text; Raise(t, "OnLeave", EventArgs.Empty); }
+        static void Click(Form f, string button) { C<Button>(f, button).PerformClick(); Application.DoEvents(); }
+        static void Page(Form f, string page) { var t = C<TabControl>(f, "tabControl1"); t.SelectedTab = t.TabPages[page]; Application.DoEvents(); }
+
+        /// <summary>Acts on the modal dialog T once it shows, then closes it.</summary>
+        static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop(); t.Dispose();
+                try { act(f); } finally { f.Close(); }
+            };
+            t.Start();
+        }
+
+        /// <summary>A purchase page with one line of the test item typed in through the code box and its pick list.</summary>
+        Form NewInvoice(string entryNo, string qty, string rate)
+        {
+            var f = fx.Open("Purchases", "purchase:1");
+            C<ComboBox>(f, "cmbSupplier").Text = "ACME TRADERS";
+            C<CheckBox>(f, "chkAuto").Checked = false;
+            C<TextBox>(f, "txtEntryNo").Text = entryNo;
+            C<RadioButton>(f, "optItemCode2Product").Checked = true;
+            var ic = C<TextBox>(f, "txtIc");
+            ic.Text = "PN" + item;
+            Raise(ic, "OnKeyPress", new KeyPressEventArgs('\r'));
+            var lvw = C<ListView>(f, "lvwDetails");
+            lvw.Items[0].Selected = true;
+            Raise(lvw, "OnKeyPress", new KeyPressEventArgs('\r'));
+            Type(C<TextBox>(f, "txtQy"), qty);
+            Type(C<TextBox>(f, "txtRt"), rate);
+            return f;
+        }
+
+        [Fact]
+        public void Item_line_typed_in_and_saved_as_a_new_invoice()
+        {
+            var f = NewInvoice("INV-1", "10", "5");
+            var g1 = C<DataGridView>(f, "g1");
+            Assert.Equal("PN" + item, g1.Rows[0].Cells[2].Value);
+            Assert.Equal("Blue Pen", g1.Rows[0].Cells[13].Value);
+            Assert.Equal("50.00", g1.Rows[0].Cells[12].Value);
+            Type(C<TextBox>(f, "txtLessRs"), "5");
+            double before = Stock();
+            Click(f, "btnAdd");
+            Assert.Contains("OK", fx.Messages);
+            var m = AppFixture.Query("SELECT srcId, amount, accId, discount FROM purchaseMaster WHERE entryNo='INV-1'").Rows[0];
+            Assert.Equal(50.0, Convert.ToDouble(m["amount"]));
+            Assert.Equal(supplier, Convert.ToInt32(m["accId"]));
+            Assert.Equal(before + 10, Stock());
+            // the purchase, the discount: one journal serial each
+            var j = AppFixture.Query("SELECT slNo FROM journal WHERE srcId=" + m["srcId"]);
+            Assert.Equal(2, j.Rows.Count);
+            Assert.NotEqual(j.Rows[0][0], j.Rows[1][0]);
+        }
+
+        [Fact]
+        public void Invoice_loaded_edited_and_deleted_with_its_stock()
+        {
+            var f = NewInvoice("INV-2", "10", "5");
+            Click(f, "btnAdd");
+            double saved = Stock();
+            f.Close();
+            f = fx.Open("Purchases", "purchase:1");
+            C<TextBox>(f, "txtEntryNo").Text = "INV-2";
+            Click(f, "btnSearch");
+            var g1 = C<DataGridView>(f, "g1");
+            Assert.Equal("10", g1.Rows[0].Cells[4].Value.ToString());
+            Assert.Equal("ACME TRADERS", C<ComboBox>(f, "cmbSupplier").Text);
+            Assert.True(C<Button>(f, "btnEdit").Enabled);
+            g1.CurrentCell = g1.Rows[0].Cells[4];
+            Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(4, 0));
+            Type(C<TextBox>(f, "txtQy"), "4");
+            Click(f, "btnEdit");
+            Assert.Equal(saved - 6, Stock());
+            Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM purchaseSub ps JOIN purchaseMaster pm ON ps.srcId=pm.srcId WHERE pm.entryNo='INV-2'")));
+            C<TextBox>(f, "txtEntryNo").Text = "INV-2";
+            Click(f, "btnRemove");
+            Assert.Contains("Purchase Invoice:INV-2 Deleted", fx.Messages);
+            Assert.Equal(saved - 10, Stock());
+            Assert.Equal(0, Convert.ToInt32(S("SELECT COUNT(*) FROM purchaseMaster WHERE entryNo='INV-2'")));
+        }
+
+        [Fact]
+        public void Purchase_return_saved_against_an_invoice_then_removed()
+        {
+            NewInvoice("INV-3", "10", "5");
+            Click(fx.Main.ActiveMdiChild, "btnAdd");
+            double bought = Stock();
+            var f = fx.Open("Purchases", "Returns:1");
+            C<TextBox>(f, "txtEntryNo").Text = "INV-3";
+            Click(f, "btnSearch");
+            var g1 = C<DataGridView>(f, "g1");
+            Assert.Equal("INV-3", g1.Rows[0].Cells[14].Value);   // the unit column shows the bill number on returns
+            g1.CurrentCell = g1.Rows[0].Cells[4];
+            Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(4, 0));
+            Type(C<TextBox>(f, "txtQy"), "3");
+            Click(f, "btnRetAdd");
+            Assert.Contains(fx.Messages, m => m.StartsWith("OK, Note Down Reference No"));
+            Assert.Equal(bought - 3, Stock());
+            string refNo = C<TextBox>(f, "txtRetEntryNo").Text;
+            Click(f, "btnClear");
+            C<TextBox>(f, "txtRetEntryNo").Text = refNo;
+            Click(f, "btnRetSearch");
+            Assert.Equal("3", g1.Rows[0].Cells[4].Value.ToString());
+            Click(f, "btnRetRemove");
+            Assert.Contains("Purchase Return No:" + refNo + " Deleted", fx.Messages);
+            Assert.Equal(bought, Stock());   // the returned quantity goes back
+        }
+
+        [Fact]
+        public void Material_list_attached_to_a_saved_invoice()
+        {
+            NewInvoice("INV-4", "1", "5");
+            var f = fx.Main.ActiveMdiChild;
+            Click(f, "btnAdd");
+            C<TextBox>(f, "txtEntryNo").Text = "INV-4";
+            string dir = Path.Combine(Path.GetTempPath(), "pm-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "list.pdf"), "%PDF-1.4 list");
+            File.WriteAllText(dir + "\\list.pdf", "%PDF-1.4 list");   // the name as the page splits it, where '\' is no separator
+            Page(f, "tabPage3");
+            C<TextBox>(f, "txtDesignFile").Text = dir + "\\list.pdf";
+            Click(f, "btnDesignSubmit");
+            Assert.Contains("OK..", fx.Messages);
+            var r = AppFixture.Query("SELECT fFilename, imagefile FROM purchaseFile pf JOIN purchaseMaster pm ON pf.srcId=pm.srcId WHERE pm.entryNo='INV-4'").Rows[0];
+            Assert.Equal("list.pdf", r[0]);
+            Assert.Equal("%PDF-1.4 list", System.Text.Encoding.ASCII.GetString((byte[])r[1]));
+            Assert.Equal("Material List: Attached", C<TabControl>(f, "tabControl1").TabPages["tabPage3"].Text);
+        }
+
+        [Fact]
+        public void Supplier_list_follows_the_category_and_a_new_supplier_is_offered()
+        {
+            NewSupplier("BETA WHOLESALE", "WHOLESALE");
+            var f = fx.Open("Purchases", "purchase:1");
+            var type = C<ComboBox>(f, "cmbCustomerType");
+            var sup = C<ComboBox>(f, "cmbSupplier");
+            type.Items.Add("WHOLESALE");
+            type.SelectedItem = "WHOLESALE";
+            Application.DoEvents();
+            Assert.Contains("BETA WHOLESALE", sup.Items.Cast<object>().Select(o => o.ToString()));
+            Assert.DoesNotContain("ACME TRADERS", sup.Items.Cast<object>().Select(o => o.ToString()));
+            WhenShown<Suppliers>(s => { C<TextBox>(s, "txtSupplier").Text = "GAMMA AGENCIES"; C<TextBox>(s, "txtOpBalance").Text = "250"; Click(s, "btnAdd"); });
+            Click(f, "btnNewSupplier");
+            Assert.Contains("Ok", fx.Messages);
+            Assert.Contains("GAMMA AGENCIES", sup.Items.Cast<object>().Select(o => o.ToString()));
+            var acc = S("SELECT accId FROM accounts WHERE account='GAMMA AGENCIES'");
+            Assert.Equal("S", S("SELECT csb FROM customers WHERE accId=" + acc));
+            Assert.Equal(250.0, Convert.ToDouble(S("SELECT amount FROM journal WHERE debitAccId=" + acc + " AND creditAccId=0")));
+        }
+
+        [Fact]
+        public void New_maker_from_the_page_column_offsets_and_help()
+        {
+            var f = fx.Open("Purchases", "purchase:1");
+            WhenShown<Master2FieldLocal>(m =>
+            {
+                C<ComboBox>(m, "cmbDescription").Text = "MANUFACTURERS/MAKERS";
+                Application.DoEvents();
+                C<TextBox>(m, "txtMainField").Text = "INK WORKS"; C<TextBox>(m, "txtSubField").Text = "IW";
+                Click(m, "btnAdd");
+            });
+            Click(f, "btnMfgCo");
+            Assert.Equal("IW", S("SELECT code FROM makers WHERE maker='INK WORKS'"));
+            string old = ConfigurationManager.AppSettings["columResnOffsetPurRate"];
+            Page(f, "tabPage3");
+            C<TextBox>(f, "txtRateOffset").Text = "7";
+            Click(f, "btnOKLocal");
+            Assert.Equal("7", ConfigurationManager.AppSettings["columResnOffsetPurRate"]);
+            DbModule.UpdateAppSettings("columResnOffsetPurRate", old);
+            Page(f, "tabPage1");
+            Click(f, "btnHelp");
+            Assert.Contains(fx.Messages, m => m.Contains("How To Remove a Purchase?"));
+        }
+
+        [Fact]
+        public void Suppliers_added_filtered_picked_edited_and_removed()
+        {
+            var f = fx.Open("Suppliers", "menu");
+            C<TextBox>(f, "txtSupplier").Text = "DELTA STORES";
+            C<ComboBox>(f, "cmbSuppliertype").Text = "GENERAL";
+            Click(f, "btnAdd");
+            var acc = Convert.ToInt32(S("SELECT accId FROM accounts WHERE account='DELTA STORES'"));
+            Assert.Equal("GENERAL", S("SELECT k.category FROM customerVsCategory c JOIN customercategories k ON c.catId=k.catId WHERE c.accId=" + acc));
+            var g1 = C<DataGridView>(f, "g1");
+            C<ComboBox>(f, "cmbSuppliertype").Text = "GENERAL";
+            Click(f, "btnSearch");
+            var names = Enumerable.Range(0, g1.RowCount - 1).Select(i => g1.Rows[i].Cells[2].Value.ToString()).ToList();
+            Assert.Contains("DELTA STORES", names);
+            Assert.DoesNotContain("BETA WHOLESALE", names);
+            int row = names.IndexOf("DELTA STORES");
+            g1.CurrentCell = g1.Rows[row].Cells[2];
+            Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(2, row));
+            Assert.True(C<Button>(f, "btnEdit").Enabled);
+            C<TextBox>(f, "txtPhone").Text = "5550101";
+            Click(f, "btnEdit");
+            Assert.Equal("5550101", S("SELECT phone FROM customers WHERE accId=" + acc));
+            g1.CurrentCell = g1.Rows[0].Cells[2];
+            int r2 = Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[2].Value.ToString() == "DELTA STORES");
+            g1.CurrentCell = g1.Rows[r2].Cells[2];
+            Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(2, r2));
+            Click(f, "btnRemove");
+            Assert.Contains("DELTA STORES, deleted", fx.Messages);
+            Assert.Null(S("SELECT accId FROM customers WHERE accId=" + acc));
+        }
+
+        [Fact]
+        public void Suppliers_masters_pdf_and_excel_lists()
+        {
+            var f = fx.Open("Suppliers", "menu");
+            WhenShown<Miscellaneous>(m =>
+            {
+                C<ComboBox>(m, "cmbDescription").Text = "COUNTRIES";
+                Application.DoEvents();
+                C<TextBox>(m, "txtMainField").Text = "NEPAL";
+                Click(m, "btnAdd");
+            });
+            Click(f, "btnMasters");
+            Assert.Contains("NEPAL", C<ComboBox>(f, "cmbCountry").Items.Cast<object>().Select(o => o.ToString()));
+            string dir = ConfigurationManager.AppSettings["printingMedia"];
+            Directory.CreateDirectory(dir);
+            File.Delete(dir + "NewSuppliers.pdf"); File.Delete(dir + "Suppliers List_Report.xls");
+            Click(f, "btnPdf");
+            Click(f, "btnExcel");
+            Assert.StartsWith("%PDF", File.ReadAllText(dir + "NewSuppliers.pdf"));
+            Assert.True(new FileInfo(dir + "Suppliers List_Report.xls").Length > 0);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace School.Tests
+{
+    [Collection("app")]
+    public class StartTests
+    {
+        readonly AppFixture fx;
+        public StartTests(AppFixture fx) { this.fx = fx; }
+
+        [Fact]
+        public void New_database_takes_every_upgrade_step_and_again_on_the_next_start()
+        {
+            Assert.Equal("Y", fx.ConnectResult);
+            Assert.Equal("Y", DbModule.configureDatabase());
+            Assert.Equal("Y", DbModule.configureDatabase2());
+            Assert.Equal("Y", DbModule.configureDatabase3());
+            Assert.Equal("Y", DbModule.configureDatabase32());
+            Assert.Equal("Y", DbModule.configureDatabase33());
+            Assert.Equal("Y", DbModule.configureDatabase4());
+            Assert.Equal(0, AppFixture.Scalar("select count(*) from configureDatabaseErrMsg"));
+            Assert.Equal("1", AppFixture.Scalar("select entryValue from registryTable where fentry='billPdfPrintOK'"));
+        }
+
+        [Fact]
+        public void Login_refuses_a_wrong_password_and_sets_the_user_on_the_right_one()
+        {
+            Assert.Equal(-1, Login.check(AppFixture.User, "wrong"));
+            Assert.Equal(4, DbModule.loginUserId);
+            Assert.Equal(1, DbModule.loginLocationId);
+            Assert.Equal(AppFixture.User, fx.Main.statusStrip.Items[0].Text);
+        }
+
+        [Fact]
+        public void Menu_holds_the_permitted_forms_and_opens_one_as_an_mdi_child_with_its_mode()
+        {
+            var menu = fx.Main.MainMenuStrip ?? fx.Main.Controls.OfType<MenuStrip>().First();
+            var items = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+            var options = items.First(i => i.Tag.ToString().Split(';')[1] == "SalesOptions");
+            options.PerformClick();
+            Application.DoEvents();
+            var child = fx.Main.MdiChildren.Last();
+            Assert.IsType<SalesOptions>(child);
+            Assert.Equal("menu", child.Tag);
+            child.Close();
+            Assert.Null(fx.Main.openMenuForm("Nothing;NoSuchForm;1;menu"));
+        }
+    }
+}
