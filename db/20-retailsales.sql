@@ -47,10 +47,8 @@ EXEC('ALTER TABLE bundleSub ADD quantity float')
 GO
 
 -- Entry numbers kept per location in locations(fentry, entryValue, locationId): DbModule.getEntryNo
--- reads the last number used and adds one; the save writes the number it used back.
-CREATE PROCEDURE select_entryValue_fromlocation @pFentry varchar(25), @pLocationId int AS
-SELECT entryValue FROM locations WHERE fentry = @pFentry AND locationId = @pLocationId
-GO
+-- reads the last number used (select_entryValue_fromlocation) and adds one; the save writes the
+-- number it used back.
 CREATE PROCEDURE update_entryNo_on_locationId @pFEntry varchar(25), @pEntryValue varchar(50), @pLocationId smallint AS
 UPDATE locations SET entryValue = @pEntryValue WHERE fentry = @pFEntry AND locationId = @pLocationId
 GO
@@ -131,10 +129,6 @@ FROM itemsBatchStock b JOIN itemsMaster im ON b.itemId = im.itemId AND b.igId = 
  LEFT JOIN makers m ON im.makerId = m.makerId
 WHERE b.itemId = @pItemId AND b.igId = @pIgId AND b.locationId = @pLocationId AND (b.expiryDate IS NULL OR b.expiryDate >= @pCutOffDate)
 ORDER BY b.expiryDate, b.batchId
-GO
-IF OBJECT_ID('select_batchId_on_itemId_IgId_batchNo') IS NULL
-EXEC('CREATE PROCEDURE select_batchId_on_itemId_IgId_batchNo @pItemId int, @pIgId int, @pLocationId smallint, @pBatchNo varchar(25) AS
-SELECT ISNULL((SELECT TOP 1 batchId FROM itemsBatchStock WHERE itemId = @pItemId AND igId = @pIgId AND locationId = @pLocationId AND batchNo = @pBatchNo), 0)')
 GO
 
 -- A kit: its products with the quantities and rates of the kit.

@@ -322,26 +322,38 @@ END
 GO
 
 -- ---------------------------------------------------------------------------------------------
--- PurchaseReport2: an invoice's lines, laid out as select_purReturnSubDetails_on_SrcId_locationId
--- (read by position: 0 S#, 1 Com Code, 2 code, 3 qty, 4 rate, 5 batch, 6 expiry, 7 discount,
--- 10 amount, 13 product).
+-- PurchaseReport2: an invoice's lines. 23-purchases.sql makes this procedure for Purchases, which
+-- reads it by name; PurchaseReport2 reads it by position in the layout of
+-- select_purReturnSubDetails_on_SrcId_locationId (0 S#, 1 Com Code, 2 code, 3 qty, 4 rate, 5 batch,
+-- 6 expiry, 7 discount, 10 amount, 13 product), so 'E/Duty Rs' takes place 9 here; the rest is kept.
 -- ---------------------------------------------------------------------------------------------
-CREATE PROCEDURE select_purchaseSubDetails_on_SrcId_locationId @pSrcId int, @pLocationId smallint = 1, @pDc tinyint = 2 AS
-SELECT 0 'S#', cm.code 'Com Code', ig.igCode + CONVERT(varchar(10), im.itemId) 'Prod Code', ps.quantity / im.ruRatio 'Quantity',
- CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ps.rate AS DECIMAL(9,2))) ELSE CONVERT(varchar, CAST(ps.rate AS DECIMAL(9,3))) END 'Rate',
- ibk.batchNo 'Batch No', SUBSTRING(CONVERT(varchar, ibk.expiryDate, 103), 4, 5) 'Expiry',
- CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ISNULL(ps.discountRs, 0) AS DECIMAL(9,2))) ELSE CONVERT(varchar, CAST(ISNULL(ps.discountRs, 0) AS DECIMAL(9,3))) END 'Discount Rs',
- CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ISNULL(ps.taxRs, 0) AS DECIMAL(9,2))) ELSE CONVERT(varchar, CAST(ISNULL(ps.taxRs, 0) AS DECIMAL(9,3))) END 'Tax Rs',
- CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(0 AS DECIMAL(9,2))) ELSE CONVERT(varchar, CAST(0 AS DECIMAL(9,3))) END 'E/Duty Rs',
- CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ps.quantity / im.ruRatio * ps.rate - ISNULL(ps.discountRs, 0) + ISNULL(ps.taxRs, 0) AS DECIMAL(9,2)))
-  ELSE CONVERT(varchar, CAST(ps.quantity / im.ruRatio * ps.rate - ISNULL(ps.discountRs, 0) + ISNULL(ps.taxRs, 0) AS DECIMAL(9,3))) END 'Amount',
- ibk.mrp, 0 'Gift', im.item 'Product', pu.unit 'Unit', ISNULL(ik.stockA, 0) 'Stock', ps.igId, ps.itemId, m.code 'makerCode', im.ruRatio, ps.batchId
-FROM purchaseSub ps JOIN itemsMaster im ON im.itemId = ps.itemId AND im.igId = ps.igId
- LEFT JOIN itemsGroup ig ON ig.igId = ps.igId LEFT JOIN commodities cm ON cm.cyId = ig.cyId
- LEFT JOIN itemsStock ik ON ik.itemId = ps.itemId AND ik.igId = ps.igId AND ik.locationId = ps.locationId
- LEFT JOIN itemsBatchStock ibk ON ibk.batchId = ps.batchId
- LEFT JOIN units pu ON pu.unitId = im.unitId LEFT JOIN makers m ON m.makerId = im.makerId
+IF OBJECT_ID('select_purchaseSubDetails_on_SrcId_locationId') IS NULL
+EXEC('CREATE PROCEDURE select_purchaseSubDetails_on_SrcId_locationId AS RETURN 0')
+GO
+ALTER PROCEDURE select_purchaseSubDetails_on_SrcId_locationId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
+SELECT ps.slNo 'S#', cm.code 'Com Code', ig.igCode + CONVERT(varchar(10), ps.itemId) 'Prod Code',
+ ps.quantity / im.ruRatio 'Quantity',
+ CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ps.rate AS decimal(9,2))) ELSE CONVERT(varchar, CAST(ps.rate AS decimal(9,3))) END 'Rate',
+ ib.batchNo 'Batch No', SUBSTRING(CONVERT(varchar, ib.expiryDate, 3), 4, 5) 'Expiry',
+ CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ps.discountRs AS decimal(9,2))) ELSE CONVERT(varchar, CAST(ps.discountRs AS decimal(9,3))) END 'Discount Rs',
+ CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ps.taxRs AS decimal(9,2))) ELSE CONVERT(varchar, CAST(ps.taxRs AS decimal(9,3))) END 'Tax Rs',
+ CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(0 AS decimal(9,2))) ELSE CONVERT(varchar, CAST(0 AS decimal(9,3))) END 'E/Duty Rs',
+ CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ps.quantity / im.ruRatio * ps.rate - ps.discountRs + ps.taxRs AS decimal(9,2)))
+  ELSE CONVERT(varchar, CAST(ps.quantity / im.ruRatio * ps.rate - ps.discountRs + ps.taxRs AS decimal(9,3))) END 'Amount',
+ ISNULL(ps.mrp, 0) 'mrp', ISNULL(ps.gift, 0) / im.ruRatio 'Gift', im.item 'Product', u.unit 'Unit',
+ CONVERT(varchar(10), CAST(CASE WHEN ig.bhMust = 'Y' THEN ISNULL(ib.stockA, 0) ELSE ISNULL(ik.stockA, 0) END AS int) / im.ruRatio) + '/' +
+  CONVERT(varchar(10), CAST(CASE WHEN ig.bhMust = 'Y' THEN ISNULL(ib.stockA, 0) ELSE ISNULL(ik.stockA, 0) END AS int) % im.ruRatio) 'Stock',
+ ps.igId, ps.itemId, m.code 'makerCode', ISNULL(ps.makerId, im.makerId) 'makerId', im.ruRatio, ps.batchId,
+ ISNULL((SELECT TOP 1 catelogCode FROM itemsCatelogCode c WHERE c.itemId = ps.itemId AND c.igId = ps.igId), '') 'catelogCode', ig.bhMust
+FROM purchaseSub ps JOIN itemsMaster im ON ps.itemId = im.itemId AND ps.igId = im.igId
+ JOIN itemsGroup ig ON ps.igId = ig.igId
+ LEFT JOIN commodities cm ON ig.cyId = cm.cyId
+ LEFT JOIN itemsBatchStock ib ON ps.batchId = ib.batchId
+ LEFT JOIN itemsStock ik ON ps.itemId = ik.itemId AND ps.igId = ik.igId AND ik.locationId = ps.locationId
+ LEFT JOIN units u ON im.unitId = u.unitId
+ LEFT JOIN makers m ON ISNULL(ps.makerId, im.makerId) = m.makerId
 WHERE ps.srcId = @pSrcId AND ps.locationId = @pLocationId
+ORDER BY ps.slNo
 GO
 
 -- ---------------------------------------------------------------------------------------------

@@ -71,9 +71,9 @@ namespace School
                 {
                     if ( e.KeyChar == 'c' || e.KeyChar == 'C' )
                     {
-                        // Cell 7 holds seats allotted in the current g4 row. If there is no
+                        // Cell sa4 holds seats allotted in the current g4 row. If there is no
                         // current row, the exception is swallowed and nothing changes.
-                        txtSeatAlloted.Text = g4.CurrentRow.Cells[7].Value.ToString();
+                        txtSeatAlloted.Text = g4.CurrentRow.Cells[sa4].Value.ToString();
                     }
                     if ( !Char.IsDigit(e.KeyChar) && e.KeyChar != 8 )
                     {         // since backspace ==8
@@ -84,7 +84,7 @@ namespace School
                 {
                     if ( e.KeyChar == 'c' || e.KeyChar == 'C' )
                     {
-                        txtSeatFilled.Text = g4.CurrentRow.Cells[8].Value.ToString();
+                        txtSeatFilled.Text = g4.CurrentRow.Cells[sf4].Value.ToString();
                     }
                     if ( !Char.IsDigit(e.KeyChar) && e.KeyChar != 8 )
                     {         // since backspace ==8
@@ -107,11 +107,11 @@ namespace School
             {
                 if ( sender == txtSeatAlloted )
                 {
-                    g4.CurrentRow.Cells[7].Value = txtSeatAlloted.Text;
+                    g4.CurrentRow.Cells[sa4].Value = txtSeatAlloted.Text;
                 }
                 else if ( sender == txtSeatFilled )
                 {
-                    g4.CurrentRow.Cells[8].Value = txtSeatFilled.Text;
+                    g4.CurrentRow.Cells[sf4].Value = txtSeatFilled.Text;
                 }
             }
             catch ( System.Exception )
@@ -372,8 +372,8 @@ namespace School
         }
 
         /// <summary>
-        /// Strength accepts digits and backspace only. 'c' or 'C' copies cell 4 of the current g4
-        /// row into it.
+        /// Strength accepts digits and backspace only. 'c' or 'C' copies the strength (cell 4) of
+        /// the current g5 row into it.
         /// </summary>
         private void txtStrength_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -383,7 +383,7 @@ namespace School
                 {
                     if ( e.KeyChar == 'c' || e.KeyChar == 'C' )
                     {
-                        txtStrength.Text = g4.CurrentRow.Cells[4].Value.ToString();
+                        txtStrength.Text = g5.CurrentRow.Cells[4].Value.ToString();
                     }
                     if ( !Char.IsDigit(e.KeyChar) && e.KeyChar != 8 )
                     {         // since backspace ==8
@@ -565,6 +565,7 @@ namespace School
                                 clickedSmId = "0";
                                 btnEditStd.Enabled = false;
                                 btnRemoveStd.Enabled = false;
+                                cmbCourse4_SelectedIndexChanged(sender, e);
                             }
                             else
                             {

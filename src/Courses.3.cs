@@ -388,9 +388,8 @@ namespace School
                 {
                     clickedClassDivnId = g5.CurrentRow.Cells[0].Value.ToString();
 
-                    // The previous division text is kept in Tag before the row's value replaces
-                    // it.
-                    cmbDivision5.Tag = cmbDivision5.Text;
+                    // The row's division is kept in Tag; Remove checks dependencies against it.
+                    cmbDivision5.Tag = g5.CurrentRow.Cells[2].Value.ToString();
 
                     if (g5.CurrentRow.Cells[2].Value.ToString() != "")
                     {

@@ -692,7 +692,7 @@ namespace School
             this.btnClear.TabIndex = 24;
             this.btnClear.Text = "&Clear";
             this.btnClear.UseVisualStyleBackColor = true;
-            this.btnClear.Click += new System.EventHandler(this.btClear_Click);
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // btnShowAll
             // 
@@ -976,7 +976,7 @@ namespace School
         /// serial number goes into column 0, and ic = 4 and ig = 3 match the cells the PDF export
         /// reads directly.
         /// </summary>
-        private short igh = 1, cy = 2, ig = 3, ic = 4, dc = 5, sw = 6, st = 7, wf = 8, mc = 9, mr = 10, bhm = 11, bhe = 12;
+        private short igh = 1, cy = 2, ig = 3, ic = 4, dc = 5, sw = 7, st = 8, wf = 9, mc = 10, mr = 11, bhm = 12, bhe = 13;
         int clickedId, clickedShId;
         bool searchActive, taxesFirm, medicalStore;
         short sl;

@@ -12,6 +12,138 @@ namespace School
 {
     public partial class ItemMultiWiseReport : Form
     {
+        /// <summary>
+        /// Column indexes of g5 (select_itemsGroup_all_on_itemGroup) and of g7 (the commodity
+        /// totals query of tab 7).
+        /// </summary>
+        private const int sl5 = 0, igh5 = 1, cy5 = 2, ig5 = 3, ic5 = 4, dc5 = 5, dm5 = 6, sw5 = 7, st5 = 8;
+        private const int wf5 = 9, mrs5 = 10, tmr5 = 11, bhm5 = 12, bhe5 = 13;
+        private const int sl7 = 0, ig7 = 1, ga7 = 2, dc7 = 3, tx7 = 4, na7 = 5;
+
+        private System.ComponentModel.IContainer components = null;
+        SqlCommand cmdR;
+        SqlCommand cmdT = new SqlCommand();
+        ToolStripProgressBar mainPgbar;
+        /// <summary>
+        /// Quantity format; registry setting paisaHas2DigitsOnly = "1" gives two decimals.
+        /// </summary>
+        string fmtStr = "{0:0.000}";
+        bool formLoaded, medicalStore;
+
+        public ItemMultiWiseReport()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Fills the pickers. Tag is the menu mode ("sales" or "purchase"), or, from the stock
+        /// report's drill-down, "code;from;to;location;kind", which fills the first page from the
+        /// item's group and runs the search.
+        /// </summary>
+        private void ItemMultiWiseReport_Load(object sender, EventArgs e)
+        {
+            cmdR = new SqlCommand(); cmdR.Connection = DbModule.con; cmdR.CommandType = CommandType.StoredProcedure;
+            cmdT = new SqlCommand(); cmdT.Connection = DbModule.con;
+            SqlDataReader reader = null;
+            string tag = this.Tag == null ? "" : this.Tag.ToString();
+            string[] drill = tag.Split(';');
+            try
+            {
+                Form mdiMain = Application.OpenForms["MainForm"];
+                StatusStrip ssMain = (StatusStrip)mdiMain.Controls["statusStrip"];
+                mainPgbar = (ToolStripProgressBar)ssMain.Items[3];
+            }
+            catch (Exception) { }
+            try
+            {
+                cmdT.CommandText = "select * from registryTable where fentry in('medicalStore','paisaHas2DigitsOnly')";
+                reader = cmdT.ExecuteReader();
+                while (reader.Read())
+                {
+                    if (reader[0].ToString().Equals("paisaHas2DigitsOnly")) { fmtStr = reader[1].ToString() == "1" ? "{0:0.00}" : "{0:0.000}"; }
+                    else if (reader[0].ToString().Equals("medicalStore")) { medicalStore = reader[1].ToString() == "1"; }
+                }
+                reader.Close();
+
+                string pur = medicalStore ? "Purchase" : "Supply";
+                cmbType.Items.AddRange(new object[] { "Sales", "Sales Return", pur, pur + " Return", "Transfer", "Receipt",
+                    "Issue", "Issue Return", "Consumption", "Finished Products" });
+                foreach (ComboBox cb in new ComboBox[] { cmbCommodity, cmbItemGroup, cmbCustomer, cmbCommodity4, cmbItemGroup4, cmbCustomer4,
+                    cmbInvFrom4, cmbInvTo4, cmbCommodity7, cmbItemGroup7 })
+                { cb.Items.Add("-Select One-"); cb.Text = "-Select One-"; }
+
+                cmdT.CommandText = "SELECT 'cy' 'ftype',commodity 'fentry' from commodities where inventory in('Y','N') " +
+                    "UNION SELECT 'ig' 'ftype',itemGroup 'fentry' from itemsGroup " +
+                    "UNION SELECT 'lc' 'ftype',location 'fentry' from locationMaster " +
+                    "UNION SELECT 'lg' 'ftype',location 'fentry' from locationMaster where locationId=@locationId " +
+                    "UNION SELECT 'cu' 'ftype',customer 'fentry' from customers " +
+                    "UNION SELECT 'in' 'ftype',entryNo 'fentry' from salesMaster where cancel=0";
+                cmdT.Parameters.Clear();
+                cmdT.Parameters.AddWithValue("@locationId", DbModule.loginLocationId > 0 ? (int)DbModule.loginLocationId : 1);
+                reader = cmdT.ExecuteReader();
+                while (reader.Read())
+                {
+                    string f = reader[1].ToString();
+                    switch (reader[0].ToString())
+                    {
+                        case "cy": cmbCommodity.Items.Add(f); cmbCommodity4.Items.Add(f); cmbCommodity7.Items.Add(f); break;
+                        case "ig": cmbItemGroup.Items.Add(f); break;
+                        case "lc": cmbLocation.Items.Add(f); cmbLocation4.Items.Add(f); cmbLocation7.Items.Add(f); break;
+                        case "lg": cmbLocation.Text = f; cmbLocation4.Text = f; cmbLocation7.Text = f; break;
+                        case "cu": cmbCustomer.Items.Add(f); cmbCustomer4.Items.Add(f); break;
+                        case "in": cmbInvFrom4.Items.Add(f); cmbInvTo4.Items.Add(f); break;
+                    }
+                }
+                reader.Close();
+                cmdT.Parameters.Clear();
+                cmbLocation.Enabled = cmbLocation4.Enabled = cmbLocation7.Enabled = DbModule.loginLocationId > 0 ? false : true;
+            }
+            catch (Exception) { if (reader != null) reader.Close(); cmdT.Parameters.Clear(); }
+
+            foreach (DateTimePicker d in new DateTimePicker[] { dtpFrom, dtpTo, dtpFrom7, dtpTo7 })
+            { d.Format = DateTimePickerFormat.Custom; d.CustomFormat = "dd-MM-yyyy"; }
+            dtpFrom.Text = CModule.beginFinYear.ToLongDateString(); dtpTo.Text = CModule.systemDate.ToLongDateString();
+            dtpFrom7.Text = CModule.beginFinYear.ToLongDateString(); dtpTo7.Text = CModule.systemDate.ToLongDateString();
+            foreach (DataGridView g in new DataGridView[] { g1, g4, g5, g7 })
+            {
+                g.EditMode = DataGridViewEditMode.EditProgrammatically;
+                g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                g.BackgroundColor = this.BackColor;
+                g.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8, FontStyle.Bold);
+            }
+
+            if (drill.Length >= 5)
+            {
+                // Drill-down: "code;from;to;location;kind".
+                string kind = drill[4];
+                string pur = medicalStore ? "Purchase" : "Supply";
+                cmbType.Text = kind == "sales" ? "Sales" : kind == "salesReturn" ? "Sales Return" : kind == "purchase" || kind == "supply" ? pur :
+                    kind == "purchaseReturn" || kind == "supplyReturn" ? pur + " Return" : kind == "receipt" ? "Receipt" : kind == "transfer" ? "Transfer" :
+                    kind == "issue" ? "Issue" : kind == "issueReturn" ? "Issue Return" : cmbType.Text;
+                dtpFrom.Text = drill[1]; dtpTo.Text = drill[2]; cmbLocation.Text = drill[3];
+                try
+                {
+                    cmdT.CommandText = "SELECT cm.commodity,ig.itemGroup,im.item FROM itemsMaster im JOIN itemsGroup ig ON im.igId=ig.igId " +
+                        "JOIN commodities cm ON ig.cyId=cm.cyId WHERE ig.igCode+convert(varchar,im.itemId)=@code";
+                    cmdT.Parameters.Clear();
+                    cmdT.Parameters.AddWithValue("@code", drill[0]);
+                    reader = cmdT.ExecuteReader();
+                    if (reader.Read())
+                    {
+                        cmbCommodity.Text = reader[0].ToString(); cmbItemGroup.Text = reader[1].ToString();
+                        lblProduct0.Text = drill[0] + " " + reader[2].ToString();
+                    }
+                    reader.Close();
+                    cmdT.Parameters.Clear();
+                }
+                catch (Exception) { if (reader != null) reader.Close(); cmdT.Parameters.Clear(); }
+                btnSearch_Click(sender, e);
+            }
+            else if (tag == "purchase") { cmbType.Text = medicalStore ? "Purchase" : "Supply"; }
+            else { cmbType.Text = "Sales"; }
+            formLoaded = true;
+        }
+
         private void btnSearch_Click(object sender, EventArgs e)
         {
             string str1 = "";

@@ -130,7 +130,7 @@ namespace School
                 cmdW.Parameters.Add("@pStockOk", SqlDbType.TinyInt).Value = (chkStockCorected.Checked) ? 1 : 0;
                 cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                 cmdW.Parameters.Add("@pBrandId", SqlDbType.SmallInt).Value = bandId;
-                cmdW.Parameters.Add("@pContent", SqlDbType.VarChar).Value = cmbContent.Text.Equals("") ? "NA" : cmbContent.Text.Trim();
+                cmdW.Parameters.Add("@pContent", SqlDbType.VarChar).Value = (cmbContent.Text.Equals("") || cmbContent.Text.Equals("-Remarks-")) ? "NA" : cmbContent.Text.Trim();
                 cmdW.Parameters.Add("@pEleCode", SqlDbType.VarChar).Value = cmbEleCode.Text;
                 cmdW.Parameters.Add("@pWarranty", SqlDbType.VarChar).Value = cmbWarranty.Text.Equals("") ? "NA" : cmbWarranty.Text.Trim();
   

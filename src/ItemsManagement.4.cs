@@ -290,6 +290,7 @@ namespace School
                     }
                     catch (Exception ex)
                     {
+                        if (sqlTransaction.Connection != null) sqlTransaction.Rollback();
                         MessageBox.Show(ex.Message.ToString());
                     }
                 }

@@ -137,6 +137,14 @@ namespace School
 
                 txtCaption.Text = "STOCK REPORT AS as on " + dtpTo.Text;
 
+                // Movements before the From date (the os* joins below) carry the opening stock
+                // forward to that date.
+                string osNet = "CASE WHEN pb.osPurchase IS NULL THEN 0 ELSE pb.osPurchase END+CASE WHEN fp.osFinished IS NULL THEN 0 ELSE fp.osFinished END+" +
+                    "CASE WHEN rb.osReceipt IS NULL THEN 0 ELSE rb.osReceipt END+CASE WHEN sr.osSalesReturn IS NULL THEN 0 ELSE sr.osSalesReturn END+" +
+                    "CASE WHEN mr.osIssueReturn IS NULL THEN 0 ELSE mr.osIssueReturn END-(CASE WHEN mb.osIssue IS NULL THEN 0 ELSE mb.osIssue END+" +
+                    "CASE WHEN pr.osReturn IS NULL THEN 0 ELSE pr.osReturn END+CASE WHEN rw.osConsumption IS NULL THEN 0 ELSE rw.osConsumption END+" +
+                    "CASE WHEN tb.osTransfer IS NULL THEN 0 ELSE tb.osTransfer END+CASE WHEN sb.osSales IS NULL THEN 0 ELSE sb.osSales END) ";
+
                 // Column order matters: the code below addresses columns by index. Each quantity
                 // column from 'OP/Stock' (index 7) onward is followed by a blank text column
                 // ('c1', 'c2' and so on), and the formatted or whole/piece text is written into
@@ -145,7 +153,7 @@ namespace School
                 sqlText = "SELECT " +
                         " 0 'S#',im.itemId,igCode+ CONVERT(varchar,im.itemId) 'Code',im.igId," +
                         "item '" + sProductName + "',pu.unit 'Unit'," +
-                        "ic.catelogCode 'Part/Catalog No', ik.opstocka " +
+                        "ic.catelogCode 'Part/Catalog No', ik.opstocka+" + osNet +
                         "'OP/Stock','' 'c1', " +
                         "CASE WHEN pb2.csPurchase IS NULL THEN 0 ELSE pb2.csPurchase END 'Purchase','' 'c2', " +
                         "CASE WHEN fp2.csFinished IS NULL THEN 0 ELSE fp2.csFinished END 'F/Product','' 'c3', " +
@@ -160,7 +168,7 @@ namespace School
                         "CASE WHEN pr2.csReturn IS NULL THEN 0 ELSE pr2.csReturn END 'P/Return','' 'c9', " +
                         "CASE WHEN mr2.csIssueReturn IS NULL THEN 0 ELSE mr2.csIssueReturn END 'I/Return','' 'c10', " +
 
-                        "CASE WHEN ik.opstocka IS NULL THEN 0 ELSE ik.opstocka END + " +
+                        "CASE WHEN ik.opstocka IS NULL THEN 0 ELSE ik.opstocka END + " + osNet + "+ " +
                         "CASE WHEN pb2.csPurchase IS NULL THEN 0 ELSE pb2.csPurchase END+ " +
                         "CASE WHEN fp2.csFinished IS NULL THEN 0 ELSE fp2.csFinished END+ " +
                         "CASE WHEN rb2.csReceipt IS NULL THEN 0 ELSE rb2.csReceipt END+ " +

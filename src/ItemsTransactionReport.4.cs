@@ -122,7 +122,7 @@ namespace School
                 // itemGroup at 25, and hsnCode. Adding or moving a column breaks every hard-coded
                 // index below and in the export.
                 searchQuery = "SELECT  0 'S#',im.itemId,igCode+ CONVERT(varchar,im.itemId) 'Code',im.igId,item '" + productDescription + "',pu.unit 'Unit', "
-    + " ik.opstocka + CASE WHEN pb.osPurchase IS NULL THEN 0 ELSE pb.osPurchase END+ CASE WHEN sr.osSalesReturn IS NULL THEN 0 ELSE sr.osSalesReturn END+ CASE WHEN sb.osSales IS NULL THEN 0 ELSE sb.osSales END 'OP/Stock'"
+    + " ik.opstocka + CASE WHEN pb.osPurchase IS NULL THEN 0 ELSE pb.osPurchase END+ CASE WHEN sr.osSalesReturn IS NULL THEN 0 ELSE sr.osSalesReturn END- CASE WHEN sb.osSales IS NULL THEN 0 ELSE sb.osSales END- CASE WHEN pr.osReturn IS NULL THEN 0 ELSE pr.osReturn END 'OP/Stock'"
     + ",convert(varchar,im." + rateFld + ") 'Rate','0.00' 'Value', CASE WHEN pb2.csPurchase IS NULL THEN 0 ELSE pb2.csPurchase END 'Inwards',convert(varchar,im." + rateFld + ") 'Rate','0.00' 'Value', CASE WHEN pr2.csReturn IS NULL THEN 0 ELSE pr2.csReturn END 'P/Returns'"
     + ", convert(varchar,im." + rateFld + ") 'Rate',CASE WHEN pr2.csReturn IS NULL THEN 0 ELSE pr2.csReturn END*im." + rateFld + " 'Value', CASE WHEN sb2.csSales IS NULL THEN 0 ELSE sb2.csSales END 'Outwards',convert(varchar,ib.sp1) 'Rate','0.00' 'Value', "
     + " CASE WHEN sr2.csSalesReturn IS NULL THEN 0 ELSE sr2.csSalesReturn END 'S/Returns',convert(varchar,ib.sp1) 'Rate','0.00' 'Value', 0 'Cur/Stock',convert(varchar,im." + rateFld + ") 'Rate','0.00' 'Value', im.ruRatio"

@@ -26,8 +26,7 @@ namespace School
         private const int pr = 25, mr = 27, cs = 29, rt = 31, va = 32, tx = 33, csh = 34, ruh = 35;
         private const int hs = 36;
         /// <summary>
-        /// Column indexes of g3, packed with no gaps. g1_CellClick also tests clicked columns
-        /// against these values.
+        /// Column indexes of g3, packed with no gaps.
         /// </summary>
         private const int sl3 = 0, ith3 = 1, ic3 = 2, igh3 = 3, im3 = 4, ut3 = 5, os3 = 6, rt1 = 7, tv1 = 8;
         private const int ps3 = 9, rt2 = 10, tv2 = 11, pr3 = 12, rt3 = 13, tv3 = 14, ss3 = 15, rt4 = 16;
@@ -401,20 +400,20 @@ namespace School
                 ItemMultiWiseReport gtr = new ItemMultiWiseReport();
                 // The clicked column picks the transaction kind to show. medicalStore switches the
                 // wording between purchase and supply.
-                if (e.ColumnIndex == tv1) { cmp = medicalStore ? "purchase" : "supply"; }
-                else if (e.ColumnIndex == ps3)
+                if (e.ColumnIndex == pb) { cmp = medicalStore ? "purchase" : "supply"; }
+                else if (e.ColumnIndex == rb)
                 { cmp = "receipt"; }
-                else if (e.ColumnIndex == tv2)
+                else if (e.ColumnIndex == tb)
                 { cmp = "transfer"; }
-                else if (e.ColumnIndex == rt2)
+                else if (e.ColumnIndex == mb)
                 { cmp = "issue"; }
-                else if (e.ColumnIndex == pr3)
+                else if (e.ColumnIndex == sb)
                 { cmp = "sales"; }
-                else if (e.ColumnIndex == rt3)
+                else if (e.ColumnIndex == sr)
                 { cmp = "salesReturn"; }
-                else if (e.ColumnIndex == tv3)
+                else if (e.ColumnIndex == pr)
                 { cmp = medicalStore ? "purchaseReturn" : "supplyReturn"; }
-                else if (e.ColumnIndex == ss3)
+                else if (e.ColumnIndex == mr)
                 { cmp = "issueReturn"; }
                 else { return; }
 

@@ -475,7 +475,9 @@ namespace School
             this.optName2Product.UseVisualStyleBackColor = true;
             // 
             // tabMiddle: layout column k+1 holds the caption (row 0) and entry box (row 1) of
-            // grid column k; column 0 holds cmdPlus, as wide as g1's row headers.
+            // grid column k; column 0 holds cmdPlus, as wide as g1's row headers. The boxes keep
+            // their own widths (the grid columns are sized from them), so a column set to width 0
+            // hides its box without shrinking it.
             // 
             this.tabMiddle.ColumnCount = 17;
             this.tabMiddle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
@@ -588,7 +590,6 @@ namespace School
             // 
             // cmdPlus: deletes the current line
             // 
-            this.cmdPlus.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cmdPlus.Margin = new System.Windows.Forms.Padding(0);
             this.cmdPlus.Name = "cmdPlus";
             this.cmdPlus.Text = "X";
@@ -598,19 +599,22 @@ namespace School
             // 
             // line entry boxes
             // 
-            this.txtSl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtSl.MinimumSize = new System.Drawing.Size(30, 0);
+            this.txtSl.Width = 30;
             this.txtSl.Margin = new System.Windows.Forms.Padding(0);
             this.txtSl.Name = "txtSl";
             this.txtSl.ReadOnly = true;
             this.txtSl.TabStop = false;
             this.txtCy.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtCy.MinimumSize = new System.Drawing.Size(40, 0);
+            this.txtCy.Width = 40;
             this.txtCy.Margin = new System.Windows.Forms.Padding(0);
             this.txtCy.Name = "txtCy";
             this.txtCy.Enter += new System.EventHandler(this.txtCy_Enter);
             this.txtCy.Leave += new System.EventHandler(this.txtQy_Leave);
             this.txtIc.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtIc.MinimumSize = new System.Drawing.Size(80, 0);
+            this.txtIc.Width = 80;
             this.txtIc.Margin = new System.Windows.Forms.Padding(0);
             this.txtIc.Name = "txtIc";
             this.txtIc.Enter += new System.EventHandler(this.txtIc_Enter);
@@ -618,75 +622,88 @@ namespace School
             this.txtIc.Leave += new System.EventHandler(this.txtIc_Leave);
             this.txtIc.MouseHover += new System.EventHandler(this.txtIc_MouseHover);
             this.txtIc.MouseLeave += new System.EventHandler(this.txtIc_MouseLeave);
-            this.txtQy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtQy.MinimumSize = new System.Drawing.Size(60, 0);
+            this.txtQy.Width = 60;
             this.txtQy.Margin = new System.Windows.Forms.Padding(0);
             this.txtQy.Name = "txtQy";
             this.txtQy.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtQy.Enter += new System.EventHandler(this.txtQy_Enter);
             this.txtQy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtQy_KeyPress);
             this.txtQy.Leave += new System.EventHandler(this.txtQy_Leave);
-            this.txtRt.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtRt.MinimumSize = new System.Drawing.Size(70, 0);
+            this.txtRt.Width = 70;
             this.txtRt.Margin = new System.Windows.Forms.Padding(0);
             this.txtRt.Name = "txtRt";
             this.txtRt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtRt.Enter += new System.EventHandler(this.txtQy_Enter);
             this.txtRt.Leave += new System.EventHandler(this.txtQy_Leave);
-            this.txtMrp.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtMrp.MinimumSize = new System.Drawing.Size(60, 0);
+            this.txtMrp.Width = 60;
             this.txtMrp.Margin = new System.Windows.Forms.Padding(0);
             this.txtMrp.Name = "txtMrp";
             this.txtMrp.ReadOnly = true;
             this.txtMrp.TabStop = false;
             this.txtBh.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBh.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtBh.MinimumSize = new System.Drawing.Size(80, 0);
+            this.txtBh.Width = 80;
             this.txtBh.Margin = new System.Windows.Forms.Padding(0);
             this.txtBh.Name = "txtBh";
             this.txtBh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBh_KeyPress);
             this.txtBh.Leave += new System.EventHandler(this.txtQy_Leave);
             this.txtBh.Leave += new System.EventHandler(this.txtBh_Leave);
-            this.txtEy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtEy.MinimumSize = new System.Drawing.Size(50, 0);
+            this.txtEy.Width = 50;
             this.txtEy.Margin = new System.Windows.Forms.Padding(0);
             this.txtEy.Name = "txtEy";
             this.txtEy.Text = "00/00";
             this.txtEy.Leave += new System.EventHandler(this.txtQy_Leave);
             this.txtEy.Leave += new System.EventHandler(this.txtEy_Leave);
-            this.txtMic.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtMic.MinimumSize = new System.Drawing.Size(70, 0);
+            this.txtMic.Width = 70;
             this.txtMic.Margin = new System.Windows.Forms.Padding(0);
             this.txtMic.Name = "txtMic";
             this.txtMic.ReadOnly = true;
             this.txtMic.TabStop = false;
-            this.txtIt.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtIt.MinimumSize = new System.Drawing.Size(220, 0);
+            this.txtIt.Width = 220;
             this.txtIt.Margin = new System.Windows.Forms.Padding(0);
             this.txtIt.Name = "txtIt";
             this.txtIt.TabStop = false;
             this.txtIt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtIt_KeyPress);
-            this.txtUt.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtUt.MinimumSize = new System.Drawing.Size(70, 0);
+            this.txtUt.Width = 70;
             this.txtUt.Margin = new System.Windows.Forms.Padding(0);
             this.txtUt.Name = "txtUt";
             this.txtUt.ReadOnly = true;
             this.txtUt.TabStop = false;
-            this.txtDr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtDr.MinimumSize = new System.Drawing.Size(50, 0);
+            this.txtDr.Width = 50;
             this.txtDr.Margin = new System.Windows.Forms.Padding(0);
             this.txtDr.Name = "txtDr";
-            this.txtAm.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtAm.MinimumSize = new System.Drawing.Size(80, 0);
+            this.txtAm.Width = 80;
             this.txtAm.Margin = new System.Windows.Forms.Padding(0);
             this.txtAm.Name = "txtAm";
             this.txtAm.TabStop = false;
             this.txtAm.Text = "0.00";
             this.txtAm.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtAm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtAm_KeyPress);
-            this.txtDc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtDc.MinimumSize = new System.Drawing.Size(60, 0);
+            this.txtDc.Width = 60;
             this.txtDc.Margin = new System.Windows.Forms.Padding(0);
             this.txtDc.Name = "txtDc";
             this.txtDc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDc.Enter += new System.EventHandler(this.txtQy_Enter);
             this.txtDc.Leave += new System.EventHandler(this.txtQy_Leave);
-            this.txtTx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtTx.MinimumSize = new System.Drawing.Size(60, 0);
+            this.txtTx.Width = 60;
             this.txtTx.Margin = new System.Windows.Forms.Padding(0);
             this.txtTx.Name = "txtTx";
             this.txtTx.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTx.Enter += new System.EventHandler(this.txtQy_Enter);
             this.txtTx.Leave += new System.EventHandler(this.txtQy_Leave);
-            this.txtFr.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtFr.MinimumSize = new System.Drawing.Size(50, 0);
+            this.txtFr.Width = 50;
             this.txtFr.Margin = new System.Windows.Forms.Padding(0);
             this.txtFr.Name = "txtFr";
             this.txtFr.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -695,7 +712,8 @@ namespace School
             // txtBn: the line's sale bill number, put in txtUt's cell on returns pages
             // 
             this.txtBn.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBn.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtBn.MinimumSize = new System.Drawing.Size(70, 0);
+            this.txtBn.Width = 70;
             this.txtBn.Margin = new System.Windows.Forms.Padding(0);
             this.txtBn.Name = "txtBn";
             this.txtBn.Visible = false;

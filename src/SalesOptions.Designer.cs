@@ -228,10 +228,10 @@ namespace School
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabPage4);
-            this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
@@ -346,7 +346,7 @@ namespace School
             this.grpSales.BackColor = System.Drawing.Color.Transparent;
             this.grpSales.Location = new System.Drawing.Point(10, 10);
             this.grpSales.Name = "grpSales";
-            this.grpSales.Size = new System.Drawing.Size(240, 300);
+            this.grpSales.Size = new System.Drawing.Size(225, 300);
             this.grpSales.TabStop = false;
             this.grpSales.Text = "Sales";
             this.grpSales.TabIndex = 0;
@@ -482,9 +482,9 @@ namespace School
             this.grpBill.Controls.Add(this.chkShowGrossAmountInBill);
             this.grpBill.Controls.Add(this.chkShowTaxRate);
             this.grpBill.BackColor = System.Drawing.Color.Transparent;
-            this.grpBill.Location = new System.Drawing.Point(260, 10);
+            this.grpBill.Location = new System.Drawing.Point(245, 10);
             this.grpBill.Name = "grpBill";
-            this.grpBill.Size = new System.Drawing.Size(240, 340);
+            this.grpBill.Size = new System.Drawing.Size(225, 340);
             this.grpBill.TabStop = false;
             this.grpBill.Text = "Bill";
             this.grpBill.TabIndex = 1;
@@ -627,9 +627,9 @@ namespace School
             this.grpPrintMode.Controls.Add(this.optWindows);
             this.grpPrintMode.Controls.Add(this.optDos);
             this.grpPrintMode.BackColor = System.Drawing.Color.Transparent;
-            this.grpPrintMode.Location = new System.Drawing.Point(510, 10);
+            this.grpPrintMode.Location = new System.Drawing.Point(480, 10);
             this.grpPrintMode.Name = "grpPrintMode";
-            this.grpPrintMode.Size = new System.Drawing.Size(220, 100);
+            this.grpPrintMode.Size = new System.Drawing.Size(210, 100);
             this.grpPrintMode.TabStop = false;
             this.grpPrintMode.Text = "Print Sales Bill In";
             this.grpPrintMode.TabIndex = 2;
@@ -671,9 +671,9 @@ namespace School
             this.grpPaper.Controls.Add(this.optFourInchPaper);
             this.grpPaper.Controls.Add(this.optThreeInchPaper);
             this.grpPaper.BackColor = System.Drawing.Color.Transparent;
-            this.grpPaper.Location = new System.Drawing.Point(510, 120);
+            this.grpPaper.Location = new System.Drawing.Point(480, 120);
             this.grpPaper.Name = "grpPaper";
-            this.grpPaper.Size = new System.Drawing.Size(220, 124);
+            this.grpPaper.Size = new System.Drawing.Size(210, 124);
             this.grpPaper.TabStop = false;
             this.grpPaper.Text = "Paper Size";
             this.grpPaper.TabIndex = 3;
@@ -721,14 +721,14 @@ namespace School
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(515, 259);
+            this.label2.Location = new System.Drawing.Point(485, 259);
             this.label2.Name = "label2";
             this.label2.Text = "Retail Bill Page Size";
             this.label2.TabIndex = 4;
             // 
             // txtRBillPageSize
             // 
-            this.txtRBillPageSize.Location = new System.Drawing.Point(665, 256);
+            this.txtRBillPageSize.Location = new System.Drawing.Point(625, 256);
             this.txtRBillPageSize.Name = "txtRBillPageSize";
             this.txtRBillPageSize.Size = new System.Drawing.Size(60, 20);
             this.txtRBillPageSize.TabIndex = 5;
@@ -736,14 +736,14 @@ namespace School
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(515, 287);
+            this.label3.Location = new System.Drawing.Point(485, 287);
             this.label3.Name = "label3";
             this.label3.Text = "Fixed Lines Estimate";
             this.label3.TabIndex = 6;
             // 
             // txtFixedLinesEstimate
             // 
-            this.txtFixedLinesEstimate.Location = new System.Drawing.Point(665, 284);
+            this.txtFixedLinesEstimate.Location = new System.Drawing.Point(625, 284);
             this.txtFixedLinesEstimate.Name = "txtFixedLinesEstimate";
             this.txtFixedLinesEstimate.Size = new System.Drawing.Size(60, 20);
             this.txtFixedLinesEstimate.TabIndex = 7;
@@ -751,14 +751,14 @@ namespace School
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(515, 315);
+            this.label4.Location = new System.Drawing.Point(485, 315);
             this.label4.Name = "label4";
             this.label4.Text = "Fixed Lines Retail Sales";
             this.label4.TabIndex = 8;
             // 
             // txtFixedLinesRsales
             // 
-            this.txtFixedLinesRsales.Location = new System.Drawing.Point(665, 312);
+            this.txtFixedLinesRsales.Location = new System.Drawing.Point(625, 312);
             this.txtFixedLinesRsales.Name = "txtFixedLinesRsales";
             this.txtFixedLinesRsales.Size = new System.Drawing.Size(60, 20);
             this.txtFixedLinesRsales.TabIndex = 9;
@@ -766,14 +766,14 @@ namespace School
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(515, 343);
+            this.label5.Location = new System.Drawing.Point(485, 343);
             this.label5.Name = "label5";
             this.label5.Text = "Retail Copies";
             this.label5.TabIndex = 10;
             // 
             // txtRetailCopies
             // 
-            this.txtRetailCopies.Location = new System.Drawing.Point(665, 340);
+            this.txtRetailCopies.Location = new System.Drawing.Point(625, 340);
             this.txtRetailCopies.Name = "txtRetailCopies";
             this.txtRetailCopies.Size = new System.Drawing.Size(60, 20);
             this.txtRetailCopies.TabIndex = 11;
@@ -803,7 +803,7 @@ namespace School
             this.grpFonts.Controls.Add(this.cmbFontName);
             this.grpFonts.Controls.Add(this.label6);
             this.grpFonts.BackColor = System.Drawing.Color.Transparent;
-            this.grpFonts.Location = new System.Drawing.Point(740, 10);
+            this.grpFonts.Location = new System.Drawing.Point(700, 10);
             this.grpFonts.Name = "grpFonts";
             this.grpFonts.Size = new System.Drawing.Size(240, 330);
             this.grpFonts.TabStop = false;
@@ -823,7 +823,7 @@ namespace School
             this.cmbFontName.FormattingEnabled = true;
             this.cmbFontName.Location = new System.Drawing.Point(100, 22);
             this.cmbFontName.Name = "cmbFontName";
-            this.cmbFontName.Size = new System.Drawing.Size(135, 21);
+            this.cmbFontName.Size = new System.Drawing.Size(130, 21);
             this.cmbFontName.TabIndex = 1;
             // 
             // label7
@@ -854,7 +854,7 @@ namespace School
             this.cmbFontName2.FormattingEnabled = true;
             this.cmbFontName2.Location = new System.Drawing.Point(100, 80);
             this.cmbFontName2.Name = "cmbFontName2";
-            this.cmbFontName2.Size = new System.Drawing.Size(135, 21);
+            this.cmbFontName2.Size = new System.Drawing.Size(130, 21);
             this.cmbFontName2.TabIndex = 5;
             // 
             // label9
@@ -885,7 +885,7 @@ namespace School
             this.cmbFontName3.FormattingEnabled = true;
             this.cmbFontName3.Location = new System.Drawing.Point(100, 138);
             this.cmbFontName3.Name = "cmbFontName3";
-            this.cmbFontName3.Size = new System.Drawing.Size(135, 21);
+            this.cmbFontName3.Size = new System.Drawing.Size(130, 21);
             this.cmbFontName3.TabIndex = 9;
             // 
             // label11
@@ -907,7 +907,7 @@ namespace School
             // 
             this.chkContentBold3.AutoSize = true;
             this.chkContentBold3.BackColor = System.Drawing.Color.Transparent;
-            this.chkContentBold3.Location = new System.Drawing.Point(150, 166);
+            this.chkContentBold3.Location = new System.Drawing.Point(140, 166);
             this.chkContentBold3.Name = "chkContentBold3";
             this.chkContentBold3.Size = new System.Drawing.Size(60, 17);
             this.chkContentBold3.Text = "Bold";
@@ -933,7 +933,7 @@ namespace School
             // 
             this.chkContentBold4.AutoSize = true;
             this.chkContentBold4.BackColor = System.Drawing.Color.Transparent;
-            this.chkContentBold4.Location = new System.Drawing.Point(150, 198);
+            this.chkContentBold4.Location = new System.Drawing.Point(140, 198);
             this.chkContentBold4.Name = "chkContentBold4";
             this.chkContentBold4.Size = new System.Drawing.Size(60, 17);
             this.chkContentBold4.Text = "Bold";
@@ -1008,7 +1008,7 @@ namespace School
             this.grpWindowsPrint.BackColor = System.Drawing.Color.Transparent;
             this.grpWindowsPrint.Location = new System.Drawing.Point(10, 360);
             this.grpWindowsPrint.Name = "grpWindowsPrint";
-            this.grpWindowsPrint.Size = new System.Drawing.Size(730, 120);
+            this.grpWindowsPrint.Size = new System.Drawing.Size(680, 120);
             this.grpWindowsPrint.TabStop = false;
             this.grpWindowsPrint.Text = "Windows Print";
             this.grpWindowsPrint.TabIndex = 13;
@@ -1023,9 +1023,9 @@ namespace School
             // 
             // txtpaperWidthw
             // 
-            this.txtpaperWidthw.Location = new System.Drawing.Point(162, 22);
+            this.txtpaperWidthw.Location = new System.Drawing.Point(152, 22);
             this.txtpaperWidthw.Name = "txtpaperWidthw";
-            this.txtpaperWidthw.Size = new System.Drawing.Size(60, 20);
+            this.txtpaperWidthw.Size = new System.Drawing.Size(50, 20);
             this.txtpaperWidthw.TabIndex = 1;
             this.txtpaperWidthw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
@@ -1039,9 +1039,9 @@ namespace School
             // 
             // txtrateWidthw
             // 
-            this.txtrateWidthw.Location = new System.Drawing.Point(162, 52);
+            this.txtrateWidthw.Location = new System.Drawing.Point(152, 52);
             this.txtrateWidthw.Name = "txtrateWidthw";
-            this.txtrateWidthw.Size = new System.Drawing.Size(60, 20);
+            this.txtrateWidthw.Size = new System.Drawing.Size(50, 20);
             this.txtrateWidthw.TabIndex = 3;
             this.txtrateWidthw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
@@ -1055,105 +1055,105 @@ namespace School
             // 
             // txttotalWidthw
             // 
-            this.txttotalWidthw.Location = new System.Drawing.Point(162, 82);
+            this.txttotalWidthw.Location = new System.Drawing.Point(152, 82);
             this.txttotalWidthw.Name = "txttotalWidthw";
-            this.txttotalWidthw.Size = new System.Drawing.Size(60, 20);
+            this.txttotalWidthw.Size = new System.Drawing.Size(50, 20);
             this.txttotalWidthw.TabIndex = 5;
             this.txttotalWidthw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(252, 25);
+            this.label19.Location = new System.Drawing.Point(232, 25);
             this.label19.Name = "label19";
             this.label19.Text = "Quantity Width";
             this.label19.TabIndex = 6;
             // 
             // txtqtyWidthw
             // 
-            this.txtqtyWidthw.Location = new System.Drawing.Point(402, 22);
+            this.txtqtyWidthw.Location = new System.Drawing.Point(372, 22);
             this.txtqtyWidthw.Name = "txtqtyWidthw";
-            this.txtqtyWidthw.Size = new System.Drawing.Size(60, 20);
+            this.txtqtyWidthw.Size = new System.Drawing.Size(50, 20);
             this.txtqtyWidthw.TabIndex = 7;
             this.txtqtyWidthw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(252, 55);
+            this.label20.Location = new System.Drawing.Point(232, 55);
             this.label20.Name = "label20";
             this.label20.Text = "Code Width";
             this.label20.TabIndex = 8;
             // 
             // txtcodeWidthw
             // 
-            this.txtcodeWidthw.Location = new System.Drawing.Point(402, 52);
+            this.txtcodeWidthw.Location = new System.Drawing.Point(372, 52);
             this.txtcodeWidthw.Name = "txtcodeWidthw";
-            this.txtcodeWidthw.Size = new System.Drawing.Size(60, 20);
+            this.txtcodeWidthw.Size = new System.Drawing.Size(50, 20);
             this.txtcodeWidthw.TabIndex = 9;
             this.txtcodeWidthw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(252, 85);
+            this.label21.Location = new System.Drawing.Point(232, 85);
             this.label21.Name = "label21";
             this.label21.Text = "Batch Width";
             this.label21.TabIndex = 10;
             // 
             // txtbatchWidthw
             // 
-            this.txtbatchWidthw.Location = new System.Drawing.Point(402, 82);
+            this.txtbatchWidthw.Location = new System.Drawing.Point(372, 82);
             this.txtbatchWidthw.Name = "txtbatchWidthw";
-            this.txtbatchWidthw.Size = new System.Drawing.Size(60, 20);
+            this.txtbatchWidthw.Size = new System.Drawing.Size(50, 20);
             this.txtbatchWidthw.TabIndex = 11;
             this.txtbatchWidthw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(492, 25);
+            this.label22.Location = new System.Drawing.Point(452, 25);
             this.label22.Name = "label22";
             this.label22.Text = "Left Margin";
             this.label22.TabIndex = 12;
             // 
             // txtLeftMarginw
             // 
-            this.txtLeftMarginw.Location = new System.Drawing.Point(642, 22);
+            this.txtLeftMarginw.Location = new System.Drawing.Point(592, 22);
             this.txtLeftMarginw.Name = "txtLeftMarginw";
-            this.txtLeftMarginw.Size = new System.Drawing.Size(60, 20);
+            this.txtLeftMarginw.Size = new System.Drawing.Size(50, 20);
             this.txtLeftMarginw.TabIndex = 13;
             this.txtLeftMarginw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(492, 55);
+            this.label23.Location = new System.Drawing.Point(452, 55);
             this.label23.Name = "label23";
             this.label23.Text = "Top Margin";
             this.label23.TabIndex = 14;
             // 
             // txtTopMarginw
             // 
-            this.txtTopMarginw.Location = new System.Drawing.Point(642, 52);
+            this.txtTopMarginw.Location = new System.Drawing.Point(592, 52);
             this.txtTopMarginw.Name = "txtTopMarginw";
-            this.txtTopMarginw.Size = new System.Drawing.Size(60, 20);
+            this.txtTopMarginw.Size = new System.Drawing.Size(50, 20);
             this.txtTopMarginw.TabIndex = 15;
             this.txtTopMarginw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRateWidth_KeyPress);
             // 
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(492, 85);
+            this.label24.Location = new System.Drawing.Point(452, 85);
             this.label24.Name = "label24";
             this.label24.Text = "Customer Logo Position";
             this.label24.TabIndex = 16;
             // 
             // txtCustomerLogoPosition
             // 
-            this.txtCustomerLogoPosition.Location = new System.Drawing.Point(642, 82);
+            this.txtCustomerLogoPosition.Location = new System.Drawing.Point(592, 82);
             this.txtCustomerLogoPosition.Name = "txtCustomerLogoPosition";
-            this.txtCustomerLogoPosition.Size = new System.Drawing.Size(60, 20);
+            this.txtCustomerLogoPosition.Size = new System.Drawing.Size(50, 20);
             this.txtCustomerLogoPosition.TabIndex = 17;
             // 
             // grpDosLayout
@@ -1373,7 +1373,7 @@ namespace School
             this.cmbPrintingMedia.FormattingEnabled = true;
             this.cmbPrintingMedia.Location = new System.Drawing.Point(142, 25);
             this.cmbPrintingMedia.Name = "cmbPrintingMedia";
-            this.cmbPrintingMedia.Size = new System.Drawing.Size(120, 21);
+            this.cmbPrintingMedia.Size = new System.Drawing.Size(200, 21);
             this.cmbPrintingMedia.TabIndex = 1;
             // 
             // label36
@@ -1440,7 +1440,7 @@ namespace School
             // 
             this.txttaxBillCaption1.Location = new System.Drawing.Point(155, 45);
             this.txttaxBillCaption1.Name = "txttaxBillCaption1";
-            this.txttaxBillCaption1.Size = new System.Drawing.Size(600, 20);
+            this.txttaxBillCaption1.Size = new System.Drawing.Size(560, 20);
             this.txttaxBillCaption1.TabIndex = 2;
             // 
             // label39
@@ -1455,7 +1455,7 @@ namespace School
             // 
             this.txttaxBillCaption2.Location = new System.Drawing.Point(155, 73);
             this.txttaxBillCaption2.Name = "txttaxBillCaption2";
-            this.txttaxBillCaption2.Size = new System.Drawing.Size(600, 20);
+            this.txttaxBillCaption2.Size = new System.Drawing.Size(560, 20);
             this.txttaxBillCaption2.TabIndex = 4;
             // 
             // label40
@@ -1470,7 +1470,7 @@ namespace School
             // 
             this.txtRetailBillCaption.Location = new System.Drawing.Point(155, 101);
             this.txtRetailBillCaption.Name = "txtRetailBillCaption";
-            this.txtRetailBillCaption.Size = new System.Drawing.Size(600, 20);
+            this.txtRetailBillCaption.Size = new System.Drawing.Size(560, 20);
             this.txtRetailBillCaption.TabIndex = 6;
             // 
             // label41
@@ -1485,7 +1485,7 @@ namespace School
             // 
             this.txtEstimateName.Location = new System.Drawing.Point(155, 129);
             this.txtEstimateName.Name = "txtEstimateName";
-            this.txtEstimateName.Size = new System.Drawing.Size(600, 20);
+            this.txtEstimateName.Size = new System.Drawing.Size(560, 20);
             this.txtEstimateName.TabIndex = 8;
             // 
             // label42
@@ -1500,7 +1500,7 @@ namespace School
             // 
             this.txtdeclarationLine1.Location = new System.Drawing.Point(155, 157);
             this.txtdeclarationLine1.Name = "txtdeclarationLine1";
-            this.txtdeclarationLine1.Size = new System.Drawing.Size(600, 20);
+            this.txtdeclarationLine1.Size = new System.Drawing.Size(560, 20);
             this.txtdeclarationLine1.TabIndex = 10;
             // 
             // label43
@@ -1515,7 +1515,7 @@ namespace School
             // 
             this.txtdeclarationLine2.Location = new System.Drawing.Point(155, 185);
             this.txtdeclarationLine2.Name = "txtdeclarationLine2";
-            this.txtdeclarationLine2.Size = new System.Drawing.Size(600, 20);
+            this.txtdeclarationLine2.Size = new System.Drawing.Size(560, 20);
             this.txtdeclarationLine2.TabIndex = 12;
             // 
             // label44
@@ -1530,7 +1530,7 @@ namespace School
             // 
             this.txtdeclarationLine3.Location = new System.Drawing.Point(155, 213);
             this.txtdeclarationLine3.Name = "txtdeclarationLine3";
-            this.txtdeclarationLine3.Size = new System.Drawing.Size(600, 20);
+            this.txtdeclarationLine3.Size = new System.Drawing.Size(560, 20);
             this.txtdeclarationLine3.TabIndex = 14;
             // 
             // label45
@@ -1545,7 +1545,7 @@ namespace School
             // 
             this.txtdeclarationLine4.Location = new System.Drawing.Point(155, 241);
             this.txtdeclarationLine4.Name = "txtdeclarationLine4";
-            this.txtdeclarationLine4.Size = new System.Drawing.Size(600, 20);
+            this.txtdeclarationLine4.Size = new System.Drawing.Size(560, 20);
             this.txtdeclarationLine4.TabIndex = 16;
             // 
             // label46
@@ -1560,7 +1560,7 @@ namespace School
             // 
             this.txtdeclarationLine5.Location = new System.Drawing.Point(155, 269);
             this.txtdeclarationLine5.Name = "txtdeclarationLine5";
-            this.txtdeclarationLine5.Size = new System.Drawing.Size(600, 20);
+            this.txtdeclarationLine5.Size = new System.Drawing.Size(560, 20);
             this.txtdeclarationLine5.TabIndex = 18;
             // 
             // label47
@@ -1575,7 +1575,7 @@ namespace School
             // 
             this.txtdeclarationLine6.Location = new System.Drawing.Point(155, 297);
             this.txtdeclarationLine6.Name = "txtdeclarationLine6";
-            this.txtdeclarationLine6.Size = new System.Drawing.Size(600, 20);
+            this.txtdeclarationLine6.Size = new System.Drawing.Size(560, 20);
             this.txtdeclarationLine6.TabIndex = 20;
             // 
             // label48
@@ -1590,7 +1590,7 @@ namespace School
             // 
             this.txtGreetings.Location = new System.Drawing.Point(155, 325);
             this.txtGreetings.Name = "txtGreetings";
-            this.txtGreetings.Size = new System.Drawing.Size(600, 20);
+            this.txtGreetings.Size = new System.Drawing.Size(560, 20);
             this.txtGreetings.TabIndex = 22;
             // 
             // label49
@@ -1605,7 +1605,7 @@ namespace School
             // 
             this.txtNewArrivals.Location = new System.Drawing.Point(155, 353);
             this.txtNewArrivals.Name = "txtNewArrivals";
-            this.txtNewArrivals.Size = new System.Drawing.Size(600, 20);
+            this.txtNewArrivals.Size = new System.Drawing.Size(560, 20);
             this.txtNewArrivals.TabIndex = 24;
             // 
             // label50
@@ -1623,12 +1623,12 @@ namespace School
             this.txtHelp.Multiline = true;
             this.txtHelp.ReadOnly = true;
             this.txtHelp.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtHelp.Size = new System.Drawing.Size(600, 80);
+            this.txtHelp.Size = new System.Drawing.Size(560, 80);
             this.txtHelp.TabIndex = 26;
             // 
             // btnOk3
             // 
-            this.btnOk3.Location = new System.Drawing.Point(645, 476);
+            this.btnOk3.Location = new System.Drawing.Point(605, 476);
             this.btnOk3.Name = "btnOk3";
             this.btnOk3.Size = new System.Drawing.Size(110, 35);
             this.btnOk3.Text = "&Save Captions";

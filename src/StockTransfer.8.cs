@@ -43,7 +43,7 @@ namespace School
             {
                 str3 = "y";
             }
-            if (str3.Equals("Y"))
+            if (str3.Equals("y"))
             {
                 try
                 {
@@ -63,7 +63,7 @@ namespace School
                         str2 = DbModule.getSingleFieldT("transferMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
                         str1 = DbModule.getSingleFieldT("receiptMaster", "srcId", "transferSrcId=" + str2);
                     }
-                    if (!(str1.Equals("0")))
+                    if (str1.Equals("0"))
                     {
                         MessageBox.Show("Invalid Receipt Ref#");
                         return;

@@ -660,7 +660,7 @@ namespace School
                         if (this.Tag.ToString().ToLower().Contains("sup"))
                         {
                             cmdR.Parameters[1].Value = "CASH";
-                            cmdR.Parameters[2].Value = txtLessRs.Tag.ToString();
+                            cmdR.Parameters[2].Value = lblAcName.Text;
                         }
                         else if (this.Tag.ToString().ToLower().Contains("loanout"))
                         {
@@ -674,7 +674,7 @@ namespace School
                         }
                         // The second journal query keeps the same entry number but moves the party
                         // into @pOtherAc. Its debit/credit pair depends on the tag: for "sup",
-                        // CASH is the debit and the account in txtLessRs.Tag is the credit.
+                        // CASH is the debit and the Discount Received account (lblAcName) is the credit.
                         cmdR.Parameters[3].Value = cmbParty.Text;
                         dr = cmdR.ExecuteReader();
                         mainPgbar.Value = 175;

@@ -67,7 +67,7 @@ namespace School
             // dateTimeId returns "0" when the system date is rejected. Nothing is written to the
             // database in that case.
             string s2 = "", smytimeId=CModule.dateTimeId();
-            string custId = lblParty.Tag.ToString(), bankId = "0", partyId="0";
+            string custId = DbModule.getSingleFieldT("customers", "accId", "customer='" + cmbParty.Text.Replace("'", "''") + "'"), bankId = "0", partyId="0";
             if (smytimeId.Equals("0"))
             {
                 MessageBox.Show("ERROR!! System Date is Incorrect", "Check Your Computer Date", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -332,11 +332,9 @@ namespace School
                         {
                             if (float.Parse(txtLessRs.Text) > 0)
                             {
-                                // For "advin", the amount parameter is not reassigned here. This
-                                // line reuses the value set just before, which is txtLessRs when
-                                // that was posted above, or else txtAmount.
                                 cmdW.Parameters[1].Value = custId;
                                 cmdW.Parameters[2].Value = interestReceivedAccId;
+                                cmdW.Parameters[4].Value = txtLessRs.Text;
                                 slNo++;
                                 cmdW.Parameters[5].Value = slNo;
                                 cmdW.Parameters[8].Value = custId;
@@ -393,9 +391,7 @@ namespace School
                         this.cmdW.Parameters.Add("@pDebitCustomer", SqlDbType.Char).Value = this.chkDebitCustomer.Checked ? "Y" : "N";
                         this.cmdW.Parameters.Add("@pParty", SqlDbType.VarChar).Value = this.cmbParty.Text;
                         this.cmdW.Parameters.Add("@pStatus", SqlDbType.VarChar).Value = this.cmbChequeStatus.Text;
-                        // The status date is taken from the transaction date picker, not from
-                        // dtpStatusDate.
-                        this.cmdW.Parameters.Add("@pStatusDate", SqlDbType.SmallDateTime).Value = this.dtpDate.Value.ToLongDateString();
+                        this.cmdW.Parameters.Add("@pStatusDate", SqlDbType.SmallDateTime).Value = this.dtpStatusDate.Value.ToLongDateString();
                         this.cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
                         // "CR" marks customer receipts, and btnSearch2_Click filters on it; the
                         // supplier side uses "SP".
@@ -532,7 +528,7 @@ namespace School
                     i = 0;
                     bool isCust = this.Tag.ToString().ToLower().Contains("cust");
             // The amount precision follows fmtStr: two decimals for "{0:0.00}", otherwise three.
-            string decimalPlaces = (SuppliersPayment.fmtStr == "{0:0.00}") ? "2" : "3";
+            string decimalPlaces = (this.fmtStr == "{0:0.00}") ? "2" : "3";
             decimal grandTotal = 0;
             try
             {

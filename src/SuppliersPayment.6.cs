@@ -121,10 +121,9 @@ namespace School
                         // different account pair.
                         if (this.Tag.ToString().ToLower().Contains("cust"))
                         {
-                            // For customer screens the discount account name comes from
-                            // txtLessRs.Tag, so that Tag must already hold the account before
-                            // searching.
-                            cmdR.Parameters[1].Value = txtLessRs.Tag.ToString();
+                            // For customer screens the discount line debits the Discount Allowed
+                            // account (its name is in lblAcName6).
+                            cmdR.Parameters[1].Value = lblAcName6.Text;
                             cmdR.Parameters[2].Value = "CASH";
                         }
                         else if (this.Tag.ToString().Contains("loanin"))

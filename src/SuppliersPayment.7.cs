@@ -497,7 +497,6 @@ namespace School
                     cmdR.CommandText = "select_employees_on_designation";
                     cmdR.Parameters.Clear();
                     cmdR.Parameters.Add("@pDesignation", SqlDbType.VarChar).Value = cmbPaymentTo3.Text;
-                    cmdR.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = DbModule.firmId;
                     SqlDataReader myReader = cmdR.ExecuteReader();
                     mainPgbar.Value = 125;
                     while (myReader.Read())

@@ -637,7 +637,7 @@ namespace School
             {
                 // Column 4 of the clicked row is used as the party before the search is run and
                 // the first tab is shown.
-                cmbParty.Text = g5.CurrentRow.Cells[4].Value.ToString();
+                cmbParty.Text = g5.CurrentRow.Cells[3].Value.ToString();
                 btnSearch_Click(btnSearch, e);
                 tabControl1.SelectedIndex = 0;
             }

@@ -218,8 +218,8 @@ namespace School
             {
                 tagType = this.Tag.ToString().Substring(0, 1).ToUpper();
             }
-            // Tags starting with C or D map to entry type "C". Every other tag maps to "S".
-            transType = (tagType.Equals("C") || tagType.Equals("D")) ? "C" : "S";
+            // Receipt modes (cust, loanin, advin) hold entry type "C"; payment modes hold "S".
+            transType = (tagType.Equals("C") || this.Tag.ToString().Contains("loanin") || this.Tag.ToString().Contains("advin")) ? "C" : "S";
             try
             {
                 // The last grid row is left out. Only rows whose column 7 type equals transType

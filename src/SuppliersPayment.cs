@@ -4,11 +4,552 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using System.Data;
+using System.Globalization;
 
 namespace School
 {
     public partial class SuppliersPayment : Form
     {
+        public SuppliersPayment()
+        {
+            InitializeComponent();
+        }
+
+        // settings read in Load; "0" is an account id that was never chosen
+        private bool askB4SavingIm, formLoaded, paymentswithoutApproval;
+        private string bankChargesCollectedId = "0", bankChargesPaidId = "0", discountAllowedId = "0", discountRcvdId = "0",
+            interestPaidAccId = "0", interestReceivedAccId = "0", mainIncAccId = "0", processChargedId = "0", processPaidId = "0", salaryAcId = "0";
+        // permission counts; "1" (view allowed) unless Load finds otherwise
+        private string estimateAlso = "0", viewContractAmt = "1";
+        private SqlCommand cmdJ;
+        private DataSet dsh = new DataSet();
+        // g3 columns, in the order they show: S#, hidden srcId, hidden employeeId, name, last paid, due, payment, Y/N, passed
+        private int sl3 = 0, srh3 = 1, ach3 = 2, cu3 = 3, pd3 = 4, du3 = 5, am3 = 6, yn3 = 7, pp3 = 8;
+        // g7 columns, in the order btnSearch7's query returns them
+        private int sL7 = 0, ach7 = 1, en7 = 2, cd7 = 3, dd7 = 4, py7 = 5, tt7 = 6, pd7 = 7, ba7 = 8, tp7 = 9;
+
+        /// <summary>
+        /// Saves a supplier (team, loanout, advout) payment voucher, Add or Edit by the sender:
+        /// party Dr / cash Cr, cash Dr / bank Cr for a non-cash mode, the discount or interest line,
+        /// and the bank charges; the cheque row for a non-cash mode.
+        /// </summary>
+        private void btnAddPayment_Click(object sender, EventArgs e)
+        {
+            mainPgbar.Maximum = 200; mainPgbar.Visible = true; mainPgbar.Value = 25;
+            int i2 = 1, slNo = 0;
+            string s2 = "", smytimeId = CModule.dateTimeId(), bankId = "0", srcId = "0", lessId = discountRcvdId;
+            string custId = DbModule.getSingleFieldT("customers", "accId", "customer='" + cmbParty.Text.Replace("'", "''") + "'");
+            string tag = this.Tag.ToString().ToLower();
+            if (tag.Contains("loanout")) lessId = interestPaidAccId; else if (tag.Contains("advout")) lessId = processChargedId;
+            if (smytimeId.Equals("0"))
+            {
+                MessageBox.Show("ERROR!! System Date is Incorrect", "Check Your Computer Date", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            try
+            {
+                if (float.Parse(txtAmount.Text) == 0)
+                {
+                    MessageBox.Show("Amount Missing [Atleast " + DbModule.gCurrency + " 1 must be Paid as Amount]..", "[Invalid Data Entry]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                if (!cmbPaymentMode.Text.Equals("CASH") && (txtTransactionNo.Text.Trim().Equals("") || cmbBank.Text.Equals("-Select One-")))
+                {
+                    MessageBox.Show(lblTransactionNo.Text.Replace("*", "") + "/Company Bank Missing?", "[Check * Compulsory Entries]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                if ((sender == this.btnAddPayment && chkAuto.Checked && txtEntryNo.Text.Trim().Equals("")) || (sender == this.btnEditPayment && txtEntryNo.Text.Trim().Equals("")))
+                {
+                    MessageBox.Show("Voucher No Missing..", "[Check * Compulsory Entries]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                // approval: only the approved amount may be paid, unless the user may pay without approval
+                if (lblApproved.Tag.ToString().Equals("1") && !paymentswithoutApproval && float.Parse(txtAmount.Text) > float.Parse(txtAmount.Tag == null ? "0" : txtAmount.Tag.ToString()))
+                {
+                    MessageBox.Show("Payment exceeds the Approved Amount [See Voucher Entries->Payment Approval]..", "[Approval Required]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+            catch (Exception) { }
+
+            if (askB4SavingIm)
+                if (MessageBox.Show("Continue with Saving?", "Payment to Supplier", MessageBoxButtons.YesNo) == DialogResult.No) return;
+
+            if (cmbParty.Text == "" || txtEntryNo.Text.Trim().Equals("")) return;
+            try
+            {
+                if (!cmbPaymentMode.Text.Equals("CASH"))
+                {
+                    bankId = DbModule.getSingleFieldT("accounts", "accId", "account='" + cmbBank.Text.Replace("'", "''") + "'");
+                }
+                if (float.Parse(txtLessRs.Text) > 0 && lessId.Equals("0"))
+                {
+                    MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect " + lblLessRs.Text + " A/c", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                if (bankChargesPaidId.Equals("0") && (float.Parse(txtBankCharges.Text) + float.Parse(txtBankCharges2.Text) > 0))
+                {
+                    MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Bank Charges Paid A/c", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                cmdR.CommandText = "max_slNo_on_tranDate";
+                cmdR.Parameters.Clear();
+                cmdR.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpDate.Value.ToLongDateString();
+                slNo = int.Parse(cmdR.ExecuteScalar().ToString()) + 1;
+                mainPgbar.Value = 100;
+                if (sender == this.btnAddPayment && chkAuto.Checked)
+                {
+                    txtEntryNo.Text = DbModule.getEntryNo("voucherNo", DbModule.loginLocationId);
+                    if (txtEntryNo.Text.Trim().Equals(""))
+                    {
+                        MessageBox.Show("Ref# not generated.. [Solution: Type a Ref#, then Remove Tick against Auto]", "Auto Generation Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                }
+                if (sender == this.btnEditPayment && txtEntryNo.Tag.ToString().Equals("0"))
+                {
+                    MessageBox.Show("The Payment to be edited not found. Type a Valid Ref No & Click Search", "[Invalid Ref No]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message.ToString());
+                return;
+            }
+
+            SqlTransaction myTrans = DbModule.con.BeginTransaction();
+            this.cmdW.Transaction = myTrans;
+            try
+            {
+                if (sender == this.btnEditPayment)
+                {
+                    cmdW.CommandText = "delete_nonCashSources";
+                    cmdW.Parameters.Clear();
+                    cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = txtEntryNo.Tag.ToString();
+                    cmdW.ExecuteNonQuery();
+                }
+                TextInfo myTI = new CultureInfo("en-us", false).TextInfo;
+                s2 = txtRemarks.Text.Equals("") ? myTI.ToTitleCase(myTI.ToLower(cmbParty.Text)) : txtRemarks.Text;
+                s2 = s2 + " [P/s," + myTI.ToTitleCase(myTI.ToLower(cmbPaymentMode.Text)) + " " + txtTransactionNo.Text.Trim() + "]";
+                cmdW.CommandText = "add_edit_sources";
+                cmdW.Parameters.Clear();
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = txtEntryNo.Tag.ToString();
+                cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = "Vr#: " + txtEntryNo.Text.Trim();
+                cmdW.Parameters.Add("@pEntryNo2", SqlDbType.VarChar).Value = s2;
+                cmdW.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpDate.Value.ToLongDateString();
+                cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                cmdW.Parameters.Add("@pTt", SqlDbType.Char).Value = "S";
+                srcId = cmdW.ExecuteScalar().ToString();
+                mainPgbar.Value = 150;
+
+                cmdW.CommandText = "check_duplicate_entryNo_in_sources";
+                cmdW.Parameters.Clear();
+                cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = "Vr#: " + txtEntryNo.Text.Trim();
+                if (cmdW.ExecuteScalar().ToString().Equals("Y"))
+                {
+                    myTrans.Rollback();
+                    MessageBox.Show("Duplicate " + lblEntryNo.Text.Replace("*", "") + " " + txtEntryNo.Text.Trim() + " [Solution: Type a Ref#, and Remove Tick against Auto]", "Duplicate Entry!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                cmdW.CommandText = "add_edit_journal";
+                cmdW.Parameters.Clear();
+                cmdW.Parameters.Add("@pJournalId", SqlDbType.Int).Value = 0;
+                cmdW.Parameters.Add("@pDebitAccId", SqlDbType.Int);
+                cmdW.Parameters.Add("@pCreditAccId", SqlDbType.Int);
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
+                cmdW.Parameters.Add("@pAmount", SqlDbType.Float);
+                cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);
+                cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
+                cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int);
+                cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = smytimeId;
+                cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = DbModule.firmId;
+                cmdW.Parameters.Add("@pSubFirmId", SqlDbType.SmallInt).Value = 0;
+                // a pending cheque posts nothing until it is edited to Cashed
+                if (cmbPaymentMode.Text.Equals("CASH") || cmbChequeStatus.Text.ToUpper().Equals("CASHED"))
+                {
+                    // the lines: debit, credit, amount, other account
+                    var lines = new List<string[]>();
+                    lines.Add(new[] { custId, i2.ToString(), txtAmount.Text, custId });
+                    if (!cmbPaymentMode.Text.Equals("CASH")) lines.Add(new[] { i2.ToString(), bankId, txtAmount.Text, i2.ToString() });
+                    if (float.Parse(txtLessRs.Text) > 0)
+                        lines.Add(tag.Contains("loanout") ? new[] { lessId, custId, txtLessRs.Text, custId } : new[] { custId, lessId, txtLessRs.Text, custId });
+                    if (!cmbPaymentMode.Text.Equals("CASH"))
+                    {
+                        if (float.Parse(txtBankCharges.Text) > 0) lines.Add(new[] { bankChargesPaidId, bankId, txtBankCharges.Text, bankId });
+                        if (float.Parse(txtBankCharges2.Text) > 0) lines.Add(new[] { bankChargesPaidId, bankId, txtBankCharges2.Text, bankId });
+                    }
+                    foreach (string[] l in lines)
+                    {
+                        cmdW.Parameters[1].Value = l[0];
+                        cmdW.Parameters[2].Value = l[1];
+                        cmdW.Parameters[4].Value = l[2];
+                        cmdW.Parameters[5].Value = slNo++;
+                        cmdW.Parameters[8].Value = l[3];
+                        cmdW.ExecuteNonQuery();
+                    }
+                }
+                if (!cmbPaymentMode.Text.Equals("CASH"))
+                {
+                    cmdW.CommandText = "add_nonCashSources";
+                    cmdW.Parameters.Clear();
+                    cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
+                    cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = txtTransactionNo.Text.Trim();
+                    cmdW.Parameters.Add("@pPaymentMode", SqlDbType.VarChar).Value = cmbPaymentMode.Text;
+                    cmdW.Parameters.Add("@pInsDate", SqlDbType.SmallDateTime).Value = dtpChequeDate.Value.ToLongDateString();
+                    cmdW.Parameters.Add("@pTranDate", SqlDbType.SmallDateTime).Value = dtpDate.Value.ToLongDateString();
+                    cmdW.Parameters.Add("@pBank", SqlDbType.VarChar).Value = cmbBank.Text;
+                    cmdW.Parameters.Add("@pInsAmount", SqlDbType.Float).Value = txtAmount.Text;
+                    cmdW.Parameters.Add("@pCashDiscount", SqlDbType.Float).Value = txtLessRs.Text.Equals("") ? "0" : txtLessRs.Text;
+                    cmdW.Parameters.Add("@pCharges", SqlDbType.Float).Value = txtBankCharges.Text.Equals("") ? "0" : txtBankCharges.Text;
+                    cmdW.Parameters.Add("@pCharges2", SqlDbType.Float).Value = txtBankCharges2.Text.Equals("") ? "0" : txtBankCharges2.Text;
+                    cmdW.Parameters.Add("@pDebitCustomer", SqlDbType.Char).Value = "N";
+                    cmdW.Parameters.Add("@pParty", SqlDbType.VarChar).Value = cmbParty.Text;
+                    cmdW.Parameters.Add("@pStatus", SqlDbType.VarChar).Value = cmbChequeStatus.Text;
+                    cmdW.Parameters.Add("@pStatusDate", SqlDbType.SmallDateTime).Value = dtpStatusDate.Value.ToLongDateString();
+                    cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                    cmdW.Parameters.Add("@pTranType", SqlDbType.Char).Value = "SP";
+                    cmdW.Parameters.Add("@pRemarks", SqlDbType.VarChar).Value = txtRemarks.Text.Equals("") ? "NA" : txtRemarks.Text;
+                    cmdW.Parameters.Add("@pLmyUserId", SqlDbType.Int).Value = DbModule.loginUserId;
+                    cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = smytimeId;
+                    cmdW.ExecuteNonQuery();
+                }
+                if (sender == this.btnAddPayment && chkAuto.Checked)
+                {
+                    cmdW.CommandText = "update_entryNo_on_locationId";
+                    cmdW.Parameters.Clear();
+                    cmdW.Parameters.Add("@pFEntry", SqlDbType.VarChar).Value = "voucherNo";
+                    cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar).Value = txtEntryNo.Text.Trim();
+                    cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                    cmdW.ExecuteNonQuery();
+                }
+                myTrans.Commit();
+                MessageBox.Show("OK..");
+                if (chkPrint.Checked) btnPrintVoucher_Click(sender, e);
+                bool posted = cmbPaymentMode.Text.Equals("CASH") || cmbChequeStatus.Text.ToUpper().Equals("CASHED");
+                clearControls(true, true, false);
+                if (posted) btnSearch_Click(sender, e);
+            }
+            catch (Exception x)
+            {
+                myTrans.Rollback();
+                if (x.ToString().Contains("UQ__nonCash"))
+                    MessageBox.Show("Duplicate " + lblTransactionNo.Text.Replace("*", "") + " " + txtTransactionNo.Text, "Duplicate Entry!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                    MessageBox.Show(x.Message.ToString());
+            }
+            mainPgbar.Visible = false;
+        }
+
+        /// <summary>Removes the payment voucher found by btnVoucherSearch_Click, as btnReceiptRemove_Click does for receipts.</summary>
+        private void btnRemovePayment_Click(object sender, EventArgs e)
+        {
+            if (cmbParty.Text.Equals("-Select One-") || txtEntryNo.Tag.ToString().Equals("0")) return;
+            string remarks = "Delete Payment Entry with " + lblEntryNo.Text.Replace("*", "") + ": " + txtEntryNo.Text.Trim();
+            if (MessageBox.Show(remarks, "[Payment Removal!]", MessageBoxButtons.YesNo) == DialogResult.Yes &&
+                MessageBox.Show(remarks + " [Continue, Are you sure?]", "[Payment Removal!]", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                try
+                {
+                    cmdW.Transaction = null;
+                    cmdW.CommandText = "delete_nonCashSources";
+                    cmdW.Parameters.Clear();
+                    cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = txtEntryNo.Tag.ToString();
+                    cmdW.Parameters.Add("@pSourceAlso", SqlDbType.Char).Value = "Y";
+                    cmdW.ExecuteNonQuery();
+                    MessageBox.Show("OK, Removed");
+                    clearControls(true, true, false);
+                    btnSearch_Click(sender, e);
+                }
+                catch (Exception x) { MessageBox.Show(x.Message); }
+            }
+        }
+
+        /// <summary>
+        /// Resets tab 1: the entry boxes (entry), the buttons and a new entry number (buttons), and
+        /// the party with its ledger (party).
+        /// </summary>
+        private void clearControls(bool entry, bool buttons, bool party)
+        {
+            if (entry)
+            {
+                txtAmount.Text = "0.00"; txtLessRs.Text = "0.00"; txtBankCharges.Text = "0.00"; txtBankCharges2.Text = "0.00";
+                txtTransactionNo.Text = ""; txtRemarks.Text = "";
+                cmbPaymentMode.Text = "CASH";
+                dtpDate.Value = CModule.systemDate;
+            }
+            if (buttons)
+            {
+                bool receipt = btnReceiptAdd.Visible;
+                btnAddPayment.Enabled = true; btnEditPayment.Enabled = false; btnRemovePayment.Enabled = false; btnPrintVoucher.Enabled = false;
+                btnReceiptAdd.Enabled = true; btnReceiptEdit.Enabled = false; btnReceiptRemove.Enabled = false; btnPrintReceipt.Enabled = false;
+                txtEntryNo.Tag = "0";
+                txtEntryNo.Enabled = true;
+                try
+                {
+                    txtEntryNo.Text = DbModule.getEntryNo(receipt ? "receiptNo" : "voucherNo", DbModule.loginLocationId);
+                    lblEntryNo.Tag = txtEntryNo.Text.Trim();
+                }
+                catch (Exception) { }
+            }
+            if (party)
+            {
+                cmbParty.Text = "-Select One-";
+                g1.RowCount = 1;
+            }
+            cmbParty.Enabled = true;
+            findTotals();
+        }
+
+        /// <summary>Shows the net paid (amount less discount, plus charges) in the help line.</summary>
+        private void findTotals()
+        {
+            try
+            {
+                float net = float.Parse(txtAmount.Text) - float.Parse(txtLessRs.Text) + float.Parse(txtBankCharges.Text) + float.Parse(txtBankCharges2.Text);
+                lblHelp.Text = "Net: " + string.Format(fmtStr, net);
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>Totals the due, payment and passed columns of g3 into the headers of g32.</summary>
+        private void findTotals3()
+        {
+            decimal due = 0, paid = 0, passed = 0, d;
+            for (int i = 0; i < g3.RowCount; i++)
+            {
+                DataGridViewRow r = g3.Rows[i];
+                if (r.Cells[yn3].Value != null && r.Cells[yn3].Value.ToString().Equals("Y") && decimal.TryParse(Convert.ToString(r.Cells[du3].Value), out d)) due += d;
+                if (decimal.TryParse(Convert.ToString(r.Cells[am3].Value), out d)) paid += d;
+                if (decimal.TryParse(Convert.ToString(r.Cells[pp3].Value), out d)) passed += d;
+            }
+            g32.Columns[du3].HeaderText = due.ToString("#,##0.00");
+            g32.Columns[am3].HeaderText = paid.ToString("#,##0.00");
+            g32.Columns[pp3].HeaderText = passed.ToString("#,##0.00");
+        }
+
+        /// <summary>Amount boxes take digits, backspace and one decimal point.</summary>
+        private void txtIntDiscount_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            TextBox t = (TextBox)sender;
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != '.') e.Handled = true;
+            else if (e.KeyChar == '.' && t.Text.Contains(".")) e.Handled = true;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>Cheque fields of tab 3 are open only for a non-cash mode.</summary>
+        private void cmbPaymentMode3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool nonCash = !cmbPaymentMode3.Text.Equals("CASH");
+            txtTransactionNo3.Enabled = nonCash;
+            dtpChequeDate3.Enabled = nonCash;
+            cmbBank3.Enabled = nonCash;
+            cmbChequeStatus3.Enabled = nonCash;
+            dtpStatusDate3.Enabled = nonCash;
+            txtBankCharges32.Enabled = nonCash;
+            if (nonCash) cmbChequeStatus3.Text = cmbPaymentMode3.Text.Equals("CHEQUE") ? "Pending" : "Cashed";
+            else txtBankCharges32.Text = "0.00";
+        }
+
+        /// <summary>
+        /// Saves (btnAdd3) or rewrites (btnEdit3) a staff payment voucher: one source "Vr#: n" with a
+        /// salary Dr / cash (or bank) Cr line for every row of g3 with a payment, the employee id as
+        /// the other account.
+        /// </summary>
+        private void btnAdd3_Click(object sender, EventArgs e)
+        {
+            string smytimeId = CModule.dateTimeId(), srcId = "0", bankId = "1";
+            float total = 0, am;
+            for (int i = 0; i < g3.RowCount; i++)
+                if (float.TryParse(Convert.ToString(g3.Rows[i].Cells[am3].Value), out am) && am > 0 && !Convert.ToString(g3.Rows[i].Cells[ach3].Value).Equals("")) total += am;
+            if (total == 0)
+            {
+                MessageBox.Show("Amount Missing..", "[Invalid Data Entry]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (salaryAcId.Equals("0"))
+            {
+                MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Salary A/c", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (sender == btnEdit3 && txtEntryNo3.Tag.ToString().Equals("0"))
+            {
+                MessageBox.Show("The Payment to be edited not found. Type a Valid Ref No & Click Search", "[Invalid Ref No]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (!cmbPaymentMode3.Text.Equals("CASH"))
+            {
+                if (txtTransactionNo3.Text.Trim().Equals("") || cmbBank3.Text.Equals("-Select One-"))
+                {
+                    MessageBox.Show("Chq/DD/Ref#/Company Bank Missing?", "[Check * Compulsory Entries]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                bankId = DbModule.getSingleFieldT("accounts", "accId", "account='" + cmbBank3.Text.Replace("'", "''") + "'");
+            }
+            if (askB4SavingIm && MessageBox.Show("Continue with Saving?", "Staff Payment", MessageBoxButtons.YesNo) == DialogResult.No) return;
+            int slNo;
+            try
+            {
+                if (sender == btnAdd3 && chkAuto3.Checked) txtEntryNo3.Text = DbModule.getEntryNo("voucherNo", DbModule.loginLocationId);
+                cmdR.CommandText = "max_slNo_on_tranDate";
+                cmdR.Parameters.Clear();
+                cmdR.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpDate3.Value.ToLongDateString();
+                slNo = int.Parse(cmdR.ExecuteScalar().ToString()) + 1;
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message.ToString());
+                return;
+            }
+            SqlTransaction myTrans = DbModule.con.BeginTransaction();
+            cmdW.Transaction = myTrans;
+            try
+            {
+                if (sender == btnEdit3)
+                {
+                    cmdW.CommandText = "delete_nonCashSources";
+                    cmdW.Parameters.Clear();
+                    cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = txtEntryNo3.Tag.ToString();
+                    cmdW.ExecuteNonQuery();
+                }
+                cmdW.CommandText = "add_edit_sources";
+                cmdW.Parameters.Clear();
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = txtEntryNo3.Tag.ToString();
+                cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = "Vr#: " + txtEntryNo3.Text.Trim();
+                cmdW.Parameters.Add("@pEntryNo2", SqlDbType.VarChar).Value = txtRemarks3.Text.Equals("") ? cmbPaymentTo3.Text : txtRemarks3.Text;
+                cmdW.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpDate3.Value.ToLongDateString();
+                cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                cmdW.Parameters.Add("@pTt", SqlDbType.Char).Value = "S";
+                srcId = cmdW.ExecuteScalar().ToString();
+                cmdW.CommandText = "check_duplicate_entryNo_in_sources";
+                cmdW.Parameters.Clear();
+                cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = "Vr#: " + txtEntryNo3.Text.Trim();
+                if (cmdW.ExecuteScalar().ToString().Equals("Y"))
+                {
+                    myTrans.Rollback();
+                    MessageBox.Show("Duplicate Voucher No " + txtEntryNo3.Text.Trim() + " [Solution: Type a Ref#, and Remove Tick against Auto]", "Duplicate Entry!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                cmdW.CommandText = "add_edit_journal";
+                cmdW.Parameters.Clear();
+                cmdW.Parameters.Add("@pJournalId", SqlDbType.Int).Value = 0;
+                cmdW.Parameters.Add("@pDebitAccId", SqlDbType.Int).Value = salaryAcId;
+                cmdW.Parameters.Add("@pCreditAccId", SqlDbType.Int).Value = bankId;
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
+                cmdW.Parameters.Add("@pAmount", SqlDbType.Float);
+                cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);
+                cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
+                cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int);
+                cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = smytimeId;
+                cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = DbModule.firmId;
+                cmdW.Parameters.Add("@pSubFirmId", SqlDbType.SmallInt).Value = 0;
+                for (int i = 0; i < g3.RowCount; i++)
+                {
+                    DataGridViewRow r = g3.Rows[i];
+                    if (!float.TryParse(Convert.ToString(r.Cells[am3].Value), out am) || am <= 0 || Convert.ToString(r.Cells[ach3].Value).Equals("")) continue;
+                    cmdW.Parameters[4].Value = am;
+                    cmdW.Parameters[5].Value = slNo++;
+                    cmdW.Parameters[8].Value = r.Cells[ach3].Value.ToString();
+                    cmdW.ExecuteNonQuery();
+                }
+                if (!cmbPaymentMode3.Text.Equals("CASH"))
+                {
+                    cmdW.CommandText = "add_nonCashSources";
+                    cmdW.Parameters.Clear();
+                    cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
+                    cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = txtTransactionNo3.Text.Trim();
+                    cmdW.Parameters.Add("@pPaymentMode", SqlDbType.VarChar).Value = cmbPaymentMode3.Text;
+                    cmdW.Parameters.Add("@pInsDate", SqlDbType.SmallDateTime).Value = dtpChequeDate3.Value.ToLongDateString();
+                    cmdW.Parameters.Add("@pTranDate", SqlDbType.SmallDateTime).Value = dtpDate3.Value.ToLongDateString();
+                    cmdW.Parameters.Add("@pBank", SqlDbType.VarChar).Value = cmbBank3.Text;
+                    cmdW.Parameters.Add("@pInsAmount", SqlDbType.Float).Value = total;
+                    cmdW.Parameters.Add("@pCashDiscount", SqlDbType.Float).Value = 0;
+                    cmdW.Parameters.Add("@pCharges", SqlDbType.Float).Value = txtBankCharges32.Text.Equals("") ? "0" : txtBankCharges32.Text;
+                    cmdW.Parameters.Add("@pDebitCustomer", SqlDbType.Char).Value = "N";
+                    cmdW.Parameters.Add("@pParty", SqlDbType.VarChar).Value = "CASH";
+                    cmdW.Parameters.Add("@pStatus", SqlDbType.VarChar).Value = cmbChequeStatus3.Text;
+                    cmdW.Parameters.Add("@pStatusDate", SqlDbType.SmallDateTime).Value = dtpStatusDate3.Value.ToLongDateString();
+                    cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                    cmdW.Parameters.Add("@pTranType", SqlDbType.Char).Value = "SP";
+                    cmdW.Parameters.Add("@pRemarks", SqlDbType.VarChar).Value = txtRemarks3.Text.Equals("") ? "NA" : txtRemarks3.Text;
+                    cmdW.Parameters.Add("@pLmyUserId", SqlDbType.Int).Value = DbModule.loginUserId;
+                    cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = smytimeId;
+                    cmdW.ExecuteNonQuery();
+                }
+                if (sender == btnAdd3 && chkAuto3.Checked)
+                {
+                    cmdW.CommandText = "update_entryNo_on_locationId";
+                    cmdW.Parameters.Clear();
+                    cmdW.Parameters.Add("@pFEntry", SqlDbType.VarChar).Value = "voucherNo";
+                    cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar).Value = txtEntryNo3.Text.Trim();
+                    cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
+                    cmdW.ExecuteNonQuery();
+                }
+                myTrans.Commit();
+                txtEntryNo3.Tag = srcId;
+                MessageBox.Show("OK..");
+                btnAdd3.Enabled = false; btnEdit3.Enabled = true; btnPrintSalaryVoucher.Enabled = true; txtEntryNo3.Enabled = false;
+            }
+            catch (Exception x)
+            {
+                myTrans.Rollback();
+                MessageBox.Show(x.Message.ToString());
+            }
+        }
+
+        /// <summary>Loads the staff payment voucher typed in txtEntryNo3 into g3 for editing or printing.</summary>
+        private void btnSearchVoucher3_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                btnClear3_Click(sender, e);
+                cmdT.Parameters.Clear();
+                cmdT.CommandText = "select j.srcId, e.employeeId, e.employeeNo+';'+e.employee+';'+isnull(d.designation,'') 'employee', j.amount, convert(varchar,s.fdate,3) 'fdate', s.entryNo2 " +
+                    "from journal j join sources s on j.srcId=s.srcId join employees e on j.otherAccId=e.employeeId left join designations d on e.designationId=d.designationId " +
+                    "where s.entryNo=@pEntryNo and s.tt='S' and j.debitAccId=@pSalaryAcId order by j.slNo";
+                cmdT.Parameters.AddWithValue("@pEntryNo", "Vr#: " + txtEntryNo3.Text.Trim());
+                cmdT.Parameters.AddWithValue("@pSalaryAcId", salaryAcId);
+                DataTable dt = new DataTable();
+                new SqlDataAdapter(cmdT).Fill(dt);
+                cmdT.Parameters.Clear();
+                if (dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("Type a Valid Voucher/Ref No & Try again..", "[Invalid Reference No]", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                TextInfo ti = new CultureInfo("en-us", false).TextInfo;
+                g3.RowCount = dt.Rows.Count + 1;
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    DataRow d = dt.Rows[i];
+                    string[] n = d["employee"].ToString().Split(';');
+                    DataGridViewRow r = g3.Rows[i];
+                    r.Cells[sl3].Value = (i + 1).ToString();
+                    r.Cells[srh3].Value = d["srcId"].ToString();
+                    r.Cells[ach3].Value = d["employeeId"].ToString();
+                    r.Cells[cu3].Value = "[" + n[0] + "] " + ti.ToTitleCase(ti.ToLower(n[1])) + "," + ti.ToTitleCase(ti.ToLower(n[2]));
+                    r.Cells[pd3].Value = d["fdate"].ToString();
+                    r.Cells[du3].Value = string.Format(fmtStr, 0);
+                    r.Cells[am3].Value = string.Format(fmtStr, float.Parse(d["amount"].ToString()));
+                    r.Cells[yn3].Value = "N";
+                    r.Cells[pp3].Value = string.Format(fmtStr, 0);
+                }
+                txtRemarks3.Text = dt.Rows[0]["entryNo2"].ToString();
+                txtEntryNo3.Tag = dt.Rows[0]["srcId"].ToString();
+                findTotals3();
+                btnAdd3.Enabled = false; btnEdit3.Enabled = true; btnPrintSalaryVoucher.Enabled = true; txtEntryNo3.Enabled = false;
+            }
+            catch (Exception x) { MessageBox.Show(x.Message); }
+        }
+
         /// <summary>
         /// Layout only; both grids here are read-only and accept edits only from code.
         /// </summary>

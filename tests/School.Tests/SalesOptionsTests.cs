@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace School.Tests
@@ -24,7 +25,7 @@ namespace School.Tests
         {
             this.fx = fx;
             fx.Messages.Clear();
-            settings = ConfigurationManager.AppSettings.AllKeys.ToDictionary(k => k, k => ConfigurationManager.AppSettings[k]);
+            settings = Settings();
             registry = AppFixture.Query("SELECT fentry, entryValue FROM registryTable");
             dir = Path.Combine(Path.GetTempPath(), "so-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -35,10 +36,11 @@ namespace School.Tests
         {
             Environment.CurrentDirectory = cwd;
             foreach (var f in fx.Main.MdiChildren) f.Close();
+            var file = Settings();
             foreach (var kv in settings)
-                if (ConfigurationManager.AppSettings[kv.Key] != kv.Value) DbModule.UpdateAppSettings(kv.Key, kv.Value);
+                if (file[kv.Key] != kv.Value) DbModule.UpdateAppSettings(kv.Key, kv.Value);
             var now = AppFixture.Query("SELECT fentry, entryValue FROM registryTable").Rows.Cast<DataRow>()
-                .ToDictionary(r => r[0].ToString(), r => r[1].ToString());
+                .GroupBy(r => r[0].ToString(), StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First()[1].ToString(), StringComparer.OrdinalIgnoreCase);
             foreach (DataRow r in registry.Rows)
                 if (now[r[0].ToString()] != r[1].ToString()) Set(r[0].ToString(), r[1].ToString());
         }
@@ -47,20 +49,26 @@ namespace School.Tests
         static void Set(string fentry, string value) =>
             AppFixture.Query("UPDATE registryTable SET entryValue='" + value + "' WHERE fentry='" + fentry + "'");
         static string Entry(string fentry) => AppFixture.Scalar("SELECT entryValue FROM registryTable WHERE fentry='" + fentry + "'")?.ToString();
-        static string App(string key) => ConfigurationManager.AppSettings[key];
+        /// <summary>The app settings as the config file holds them. Mono's ConfigurationManager keeps the
+        /// values it read first (its RefreshSection reloads nothing), so what a save wrote is read from the file.</summary>
+        static Dictionary<string, string> Settings() =>
+            XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Root.Element("appSettings").Elements("add")
+                .ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
+        static string App(string key) => Settings()[key];
+        static string Loaded(string key) => ConfigurationManager.AppSettings[key];
         static void Page(Form f, string page) { var t = C<TabControl>(f, "tabControl1"); t.SelectedTab = (TabPage)t.Controls[page]; Application.DoEvents(); }
 
         [Fact]
         public void Load_fills_the_settings_from_registry_and_config()
         {
-            Set("collectTax", "1"); Set("taxBillCaption1", "GST INVOICE"); Set("productListOnCNBM", "C");
-            DbModule.UpdateAppSettings("showRackNoInOp", "1");
+            Set("collectTax", "1"); Set("taxBillCaption1", "GST INVOICE"); Set("productListOnCNBM", "C"); Set("dfCustomerLetter", "K");
             var f = fx.Open("SalesOptions", "menu");
             Assert.True(C<CheckBox>(f, "chkCollectTax").Checked);
             Assert.Equal("GST INVOICE", C<TextBox>(f, "txttaxBillCaption1").Text);
             Assert.True(C<RadioButton>(f, "optItemCode2Product").Checked);
-            Assert.Equal(App("rateWidth"), C<TextBox>(f, "txtRateWidth").Text);
-            Assert.True(C<CheckBox>(f, "chkShowRackNoInOp").Checked);   // the last of the column flags is reached
+            Assert.Equal(Loaded("topMarginw"), C<TextBox>(f, "txtTopMarginw").Text);
+            Assert.Equal("K", C<ComboBox>(f, "cmbLetter3").Text);   // set at the end of the config block
+            Assert.Equal(Loaded("showTaxRateInOp") == "1", C<CheckBox>(f, "chkShowTaxeRateInOp").Checked);
             Assert.Empty(fx.Messages);
         }
 
@@ -161,6 +169,21 @@ namespace School.Tests
             C<Button>(f, "cmdClose").PerformClick();
             Application.DoEvents();
             Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void RetailSales_takes_the_default_customer_letter_saved_here()
+        {
+            Set("showCustomerListOnLetter", "0");
+            var h = fx.Open("SalesOptionsHidden", "menu");
+            C<CheckBox>(h, "chkShowCustomerListOnLetter").Checked = true;
+            C<Button>(h, "cmdOk").PerformClick();
+            var f = fx.Open("SalesOptions", "menu");
+            C<ComboBox>(f, "cmbLetter3").Text = "K";
+            C<Button>(f, "cmdOk").PerformClick();
+            Assert.Equal(new[] { "OK..", "OK.." }, fx.Messages);
+            var r = fx.Open("RetailSales", "normalSales");
+            Assert.Equal("K", C<TextBox>(r, "txtLetter").Text);
         }
 
         [Fact]

@@ -1,0 +1,216 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace School.Tests
+{
+    /// <summary>Issue 15: the academic set-up (Courses) and the allotment of students to divisions (DivisionAllotment).</summary>
+    [Collection("app")]
+    public class CoursesTests
+    {
+        readonly AppFixture fx;
+        static bool seeded;
+
+        public CoursesTests(AppFixture fx)
+        {
+            this.fx = fx;
+            fx.Answer = DialogResult.Yes;
+            if (seeded) return;
+            seeded = true;
+            // A course, two batches (2030-2031 the model year), two standard names, the class
+            // IT STD1 / 2030-2031 / IT COURSE with division ITA, a block with a hall, a medium, a
+            // teacher, and two students admitted to the class (one already in ITA).
+            AppFixture.Query(
+                "IF NOT EXISTS (SELECT 1 FROM designations WHERE designation='TEACHER') INSERT INTO designations (designation, acronym) VALUES ('TEACHER', 'TCH');" +
+                "SET IDENTITY_INSERT studentCourses ON;INSERT INTO studentCourses (courseId, course, displayOrder) VALUES (951, 'IT COURSE', 1);SET IDENTITY_INSERT studentCourses OFF;" +
+                "SET IDENTITY_INSERT batchMaster ON;INSERT INTO batchMaster (bmId, batchName, dateFrom, dateTo, displayOrder) VALUES (951, '2030-2031', '2030-06-01', '2031-03-31', 1);SET IDENTITY_INSERT batchMaster OFF;" +
+                "SET IDENTITY_INSERT semesterNames ON;INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (951, 'IT STD1', 'IT1', 1, 951, 951, 951);" +
+                "INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (952, 'IT STD2', 'IT2', 2, 952, 951, 0);SET IDENTITY_INSERT semesterNames OFF;" +
+                "SET IDENTITY_INSERT semesterMaster ON;INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (951, 951, 951, 951, '2030-06-01', '2031-03-31', 40, 2, 0);SET IDENTITY_INSERT semesterMaster OFF;" +
+                "SET IDENTITY_INSERT divisions ON;INSERT INTO divisions (divisionId, division) VALUES (951, 'ITA');INSERT INTO divisions (divisionId, division) VALUES (952, 'ITB');SET IDENTITY_INSERT divisions OFF;" +
+                "SET IDENTITY_INSERT blocks ON;INSERT INTO blocks (blockId, block) VALUES (951, 'IT BLOCK');SET IDENTITY_INSERT blocks OFF;" +
+                "SET IDENTITY_INSERT roomcategory ON;INSERT INTO roomcategory (categoryId, category) VALUES (951, 'IT CLASS');SET IDENTITY_INSERT roomcategory OFF;" +
+                "SET IDENTITY_INSERT rooms ON;INSERT INTO rooms (roomId, roomNo, categoryId, blockId) VALUES (951, 'IT-101', 951, 951);SET IDENTITY_INSERT rooms OFF;" +
+                "SET IDENTITY_INSERT subjects ON;INSERT INTO subjects (subjectId, subjectCode, fSubject, fLanguage, displayOrder) VALUES (951, 'ITM', 'IT MEDIUM', 'Y', 1);SET IDENTITY_INSERT subjects OFF;" +
+                "INSERT INTO employees (employeeNo, employee, designationId) VALUES ('IT-T1', 'IT TEACHER', (SELECT designationId FROM designations WHERE designation='TEACHER'));" +
+                "SET IDENTITY_INSERT classdivisions ON;INSERT INTO classdivisions (cdId, smId, divisionId, roomId, languageId, empId, strength, remarks) VALUES (951, 951, 951, 951, 951, 1, 40, 'NA');" +
+                "INSERT INTO classdivisions (cdId, smId, divisionId, roomId, languageId, empId, strength, remarks) VALUES (952, 951, 952, 951, 951, 1, 30, 'NA');SET IDENTITY_INSERT classdivisions OFF;" +
+                "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) VALUES (951, 'IT951', 'IT ANN', 'F', 951, 951, 951, 1);" +
+                "INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) VALUES (952, 'IT952', 'IT BEN', 'M', 951, 0, 951, 1);SET IDENTITY_INSERT studentMaster OFF;" +
+                "INSERT INTO studentParentSub (studId, father) VALUES (951, 'IT FATHER1');INSERT INTO studentParentSub (studId, father) VALUES (952, 'IT FATHER2');" +
+                "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (951, 951, 951, 951, 1, 2, 'Y', 0, 100);" +
+                "INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (952, 952, 951, 0, 0, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
+        }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        static void Call(Form f, string handler, params object[] args) { f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args); Application.DoEvents(); }
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+        static void Text(Form f, string control, string text) { Get<Control>(f, control).Text = text; Application.DoEvents(); }
+        static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Convert.ToString(g.Rows[r].Cells[c].Value) == v);
+        static void ClickRow(Form f, string grid, string handler, int row, int col = 1)
+        {
+            var g = Get<DataGridView>(f, grid);
+            g.CurrentCell = g.Rows[row].Cells[col];
+            Call(f, handler, g, new DataGridViewCellEventArgs(col, row));
+        }
+        static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
+
+        // Courses job 1: add a course, edit it from its grid row, remove it.
+        [Fact]
+        public void CourseAddEditRemove()
+        {
+            var f = fx.Open("Courses", "normal");
+            Text(f, "txtCourseName", "IT HIGHER");
+            Text(f, "txtSlNo", "5");
+            Click(f, "btnAdd");
+            string id = S("SELECT courseId FROM studentCourses WHERE course='IT HIGHER'");
+            Assert.NotEqual("", id);
+            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER"));
+            Text(f, "txtCourseName", "IT HIGHER SEC");
+            Click(f, "btnEdit");
+            Assert.Equal("IT HIGHER SEC", S("SELECT course FROM studentCourses WHERE courseId=" + id));
+            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER SEC"));
+            Click(f, "btnRemove");
+            Assert.Equal("0", S("SELECT COUNT(*) FROM studentCourses WHERE courseId=" + id));
+            f.Close();
+        }
+
+        // Courses job 3: a new academic year copies the model year's standards and their divisions.
+        [Fact]
+        public void BatchFromPreviousYearCreatesStandardsAndDivisions()
+        {
+            var f = fx.Open("Courses", "normal");
+            Text(f, "txtBatch", "2031-2032");
+            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
+            Get<CheckBox>(f, "chkCreateSemester").Checked = true;
+            Get<CheckBox>(f, "chkCreateDivision").Checked = true;
+            Click(f, "btnAddBatch");
+            string bmId = S("SELECT bmId FROM batchMaster WHERE batchName='2031-2032'");
+            Assert.NotEqual("", bmId);
+            string smId = S("SELECT smId FROM semesterMaster WHERE bmId=" + bmId + " AND semNameId=951 AND courseId=951");
+            Assert.NotEqual("", smId);
+            Assert.Equal("2", S("SELECT COUNT(*) FROM classdivisions WHERE smId=" + smId));
+            // Job 5: the display order alone.
+            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 2, "2031-2032"));
+            Text(f, "txtDisplayOrder", "9");
+            Call(f, "linkLabel2_LinkClicked", null, null);
+            Assert.Equal("9", S("SELECT displayOrder FROM batchMaster WHERE bmId=" + bmId));
+            f.Close();
+        }
+
+        // Courses jobs 6, 9, 10: a standard name, its activation in a batch with seats (and a default
+        // division), then removing the activation.
+        [Fact]
+        public void StandardNameActivateAndRemove()
+        {
+            var f = fx.Open("Courses", "normal");
+            Text(f, "txtSemester3", "IT STD9");
+            Text(f, "txtAcronym3", "IT9");
+            Click(f, "btnAddStandard");
+            Assert.Equal("IT9", S("SELECT acronym FROM semesterNames WHERE semesterName='IT STD9'"));
+            Get<ComboBox>(f, "cmbCourse4").Text = "IT COURSE";
+            Get<ComboBox>(f, "cmbBatch4").Text = "2030-2031";
+            Get<ComboBox>(f, "cmbSemester4").Text = "IT STD9";
+            Text(f, "txtSeatAlloted", "45");
+            Text(f, "txtSeatFilled", "3");
+            Click(f, "btnAddStd");
+            string smId = S("SELECT sm.smId FROM semesterMaster sm JOIN semesterNames sn ON sm.semNameId=sn.semNameId WHERE sn.semesterName='IT STD9'");
+            Assert.Equal("45", S("SELECT totalSeats FROM semesterMaster WHERE smId=" + smId));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM classdivisions WHERE smId=" + smId));
+            var g4 = Get<DataGridView>(f, "g4");
+            ClickRow(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"));
+            Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
+            // 'c' in the filled-seats box restores the filled seats of the row, not the fee column.
+            Text(f, "txtSeatFilled", "");
+            Call(f, "txtSeatAlloted_KeyPress", Get<TextBox>(f, "txtSeatFilled"), new KeyPressEventArgs('c'));
+            Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
+            Click(f, "btnRemoveStd");
+            Assert.Equal("0", S("SELECT COUNT(*) FROM semesterMaster WHERE smId=" + smId));
+            Assert.DoesNotContain(Enumerable.Range(0, g4.RowCount).Select(r => Convert.ToString(g4.Rows[r].Cells[2].Value)), v => v == "IT STD9");
+            f.Close();
+        }
+
+        // Courses jobs 11-13: list a class's divisions, add one, and refuse to remove a division that
+        // has students while the checked division is the clicked row's.
+        [Fact]
+        public void DivisionListAddAndGuardedRemove()
+        {
+            var f = fx.Open("Courses", "normal");
+            Get<ComboBox>(f, "cmbBatch5").Text = "2030-2031";
+            Get<ComboBox>(f, "cmbCourse5").Text = "IT COURSE";
+            Get<ComboBox>(f, "cmbSemester5").Text = "IT STD1";
+            Application.DoEvents();
+            var g5 = Get<DataGridView>(f, "g5");
+            Assert.Equal(3, g5.RowCount);
+            // Click ITB first, then ITA (which has a student): removing ITA must be refused.
+            ClickRow(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITB"));
+            ClickRow(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITA"));
+            fx.Messages.Clear();
+            Click(f, "btnRemoveDiv");
+            Assert.Equal("1", S("SELECT COUNT(*) FROM classdivisions WHERE cdId=951"));
+            Assert.Contains(fx.Messages, m => m.Contains("Admission"));
+            Click(f, "btnClear5");
+            AppFixture.Query("IF NOT EXISTS (SELECT 1 FROM divisions WHERE division='ITC') INSERT INTO divisions (division) VALUES ('ITC')");
+            Get<ComboBox>(f, "cmbDivision5").Items.Add("ITC");
+            Get<ComboBox>(f, "cmbDivision5").Text = "ITC";
+            Get<ComboBox>(f, "cmbBlock").Text = "IT BLOCK";
+            Application.DoEvents();
+            Get<ComboBox>(f, "cmbHallNo").Text = "IT-101";
+            Get<ComboBox>(f, "cmbMedium").Text = "IT MEDIUM";
+            Get<ComboBox>(f, "cmbEmpNo").Text = "IT-T1";
+            Text(f, "txtStrength", "35");
+            Click(f, "btnAddDiv");
+            Assert.Equal("35", S("SELECT cd.strength FROM classdivisions cd JOIN divisions d ON cd.divisionId=d.divisionId WHERE cd.smId=951 AND d.division='ITC'"));
+            f.Close();
+        }
+
+        // DivisionAllotment jobs 1-3: list a class's students, give one a division and class number, save all.
+        [Fact]
+        public void AllotmentListsClassAndSavesDivisionAndClassNo()
+        {
+            var f = fx.Open("DivisionAllotment", "normal");
+            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
+            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
+            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
+            Application.DoEvents();
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal(3, g1.RowCount);
+            int ben = RowOf(g1, 1, "IT952");
+            ClickRow(f, "g1", "g1_CellClick", ben);
+            Get<ComboBox>(f, "cmbDivision2").Text = "ITB";
+            Text(f, "txtClassNo", "2");
+            Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D2));
+            Click(f, "btnAdd");
+            Assert.Equal("952", S("SELECT divisionId FROM admissionMaster WHERE amId=952"));
+            Assert.Equal("2", S("SELECT classNo FROM admissionMaster WHERE amId=952"));
+            // A class number already given in the same division is refused and nothing is saved.
+            ClickRow(f, "g1", "g1_CellClick", RowOf(g1, 1, "IT951"));
+            Get<ComboBox>(f, "cmbDivision2").Text = "ITB";
+            Text(f, "txtClassNo", "2");
+            Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D2));
+            fx.Messages.Clear();
+            Click(f, "btnAdd");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Duplicate Class No"));
+            Assert.Equal("951", S("SELECT divisionId FROM admissionMaster WHERE amId=951"));
+            f.Close();
+        }
+
+        // DivisionAllotment job 9: the year-wise status list of a class.
+        [Fact]
+        public void AllotmentYearWiseStatusList()
+        {
+            var f = fx.Open("DivisionAllotment", "normal");
+            Get<ComboBox>(f, "cmbBatch4").Text = "2030-2031";
+            Get<ComboBox>(f, "cmbCourse4").Text = "IT COURSE";
+            Get<ComboBox>(f, "cmbSemester4").Text = "IT STD1";
+            Application.DoEvents();
+            Click(f, "btnSearch4");
+            var g4 = Get<DataGridView>(f, "g4");
+            Assert.Contains(Enumerable.Range(0, g4.RowCount).Select(r => Convert.ToString(g4.Rows[r].Cells[1].Value)), v => v == "IT951");
+            f.Close();
+        }
+    }
+}
