@@ -134,3 +134,14 @@ ELSE
   account = @pAccount
  WHERE journalId = @pJournalId
 GO
+
+-- Supplier dues (tab 7) fall due creditDays after the purchase date.
+ALTER TABLE purchaseMaster ADD creditDays smallint DEFAULT 0;
+GO
+
+-- The payment modes the vouchers offer (cmbPaymentMode; the cheque register joins on them).
+INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 1, 'CASH' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 1);
+INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 2, 'CHEQUE' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 2);
+INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 3, 'DD' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 3);
+INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 4, 'BANK TRANSFER' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 4);
+GO

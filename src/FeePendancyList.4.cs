@@ -200,7 +200,7 @@ namespace School
                                 cmdR.Parameters.Clear();
                                 cmdR.Parameters.Add("@pStudId", SqlDbType.Int).Value = studId;
                                 cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = smId;
-                                cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = feeId;
+                                cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = typeId[i];
 
                                 Dr = cmdR.ExecuteReader();
                                 
@@ -412,7 +412,7 @@ namespace School
                 && g1.Rows.Count > 0)
             {
                 int i = 0;
-                bool mobileNo = false; string resp = "";
+                bool mobileNo = false; string resp = "0";
                 string dateTime = CModule.dateTime();
                 try
                 {
@@ -442,6 +442,26 @@ namespace School
                     for (int j = 0; j <= g1.Rows.Count - 1; j++)
                     {
                         DataGridViewRow r = g1.Rows[j];
+                        // A marked student with a phone number and a balance of at least the
+                        // smsMinAmount setting gets the balance by SMS through the gateway; a
+                        // sent message is recorded (shown as "SMS Sent on").
+                        if (r.IsNewRow || !Convert.ToString(r.Cells[sms].Value).Equals("Y")) continue;
+                        string phone = Convert.ToString(r.Cells[ph].Value).Trim();
+                        float due;
+                        if (phone.Equals("") || phone.Equals("NA") || !float.TryParse(Convert.ToString(r.Cells[bc].Value), out due)
+                            || due <= 0 || (hdfSmsMinAmount != "" && due < float.Parse(hdfSmsMinAmount))) continue;
+                        string msg = "Dear Parent, Fee Balance of " + r.Cells[st].Value + " is " + DbModule.gCurrency + string.Format(fmtStr, due) +
+                            "/- as on " + dtpDate.Text + ". " + companyAddress;
+                        resp = CModule.apicall(SMSGateway, "user=" + SMSUserId, "password=" + SMSPwd, "sender=" + senderId,
+                            "to=" + phone, "message=" + msg, "", "");
+                        if (!resp.Equals("0"))
+                        {
+                            mobileNo = true;
+                            i++;
+                            cmdW.Parameters[0].Value = r.Cells[ai].Value;
+                            cmdW.Parameters[3].Value = Convert.ToString(r.Cells[ss].Value).Equals("") ? "Y" : "N";
+                            cmdW.ExecuteNonQuery();
+                        }
                     }
                 }
                 catch (Exception ex) { }
@@ -462,8 +482,8 @@ namespace School
         {
             try
             {
-                // Column 12 holds the per-student "Y"/"N" send-SMS mark.
-                g1.CurrentRow.Cells[12].Value = (chkSend.Checked) ? "Y" : "N";
+                // The sms column holds the per-student "Y"/"N" send-SMS mark.
+                g1.CurrentRow.Cells[sms].Value = (chkSend.Checked) ? "Y" : "N";
             }
             catch (Exception ex) { }
         }
@@ -472,7 +492,7 @@ namespace School
             try
             {
                 // Keeps the checkbox in step with the clicked row's send mark.
-                chkSend.Checked = (g1.CurrentRow.Cells[12].Value.ToString().Equals("Y")) ? true : false;
+                chkSend.Checked = (g1.CurrentRow.Cells[sms].Value.ToString().Equals("Y")) ? true : false;
                 // Clicking column 3 opens fee collection for that student. The Tag is
                 // "cellValue;feeType;pending".
                 if (e.ColumnIndex== 3)
@@ -499,7 +519,7 @@ namespace School
                     r = g1.Rows[i];
                     // The link text decides the value set on every row, then flips so the next
                     // click sets the opposite value.
-                    r.Cells[12].Value = (lnkAllY.Text.Contains("Y")) ? "Y" : "N";
+                    r.Cells[sms].Value = (lnkAllY.Text.Contains("Y")) ? "Y" : "N";
                 }
                 lnkAllY.Text = (lnkAllY.Text.Contains("N")) ? "ALL [Y]" : "ALL [N]";
             }
@@ -617,7 +637,6 @@ namespace School
                     PdfPCell.HorizontalAlignment = 1;
                     PdfTable.AddCell(PdfPCell);
                 }
-                PdfTable.HeaderRows = 2;
                 DataGridViewRow r;
                 // RowCount - 1 skips the placeholder row, matching the search loop.
                 for (int i = 0; i < g1.RowCount - 1; i++)

@@ -412,7 +412,7 @@ namespace School
                                     for (cy2 = 1; cy2 <= instalmentsYear; cy2++)
                                     {
                                         this.cmdR.Parameters[3].Value = cy2;
-                                        feeDue = float.Parse(this.cmdR.ExecuteScalar().ToString());
+                                        feeDue = float.Parse(this.cmdR.ExecuteScalar().ToString().Split(';')[1]);
                                         due += feeDue;
                                     }
                                 }
@@ -432,7 +432,7 @@ namespace School
                                     for (cy2 = 1; cy2 <= instalmentsDue; cy2++)
                                     {
                                         this.cmdR.Parameters[3].Value = cy2;
-                                        feeDue = float.Parse(this.cmdR.ExecuteScalar().ToString());
+                                        feeDue = float.Parse(this.cmdR.ExecuteScalar().ToString().Split(';')[1]);
                                         due += feeDue;
                                     }
                                 }

@@ -335,7 +335,7 @@ namespace School
                                 for (i5 = 1; i5 <= ecm3; i5++)
                                 {
                                     cmdR.Parameters[3].Value = i5;//instalment
-                                    saldo4 += float.Parse(cmdR.ExecuteScalar().ToString());
+                                    saldo4 += float.Parse(cmdR.ExecuteScalar().ToString().Split(';')[1]);
                                 }
                             }
                         }

@@ -8,9 +8,14 @@ namespace School
 {
     public partial class MainForm : Form
     {
+        // Under Mono an exception in an MDI child's Load takes the MDI client out of the form, and
+        // no child can be shown after that; openMenuForm puts it back.
+        private readonly MdiClient mdiClient;
+
         public MainForm()
         {
             InitializeComponent();
+            foreach (Control c in Controls) if (c is MdiClient) mdiClient = (MdiClient)c;
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -77,6 +82,7 @@ namespace School
             string[] parts = formName.Split(';');
             Type t = parts.Length < 2 ? null : formType(parts[1]);
             if (t == null) return null;
+            if (mdiClient != null && !Controls.Contains(mdiClient)) Controls.Add(mdiClient);
             Form f = (Form)Activator.CreateInstance(t);
             if (!parts[0].Equals("")) f.Text = parts[0];
             f.Tag = parts.Length > 3 ? parts[3] : "menu";

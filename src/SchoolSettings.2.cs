@@ -491,5 +491,76 @@ namespace School {
 			// may have raised it before formLoaded was set.
 			cmbNationality_SelectedIndexChanged(sender, e);
 		}
+
+		/// <summary>
+		/// Fills the states of the chosen nationality, and the cities, places and taluks of the
+		/// state shown, selecting the saved defaults (dfStateId, dfCityId, dfPlaceId, dfTalukId).
+		/// </summary>
+		private void cmbNationality_SelectedIndexChanged(object sender, EventArgs e) {
+			if (formLoaded) {
+				try {
+					cmbState.Items.Clear();
+					cmbCity.Items.Clear();
+					cmbPlace.Items.Clear();
+					cmbTaluk.Items.Clear();
+					string tempStr = "";
+					SqlDataReader dr = null;
+
+					cmdR.CommandText = "select_states_all_on_country";
+					cmdR.Parameters.Clear();
+					cmdR.Parameters.Add("@pCountry", SqlDbType.VarChar).Value = cmbNationality.Text;
+					dr = cmdR.ExecuteReader();
+					while (dr.Read())
+						cmbState.Items.Add(dr["fstate"].ToString());
+					dr.Close();
+					cmbState.Items.Add("-Select One-");
+
+					cmdR.CommandText = "select_entryValue";
+					cmdR.Parameters.Clear();
+					cmdR.Parameters.Add("@pFentry", SqlDbType.VarChar).Value = "dfStateId";
+					tempStr = DbModule.getSingleFieldT("states", "fstate", "stateId=" + cmdR.ExecuteScalar().ToString());
+					cmbState.Text = cmbState.Items.Contains(tempStr) ? tempStr : "-Select One-";
+					cmbState.Tag = cmbState.Text;
+					cmdR.Parameters[0].Value = "dfCityId";
+					cmbCity.Tag = cmdR.ExecuteScalar().ToString();
+					cmdR.Parameters[0].Value = "dfPlaceId";
+					cmbPlace.Tag = cmdR.ExecuteScalar().ToString();
+					cmdR.Parameters[0].Value = "dfTalukId";
+					cmbTaluk.Tag = cmdR.ExecuteScalar().ToString();
+
+					cmdR.CommandText = "select_cities_all_on_state";
+					cmdR.Parameters.Clear();
+					cmdR.Parameters.Add("@pState", SqlDbType.VarChar).Value = cmbState.Text;
+					dr = cmdR.ExecuteReader();
+					while (dr.Read())
+						cmbCity.Items.Add(dr["city"].ToString());
+					dr.Close();
+					cmbCity.Items.Add("-Select One-");
+
+					cmdR.CommandText = "select_places_all_on_state";
+					dr = cmdR.ExecuteReader();
+					while (dr.Read())
+						cmbPlace.Items.Add(dr["place"].ToString());
+					dr.Close();
+					cmbPlace.Items.Add("-Select One-");
+
+					cmdR.CommandText = "select_taluks_all_on_state";
+					dr = cmdR.ExecuteReader();
+					while (dr.Read())
+						cmbTaluk.Items.Add(dr["taluk"].ToString());
+					dr.Close();
+					cmbTaluk.Items.Add("-Select One-");
+
+					tempStr = DbModule.getSingleFieldT("cities", "city", "cityId=" + cmbCity.Tag.ToString());
+					cmbCity.Text = cmbCity.Items.Contains(tempStr) ? tempStr : "-Select One-";
+					tempStr = DbModule.getSingleFieldT("places", "place", "placeId=" + cmbPlace.Tag.ToString());
+					cmbPlace.Text = cmbPlace.Items.Contains(tempStr) ? tempStr : "-Select One-";
+					tempStr = DbModule.getSingleFieldT("taluks", "taluk", "talukId=" + cmbTaluk.Tag.ToString());
+					cmbTaluk.Text = cmbTaluk.Items.Contains(tempStr) ? tempStr : "-Select One-";
+				}
+				catch (Exception err) {
+				}
+			}
+		}
 	}
 }

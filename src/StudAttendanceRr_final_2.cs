@@ -148,7 +148,7 @@ namespace School
                     r = g1.Rows[i];
                     // A text goes to every row that is not P and has not been flagged Y. That
                     // includes A, M, N and numeric entries.
-                    if (!r.Cells[pa].Value.ToString().Equals("P") & !r.Cells[yn].Value.ToString().Equals("Y"))
+                    if (!r.Cells[pa].Value.ToString().Equals("P") & !("" + r.Cells[yn].Value).Equals("Y"))
                     {
                         // sw[12] is put in front of each mobile number and every number ends with
                         // a comma. The comma after the last number is cut off when the call is
@@ -156,7 +156,7 @@ namespace School
                         p = p + sw[12] + r.Cells[mb].Value.ToString() + ",";
                         recCount += 1;
                         cmdT.Parameters.Add("@pSmsStudId" + i, SqlDbType.VarChar).Value = r.Cells[sth].Value.ToString();
-                        sql = sql + "update studAttendanceSub set smsSent='Y' where amId=@pSmsAmId and studId=@pSmsStudId" + i + ";";
+                        sql = sql + "update studAttendanceSub set smsSent=1 where amId=@pSmsAmId and studId=@pSmsStudId" + i + ";";
                     }
                 }
 
@@ -165,7 +165,7 @@ namespace School
                 // stays "0".
                 post = recCount == 0 ? "0" : CModule.apicall(sw[0], sw[1] + "=" + sw[2], sw[3] + "=" + sw[4], sw[5] + "=" + sw[6], sw[7] + "=" + p.Substring(0, p.Length - 1), sw[8] + "=" + ms, sw[9] + "=" + sw[10], sw[11]);
                 // A result other than "0" counts as sent. Only then are the rows marked
-                // smsSent='Y'. Because the update uses the same @pSmsStudId suffixes as the loop
+                // smsSent=1. Because the update uses the same @pSmsStudId suffixes as the loop
                 // above, parameter names and statements stay paired.
                 if (!post.Equals("0"))
                 {

@@ -317,7 +317,7 @@ namespace School
                 cmdR.Parameters.Clear();
                 cmdR.Parameters.Add("@pStatusId1", SqlDbType.SmallInt).Value = 1;
                 cmdR.Parameters.Add("@pStatusId2", SqlDbType.SmallInt).Value = 28;
-                cmdR.Parameters.Add("@@pStatusId1Equate", SqlDbType.Char).Value = "N";
+                cmdR.Parameters.Add("@pStatusId1Equate", SqlDbType.Char).Value = "N";
                 dr = cmdR.ExecuteReader();
                 while (dr.Read())
                 {

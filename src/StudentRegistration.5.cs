@@ -239,6 +239,7 @@ namespace School {
                                 cmdW.Parameters.Add("@pStudId",SqlDbType.SmallInt).Value=studId;
                                 cmdW.ExecuteNonQuery();
                                 cmdW.CommandText="delete_studentObSub_on_studId";cmdW.Parameters.Clear();
+                                cmdW.Parameters.Add("@pStudId",SqlDbType.Int).Value=studId;
                                 cmdW.ExecuteNonQuery();
 
                                 msg="OK, Removed Permanently..";

@@ -429,20 +429,20 @@ namespace School
                     cmdR.CommandText = "get_mmId_on_smsId_date";
                     cmdR.Parameters.Clear();
                     cmdR.Parameters.Add("@pSmsId", SqlDbType.SmallInt).Value = smId;
-                    cmdR.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpRegTo.Value.ToLongDateString();
+                    cmdR.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpSmsDate3.Value.ToLongDateString();
                     // If a master row already exists for this template and date, its id is reused
                     // so that later sends on the same day log under it.
                     mmId = int.Parse(cmdR.ExecuteScalar().ToString());
 
                     if (sender == btnSendSms3)
                     {
-                        if (cmbDivision.Text.Equals("-Select One-"))
+                        if (cmbDivision3.Text.Equals("-Select One-"))
                         {
                             cmdR.CommandText = "select_smsStudentMaster_send_details_on_smId_smsId_date";
                             cmdR.Parameters.Clear();
                             cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = sm;
                             cmdR.Parameters.Add("@pSmsId", SqlDbType.SmallInt).Value = smId;
-                            cmdR.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpRegTo.Value.ToLongDateString();
+                            cmdR.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpSmsDate3.Value.ToLongDateString();
                             cmdR.Parameters.Add("@pSending", SqlDbType.Char).Value = "Y";
                             cmdR.Parameters.Add("@pRollStatusId", SqlDbType.SmallInt).Value = rollStatus;
                         }
@@ -452,8 +452,8 @@ namespace School
                             cmdR.Parameters.Clear();
                             cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = sm;
                             cmdR.Parameters.Add("@pSmsId", SqlDbType.SmallInt).Value = smId;
-                            cmdR.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpRegTo.Value.ToLongDateString();
-                            cmdR.Parameters.Add("@pDivision", SqlDbType.VarChar).Value = cmbDivision.Text;
+                            cmdR.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpSmsDate3.Value.ToLongDateString();
+                            cmdR.Parameters.Add("@pDivision", SqlDbType.VarChar).Value = cmbDivision3.Text;
                             cmdR.Parameters.Add("@pSending", SqlDbType.Char).Value = "Y";
                             cmdR.Parameters.Add("@pRollStatusId", SqlDbType.SmallInt).Value = rollStatus;
                         }
@@ -502,7 +502,7 @@ namespace School
                                 cmdW.CommandText = "add_edit_smsStudentMaster";
                                 cmdW.Parameters.Clear();
                                 cmdW.Parameters.Add("@pSmsId", SqlDbType.SmallInt).Value = smId;
-                                cmdW.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpRegTo.Value.ToLongDateString();
+                                cmdW.Parameters.Add("@pfDate", SqlDbType.SmallDateTime).Value = dtpSmsDate3.Value.ToLongDateString();
                                 cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;
                                 cmdW.Parameters.Add("@pLmyDate", SqlDbType.VarChar).Value = CModule.dateTime();
                                 mmId = int.Parse(cmdW.ExecuteScalar().ToString());

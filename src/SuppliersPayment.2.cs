@@ -634,7 +634,6 @@ namespace School
                 g1.Columns[0].Visible = false;
                 g1.Columns[6].Visible = false;
 
-                g1.Columns[0].Width = 0;
                 // The widths are percentages that add up to 100: 4, 10, 47 and three times 13. For
                 // a grid 1000 pixels wide this gives 40, 100, 470, 130, 130 and 130. Integer
                 // division rounds each one down.
@@ -772,7 +771,6 @@ namespace School
                 g6.Columns[0].Visible = false;
                 g6.Columns[6].Visible = false;
 
-                g6.Columns[0].Width = 0;
                 g6.RowHeadersWidth = g6.Width * 4 / 100;
                 g6.Columns[1].Width = (g6.Width * 10 / 100);
                 g6.Columns[2].Width = (g6.Width * 47 / 100);

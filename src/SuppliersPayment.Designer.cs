@@ -622,10 +622,15 @@ namespace School
             this.lblAcName5 = new System.Windows.Forms.Label();
             this.lblAcName5.Name = "lblAcName5";
             this.SuspendLayout();
+            // the pages take their final size first, so the tables docked in them lay out at that size
+            this.tabControl1.Size = new System.Drawing.Size(862, 631);
+            foreach (System.Windows.Forms.TabPage p in new[] { this.tabPage1, this.tabPage2, this.tabPage3, this.tabPage4, this.tabPage5, this.tabPage6, this.tabPage7 })
+                p.Size = new System.Drawing.Size(854, 605);
             InitializeComponentPart3();
             InitializeComponentPart5();
             InitializeComponentPart1();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>
@@ -887,6 +892,10 @@ namespace School
             this.tabPage7.Controls.Add(this.g72);
             this.tabPage7.Controls.Add(this.label5);
             this.tabPage7.Controls.Add(this.tabTop7);
+            // grids whose RowCount the code sets before their columns: their columns as the code indexes them
+            this.g3.ColumnCount = 9;
+            this.g32.ColumnCount = 9;
+            this.g52.ColumnCount = 8;
             // 
             // events
             // 

@@ -148,7 +148,7 @@ namespace School
        cmdW.Parameters.Add("@pAddress", SqlDbType.VarChar).Value = txtAddress.Text.Trim().Equals("")? "NA":txtAddress.Text.Trim();
        cmdW.Parameters.Add("@pPlace", SqlDbType.VarChar).Value = cmbPlace.Text.Equals("-Select One-")? "NA":cmbPlace.Text;
        cmdW.Parameters.Add("@pCountry", SqlDbType.VarChar).Value = cmbCountry.Text.Equals("-Select One-")? "NA":cmbCountry.Text;
-       cmdW.Parameters.Add("@pState", SqlDbType.VarChar).Value = cmbState.Text.Equals("-Select One-")? "NA":cmbState.Text;
+       cmdW.Parameters.Add("@pState", SqlDbType.VarChar).Value = cmbState3.Text.Equals("-Select One-")? "NA":cmbState3.Text;
        cmdW.Parameters.Add("@pCity", SqlDbType.VarChar).Value = cmbCity.Text.Equals("-Select One-") ? "NA" : cmbCity.Text;
        cmdW.Parameters.Add("@pTaluk", SqlDbType.VarChar).Value = cmbTaluk.Text.Equals("-Select One-") ? "NA" : cmbTaluk.Text;
        cmdW.Parameters.Add("@pPin", SqlDbType.VarChar).Value = txtPin.Text.Trim().Equals("")? "NA":txtPin.Text.Trim(); 
@@ -215,7 +215,7 @@ namespace School
         btnEditAddress.Enabled = true;
         btnRemoveAddress.Enabled = true;
        }
-       catch (Exception) { }
+       catch (Exception) { trans.Rollback(); }
    }
   }
   
@@ -435,15 +435,15 @@ namespace School
          if (dr["faddress"].ToString() != "NA")      
           txtAddress.Text= dr["faddress"].ToString();
          if (dr["place"] != DBNull.Value)
-          str = dr["place"].ToString();
+          cmbPlace.Text = dr["place"].ToString();
             if (dr["country"] != DBNull.Value)
-                str = dr["country"].ToString();
+                cmbCountry.Text = dr["country"].ToString();
             if (dr["fState"] != DBNull.Value)
-                str = dr["fstate"].ToString();
+                cmbState3.Text = dr["fstate"].ToString();
             if (dr["city"] != DBNull.Value)
-                str = dr["city"].ToString();
+                cmbCity.Text = dr["city"].ToString();
             if (dr["taluk"] != DBNull.Value)
-                str = dr["taluk"].ToString();           
+                cmbTaluk.Text = dr["taluk"].ToString();           
          if (dr["pin"].ToString() != "NA")      
           txtPin.Text= dr["pin"].ToString();
          
@@ -468,15 +468,15 @@ namespace School
          if (dr["faddress"].ToString() != "NA")      
           txtAddress2.Text= dr["faddress"].ToString();
          if (dr["place"] != DBNull.Value)
-          str = dr["place"].ToString();
+          cmbPlace2.Text = dr["place"].ToString();
             if (dr["country"] != DBNull.Value)
-                str = dr["country"].ToString();
+                cmbCountry2.Text = dr["country"].ToString();
             if (dr["fState"] != DBNull.Value)
-                str = dr["fstate"].ToString();
+                cmbState32.Text = dr["fstate"].ToString();
             if (dr["city"] != DBNull.Value)
-                str = dr["city"].ToString();
+                cmbCity2.Text = dr["city"].ToString();
             if (dr["taluk"] != DBNull.Value)
-                str = dr["taluk"].ToString();           
+                cmbTaluk2.Text = dr["taluk"].ToString();           
          if (dr["pin"].ToString() != "NA")      
           txtPin2.Text= dr["pin"].ToString();
         
@@ -527,7 +527,7 @@ namespace School
                 this.txtTcNo.Text = dr["tcNo"].ToString();
                 this.dtpTcDate.Text = dr["tcDate"].ToString(); 
          if (dr["remarks"]!=DBNull.Value && dr["remarks"].ToString() != "NA") {
-                    this.txtRemarks4.Text = dr["remarks"].ToString();
+                    this.txtRemarks5.Text = dr["remarks"].ToString();
                 }
         
             btnAddPrev.Enabled = false;

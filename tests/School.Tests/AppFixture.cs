@@ -34,6 +34,10 @@ namespace School.Tests
             boxes.Tick += AnswerBoxes;
             boxes.Start();
             Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();
+            // The forms load pictures from Application.StartupPath + "\\Images\\" (the test host's folder
+            // here), which Mono's libgdiplus takes as one literal file name.
+            foreach (var img in Directory.GetFiles(Path.Combine(Root, "Images")))
+                Process.Start(new ProcessStartInfo("cp", "\"" + img + "\" \"" + Application.StartupPath + "\\Images\\" + Path.GetFileName(img) + "\"") { UseShellExecute = false }).WaitForExit();
             ConnectResult = DbModule.connect();
             int userId = Login.check(User, Password);
             Assert.True(userId > 0, "login of the seeded user");

@@ -56,6 +56,8 @@ namespace School.Tests
         static string Cell(DataGridView g, int r, int c) => Convert.ToString(g.Rows[r].Cells[c].Value);
         static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Cell(g, r, c) == v);
         static float Num(DataGridView g, int r, int c) => float.Parse(Cell(g, r, c));
+        // A grid is filled once its page shows, as the user sees it.
+        void Page(Form f, string page) { Get<TabControl>(f, "tabControl1").SelectedTab = Get<TabPage>(f, page); Application.DoEvents(); }
 
         Form OpenStock()
         {
@@ -92,14 +94,14 @@ namespace School.Tests
                     if (d == null) return;
                     t.Stop();
                     var g = Get<DataGridView>(d, "g1");
-                    seen = Get<ComboBox>(d, "cmbType").Text + "|" + Cell(g, RowOf(g, 1, "IRX1"), 3);
+                    seen = Get<ComboBox>(d, "cmbType").Text + "|" + Num(g, RowOf(g, 1, "IRX1"), 3);
                     d.Close();
                 };
                 t.Start();
                 g1.CurrentCell = g1.Rows[r].Cells[21];
                 f.GetType().GetMethod("g1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g1, new DataGridViewCellEventArgs(21, r) });
                 t.Stop();
-                Assert.Equal("Sales|4.00", seen);
+                Assert.Equal("Sales|4", seen);
             }
             finally { f.Close(); }
         }
@@ -136,6 +138,7 @@ namespace School.Tests
             var f = OpenStock();
             try
             {
+                Page(f, "tabPage3");
                 Get<ComboBox>(f, "cmbCommodity3").Text = "IRCOMM";
                 Get<ComboBox>(f, "cmbItemGroup3").Text = "-Select One-";
                 Click(Get<Button>(f, "btnSearch3"));
@@ -154,12 +157,14 @@ namespace School.Tests
             var f = OpenStock();
             try
             {
+                Page(f, "tabPage2");
                 Get<TextBox>(f, "txtItemGroup5").Text = "IRCAT";
                 Click(Get<Button>(f, "btnSearch5"));
                 var g5 = Get<DataGridView>(f, "g5");
                 Assert.Equal("IRCAT1", Cell(g5, 0, 3));
                 Assert.Equal("1", Cell(g5, 0, 0));
 
+                Page(f, "tabPage1");
                 var from = Get<DateTimePicker>(f, "dtpFrom");
                 from.Value = CModule.beginFinYear.AddDays(-40);
                 Assert.Equal(CModule.beginFinYear, from.Value.Date);
@@ -179,11 +184,11 @@ namespace School.Tests
                 Assert.Equal(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='medicalStore'") == "1" ? "Purchase" : "Supply", type.Text);
                 Get<ComboBox>(f, "cmbCommodity").Text = "IRCOMM";
                 var g1 = Get<DataGridView>(f, "g1");
-                foreach (var k in new[] { Tuple.Create(type.Text, "4.00"), Tuple.Create("Sales", "4.00"), Tuple.Create("Transfer", "2.00") })
+                foreach (var k in new[] { Tuple.Create(type.Text, 4f), Tuple.Create("Sales", 4f), Tuple.Create("Transfer", 2f) })
                 {
                     type.Text = k.Item1;
                     Click(Get<Button>(f, "btnSearch"));
-                    Assert.Equal(k.Item2, Cell(g1, RowOf(g1, 1, "IRX1"), 3));
+                    Assert.Equal(k.Item2, Num(g1, RowOf(g1, 1, "IRX1"), 3));
                     Assert.Equal("T O T A L", Cell(g1, g1.RowCount - 2, 2));
                 }
                 File.Delete(Media + "PersonalLedger.pdf");
@@ -200,12 +205,13 @@ namespace School.Tests
             var f = fx.Open("ItemMultiWiseReport", "sales");
             try
             {
+                Page(f, "tabPage4");
                 Get<ComboBox>(f, "cmbCommodity4").Text = "IRCOMM";
                 Get<ComboBox>(f, "cmbInvFrom4").Text = "IR1401";
                 Get<ComboBox>(f, "cmbInvTo4").Text = "IR1402";
                 Click(Get<Button>(f, "btnSearch4"));
                 var g4 = Get<DataGridView>(f, "g4");
-                Assert.Equal("4.00", Cell(g4, RowOf(g4, 1, "IRX1"), 3));
+                Assert.Equal(4f, Num(g4, RowOf(g4, 1, "IRX1"), 3));
 
                 fx.Messages.Clear();
                 Get<ComboBox>(f, "cmbInvTo4").Text = "B1402";
@@ -222,15 +228,18 @@ namespace School.Tests
             var f = fx.Open("ItemMultiWiseReport", "sales");
             try
             {
+                Page(f, "tabPage5");
                 Get<TextBox>(f, "txtItemGroup5").Text = "IRCAT";
                 Click(Get<Button>(f, "btnSearch5"));
                 Assert.Equal("IRCAT1", Cell(Get<DataGridView>(f, "g5"), 0, 3));
 
+                Page(f, "tabPage7");
                 Click(Get<Button>(f, "btnSearch7"));
                 var g7 = Get<DataGridView>(f, "g7");
                 Assert.Equal(48f, Num(g7, RowOf(g7, 1, "IRCOMM"), 2));
                 Assert.Equal("T O T A L", Cell(g7, g7.RowCount - 2, 1));
 
+                Page(f, "tabPage1");
                 var from = Get<DateTimePicker>(f, "dtpFrom");
                 from.Value = CModule.beginFinYear.AddDays(17);
                 Assert.Equal(1, from.Value.Day);

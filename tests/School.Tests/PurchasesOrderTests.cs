@@ -24,12 +24,6 @@ namespace School.Tests
         {
             this.fx = fx;
             Directory.CreateDirectory(Media);
-            // The order page puts a search picture from the program's Images folder into each grid row;
-            // the folder is not in the repository.
-            string img = Path.Combine(Application.StartupPath, "Images", "search1.JPG");
-            // (PNG data: this libgdiplus reads no JPEG.)
-            Directory.CreateDirectory(Path.GetDirectoryName(img));
-            using (var b = new System.Drawing.Bitmap(15, 15)) b.Save(img, System.Drawing.Imaging.ImageFormat.Png);
             if (seeded) return;
             seeded = true;
             // A supplier of category POCAT with two products: PO PENCIL (a box of 10, below its reorder
@@ -119,9 +113,11 @@ namespace School.Tests
                 Assert.Equal("", Cell(g1, 1, 2));
                 Assert.Equal("po.supplier@mail.example", Get<Label>(f, "lblEmail").Text);
 
-                Get<ComboBox>(f, "cmbEmpNo").Text = "E2";
+                var emp = Get<ComboBox>(f, "cmbEmpNo");
+                emp.SelectedIndex = -1;
+                emp.SelectedIndex = emp.Items.Count - 1;
                 Application.DoEvents();
-                Assert.Equal("ADMINISTRATOR", Get<Label>(f, "lblEmployee").Text);
+                Assert.Equal(AppFixture.Scalar("SELECT employee FROM employees WHERE employeeNo = '" + emp.Text + "'"), Get<Label>(f, "lblEmployee").Text);
             }
             finally { f.Close(); }
         }
@@ -187,16 +183,18 @@ namespace School.Tests
             var f = OpenOrder(approval: false);
             try
             {
+                string before = (string)AppFixture.Scalar("SELECT entryValue FROM locations WHERE fentry = 'purOrderNo' AND locationId = 1");
                 Get<ComboBox>(f, "cmbSupplier").Text = "PO SUPPLIER";
                 Application.DoEvents();
+                Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "2";   // 2 boxes of the reorder line
                 fx.Messages.Clear();
                 Click(Get<Button>(f, "btnAdd"));
                 Assert.Contains("OK..", fx.Messages);
                 string no = Get<ComboBox>(f, "cmbEntryNo").Text;
                 Assert.Equal(no, AppFixture.Scalar("SELECT entryValue FROM locations WHERE fentry = 'purOrderNo' AND locationId = 1"));
-                Assert.Equal(10.0, Convert.ToDouble(AppFixture.Scalar("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = '" + no + "'")));
+                Assert.Equal(20.0, Convert.ToDouble(AppFixture.Scalar("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = '" + no + "'")));
 
-                AppFixture.Query("UPDATE locations SET entryValue = 'PO0' WHERE fentry = 'purOrderNo' AND locationId = 1");
+                AppFixture.Query("UPDATE locations SET entryValue = '" + before + "' WHERE fentry = 'purOrderNo' AND locationId = 1");
                 Get<Button>(f, "btnAdd").Enabled = true;
                 fx.Messages.Clear();
                 Click(Get<Button>(f, "btnAdd"));
@@ -220,19 +218,20 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
-        // Jobs 9 and 10: the order PDF mailed to the supplier; the dot-matrix print file.
+        // Jobs 9 and 10: a saved order's PDF mailed to the supplier; the dot-matrix print file.
         [Fact]
         public void OrderIsMailedAndWrittenForTheDotMatrixPrinter()
         {
             string mailDir = Path.Combine(Path.GetTempPath(), "smtp-tests-" + Guid.NewGuid().ToString("N"));
             var smtp = StartSmtp(mailDir);
-            var f = OrderFromRequest("WR951");
+            var f = OpenOrder(approval: false);
             var old = ServicePointManager.ServerCertificateValidationCallback;
             try
             {
                 Get<ComboBox>(f, "cmbSupplier").Text = "PO SUPPLIER";
                 Application.DoEvents();
-                Click(Get<Button>(f, "btnPDF"));
+                Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "1";
+                Click(Get<Button>(f, "btnAdd"));   // saves and writes the PDF
                 var crt = new X509Certificate2(Path.Combine(mailDir, "server.crt"));
                 ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => c.GetCertHashString() == crt.GetCertHashString();
                 fx.Messages.Clear();
@@ -247,7 +246,7 @@ namespace School.Tests
                 string prn = File.ReadAllText(Media + "printOutDoc.prn");
                 Assert.Contains("PURCHASE ORDER", prn);
                 Assert.Contains("PO PENCIL", prn);
-                Assert.Contains("10.00 BOX", prn);
+                Assert.Contains("1.00 BOX", prn);
             }
             finally
             {

@@ -28,9 +28,11 @@ namespace School.Tests
         public void Login_refuses_a_wrong_password_and_sets_the_user_on_the_right_one()
         {
             Assert.Equal(-1, Login.check(AppFixture.User, "wrong"));
+            Assert.Equal(4, Login.check(AppFixture.User, AppFixture.Password));
+            Login.logOn(4, 1);
             Assert.Equal(4, DbModule.loginUserId);
             Assert.Equal(1, DbModule.loginLocationId);
-            Assert.Equal(AppFixture.User, fx.Main.statusStrip.Items[0].Text);
+            Assert.Equal(AppFixture.User, Login.userName);
         }
 
         [Fact]

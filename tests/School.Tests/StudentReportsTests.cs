@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace School.Tests
+{
+    /// <summary>StudentReports (student lists, SMS to a class) and StudAttendanceRr (the class
+    /// attendance register), against one class "STD 5" [2026-27] of course "PRIMARY", division A,
+    /// with two boys and a girl; SMS go to an HTTP listener of the test's own on 127.0.0.1.</summary>
+    [Collection("app")]
+    public class StudentReportsTests : IDisposable
+    {
+        readonly AppFixture fx;
+        static bool seeded;
+        static int smId;
+        readonly HttpListener gateway = new HttpListener();
+        readonly List<string> requests = new List<string>();
+
+        public StudentReportsTests(AppFixture fx)
+        {
+            this.fx = fx;
+            int port = 18000 + new Random().Next(2000);
+            gateway.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            gateway.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (gateway.IsListening)
+                    {
+                        var c = gateway.GetContext();
+                        lock (requests) requests.Add(WebUtility.UrlDecode(c.Request.Url.Query));
+                        var b = System.Text.Encoding.ASCII.GetBytes("OK 1");
+                        c.Response.OutputStream.Write(b, 0, b.Length);
+                        c.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            Exec("DELETE FROM companytablesms WHERE fentry IN ('SMSGateway','SMSUserId','SMSPwd','senderId','SMSAddress','SMSUserIdCap','SMSPwdCap','senderIdCap','toCap','msgCap','routeCap','route','countryCode')");
+            string enc(string s) => Convert.ToBase64String(DbModule.Encryption(s, DbModule.key));
+            foreach (var kv in new[] { ("SMSGateway", "http://127.0.0.1:" + port + "/send"), ("SMSUserId", enc("school")), ("SMSPwd", enc("secret")),
+                ("senderId", enc("SCHOOL")), ("SMSAddress", "type=1"), ("SMSUserIdCap", "user"), ("SMSPwdCap", "pwd"), ("senderIdCap", "sender"),
+                ("toCap", "to"), ("msgCap", "msg"), ("routeCap", "route"), ("route", "4"), ("countryCode", "91") })
+                Exec("INSERT INTO companytablesms VALUES('" + kv.Item1 + "','" + kv.Item2 + "',14)");
+            if (seeded) return;
+            seeded = true;
+            Exec("INSERT INTO studentCourses(course) VALUES('PRIMARY');INSERT INTO batchMaster(batchName,dateFrom) VALUES('2026-27','2026-06-01');" +
+                "INSERT INTO divisions(division) VALUES('A');");
+            string course = AppFixture.Scalar("SELECT courseId FROM studentCourses WHERE course='PRIMARY'").ToString();
+            string bm = AppFixture.Scalar("SELECT bmId FROM batchMaster WHERE batchName='2026-27'").ToString();
+            string div = AppFixture.Scalar("SELECT divisionId FROM divisions WHERE division='A'").ToString();
+            Exec("INSERT INTO semesterNames(semesterName,acronym,displayOrder,relatedCourseId,currentBmId) VALUES('STD 5','V',5," + course + "," + bm + ")");
+            string sn = AppFixture.Scalar("SELECT semNameId FROM semesterNames WHERE semesterName='STD 5'").ToString();
+            Exec("INSERT INTO semesterMaster(semNameId,bmId,courseId) VALUES(" + sn + "," + bm + "," + course + ")");
+            smId = Convert.ToInt32(AppFixture.Scalar("SELECT smId FROM semesterMaster WHERE semNameId=" + sn));
+            Exec("INSERT INTO classdivisions(smId,divisionId) VALUES(" + smId + "," + div + ")");
+            var kids = new[] { ("R101", "ARUN", "M", "9876500001"), ("R102", "BINDU", "F", "9876500002"), ("R103", "CHANDU", "M", "9876500003") };
+            for (int i = 0; i < kids.Length; i++)
+            {
+                Exec("INSERT INTO studentMaster(usrNo,regDate,student,gender,dob,smId,divisionId,semNameId,statusId,statusDate) VALUES('" + kids[i].Item1 +
+                    "','2026-06-01','" + kids[i].Item2 + "','" + kids[i].Item3 + "','2016-01-01'," + smId + "," + div + "," + sn + ",2,'2026-06-01')");
+                string st = AppFixture.Scalar("SELECT studId FROM studentMaster WHERE usrNo='" + kids[i].Item1 + "'").ToString();
+                Exec("INSERT INTO admissionMaster(studId,smId,divisionId,classNo,statusId,statusDate) VALUES(" + st + "," + smId + "," + div + "," + (i + 1) + ",2,'2026-06-01')");
+                Exec("INSERT INTO studentParentSub(studId,father,guardian,mobile) VALUES(" + st + ",'FATHER " + (i + 1) + "','FATHER " + (i + 1) + "','" + kids[i].Item4 + "')");
+            }
+            Exec("INSERT INTO smservices(sms,content,blocked) VALUES('HOLIDAY ON DATE','School remains closed on DATE','N')");
+        }
+
+        public void Dispose()
+        {
+            try { gateway.Stop(); gateway.Close(); } catch (Exception) { }
+        }
+
+        static void Exec(string sql)
+        {
+            using (var c = new SqlConnection(DbModule.con.ConnectionString))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        static T Get<T>(Form f, string name) =>
+            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        static void Click(Form f, string name)
+        {
+            Get<Button>(f, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        void Pick(Form f, string combo, string text)
+        {
+            Get<ComboBox>(f, combo).Text = text;
+            Application.DoEvents();
+        }
+
+        Form OpenReports()
+        {
+            var f = fx.Open("StudentReports", "NA");
+            Pick(f, "cmbCourse", "PRIMARY");
+            Pick(f, "cmbBatch", "2026-27");
+            Pick(f, "cmbSemester", "STD 5");
+            return f;
+        }
+
+        [Fact]
+        public void Search_lists_the_class_with_the_gender_filter_and_the_card_shows_the_student()
+        {
+            var f = OpenReports();
+            Pick(f, "cmbStatus", "[ALL]");
+            Get<CheckBox>(f, "chkMale").Checked = true;
+            Click(f, "btnSearchAll");
+            var g1 = Get<DataGridView>(f, "g1");
+            var names = g1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[4].Value.ToString()).ToList();
+            Assert.Equal(new[] { "ARUN", "CHANDU" }, names);
+            Assert.Equal("V - A - 1", g1.Rows[0].Cells[24].Value.ToString());
+
+            g1.CurrentCell = g1.Rows[1].Cells[2];
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 0;
+            Application.DoEvents();
+            Assert.Equal("CHANDU", Get<Label>(f, "lblName1").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Pdf_list_is_written_with_the_class_column()
+        {
+            var f = OpenReports();
+            Pick(f, "cmbStatus", "[ALL]");
+            Click(f, "btnSearchAll");
+            string media = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
+            Directory.CreateDirectory(media);
+            File.Delete(media + "StudentReport.pdf");
+            fx.Messages.Clear();
+            Click(f, "btnPdf");
+            Assert.True(File.Exists(media + "StudentReport.pdf"), string.Join("|", fx.Messages));
+            var reader = new iTextSharp.text.pdf.PdfReader(media + "StudentReport.pdf");
+            var text = System.Text.Encoding.ASCII.GetString(reader.GetPageContent(1));
+            reader.Close();
+            Assert.Contains("V - A - 2", text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Class_sms_goes_to_the_listed_parents_once_and_is_logged()
+        {
+            var f = fx.Open("StudentReports", "sms");
+            Pick(f, "cmbCourse3", "PRIMARY");
+            Pick(f, "cmbBatch3", "2026-27");
+            Pick(f, "cmbSemester3", "STD 5");
+            Get<DateTimePicker>(f, "dtpEventDate3").Value = new DateTime(2026, 12, 25);
+            Pick(f, "cmbSms3", "HOLIDAY ON DATE");
+            Assert.Equal("School remains closed on 25-12-2026", Get<Label>(f, "lblMsg3").Text);
+            Pick(f, "cmbStatus", "NEW STUDENT");
+            Click(f, "btnSmsSearch");
+            Assert.Equal(3, Get<DataGridView>(f, "g3").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+            Click(f, "btnSendSms3");
+            string req;
+            lock (requests) req = string.Join("\n", requests);
+            Assert.Contains("to=919876500001,919876500002,919876500003", req);
+            Assert.Contains("msg=School remains closed on 25-12-2026", req);
+            Assert.Contains("user=school", req);
+            Assert.Equal(3, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM smsStudentSub")));
+
+            // The same template on the same day goes only to those it did not reach.
+            lock (requests) requests.Clear();
+            Click(f, "btnSendSms3");
+            lock (requests) Assert.Empty(requests);
+            f.Close();
+        }
+
+        [Fact]
+        public void Test_sms_goes_to_the_typed_numbers_with_the_country_code()
+        {
+            var f = fx.Open("StudentReports", "sms");
+            Pick(f, "cmbSms3", "HOLIDAY ON DATE");
+            Get<TextBox>(f, "txtTestNos3").Text = "9000000001,NA";
+            Click(f, "btnTestSms3");
+            lock (requests) Assert.Contains(requests, r => r.Contains("to=919000000001&") || r.EndsWith("to=919000000001"));
+            f.Close();
+        }
+
+        Form OpenRegister(int day)
+        {
+            var f = fx.Open("StudAttendanceRr", "NA");
+            Pick(f, "cmbSemester", "STD 5");
+            Get<DateTimePicker>(f, "dtpDate").Value = new DateTime(2026, 7, day);
+            Click(f, "btnSearch");
+            return f;
+        }
+
+        [Fact]
+        public void Register_is_saved_and_the_absentee_texted_once()
+        {
+            var f = OpenRegister(1);
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal("BINDU", g1.Rows[1].Cells[4].Value);
+            Click(f, "btnPresent");
+            g1.Rows[1].Cells[5].Value = "A";
+            fx.Messages.Clear();
+            Click(f, "btnSaveNsms");
+            Assert.Contains(fx.Messages, m => m.Contains("3 Entries Saved") && m.Contains("1 SMS Sent"));
+            lock (requests) Assert.Contains(requests, r => r.Contains("to=919876500002&") && r.Contains("absent in class on 01-07-2026"));
+            var rows = AppFixture.Query("SELECT sm.usrNo, sb.present, sb.smsSent FROM studAttendanceSub sb JOIN studentMaster sm ON sb.studId=sm.studId ORDER BY sm.usrNo");
+            Assert.Equal("P A P", string.Join(" ", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[1].ToString())));
+            Assert.Equal("0 1 0", string.Join(" ", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[2].ToString())));
+            f.Close();
+        }
+
+        [Fact]
+        public void A_saved_register_reopens_from_the_list_and_saves_as_an_edit()
+        {
+            var f = OpenRegister(2);
+            Click(f, "btnAbsent");
+            Click(f, "btnOK");
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            Pick(f, "cmbSemester2", "STD 5");
+            Get<DateTimePicker>(f, "dtpFrom2").Value = new DateTime(2026, 7, 2);
+            Get<DateTimePicker>(f, "dtpTo2").Value = new DateTime(2026, 7, 2);
+            Click(f, "btnSearch2");
+            var g2 = Get<DataGridView>(f, "g2");
+            g2.CurrentCell = g2.Rows[0].Cells[0];
+            g2.GetType().GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g2, new object[] { new DataGridViewCellEventArgs(0, 0) });
+            Application.DoEvents();
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal("A", g1.Rows[0].Cells[5].Value);
+            g1.Rows[0].Cells[5].Value = "P";
+            fx.Messages.Clear();
+            Click(f, "btnOK");
+            Assert.Contains(fx.Messages, m => m.Contains("Edited"));
+            Assert.Equal(1, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM studAttendanceMaster WHERE fdate='2026-07-02'")));
+            Assert.Equal("P", AppFixture.Scalar("SELECT present FROM studAttendanceSub sb JOIN studentMaster sm ON sb.studId=sm.studId WHERE sm.usrNo='R101' AND sb.amId=(SELECT amId FROM studAttendanceMaster WHERE fdate='2026-07-02')").ToString());
+            f.Close();
+        }
+    }
+}
