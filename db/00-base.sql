@@ -778,7 +778,7 @@ CREATE TABLE purReturnMaster (
     locationId smallint,
     paymentModeId smallint,
     account tinyint,
-    ast float,
+    ast float DEFAULT 0,
     ctId smallint,
     remoteSrcId int,
     returnedById int,

@@ -313,6 +313,12 @@ IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine3M') I
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine4M') INSERT INTO registryTable (fentry, entryValue) VALUES ('declarationLine4M', '')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine5M') INSERT INTO registryTable (fentry, entryValue) VALUES ('declarationLine5M', '')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'declarationLine6M') INSERT INTO registryTable (fentry, entryValue) VALUES ('declarationLine6M', '')
+-- The greeting and new-arrival lines printed under a bill ('NA': none).
+IF OBJECT_ID('miselanias') IS NULL
+EXEC('CREATE TABLE miselanias (entries varchar(50) NOT NULL, entryValue varchar(200))')
+GO
+IF NOT EXISTS (SELECT 1 FROM miselanias WHERE entries = 'greetings') INSERT INTO miselanias (entries, entryValue) VALUES ('greetings', 'NA')
+IF NOT EXISTS (SELECT 1 FROM miselanias WHERE entries = 'newArrival') INSERT INTO miselanias (entries, entryValue) VALUES ('newArrival', 'NA')
 -- The cash account (accId 1) that bills are paid into unless another is chosen.
 IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'CASH') INSERT INTO accounts (account) VALUES ('CASH')
 -- Bill, estimate and return numbers at location 1 (the last number used).

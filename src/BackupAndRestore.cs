@@ -186,7 +186,7 @@ namespace School
                 this.cmdR.CommandText = "select_entryValue";
                 this.cmdR.Parameters.Clear();
                 this.cmdR.Parameters.Add("@pFEntry", SqlDbType.VarChar);
-                this.cmdR.Parameters[0].Value = "printingMedia";
+                this.cmdR.Parameters[0].Value = "backupMedia";
 
 
                 cmbBackupMedia.Text = cmdR.ExecuteScalar().ToString();
@@ -443,7 +443,7 @@ namespace School
                 this.cmdW.Parameters.Clear();
                 this.cmdW.Parameters.Add("@pFEntry", SqlDbType.VarChar);
                 this.cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar);
-                this.cmdW.Parameters[0].Value = "printingMedia";
+                this.cmdW.Parameters[0].Value = "backupMedia";
                 this.cmdW.Parameters[1].Value = cmbBackupMedia.Text;
                 this.cmdW.ExecuteNonQuery();
 
@@ -588,12 +588,10 @@ namespace School
 
                 string server = ConfigurationManager.AppSettings["serverName"];
                 // The shared commands and connection are released so this program holds no session
-                // in the database being restored. The rest of the program loses DbModule.con from
-                // here on.
+                // in the database being restored; a failed restore reopens DbModule.con below.
                 cmdT.Dispose();
                 cmdR.Dispose();
                 cmdW.Dispose();
-                DbModule.con.Dispose();
                 DbModule.con.Close();
 
                 if (!DbModule.online)
@@ -654,6 +652,7 @@ namespace School
             }
             catch (System.Exception ex)
             {
+                try { if (DbModule.con.State != ConnectionState.Open) DbModule.con.Open(); } catch (System.Exception) { }
                 MessageBox.Show(ex.Message.ToString() + "\n\n[Solution: Increase Backup Time]", "ERROR! [BACKUP]", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -2617,7 +2617,7 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                     ds.Tables[0].Rows.Add(row);
 
                     g4.DataSource = ds.Tables[0];
-                    int totalRow = ds.Tables[0].Rows.Count;
+                    int totalRow = ds.Tables[0].Rows.Count - 1;
                     g4.Columns[c10].HeaderText = "Total";
                     g4.Columns[sL4].Width = 40;
                     g4.Columns[sL4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -2783,7 +2783,7 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                                     }
                                 }
                                 dr.Close();
-                                i = g4.Rows.Count - 1;
+                                i = g4.Rows.Count - 2;
                                 dgwSemSubjectRow = g4.Rows[i];//Row Total 
                                 dgwSemSubjectRow.Cells[sb4].Value = "";
                                 if (optMark.Checked)

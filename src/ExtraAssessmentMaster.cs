@@ -24,11 +24,11 @@ namespace School
         SqlCommand cmdW;
         SqlCommand cmdT;
 
-        string tableName = "";
-        string keyField = "";
+        string tableName = "particularsGrade";
+        string keyField = "pgId";
         string mainField1 = "";
 
-        string foreignTable = "";
+        string foreignTable = "eaMarkSub";
         string mainField3 = "";
 
         string hdfForeignKeyField = "";

@@ -324,7 +324,7 @@ namespace School
 
             for (n = 0; n < g11.Rows.Count; n++)
             {
-                sad = txtWeight.Text;
+                sad = Convert.ToString(g11.Rows[n].Cells[5].Value);
                 sad = (sad == "") ? "0" : sad;
                 totMark += float.Parse(sad);
             }
@@ -414,6 +414,7 @@ namespace School
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                return;
             }
             // Asking for confirmation is optional and depends on the askB4SavingSchool setting.
             if (askB4SavingSchool && MessageBox.Show("Continue with Saving?", tabPage1.Text, MessageBoxButtons.YesNo) == DialogResult.No)

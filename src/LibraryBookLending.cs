@@ -479,7 +479,7 @@ namespace School
 
 
             //Check Date
-            TimeSpan ts = dtpReturnDate.Value - dtpIssueDate.Value;
+            TimeSpan ts = dtpReturnableDate.Value - dtpIssueDate.Value;
             if (ts.Days < 0)
             {
                 MessageBox.Show("ERROR!! Issue Date cannot be beyond Return Date", "Check Book Issue/Return Date", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -570,7 +570,7 @@ namespace School
                     cmdW.Parameters.Clear();
                     cmdW.Parameters.Add("@pFEntry", SqlDbType.VarChar).Value = "bookIssueNo";
                     cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar).Value = txtEntryNo.Text.Trim();
-                    cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
+                    cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                     cmdW.ExecuteNonQuery();
                 }
 
@@ -784,7 +784,7 @@ namespace School
                   dtpReturnableDate.Text = CModule.systemDate.ToLongDateString();
 
 
-                  gpbBookDetails.Controls.Clear();
+                  foreach (Control c in gpbBookDetails.Controls) c.Text = "";
                   lblStudDetails.Text = "";
 
                   btnIssueAdd.Enabled = true;

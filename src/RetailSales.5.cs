@@ -306,7 +306,7 @@ namespace School
                             cmdW.Parameters.Add("@pSalesTime", SqlDbType.VarChar).Value = CModule.getNow(true);
                             cmdW.Parameters.Add("@pFittings", SqlDbType.Float).Value = ("0");
                             cmdW.Parameters.Add("@pEmailStatus", SqlDbType.Int).Value = tokenDevice;
-                            cmdW.Parameters.Add("@pVehicleNo ", SqlDbType.VarChar).Value = ("NA");
+                            cmdW.Parameters.Add("@pVehicleNo", SqlDbType.VarChar).Value = ("NA");
                             cmdW.Parameters.Add("@pEstimateNo", SqlDbType.VarChar).Value = (autoPrint);
                             cmdW.Parameters.Add("@pSemnameId", SqlDbType.SmallInt).Value = ("0");
                             cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;

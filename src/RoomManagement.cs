@@ -412,7 +412,7 @@ namespace School {
                 cmdW.ExecuteNonQuery().ToString();
                 T.Commit();
                 MessageBox.Show("OK..");
-                fillItems();
+                cmbBlock_SelectedIndexChanged(sender, e);
             } catch (Exception Ex) {
                 T.Rollback();
                 MessageBox.Show(Ex.Message.ToString());

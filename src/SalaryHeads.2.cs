@@ -395,8 +395,9 @@ namespace School
                     else
                     {
                         bool YorN = showItems(employeeId, true);
-                        // When the employee already has salary rows, the w.e.f. picker is locked
-                        // to the first 10 characters of the salary w.e.f. label.
+                        // When the employee has no salary rows yet, the w.e.f. picker is locked
+                        // to the first 10 characters of the salary w.e.f. label (the employee's
+                        // salary start date); later revisions take any date.
                         if (!YorN) { dtpWef.Text = lblSalaryWef.Text.Substring(0, 10); dtpWef.Enabled = false; }
                     }
                 }

@@ -499,10 +499,9 @@ namespace School
 						}
 					}
 					
-					// The footer spans only 4 of the 5 columns, so iTextSharp leaves this last row
-					// unfinished.
+					// The footer spans all 5 columns, so the row is complete and printed.
 					cell0 = new PdfPCell(new Phrase("Taken by:"+ user+ ".  " + CModule.systemDate.ToShortDateString() + " "+DateTime.Now.ToShortTimeString(), fs8));
-					cell0.BorderWidth=0;cell0.Colspan=4;
+					cell0.BorderWidth=0;cell0.Colspan=5;
 					cell0.HorizontalAlignment=Element.ALIGN_LEFT;
 					table.AddCell(cell0);
 

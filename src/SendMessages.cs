@@ -27,8 +27,8 @@ namespace School
         int mi=1, en=2, em=3, me=4, fd=5, ft=6, td=7, tt=8, ri=9, rn=10;
         /// <summary>
         /// The id of the message being edited. "0" is sent to add_edit_messageMaster for a new
-        /// message. After a grid row is clicked it holds that row's message id, and later sends
-        /// pass that id.
+        /// message. After a grid row is clicked it holds that row's message id until the send
+        /// that saves it.
         /// </summary>
         String clickedId = "0";
 
@@ -251,6 +251,7 @@ namespace School
                 }
                 
                 MessageBox.Show("OK..");
+                clickedId = "0";
                 dtpListFromDate_ValueChanged(sender, e);
             }
             catch (Exception ex)

@@ -765,8 +765,8 @@ public TrialBalanceReport(){
       {
           {          
               accId=dgr.Cells[7].Value.ToString();
-              if((dgr.Cells[5].Value.ToString().Equals("Cr.") && dgr.Cells[6].Value.ToString().Equals("1")) || 
-                   dgr.Cells[5].Value.ToString().Equals("Dr.") && dgr.Cells[6].Value.ToString().Equals("2"))
+              if((float.Parse(dgr.Cells[5].Value.ToString())!=0 && dgr.Cells[6].Value.ToString().Equals("1")) || 
+                   float.Parse(dgr.Cells[4].Value.ToString())!=0 && dgr.Cells[6].Value.ToString().Equals("2"))
               {
                   cmdW.CommandText="update_balanceType_mainHead_from_trialBalances";
                   cmdW.Parameters.Clear();

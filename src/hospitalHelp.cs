@@ -3857,9 +3857,9 @@ namespace School
                     }
                 }
 
-                // blNowAdd stays true unless a branch opened its target form or switched tabs. Any
-                // other path, including a failed permission check, ends in this message.
-                if (blNowAdd)
+                // blNowAdd stays true unless a branch opened its target form or switched tabs. A
+                // path whose permission check passed opens nothing and shows no message.
+                if (blNowAdd && intExists <= 0)
                 {
                     MessageBox.Show("YOU ARE NOT AUTHORISED TO THIS PAGE", "Access Denied",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -58,7 +58,8 @@ namespace School.Tests
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add((string)text?.GetValue(f));
                 var buttons = f.Controls.OfType<Button>().ToList();
-                (buttons.FirstOrDefault(b => b.DialogResult == Answer) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.First()).PerformClick();
+                (buttons.FirstOrDefault(b => b.DialogResult == Answer || b.Text.Replace("&", "") == Answer.ToString())
+                    ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK") ?? buttons.First()).PerformClick();
             }
         }
 

@@ -47,7 +47,16 @@ namespace School.Tests
 
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         static void Call(Form f, string handler, params object[] args) { f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args); Application.DoEvents(); }
-        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+        /// <summary>Clicks a button the way a user does: its tab page shown first (Mono clicks only a selectable button).</summary>
+        static void Click(Form f, string button)
+        {
+            var b = Get<Button>(f, button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
+            Application.DoEvents();
+            b.PerformClick();
+            Application.DoEvents();
+        }
         static void Text(Form f, string control, string text) { Get<Control>(f, control).Text = text; Application.DoEvents(); }
         static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Convert.ToString(g.Rows[r].Cells[c].Value) == v);
         static void ClickRow(Form f, string grid, string handler, int row, int col = 1)

@@ -95,21 +95,21 @@ const string NotInBuild = null;
             feeSeeded = true;
             AppFixture.Query(
                 "IF NOT EXISTS (SELECT 1 FROM studentStatus WHERE statusId=1) BEGIN SET IDENTITY_INSERT studentStatus ON;INSERT INTO studentStatus (statusId, statuse) VALUES (1, 'ON ROLL');SET IDENTITY_INSERT studentStatus OFF; END;" +
-                "SET IDENTITY_INSERT studentCourses ON;INSERT INTO studentCourses (courseId, course, displayOrder) VALUES (961, 'FP COURSE', 9);SET IDENTITY_INSERT studentCourses OFF;" +
-                "SET IDENTITY_INSERT batchMaster ON;INSERT INTO batchMaster (bmId, batchName, dateFrom, dateTo, displayOrder) VALUES (961, 'FP-2031', '2030-06-01', '2031-03-31', 9);SET IDENTITY_INSERT batchMaster OFF;" +
-                "SET IDENTITY_INSERT semesterNames ON;INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (961, 'FP STD1', 'FP1', 9, 961, 961, 961);SET IDENTITY_INSERT semesterNames OFF;" +
-                "SET IDENTITY_INSERT semesterMaster ON;INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (961, 961, 961, 961, '2030-06-01', '2031-03-31', 40, 1, 0);SET IDENTITY_INSERT semesterMaster OFF;" +
-                "SET IDENTITY_INSERT divisions ON;INSERT INTO divisions (divisionId, division) VALUES (961, 'FPA');SET IDENTITY_INSERT divisions OFF;" +
-                "INSERT INTO classdivisions (smId, divisionId, roomId, languageId, empId, strength, remarks) VALUES (961, 961, 0, 0, 0, 40, 'NA');" +
+                "SET IDENTITY_INSERT studentCourses ON;INSERT INTO studentCourses (courseId, course, displayOrder) VALUES (9701, 'FP COURSE', 9);SET IDENTITY_INSERT studentCourses OFF;" +
+                "SET IDENTITY_INSERT batchMaster ON;INSERT INTO batchMaster (bmId, batchName, dateFrom, dateTo, displayOrder) VALUES (9701, 'FP-2031', '2030-06-01', '2031-03-31', 9);SET IDENTITY_INSERT batchMaster OFF;" +
+                "SET IDENTITY_INSERT semesterNames ON;INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (9701, 'FP STD1', 'FP1', 9, 9701, 9701, 9701);SET IDENTITY_INSERT semesterNames OFF;" +
+                "SET IDENTITY_INSERT semesterMaster ON;INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (9701, 9701, 9701, 9701, '2030-06-01', '2031-03-31', 40, 1, 0);SET IDENTITY_INSERT semesterMaster OFF;" +
+                "SET IDENTITY_INSERT divisions ON;INSERT INTO divisions (divisionId, division) VALUES (9701, 'FPA');SET IDENTITY_INSERT divisions OFF;" +
+                "INSERT INTO classdivisions (smId, divisionId, roomId, languageId, empId, strength, remarks) VALUES (9701, 9701, 0, 0, 0, 40, 'NA');" +
                 "IF NOT EXISTS (SELECT 1 FROM feeTypes WHERE feeTypeId=6) INSERT INTO feeTypes (feeTypeId, feeType, caption) VALUES (6, 'FP FEE', 'FP Fee');" +
-                "SET IDENTITY_INSERT fees ON;INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (961, 'FP TUITION', 500, 9, 'Y', 'Y');SET IDENTITY_INSERT fees OFF;" +
-                "INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (961, 6);" +
-                "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (961, 961, 1, 6, '2020-01-01');SET IDENTITY_INSERT semFeeMaster OFF;" +
-                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (961, 961, 500);" +
-                "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) VALUES (961, 'FP961', 'FP ANN', 'F', 961, 961, 961, 1);SET IDENTITY_INSERT studentMaster OFF;" +
-                "INSERT INTO studentParentSub (studId, father, phone) VALUES (961, 'FP FATHER', '9000000961');" +
-                "IF OBJECT_ID('studentObSub') IS NOT NULL INSERT INTO studentObSub (studId) VALUES (961);" +
-                "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (961, 961, 961, 961, 1, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;" +
+                "SET IDENTITY_INSERT fees ON;INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (9701, 'FP TUITION', 500, 9, 'Y', 'Y');SET IDENTITY_INSERT fees OFF;" +
+                "INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (9701, 6);" +
+                "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9701, 9701, 1, 6, '2020-01-01');SET IDENTITY_INSERT semFeeMaster OFF;" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9701, 9701, 500);" +
+                "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) VALUES (9701, 'FP961', 'FP ANN', 'F', 9701, 9701, 9701, 1);SET IDENTITY_INSERT studentMaster OFF;" +
+                "INSERT INTO studentParentSub (studId, father, phone) VALUES (9701, 'FP FATHER', '9000000961');" +
+                "IF OBJECT_ID('studentObSub') IS NOT NULL INSERT INTO studentObSub (studId) VALUES (9701);" +
+                "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (9701, 9701, 9701, 9701, 1, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;" +
                 "UPDATE registryTable SET entryValue='" + Media + "' WHERE fentry='printingMedia';" +
                 "IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry='printingMedia') INSERT INTO registryTable (fentry, entryValue) VALUES ('printingMedia', '" + Media + "');");
         }
@@ -177,7 +177,7 @@ const string NotInBuild = null;
                 Click(f, "btnSMS");
                 Assert.Contains("9000000961", Uri.UnescapeDataString(got ?? ""));
                 Assert.Contains("Sent to 1 Students", string.Join("|", fx.Messages));
-                Assert.Equal("1", S("SELECT COUNT(*) FROM smsFeePendingSub WHERE amId=961"));
+                Assert.Equal("1", S("SELECT COUNT(*) FROM smsFeePendingSub WHERE amId=9701"));
                 f.Close();
             }
             finally { l.Close(); }

@@ -15,6 +15,7 @@ namespace School.Tests
     {
         readonly AppFixture fx;
         static int item, group, supplier;
+        readonly int user = DbModule.loginUserId, location = DbModule.loginLocationId;
 
         public PurchasesTests(AppFixture fx)
         {
@@ -33,7 +34,7 @@ namespace School.Tests
             supplier = NewSupplier("ACME TRADERS", "GENERAL");
         }
 
-        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); }
+        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); Login.logOn(user, location); }
 
         static void Q(string sql) => AppFixture.Query(sql);
         static object S(string sql) => AppFixture.Scalar(sql);

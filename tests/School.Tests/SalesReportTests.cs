@@ -218,7 +218,10 @@ namespace School.Tests
         [Fact]
         public void ItemsSearchAsLookupListsTheCodePassed()
         {
-            var f = fx.Open("ItemsSearch", "tranPage;ISY");
+            // Opened as the transaction pages open it (a menu row's mode can't hold the ';' of the tag).
+            var f = new ItemsSearch { Tag = "tranPage;ISY" };
+            f.Show();
+            Application.DoEvents();
             try { Assert.Equal(new[] { "ISBOOK" }, Products(Get<DataGridView>(f, "g1"))); }
             finally { f.Close(); }
         }

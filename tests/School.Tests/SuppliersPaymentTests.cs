@@ -195,7 +195,6 @@ namespace School.Tests
             Press(f, "btnSearchStaff3");
             var g3 = C<DataGridView>(f, "g3");
             Assert.True(g3.RowCount > 1);
-            Assert.True(g3.Rows[0].Cells[2].Value != null, string.Join(";", Enumerable.Range(0, 9).Select(k => Convert.ToString(g3.Rows[0].Cells[k].Value))) + " / " + string.Join(" / ", fx.Messages));
             string emp = g3.Rows[0].Cells[2].Value.ToString();
             g3.Rows[0].Cells[6].Value = "300.00";
             Press(f, "btnAdd3");

@@ -1,0 +1,266 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace School.Tests
+{
+    /// <summary>FaSubjects (exams, maximum marks, scores), ExamReport (progress card) and
+    /// ExtraAssessmentMaster (grades, a pupil's ticks), against class "STD 8X" [2030-31] of course
+    /// "CCE COURSE", division "A8", subjects MATHS8X and SCIENCE8X, pupil EX801.</summary>
+    [Collection("app")]
+    public class ExamsTests
+    {
+        readonly AppFixture fx;
+        static bool seeded;
+        static int smId, studId;
+
+        public ExamsTests(AppFixture fx)
+        {
+            this.fx = fx;
+            if (seeded) return;
+            seeded = true;
+            Exec("INSERT INTO studentCourses(course) VALUES('CCE COURSE');INSERT INTO batchMaster(batchName,dateFrom) VALUES('2030-31','2030-06-01');" +
+                "INSERT INTO divisions(division) VALUES('A8');INSERT INTO terms(term) VALUES('TERM 8X');" +
+                "INSERT INTO subjects(subjectCode,fSubject,fLanguage,displayOrder) VALUES('M8','MATHS8X','N',1);" +
+                "INSERT INTO subjects(subjectCode,fSubject,fLanguage,displayOrder) VALUES('S8','SCIENCE8X','N',2);" +
+                "INSERT INTO aspects(aspect,code) VALUES('READING 8X','RD8')");
+            if (AppFixture.Scalar("SELECT nameId FROM examNames WHERE examCode='FA1'") == null)
+                Exec("INSERT INTO examNames(examCode,examName,fstId) VALUES('FA1','FORMATIVE ONE',0)");
+            string course = AppFixture.Scalar("SELECT courseId FROM studentCourses WHERE course='CCE COURSE'").ToString();
+            string bm = AppFixture.Scalar("SELECT bmId FROM batchMaster WHERE batchName='2030-31'").ToString();
+            string div = AppFixture.Scalar("SELECT divisionId FROM divisions WHERE division='A8'").ToString();
+            Exec("INSERT INTO semesterNames(semesterName,acronym,displayOrder,relatedCourseId,currentBmId) VALUES('STD 8X','VIIIX',8," + course + "," + bm + ")");
+            string sn = AppFixture.Scalar("SELECT semNameId FROM semesterNames WHERE semesterName='STD 8X'").ToString();
+            Exec("INSERT INTO semesterMaster(semNameId,bmId,courseId) VALUES(" + sn + "," + bm + "," + course + ")");
+            smId = Convert.ToInt32(AppFixture.Scalar("SELECT smId FROM semesterMaster WHERE semNameId=" + sn));
+            Exec("INSERT INTO classdivisions(smId,divisionId) VALUES(" + smId + "," + div + ");" +
+                "INSERT INTO semesterSubjects(smId,subjectId,main,displayOrder) SELECT " + smId + ",subjectId,'Y',displayOrder FROM subjects WHERE fSubject IN ('MATHS8X','SCIENCE8X')");
+            Exec("INSERT INTO studentMaster(usrNo,regDate,student,gender,dob,smId,divisionId,semNameId,statusId,statusDate) VALUES('EX801','2030-06-01','EXAM PUPIL','M','2018-01-01'," +
+                smId + "," + div + "," + sn + ",1,'2030-06-01')");
+            studId = Convert.ToInt32(AppFixture.Scalar("SELECT studId FROM studentMaster WHERE usrNo='EX801'"));
+            Exec("INSERT INTO admissionMaster(studId,smId,divisionId,classNo,statusId,statusDate) VALUES(" + studId + "," + smId + "," + div + ",1,2,'2030-06-01');" +
+                "INSERT INTO studentParentSub(studId,father) VALUES(" + studId + ",'EXAM FATHER');INSERT INTO studentObSub(studId) VALUES(" + studId + ")");
+            Exec("INSERT INTO captionMainPart(caption,displayOrder) VALUES('CO-SCHOLASTIC 8X',1)");
+            Exec("INSERT INTO captionSubPart(cmpId,caption,displayOrder) SELECT cmpId,'LIFE SKILLS 8X',1 FROM captionMainPart WHERE caption='CO-SCHOLASTIC 8X'");
+            Exec("INSERT INTO captionParticulars(cspId,caption,displayOrder) SELECT cspId,'THINKING 8X',1 FROM captionSubPart WHERE caption='LIFE SKILLS 8X'");
+        }
+
+        static void Exec(string sql)
+        {
+            using (var c = new SqlConnection(DbModule.con.ConnectionString))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        static T Get<T>(Form f, string name) =>
+            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        static void Click(Form f, string name)
+        {
+            Get<Button>(f, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        static void Pick(Form f, string combo, string text)
+        {
+            Get<ComboBox>(f, combo).Text = text;
+            Application.DoEvents();
+        }
+
+        static void Tab(Form f, string page)
+        {
+            var t = Get<TabControl>(f, "tabControl1");
+            t.SelectedTab = Get<TabPage>(f, page);
+            Application.DoEvents();
+        }
+
+        static void CellClick(Form f, string grid, int row, int col)
+        {
+            var g = Get<DataGridView>(f, grid);
+            g.CurrentCell = g.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            f.GetType().GetMethod(grid == "g32" ? "g33_CellClick" : grid + "_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(col, row) });
+            Application.DoEvents();
+        }
+
+        Form OpenFaSubjects()
+        {
+            Exec("UPDATE registryTable SET entryValue='1' WHERE fentry='CBSESchool'");
+            try
+            {
+                var f = fx.Open("FaSubjects", "menu");
+                Pick(f, "cmbCourse", "CCE COURSE");
+                Pick(f, "cmbBatch", "2030-31");
+                Pick(f, "cmbSemester", "STD 8X");
+                return f;
+            }
+            finally { Exec("UPDATE registryTable SET entryValue='0' WHERE fentry='CBSESchool'"); }
+        }
+
+        /// <summary>Defines FA1 for the class with MATHS8X out of 40 (job 1), and returns its examId.</summary>
+        int DefineExam(Form f)
+        {
+            int old = Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM examMaster WHERE smId=" + smId));
+            Click(f, "btnBatchSearch");
+            Pick(f, "cmbExamCode", "FA1");
+            Pick(f, "cmbTerm", "TERM 8X");
+            Pick(f, "cmbMonthFrom", "June");
+            Pick(f, "cmbMonthTo", "July");
+            Get<TextBox>(f, "txtWeight").Text = "10";
+            var g11 = Get<DataGridView>(f, "g11");
+            Assert.Equal("MATHS8X", g11.Rows[0].Cells[3].Value);
+            g11.Rows[0].Cells[5].Value = "40";
+            Click(f, "btnAdd1");
+            Assert.Contains("OK", fx.Messages);
+            Assert.Equal(old + 1, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM examMaster WHERE smId=" + smId)));
+            return Convert.ToInt32(AppFixture.Scalar("SELECT MAX(examId) FROM examMaster WHERE smId=" + smId));
+        }
+
+        [Fact]
+        public void An_exam_is_defined_with_its_subject_marks_and_removed_again()
+        {
+            var f = OpenFaSubjects();
+            fx.Messages.Clear();
+            int examId = DefineExam(f);
+            var r = AppFixture.Query("SELECT em.weight, em.dateFrom, em.dateTo, f.maxMark FROM examMaster em JOIN faSub1 f ON f.examId=em.examId WHERE em.examId=" + examId).Rows;
+            Assert.Equal(1, r.Count); // SCIENCE8X had no mark and is left out
+            Assert.Equal(10.0, Convert.ToDouble(r[0][0]));
+            Assert.Equal(new DateTime(DateTime.Now.Year, 7, 31), Convert.ToDateTime(r[0][2]));
+            Assert.Equal(40, Convert.ToInt32(r[0][3]));
+            Assert.Equal(1, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM markMaster WHERE examId=" + examId)));
+            Assert.Equal("FORMATIVE ONE", Get<Label>(f, "lblExamName").Text);
+
+            var g1 = Get<DataGridView>(f, "g1");
+            int row = g1.Rows.Cast<DataGridViewRow>().First(x => !x.IsNewRow && x.Cells[1].Value.ToString() == examId.ToString()).Index;
+            CellClick(f, "g1", row, 2);
+            Assert.True(Get<Button>(f, "btnRemove").Enabled);
+            Click(f, "btnRemove");
+            Assert.Contains("DELETED SUCCESSFULLY", fx.Messages);
+            Assert.Equal(0, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM examMaster WHERE examId=" + examId)));
+            Assert.Equal(0, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM faSub1 WHERE examId=" + examId)));
+            f.Close();
+        }
+
+        [Fact]
+        public void An_aspect_is_attached_given_a_maximum_and_subject_scores_are_saved()
+        {
+            var f = OpenFaSubjects();
+            fx.Messages.Clear();
+            int examId = DefineExam(f);
+
+            // aspects in subjects
+            Tab(f, "tabPage2");
+            Pick(f, "cmbCourse2", "CCE COURSE");
+            Pick(f, "cmbBatch2", "2030-31");
+            Pick(f, "cmbSemester2", "STD 8X");
+            Click(f, "btnBatchSearch2");
+            Pick(f, "cmbSubjects2", "MATHS8X");
+            Pick(f, "cmbAspectCode", "RD8");
+            Assert.Equal("READING 8X", Get<Label>(f, "lblAspect").Text);
+            Get<TextBox>(f, "txtDisplayOrder").Text = "1";
+            Click(f, "btnAdd2");
+            Assert.Equal(1, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM subjectAspectSub WHERE smId=" + smId)));
+            Click(f, "btnAdd2");
+            Assert.Contains("Duplicate Aspect READING 8X", fx.Messages);
+
+            // aspect maximum marks
+            Tab(f, "tabPage3");
+            Pick(f, "cmbCourse3", "CCE COURSE");
+            Pick(f, "cmbBatch3", "2030-31");
+            Pick(f, "cmbSemester3", "STD 8X");
+            Click(f, "btnBatchSearch3");
+            var g3 = Get<DataGridView>(f, "g3");
+            CellClick(f, "g3", g3.Rows.Cast<DataGridViewRow>().First(x => !x.IsNewRow && x.Cells[1].Value.ToString() == examId.ToString()).Index, 2);
+            CellClick(f, "g31", 0, 2);
+            Assert.Equal("RD8", Get<DataGridView>(f, "g32").Rows[0].Cells[2].Value);
+            Get<DataGridView>(f, "g32").Rows[0].Cells[4].Value = "15";
+            Click(f, "btnAdd3");
+            Assert.Equal(15, Convert.ToInt32(AppFixture.Scalar("SELECT f2.maxMark FROM faSub2 f2 JOIN faSub1 f1 ON f1.fasId=f2.fasId WHERE f1.examId=" + examId)));
+
+            // subject-wise scores
+            Tab(f, "tabPage5");
+            Pick(f, "cmbCourse5", "CCE COURSE");
+            Pick(f, "cmbBatch5", "2030-31");
+            Pick(f, "cmbSemester5", "STD 8X");
+            Click(f, "btnBatchSearch5");
+            Assert.Equal("A8", Get<ComboBox>(f, "cmbDivision5").Text);
+            var g5 = Get<DataGridView>(f, "g5");
+            CellClick(f, "g5", g5.Rows.Cast<DataGridViewRow>().First(x => !x.IsNewRow && x.Cells[1].Value.ToString() == examId.ToString()).Index, 2);
+            CellClick(f, "g51", 0, 2);
+            var g52 = Get<DataGridView>(f, "g52");
+            Assert.Equal("EXAM PUPIL", g52.Rows[0].Cells[2].Value);
+            g52.Rows[0].Cells[3].Value = "36";
+            Click(f, "btnAdd5");
+            Assert.Contains("OK, 1 Entrie[s]..", fx.Messages);
+            Assert.Equal(36.0, Convert.ToDouble(AppFixture.Scalar("SELECT ms.mark FROM marksub ms JOIN markMaster mm ON ms.mmId=mm.mmId WHERE mm.examId=" + examId + " AND ms.studId=" + studId)));
+            f.Close();
+
+            // the progress card shows the mark and the percentage of FA1
+            var r = fx.Open("ExamReport", "menu");
+            Tab(r, "tabPage5");
+            Get<TextBox>(r, "txtUsrNo4").Text = "EX801";
+            Pick(r, "cmbCourse5", "CCE COURSE");
+            Pick(r, "cmbBatch5", "2030-31");
+            Pick(r, "cmbSemester5", "STD 8X");
+            Click(r, "btnUsrNoSearch4");
+            var g4 = Get<DataGridView>(r, "g4");
+            Assert.Equal("T O T A L", g4.Rows[2].Cells[2].Value.ToString());
+            Get<RadioButton>(r, "optPercentage").Checked = true;
+            Click(r, "btnShowReport");
+            Assert.Equal("90", g4.Rows[0].Cells[3].Value.ToString());
+            Assert.Equal("Average", g4.Rows[2].Cells[2].Value.ToString());
+            r.Close();
+            Exec("EXEC delete_examMaster_on_examId " + examId);
+        }
+
+        [Fact]
+        public void A_grade_is_added_and_removed_and_a_pupils_ticks_are_saved()
+        {
+            var f = fx.Open("ExtraAssessmentMaster", "menu");
+            fx.Messages.Clear();
+            Pick(f, "cmbMainPart", "CO-SCHOLASTIC 8X");
+            Pick(f, "cmbSubPart", "LIFE SKILLS 8X");
+            Pick(f, "cmbParticulars", "THINKING 8X");
+            Get<TextBox>(f, "txtGrade").Text = "a";
+            Get<TextBox>(f, "txtIndicator").Text = "Thinks clearly";
+            Click(f, "btnAdd");
+            Assert.Equal("A", AppFixture.Scalar("SELECT grade FROM particularsGrade WHERE indicator='Thinks clearly'"));
+            int pgId = Convert.ToInt32(AppFixture.Scalar("SELECT pgId FROM particularsGrade WHERE indicator='Thinks clearly'"));
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal("Thinks clearly", g1.Rows[0].Cells[3].Value.ToString());
+            f.Close();
+
+            // a pupil's tick on the tree of a freshly opened form
+            f = fx.Open("ExtraAssessmentMaster", "menu");
+            Tab(f, "tabPage2");
+            var tv = Get<TreeView>(f, "tv");
+            var leaf = tv.Nodes.Cast<TreeNode>().SelectMany(n => Flatten(n)).First(n => n.Tag != null && n.Tag.ToString() == pgId.ToString());
+            Get<TextBox>(f, "txtUsrNo").Text = "EX801";
+            Click(f, "btnUsrNoSearch");
+            leaf.Checked = true;
+            Click(f, "btnAdd2");
+            Assert.Equal(1, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM eaMarkSub s JOIN eaMarkMaster m ON s.mmId=m.mmId WHERE m.studId=" + studId + " AND s.pgId=" + pgId)));
+            Exec("DELETE FROM eaMarkSub WHERE pgId=" + pgId);
+
+            // remove the grade (both confirmations answered Yes)
+            Tab(f, "tabPage1");
+            Pick(f, "cmbMainPart", "CO-SCHOLASTIC 8X");
+            Pick(f, "cmbSubPart", "LIFE SKILLS 8X");
+            Pick(f, "cmbParticulars", "THINKING 8X");
+            g1 = Get<DataGridView>(f, "g1");
+            g1.CurrentCell = g1.Rows[0].Cells[2];
+            f.GetType().GetMethod("g1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g1, new DataGridViewCellEventArgs(2, 0) });
+            Click(f, "btnRemove");
+            Assert.Equal(0, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM particularsGrade WHERE pgId=" + pgId)));
+            f.Close();
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNode n) =>
+            new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(Flatten));
+    }
+}
