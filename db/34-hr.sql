@@ -168,7 +168,8 @@ GO
 -- An employee's salary revisions, latest first: S#, smId, W.e.f (dd/mm/yyyy), gross, deductions,
 -- net, the entry's date id, who entered it, closed Y/N and the employee's current revision.
 CREATE PROCEDURE get_salaryMaster_on_employeeId(@pEmployeeId smallint) AS
-EXEC sp_executesql N'SELECT 0 ''S#'', sm.smId, convert(varchar, sm.wef, 103) ''W.e.f'',
+DECLARE @s varchar(2000)
+SET @s = 'SELECT 0 ''S#'', sm.smId, convert(varchar, sm.wef, 103) ''W.e.f'',
  CAST(ISNULL(pmt.grossSalary, 0) AS DECIMAL(12,2)) ''Gross Salary'',
  CAST(ISNULL(ddn.deductions, 0) AS DECIMAL(12,2)) ''Total Deductions'',
  CAST(ISNULL(pmt.grossSalary, 0) - ISNULL(ddn.deductions, 0) AS DECIMAL(12,2)) ''Net Salary'',
@@ -177,8 +178,9 @@ FROM salaryMaster sm JOIN employees e ON sm.employeeId = e.employeeId
  LEFT JOIN users u ON sm.lmyUserId = u.userId
  LEFT JOIN (SELECT smId, SUM(amount) ''grossSalary'' FROM salarySub sb JOIN salaryHeads sh ON sb.shId = sh.shId WHERE payment = ''Y'' GROUP BY smId) pmt ON sm.smId = pmt.smId
  LEFT JOIN (SELECT smId, SUM(amount) ''deductions'' FROM salarySub sb JOIN salaryHeads sh ON sb.shId = sh.shId WHERE payment = ''N'' GROUP BY smId) ddn ON sm.smId = ddn.smId
-WHERE sm.employeeId = @pEmployeeId
-ORDER BY sm.wef DESC', N'@pEmployeeId smallint', @pEmployeeId
+WHERE sm.employeeId = ' + CONVERT(varchar, @pEmployeeId) + '
+ORDER BY sm.wef DESC'
+EXEC(@s)
 GO
 -- The amounts of one revision, with 2 or 3 decimals (@pDc).
 CREATE PROCEDURE select_salarysub_on_smId(@pSmId smallint, @pDc tinyint) AS
@@ -198,25 +200,31 @@ BEGIN
     UPDATE salaryMaster SET wef = @pWef, lmyUserId = @pLmyUserId, lmyDateId = @pLmyDateId WHERE smId = @pSmId
     DELETE FROM salarySub WHERE smId = @pSmId
 END
+DECLARE @s varchar(200)
 IF @pActive = 'Y'
-    EXEC sp_executesql N'UPDATE employees SET smId = @pSmId WHERE employeeId = @pEmployeeId', N'@pSmId int, @pEmployeeId int', @pSmId, @pEmployeeId
+    SET @s = 'UPDATE employees SET smId = ' + CONVERT(varchar, @pSmId) + ' WHERE employeeId = ' + CONVERT(varchar, @pEmployeeId)
 ELSE
-    EXEC sp_executesql N'UPDATE employees SET smId = 0 WHERE employeeId = @pEmployeeId AND smId = @pSmId', N'@pSmId int, @pEmployeeId int', @pSmId, @pEmployeeId
+    SET @s = 'UPDATE employees SET smId = 0 WHERE employeeId = ' + CONVERT(varchar, @pEmployeeId) + ' AND smId = ' + CONVERT(varchar, @pSmId)
+EXEC(@s)
 SELECT @pSmId
 GO
 CREATE PROCEDURE add_salarySub(@pSmId int, @pShId smallint, @pAmount float) AS
 INSERT INTO salarySub (smId, shId, amount) VALUES (@pSmId, @pShId, @pAmount)
 GO
 -- (employees.smId, employees.firmId and designations.ftype come with the upgrade steps, after db/ has
--- run, so these bodies name them in dynamic SQL.)
+-- run, so these bodies name them in EXEC() text.)
 -- The staff list: @pType D (designation @pEntry), S (staff designations), L (labourers), N (all).
 CREATE PROCEDURE get_employees_list_on_Designation_or_type(@pType char(1), @pEntry varchar(50), @pFirmId smallint) AS
-EXEC sp_executesql N'SELECT 0 ''S#'', e.employeeId, e.employeeNo ''Emp#'', e.employee ''Name'', d.designation ''Designation'',
- convert(varchar, e.joiningDate, 103) ''DoJ'', ISNULL(s.statuse, ) + ISNULL( on  + convert(varchar, e.statusDate, 103), ) ''Status''
+DECLARE @s varchar(2000)
+SET @s = 'SELECT 0 ''S#'', e.employeeId, e.employeeNo ''Emp#'', e.employee ''Name'', d.designation ''Designation'',
+ convert(varchar, e.joiningDate, 103) ''DoJ'', ISNULL(s.statuse, '''') + ISNULL('' on '' + convert(varchar, e.statusDate, 103), '''') ''Status''
 FROM employees e LEFT JOIN designations d ON e.designationId = d.designationId LEFT JOIN empStatus s ON e.statusId = s.statusId
-WHERE e.employeeId > 100 AND e.firmId = @pFirmId
- AND (@pType = ''N'' OR (@pType = ''D'' AND d.designation = @pEntry) OR (@pType = ''S'' AND d.ftype = ''S'') OR (@pType = ''L'' AND d.ftype = ''L''))
-ORDER BY d.dpNo, e.slNo, e.employeeNo', N'@pType char(1), @pEntry varchar(50), @pFirmId smallint', @pType, @pEntry, @pFirmId
+WHERE e.employeeId > 100 AND e.firmId = ' + CONVERT(varchar, @pFirmId)
+IF @pType = 'D' SET @s = @s + ' AND d.designation = ''' + REPLACE(@pEntry, '''', '''''') + ''''
+IF @pType = 'S' SET @s = @s + ' AND d.ftype = ''S'''
+IF @pType = 'L' SET @s = @s + ' AND d.ftype = ''L'''
+SET @s = @s + ' ORDER BY d.dpNo, e.slNo, e.employeeNo'
+EXEC(@s)
 GO
 
 -- ---------- HrUserSettings ----------

@@ -188,7 +188,7 @@ namespace School.Tests
         }
 
         // RoomManagement add rule: a room number already in the block is refused with its own message.
-        [Fact(Skip = "stand-in: a violation of a two-column UNIQUE constraint is reported as error 2601 without the constraint's name (the SQLite message is split at its first space in Session.MapError), so the page shows its generic error; the room is refused all the same")]
+        [Fact]
         public void RoomsRefuseDuplicateNo()
         {
             var f = fx.Open("RoomManagement", "NA");

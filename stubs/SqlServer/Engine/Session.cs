@@ -225,13 +225,13 @@ namespace SqlServerStandIn.Engine
                 var m = se.Message;
                 var last = TsqlException.Last;
                 if (last != null && m.Contains(last.Message)) return last;
-                var um = System.Text.RegularExpressions.Regex.Match(m, @"UNIQUE constraint failed: ([^\s']+)");
+                var um = System.Text.RegularExpressions.Regex.Match(m, @"UNIQUE constraint failed: ([\w.]+(?:, [\w.]+)*)");
                 if (um.Success)
                 {
                     var parts = um.Groups[1].Value.Split(',').Select(x => x.Trim()).ToList();
                     var tn = parts[0].Split('.')[0]; var cols = parts.Select(x => x.Substring(x.IndexOf('.') + 1)).ToList();
                     var tm = Table(tn);
-                    var cons = tm?.Cons.FirstOrDefault(c => c.Kind != "D" && c.Cols.Count == cols.Count && c.Cols.Zip(cols, (a, b) => a.Equals(b, StringComparison.OrdinalIgnoreCase)).All(x => x));
+                    var cons = tm?.Cons.FirstOrDefault(c => c.Kind != "D" && c.Cols.Count == cols.Count && c.Cols.All(a => cols.Contains(a, StringComparer.OrdinalIgnoreCase)));
                     if (cons != null)
                         return new TsqlException(2627, "Violation of " + (cons.Kind == "PK" ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint '" + cons.Name + "'. Cannot insert duplicate key in object 'dbo." + tm.Name + "'.", 14);
                     return new TsqlException(2601, "Cannot insert duplicate key row in object 'dbo." + tn + "'.", 14);
