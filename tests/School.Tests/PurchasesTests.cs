@@ -229,7 +229,9 @@ namespace School.Tests
             Page(f, "tabPage3");
             C<TextBox>(f, "txtRateOffset").Text = "7";
             Click(f, "btnOKLocal");
-            Assert.Equal("7", ConfigurationManager.AppSettings["columResnOffsetPurRate"]);
+            // Mono reloads saved app settings only at the next start: the saved file is read.
+            Assert.Equal("7", System.Xml.Linq.XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Root
+                .Element("appSettings").Elements("add").First(e => (string)e.Attribute("key") == "columResnOffsetPurRate").Attribute("value").Value);
             DbModule.UpdateAppSettings("columResnOffsetPurRate", old);
             Page(f, "tabPage1");
             Click(f, "btnHelp");
