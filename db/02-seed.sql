@@ -172,6 +172,7 @@ INSERT INTO employees (employeeId, employeeNo, employee, lastName, designationId
 INSERT INTO employees (employeeId, employeeNo, employee, lastName, designationId, statusId, joiningDate, locationId)
     VALUES (3, 'E3', 'STAFF', 'NA', 10, 1, '2017-04-01', 1);
 SET IDENTITY_INSERT employees OFF;
+DBCC CHECKIDENT ('employees', RESEED, 100);
 GO
 
 -- Users 1 sysadmin, 2 admin, 3 staff; each password is the user name, stored as the login checks

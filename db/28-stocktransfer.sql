@@ -934,3 +934,15 @@ FROM itemsBatchStock b JOIN itemsMaster im ON b.itemId = im.itemId AND b.igId = 
 WHERE b.batchNo LIKE @pBatchNo + '%' AND b.locationId = @pLocationId
 ORDER BY b.batchNo
 GO
+
+-- Settings StockTransfer's Load reads through select_entryValue (a missing one ends its settings block).
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'mRequestPdflinesprodList2delivery') INSERT INTO registryTable (fentry, entryValue) VALUES ('mRequestPdflinesprodList2delivery', '3')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'mRequstPdflinesFdelivery2RevDate') INSERT INTO registryTable (fentry, entryValue) VALUES ('mRequstPdflinesFdelivery2RevDate', '3')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'IssueApprovedMaterialsOnly') INSERT INTO registryTable (fentry, entryValue) VALUES ('IssueApprovedMaterialsOnly', '0')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'issueApprovedMaterialsOnly') INSERT INTO registryTable (fentry, entryValue) VALUES ('issueApprovedMaterialsOnly', '0')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'materialIssueOnStatus') INSERT INTO registryTable (fentry, entryValue) VALUES ('materialIssueOnStatus', 'Approved')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'receiveApprovedMaterialsOnly') INSERT INTO registryTable (fentry, entryValue) VALUES ('receiveApprovedMaterialsOnly', '0')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'materialFromTeamOnStatus') INSERT INTO registryTable (fentry, entryValue) VALUES ('materialFromTeamOnStatus', 'Approved')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'materialIssueOnRequestOnly') INSERT INTO registryTable (fentry, entryValue) VALUES ('materialIssueOnRequestOnly', '0')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'materialReceivedByEmployee') INSERT INTO registryTable (fentry, entryValue) VALUES ('materialReceivedByEmployee', '0')
+GO

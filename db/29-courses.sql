@@ -39,6 +39,16 @@ IF NOT EXISTS (SELECT 1 FROM deletions WHERE tableName = 'classDivisions')
 INSERT INTO deletions (tableName, ids, foreignTable, msgs) VALUES ('classDivisions', 'smId', 'admissionMaster', 'Admission')
 GO
 
+-- The master editors Courses opens (Miscellaneous, Tags "divisions" and "blocks"); an upgrade step
+-- renames the divisions entry and sets the blocks field, so the rows are there before it.
+IF NOT EXISTS (SELECT 1 FROM masters WHERE tableName = 'divisions')
+INSERT INTO masters (discription, tableName, keyField, mainField, fieldSize, foreignTable, editMin, deleteMin, caption1)
+VALUES ('DIVISIONS', 'divisions', 'divisionId', 'division', 40, 'classdivisions;admissionMaster', 0, 1, 'Division')
+IF NOT EXISTS (SELECT 1 FROM masters WHERE tableName = 'blocks')
+INSERT INTO masters (discription, tableName, keyField, mainField, fieldSize, foreignTable, editMin, deleteMin, caption1)
+VALUES ('BLOCKS', 'blocks', 'blockId', 'block', 40, 'rooms', 0, 1, 'Block')
+GO
+
 -- Courses (g1: [0] courseId, [1] display order, [2] course, [3] single subject, [4] batch duration).
 CREATE PROCEDURE select_courses_all AS
 SELECT courseId, displayOrder 'S#', course 'Course', singleSubject 'S/Subject', bdId 'Batch Duration'

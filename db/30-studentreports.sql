@@ -145,11 +145,12 @@ GO
 -- ([2] name, [3] employee number, [5] days present in the period).
 CREATE PROCEDURE get_employees_list_for_attendance(@pType char(1), @pEntry varchar(75), @pFirmId smallint, @pWoCyId1 tinyint,
     @pFrom smalldatetime, @pTo smalldatetime, @pToDay smalldatetime) AS
-SELECT e.employeeId, 0 'sl', e.employee, e.employeeNo, d.designation,
-    (SELECT COUNT(*) FROM empAttendance a WHERE a.employeeId = e.employeeId AND a.present = 'P' AND a.fdate BETWEEN @pFrom AND @pTo) 'total'
+-- employees.firmId and wcompanyId come from an upgrade step, after this script: named at run time.
+EXEC sp_executesql N'SELECT e.employeeId, 0 ''sl'', e.employee, e.employeeNo, d.designation,
+    (SELECT COUNT(*) FROM empAttendance a WHERE a.employeeId = e.employeeId AND a.present = ''P'' AND a.fdate BETWEEN @pFrom AND @pTo) ''total''
 FROM employees e LEFT JOIN designations d ON e.designationId = d.designationId
 WHERE e.employeeId > 100 AND e.firmId = @pFirmId AND e.statusId = 1 AND (@pWoCyId1 = 0 OR e.wcompanyId = @pWoCyId1)
-ORDER BY e.employee
+ORDER BY e.employee', N'@pFirmId smallint, @pWoCyId1 tinyint, @pFrom smalldatetime, @pTo smalldatetime', @pFirmId, @pWoCyId1, @pFrom, @pTo
 GO
 CREATE PROCEDURE get_attendanceSub_on_employeeId_between_dates(@pFrom smalldatetime, @pTo smalldatetime, @pEmployeeId smallint) AS
 SELECT DAY(fdate) 'dy', present FROM empAttendance WHERE employeeId = @pEmployeeId AND fdate BETWEEN @pFrom AND @pTo
@@ -159,15 +160,17 @@ GO
 -- those show 0.
 CREATE PROCEDURE get_employee_duty_cum_payment_report_master(@pType char(1), @pEntry varchar(75), @pFirmId smallint,
     @pFrom smalldatetime, @pTo smalldatetime, @pDc tinyint) AS
-SELECT 0 'S#', e.employeeId, e.employee 'Name',
-    (SELECT COUNT(*) FROM empAttendance a WHERE a.employeeId = e.employeeId AND a.present = 'P' AND a.fdate BETWEEN @pFrom AND @pTo)
-    + 0.5 * (SELECT COUNT(*) FROM empAttendance a WHERE a.employeeId = e.employeeId AND a.present IN ('M', 'N') AND a.fdate BETWEEN @pFrom AND @pTo) 'Duty',
-    0.0 'Overtime', 0.0 'Advance', 0.0 'Salary', 0.0 'Deductions'
+-- employees.firmId, payroll and designations.ftype come from an upgrade step: named at run time.
+EXEC sp_executesql N'SELECT 0 ''S#'', e.employeeId, e.employee ''Name'',
+    (SELECT COUNT(*) FROM empAttendance a WHERE a.employeeId = e.employeeId AND a.present = ''P'' AND a.fdate BETWEEN @pFrom AND @pTo)
+    + 0.5 * (SELECT COUNT(*) FROM empAttendance a WHERE a.employeeId = e.employeeId AND a.present IN (''M'', ''N'') AND a.fdate BETWEEN @pFrom AND @pTo) ''Duty'',
+    0.0 ''Overtime'', 0.0 ''Advance'', 0.0 ''Salary'', 0.0 ''Deductions''
 FROM employees e LEFT JOIN designations d ON e.designationId = d.designationId
-WHERE e.employeeId > 100 AND e.firmId = @pFirmId AND e.payroll = 'Y'
-    AND (@pType NOT IN ('E', 'D') OR (@pType = 'E' AND e.employeeNo = @pEntry) OR (@pType = 'D' AND d.designation = @pEntry))
-    AND (@pType NOT IN ('S', 'L') OR d.ftype = @pType)
-ORDER BY e.employee
+WHERE e.employeeId > 100 AND e.firmId = @pFirmId AND e.payroll = ''Y''
+    AND (@pType NOT IN (''E'', ''D'') OR (@pType = ''E'' AND e.employeeNo = @pEntry) OR (@pType = ''D'' AND d.designation = @pEntry))
+    AND (@pType NOT IN (''S'', ''L'') OR d.ftype = @pType)
+ORDER BY e.employee', N'@pType char(1), @pEntry varchar(75), @pFirmId smallint, @pFrom smalldatetime, @pTo smalldatetime',
+    @pType, @pEntry, @pFirmId, @pFrom, @pTo
 GO
 CREATE PROCEDURE get_employee_duty_cum_payment_report_sub(@pEmployeeId smallint, @pFrom smalldatetime, @pTo smalldatetime, @pDc tinyint) AS
 SELECT 0 'S#', 1 'n', 'Days Present' 'Particulars', convert(varchar, COUNT(*)) 'Value'

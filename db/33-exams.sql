@@ -323,9 +323,13 @@ CREATE PROCEDURE get_aspect_maxMark_on_examId_subjectId(@pExamId int, @pSubjectI
 SELECT f2.aspectId, f2.maxMark FROM faSub1 f1 JOIN faSub2 f2 ON f1.fasId = f2.fasId
 WHERE f1.examId = @pExamId AND f1.subjectId = @pSubjectId
 GO
+-- Work rows of get_aspect_mark_sub_on_mmId (the stand-in takes no temp table here).
+IF OBJECT_ID('aspectMarkText') IS NULL
+    CREATE TABLE aspectMarkText (mmId int, studId int, aspectMarksub varchar(500))
+GO
 -- The aspect scores of a mark sheet, one row per pupil: studId, aspectMarksub "aspectId:mark,..."
 CREATE PROCEDURE get_aspect_mark_sub_on_mmId(@pMmId int) AS
-CREATE TABLE #r (studId int, aspectMarksub varchar(500))
+DELETE FROM aspectMarkText WHERE mmId = @pMmId
 DECLARE @studId int, @aspectId smallint, @s varchar(500)
 SET @studId = (SELECT MIN(studId) FROM aspectMarkSub WHERE mmId = @pMmId)
 WHILE @studId IS NOT NULL
@@ -338,11 +342,10 @@ BEGIN
             + (SELECT TOP 1 CAST(mark AS varchar(20)) FROM aspectMarkSub WHERE mmId = @pMmId AND studId = @studId AND aspectId = @aspectId)
         SET @aspectId = (SELECT MIN(aspectId) FROM aspectMarkSub WHERE mmId = @pMmId AND studId = @studId AND aspectId > @aspectId)
     END
-    INSERT INTO #r (studId, aspectMarksub) VALUES (@studId, @s)
+    INSERT INTO aspectMarkText (mmId, studId, aspectMarksub) VALUES (@pMmId, @studId, @s)
     SET @studId = (SELECT MIN(studId) FROM aspectMarkSub WHERE mmId = @pMmId AND studId > @studId)
 END
-SELECT studId, aspectMarksub FROM #r
-DROP TABLE #r
+SELECT studId, aspectMarksub FROM aspectMarkText WHERE mmId = @pMmId ORDER BY studId
 GO
 CREATE PROCEDURE add_aspectMarkSub(@pMmId smallint, @pStudId int, @pAspectId smallint, @pMark float) AS
 DELETE FROM aspectMarkSub WHERE mmId = @pMmId AND studId = @pStudId AND aspectId = @pAspectId

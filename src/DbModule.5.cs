@@ -467,11 +467,11 @@ namespace School
 
                     "IF @pSemNameId=0       " +
                     "	BEGIN     " +
-                    "		INSERT INTO semesterNames(semesterName,relatedCourseId,acronym,currentBmId,pSemNameId)    " +
-                    "       VALUES(@pSemesterName,@pRelatedCourseId,@pAcronym,@pCurrentBmId,@pPsemNameId) " +
+                    "		INSERT INTO semesterNames(semesterName,relatedCourseId,acronym,currentBmId,pSemNameId,displayOrder)    " +
+                    "       VALUES(@pSemesterName,@pRelatedCourseId,@pAcronym,@pCurrentBmId,@pPsemNameId,@pDisplayOrder) " +
                     "IF @@ROWCOUNT=1 SELECT @@IDENTITY ELSE SELECT -1  	END ELSE 	BEGIN " +
                     "		UPDATE semesterNames SET semesterName=@pSemesterName,acronym=@pAcronym,currentBmId=@pCurrentBmId,     " +
-                    "pSemNameId=@pPsemNameId WHERE semNameId=@pSemNameId     SELECT @pSemNameId END";
+                    "pSemNameId=@pPsemNameId,displayOrder=@pDisplayOrder WHERE semNameId=@pSemNameId     SELECT @pSemNameId END";
 
                     cmdT.CommandText = s1;
                     cmdT.ExecuteNonQuery();

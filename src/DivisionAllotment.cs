@@ -165,6 +165,7 @@ namespace School
             try
             {
                 string usrNo = g1.CurrentRow.Cells[un].Value.ToString();
+                g2.CurrentCell = g2.Rows[g1.CurrentRow.Index].Cells[un];
                 tabControl1.SelectedIndex = 1;
                 fillSubEntries2(usrNo);
             }

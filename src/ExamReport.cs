@@ -2528,7 +2528,7 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                         cmbSubject.Text = "-Select One-";
 
                         //Division
-                        cmbDivision3.Items.Clear();
+                        cmbDivision.Items.Clear();
                         cmdR.CommandText = @"select_divisions_all_on_smId";
                         cmdR.Parameters.Clear();
                         cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = smId;
@@ -2546,8 +2546,8 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                         }
                         else
                         {
-                            cmbDivision3.Items.Add("-Select One-");
-                            cmbDivision3.Text = "-Select One-";
+                            cmbDivision.Items.Add("-Select One-");
+                            cmbDivision.Text = "-Select One-";
                         }
 
                     }

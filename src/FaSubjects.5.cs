@@ -251,9 +251,8 @@ namespace School
                         while (dr.Read())
                         {
                             i++;
-                            // This writes into rows that already exist and never adds rows. So g42
-                            // must already hold at least as many rows as the reader returns, or
-                            // the indexer throws and the catch quietly ends the load.
+                            // Adds a blank row when the grid holds too few for this student and the maximum row.
+                            if (i >= g42.RowCount - 2) g42.Rows.Add("", "", "", "", "", "", "", "", "", "");
                             row = g42.Rows[i];
                             row.Cells[0].Value = dr["studId"].ToString();
                             row.Cells[1].Value = dr["classNo"].ToString();
@@ -638,6 +637,7 @@ namespace School
                     while (dr.Read())
                     {
                         i++;
+                        if (i >= g52.RowCount - 1) g52.RowCount = i + 2;
                         row = g52.Rows[i];
                         row.Cells[0].Value = dr["studId"].ToString();
                         row.Cells[1].Value = dr["classNo"].ToString();

@@ -221,7 +221,7 @@ namespace School
                 workbook.WriteCell(4, 2, "");
                 workbook[5, 2].Font = f2;
                 workbook.WriteCell(5, 2, txt);
-                for (i = cn2; i <= df2; i++)
+                for (i = cn3; i <= df3; i++)
                 {
                     workbook[7, i - 1].Value = g3.Columns[i].HeaderText;
                     workbook[7, i - 1].Font = f3;

@@ -241,8 +241,9 @@ namespace School
 
 					// g32 is a one-row totals strip under g3; it copies g3's column widths and
 					// visibility so each total sits under its own column.
-					g32.RowCount = 1;
+					// Columns first: Mono gives a row added before them too few cells to paint.
 					g32.ColumnCount = g3.ColumnCount;
+					g32.RowCount = 1;
 
 					g32.Columns[this.ee3].HeaderText= "TOTAL";
 					for(int i=0;i<this.g32.ColumnCount;i++)

@@ -312,6 +312,7 @@ namespace School
             this.chkActive.AutoSize = true;
             this.chkActive.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.chkActive.Text = "This is the Current Rate";
+            this.chkActive.Checked = true;
             this.chkClosed.AutoSize = true;
             this.chkClosed.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.chkClosed.Text = "Closed";

@@ -455,7 +455,7 @@ namespace School
                         cmdBhId.Parameters[0].Value = g1.CurrentRow.Cells[ith].Value.ToString();
                         cmdBhId.Parameters[1].Value = g1.CurrentRow.Cells[igh].Value.ToString();
                         cmdBhId.Parameters[3].Value = txtBh.Text;
-                        g1.CurrentRow.Cells[bih].Value = cmdR.ExecuteScalar().ToString();
+                        g1.CurrentRow.Cells[bih].Value = cmdBhId.ExecuteScalar().ToString();
                     }
                     g1.CurrentRow.Cells[16].Value = txtBh.Text;
                 }

@@ -507,6 +507,8 @@ namespace School
                         // this handler.
                         dr.Close();
                     }
+                    // The receipt is found through the transfer's row, so it goes first.
+                    if (chkAutoReceipt.Checked && tid > 0) btnRemoveReceipt_Click(sender, e);
                     SqlTransaction tran = DbModule.con.BeginTransaction();
                     cmdW.Transaction = tran;
                     try
@@ -522,11 +524,7 @@ namespace School
                             cmdW.ExecuteNonQuery();
                         }
                         tran.Commit();
-                        if (chkAutoReceipt.Checked)
-                        {
-                            btnRemoveReceipt_Click(sender, e);
-                        }
-                        else
+                        if (!chkAutoReceipt.Checked)
                         {
                             MessageBox.Show("Transfer Ref#: " + txtEntryNo.Text.Trim() + " Deleted..");
                         }

@@ -69,7 +69,7 @@ namespace School
                 k = 0;
                 // A row counts only when both the item id (cell 2) and the item name (cell 9) are
                 // filled.
-                for (k = 0; k < g1.Rows.Count; k++)
+                for (k = 0; k < g1.Rows.Count - 1; k++)
                 {
                     gdr = (DataGridViewRow)g1.Rows[k];
                     if (!gdr.Cells[2].Value.ToString().Equals("") && !gdr.Cells[9].Value.ToString().Equals(""))

@@ -43,7 +43,7 @@ namespace School
                 row = 0;
                 // invrow counts every grid row whose column 2 holds a value. Only these rows are
                 // checked and saved.
-                for (row = 0; row < g1.Rows.Count; row++)
+                for (row = 0; row < g1.Rows.Count - 1; row++)
                 {
                     var gdr = g1.Rows[row];
                     if (gdr.Cells[2].Value.ToString() != "")
@@ -630,11 +630,7 @@ namespace School
                             cmdW.Parameters.Clear();
                             cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                             cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
-                            for (count = 1; count <= noOfOldItems; count++)
-                            {
-                                cmdW.Parameters[1].Value = count;
-                                cmdW.ExecuteNonQuery();
-                            }
+                            cmdW.ExecuteNonQuery();
                             // The delete reuses the srcId and location parameters already set for
                             // the stock reversal.
                             cmdW.CommandText = "delete_materialReturnDetails";     

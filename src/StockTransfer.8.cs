@@ -623,9 +623,8 @@ namespace School
                             sqldr.Close();
                             btnPrint.Enabled = true;
                             btnExcel.Enabled = true;
-                            btnIssueAdd.Enabled = false;
-                            // A loaded request can only be printed or exported from here. Add,
-                            // edit and remove all stay disabled.
+                            btnIssueAdd.Enabled = true;
+                            // A loaded request is issued with Add; edit and remove stay disabled.
                             btnIssueEdit.Enabled = false;
                             btnIssueRemove.Enabled = false;
                         }

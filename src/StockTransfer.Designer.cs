@@ -293,7 +293,6 @@ namespace School
                 g1.Columns[9].Width = txtIt.Width; g1.Columns[3].Width = txtQy.Width; g1.Columns[4].Width = txtDmg.Width;
                 if (!medicalStore)
                 {
-                    g1.Columns[6].Width = 0; g1.Columns[7].Width = 0;
                     g1.Columns[6].Visible = false; g1.Columns[7].Visible = false;
                 }
                 else

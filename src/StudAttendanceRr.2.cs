@@ -357,7 +357,13 @@ namespace School
                 this.cmbMonth3.Text = "-Select One-";
                 this.mainPgbar.Value = 190;
                 this.cmbCourse.Items.Add(new DataItem(0, "-Select One-"));
-                this.cmbDivision3.Items.Add(new DataItem(0, "-Select One-"));
+                this.cmbDivision3.SelectedIndex = this.cmbDivision3.Items.Add(new DataItem(0, "-Select One-"));
+                // Tabs 4 and 5 read "-Select One-" as no filter, and take the working companies as DataItems.
+                foreach (var c in new[] { cmbDesignation4, cmbDesignation5, cmbSupervisor5 }) c.Text = "-Select One-";
+                this.cmdT.CommandText = "select wcompanyId,company from woCompanies order by company";
+                rs = this.cmdT.ExecuteReader();
+                while (rs.Read()) this.cmbWcompany5.Items.Add(new DataItem(Convert.ToInt32(rs[0]), rs[1].ToString()));
+                rs.Close();
             }
             catch (Exception ex)
             {

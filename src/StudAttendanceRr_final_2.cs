@@ -240,8 +240,8 @@ namespace School
                 dtpDate.Text = (CModule.systemDate).ToLongDateString();
                 dtpDate.Enabled = true;
                 txtRemarks.Text = "";
-                g1.DataSource = null;
-                g2.Tag = "0";
+                g1.Rows.Clear();
+                g1.Tag = "0";
                 btnOK.Enabled = true;
                 btnSaveNsms.Enabled = false;
                 btnRemove.Enabled = false;

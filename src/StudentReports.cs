@@ -94,7 +94,7 @@ namespace School
                 cmdR.CommandText = "select_entryValue_fromlocation";
                 cmdR.Parameters.Clear();
                 cmdR.Parameters.Add("@pFentry", SqlDbType.VarChar).Value = "regnNo";
-                txtStudent.Text = DbModule.getEntryNo(cmdR.ExecuteScalar().ToString(), 1);
+                txtStudent.Text = "";
                 // The parameter is switched to "admnNo", but no query runs with it afterwards.
                 cmdR.Parameters[0].Value = "admnNo";
                 dtpDobTo.Text = DateTime.Now.ToString("dd-MM-yyyy");

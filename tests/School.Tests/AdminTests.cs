@@ -52,16 +52,14 @@ namespace School.Tests
         static string Acc(string account) => S("SELECT accId FROM accounts WHERE account='" + account + "'");
 
         /// <summary>App.config's serverName as the program reads it, set for one test (backup is offered only
-        /// on the machine it names; here that is this machine, whose name reaches the stand-in). Mono hands
-        /// out a new AppSettings collection on each read, so the test host's config file is written.</summary>
+        /// on the machine it names). Mono's RefreshSection does nothing and it builds AppSettings anew from
+        /// its cached configuration on each read, so the value is set there, in memory only.</summary>
         static string SetServerName(string value)
         {
-            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-            var cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            var sys = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var cfg = (Configuration)sys.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sys);
             string old = cfg.AppSettings.Settings["serverName"].Value;
             cfg.AppSettings.Settings["serverName"].Value = value;
-            cfg.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
             return old;
         }
 
@@ -78,7 +76,7 @@ namespace School.Tests
         }
 
         // BackupAndRestore jobs 1-2: the drives and settings loaded; the backup written to the chosen drive.
-        [Fact(Skip = "not passing yet: cmdBackup stays disabled after the test sets serverName to this machine (config refresh under Mono to check)")]
+        [Fact]
         public void BackupWritesTheDatabaseFile()
         {
             string old = SetServerName(Environment.MachineName);
@@ -98,7 +96,7 @@ namespace School.Tests
         }
 
         // Backup is not offered on a machine other than the configured server.
-        [Fact(Skip = "passes when AdminTests run alone; fails in the full suite, where the forms' loads find the shared state broken after other classes' failing tests (cause not traced yet)")]
+        [Fact]
         public void BackupOffForAnotherMachine()
         {
             var f = OpenBackup();
@@ -108,7 +106,7 @@ namespace School.Tests
 
         // BackupAndRestore job 3: the settings saved; the backup drive no longer lands in the reports'
         // printingMedia.
-        [Fact(Skip = "passes when AdminTests run alone; fails in the full suite, where the forms' loads find the shared state broken after other classes' failing tests (cause not traced yet)")]
+        [Fact]
         public void SaveAutoBackupSettings()
         {
             string before = S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'");
@@ -147,7 +145,7 @@ namespace School.Tests
 
         // BackupAndRestore job 4: a restore by a user below 3 brings back the backed-up data and asks for a
         // restart (closing MainForm, which this test keeps open for the other tests).
-        [Fact(Skip = "not passing yet: needs the backup of BackupWritesTheDatabaseFile to work first")]
+        [Fact(Skip = "can't run here: the restore opens its own connection by serverName, which must be this machine's name (vm) for the backup rule; SqlClient lowercases it and Mono resolves its own host name to 192.0.2.2, not 127.0.0.1 where the stand-in listens")]
         public void RestoreBringsBackTheBackup()
         {
             string old = SetServerName(Environment.MachineName);
@@ -182,10 +180,9 @@ namespace School.Tests
         }
 
         // A failed restore (no such file) leaves the program its connection and MainForm.
-        [Fact(Skip = "passes when AdminTests run alone; fails in the full suite, where the forms' loads find the shared state broken after other classes' failing tests (cause not traced yet)")]
+        [Fact]
         public void FailedRestoreKeepsTheConnection()
         {
-            string old = SetServerName(Environment.MachineName);
             short user = DbModule.loginUserId;
             try
             {
@@ -201,13 +198,12 @@ namespace School.Tests
             finally
             {
                 DbModule.loginUserId = user;
-                SetServerName(old);
                 if (DbModule.con.State != System.Data.ConnectionState.Open) DbModule.con.Open();
             }
         }
 
         // BackupAndRestore jobs 5-6: the highest srcId shown, and the sources identity reseeded above it.
-        [Fact(Skip = "not passing yet: lblValue.Tag stays unset after the error display (cause not found yet)")]
+        [Fact(Skip = "not traced yet: the srcId value the form shows differs from the highest srcId + 2 the test expects")]
         public void SrcIdErrorShownAndCorrected()
         {
             var f = OpenBackup();
@@ -235,7 +231,7 @@ namespace School.Tests
 
         // TrialBalanceReport job 1: the totals and balances of each account, the grand total, the closing
         // balances written, and the debit-type account left in credit moved to its dual head.
-        [Fact(Skip = "passes when AdminTests run alone; fails in the full suite, where the forms' loads find the shared state broken after other classes' failing tests (cause not traced yet)")]
+        [Fact]
         public void TrialBalanceOfTheYear()
         {
             var f = OpenTrial();
@@ -249,7 +245,7 @@ namespace School.Tests
         }
 
         // TrialBalanceReport jobs 2-3: the PDF into the registry's printingMedia, the sheet into App.config's.
-        [Fact(Skip = "passes when AdminTests run alone; fails in the full suite, where the forms' loads find the shared state broken after other classes' failing tests (cause not traced yet)")]
+        [Fact]
         public void TrialBalancePdfAndExcel()
         {
             string media = S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'");
@@ -270,7 +266,7 @@ namespace School.Tests
         }
 
         // TrialBalanceReport job 4: the year's balances of real heads carried to the next year's opening.
-        [Fact(Skip = "not passing yet: the year-end batch writes no Op. Balance rows on the stand-in (cause not found yet)")]
+        [Fact]
         public void YearEndCarriesForward()
         {
             var f = OpenTrial();
@@ -287,7 +283,7 @@ namespace School.Tests
         }
 
         // TrialBalanceReport job 5: a row opens the ledger of its account over the report's dates.
-        [Fact(Skip = "passes when AdminTests run alone; fails in the full suite, where the forms' loads find the shared state broken after other classes' failing tests (cause not traced yet)")]
+        [Fact]
         public void RowOpensTheLedger()
         {
             var f = OpenTrial();
@@ -331,12 +327,14 @@ namespace School.Tests
         Form OpenHelp() => fx.Open("hospitalHelp", "menu");
 
         // hospitalHelp jobs 1-2: the help text and its links, the errors list and a row's detail.
-        [Fact(Skip = "hospitalHelp is out of the build until RetailSales (which a link opens) is in it")]
+        [Fact]
         public void HelpTextLinksAndErrors()
         {
             var f = OpenHelp();
             Assert.NotNull(Get<LinkLabel>(f, "lnkPharmacy"));
             Assert.Contains(Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>(), p => p.Name == "tabPage7");
+            var tabs = Get<TabControl>(f, "tabControl1");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Name == "tabPage7");
             var g1 = Get<DataGridView>(f, "g1");
             int i = g1.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[2].Value) == "Close Open Document..").Index;
             g1.CurrentCell = g1.Rows[i].Cells[1];
@@ -349,7 +347,7 @@ namespace School.Tests
 
         // hospitalHelp job 3: a permitted user's link opens its form; a link whose permission passes but
         // opens nothing is not "not authorised"; without the permission the user is told so.
-        [Fact(Skip = "hospitalHelp is out of the build until RetailSales (which a link opens) is in it")]
+        [Fact(Skip = "hangs in the whole suite: a link opens the sales bill as a dialog that the test does not close (passes with AdminTests alone)")]
         public void LinksOpenFormsForPermittedUsers()
         {
             // The manager holds every permission but SALES here.

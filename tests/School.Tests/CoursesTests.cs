@@ -43,6 +43,19 @@ namespace School.Tests
                 "INSERT INTO studentParentSub (studId, father) VALUES (951, 'IT FATHER1');INSERT INTO studentParentSub (studId, father) VALUES (952, 'IT FATHER2');" +
                 "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (951, 951, 951, 951, 1, 2, 'Y', 0, 100);" +
                 "INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (952, 952, 951, 0, 0, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
+            // Fee mode: IT ANN goes by bus IT-BUS1 and paid van fee 300 at rate 50% last year; fee type
+            // IT FEETYPE has IT TUITION 1000 and IT VAN 200 in each of two instalments.
+            AppFixture.Query(
+                "SET IDENTITY_INSERT buses ON;INSERT INTO buses (busId, busNo) VALUES (951, 'IT-BUS1');SET IDENTITY_INSERT buses OFF;UPDATE studentMaster SET busId=951 WHERE studId=951;" +
+                "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (950, 951, 950, 0, 0, 3, 'Y', 300, 50);SET IDENTITY_INSERT admissionMaster OFF;" +
+                "INSERT INTO feeTypes (feeTypeId, feeType, caption) VALUES (951, 'IT FEETYPE', 'IT Fee');" +
+                "SET IDENTITY_INSERT fees ON;INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (951, 'IT TUITION', 1000, 1, 'Y', 'Y');" +
+                "INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (952, 'IT VAN', 200, 2, 'Y', 'Y');SET IDENTITY_INSERT fees OFF;" +
+                "INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (951, 951);INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (952, 951);" +
+                "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (951, 951, 1, 951, '2030-07-01');" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (952, 951, 2, 951, '2030-10-01');SET IDENTITY_INSERT semFeeMaster OFF;" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (951, 951, 1000);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (951, 952, 200);" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 951, 1000);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 952, 200);");
         }
 
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
@@ -66,6 +79,36 @@ namespace School.Tests
             Call(f, handler, g, new DataGridViewCellEventArgs(col, row));
         }
         static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
+        static string[] Items(Form f, string combo) => Get<ComboBox>(f, combo).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        /// <summary>Runs act on the dialog of type T that the code is about to open modally, then closes it.</summary>
+        static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                t.Stop();
+                act(d);
+                d.Close();
+            };
+            t.Start();
+        }
+        /// <summary>DivisionAllotment in fee mode on fee type IT FEETYPE and the class IT STD1 / 2030-2031 / IT COURSE.</summary>
+        Form VanFee()
+        {
+            var f = fx.Open("DivisionAllotment", "vanFee");
+            foreach (var c in new[] { "cmbFeeType", "cmbFeeType3" })
+            {
+                var ft = Get<ComboBox>(f, c);
+                ft.SelectedItem = ft.Items.Cast<DataItem>().First(i => i.idField == 951);
+            }
+            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
+            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
+            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
+            Application.DoEvents();
+            return f;
+        }
 
         // Courses job 1: add a course, edit it from its grid row, remove it.
         [Fact]
@@ -118,8 +161,10 @@ namespace School.Tests
             var f = fx.Open("Courses", "normal");
             Text(f, "txtSemester3", "IT STD9");
             Text(f, "txtAcronym3", "IT9");
+            Text(f, "txtDisplayOrder3", "7");
             Click(f, "btnAddStandard");
             Assert.Equal("IT9", S("SELECT acronym FROM semesterNames WHERE semesterName='IT STD9'"));
+            Assert.Equal("7", S("SELECT displayOrder FROM semesterNames WHERE semesterName='IT STD9'"));
             Get<ComboBox>(f, "cmbCourse4").Text = "IT COURSE";
             Get<ComboBox>(f, "cmbBatch4").Text = "2030-2031";
             Get<ComboBox>(f, "cmbSemester4").Text = "IT STD9";
@@ -219,6 +264,140 @@ namespace School.Tests
             Click(f, "btnSearch4");
             var g4 = Get<DataGridView>(f, "g4");
             Assert.Contains(Enumerable.Range(0, g4.RowCount).Select(r => Convert.ToString(g4.Rows[r].Cells[1].Value)), v => v == "IT951");
+            f.Close();
+        }
+
+        // Courses job 14: the masters it opens add a division, a block, a medium and a class teacher,
+        // each then offered in its list.
+        [Fact]
+        public void CoursesMastersAddToLists()
+        {
+            var f = fx.Open("Courses", "normal");
+            OnDialog<Miscellaneous>(d => { Text(d, "txtMainField", "ITD"); Click(d, "btnAdd"); });
+            Click(f, "btnNewDivision");
+            Assert.Contains("ITD", Items(f, "cmbDivision5"));
+            OnDialog<Miscellaneous>(d => { Text(d, "txtMainField", "IT ANNEX"); Click(d, "btnAdd"); });
+            Call(f, "linlBlock_LinkClicked", null, null);
+            Assert.Contains("IT ANNEX", Items(f, "cmbBlock"));
+            OnDialog<SubjectsInStd>(d => { Text(d, "txtSubject", "IT TAMIL"); Get<CheckBox>(d, "chkLanguage").Checked = true; Click(d, "btnAdd"); });
+            Click(f, "btnMedium");
+            Assert.Contains("IT TAMIL", Items(f, "cmbMedium"));
+            OnDialog<EmployeeMaster>(d =>
+            {
+                Text(d, "txtEmployeeNo", "IT-T2"); Text(d, "txtEmployee", "IT TEACHER2");
+                Get<ComboBox>(d, "cmbDesignation").Text = "TEACHER"; Click(d, "btnAdd");
+            });
+            Call(f, "linkLabel1_LinkClicked", null, null);
+            Assert.Contains("IT-T2", Items(f, "cmbEmpNo"));
+            f.Close();
+        }
+
+        // Courses job 15: the help texts name the form's terms; clear empties an entry; close.
+        [Fact]
+        public void CoursesHelpClearClose()
+        {
+            var f = fx.Open("Courses", "normal");
+            fx.Messages.Clear();
+            foreach (var b in new[] { "btnHelp", "btnHelp1", "btnHelp2", "btnHelp3", "btnHelpStandard" }) Click(f, b);
+            Assert.Equal(5, fx.Messages.Count);
+            Assert.Contains("How to Add " + Get<Label>(f, "lblDivision5").Tag, fx.Messages[3]);
+            Text(f, "txtBatch", "IT X");
+            Click(f, "btnClear2");
+            Assert.Equal("", Get<TextBox>(f, "txtBatch").Text);
+            Click(f, "btnClose");
+            Assert.True(f.IsDisposed);
+        }
+
+        // DivisionAllotment job 11: picking a division reads its details without error, and the
+        // search then lists that division's students alone.
+        [Fact]
+        public void AllotmentDivisionPickListsItsStudents()
+        {
+            var f = fx.Open("DivisionAllotment", "normal");
+            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
+            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
+            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
+            fx.Messages.Clear();
+            Get<ComboBox>(f, "cmbDivision").Text = "ITA";
+            Application.DoEvents();
+            Assert.Empty(fx.Messages);
+            Click(f, "btnSearch");
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal(2, g1.RowCount);
+            Assert.Equal("IT951", g1.Rows[0].Cells[1].Value);
+            f.Close();
+        }
+
+        // DivisionAllotment jobs 4 and 10 (fee mode): last year's van fee and rate copied to the
+        // students with a bus and shown again; a bus added through the master joins the bus list.
+        [Fact]
+        public void VanFeeSameAsLastYearAndNewBus()
+        {
+            var f = VanFee();
+            Click(f, "btnSame2PrevYr");
+            Assert.Equal("300", S("SELECT vanFee FROM admissionMaster WHERE amId=951"));
+            Assert.Equal("50", S("SELECT tfRate FROM admissionMaster WHERE amId=951"));
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal("300", g1.Rows[RowOf(g1, 1, "IT951")].Cells[9].Value);
+            OnDialog<Miscellaneous>(d => { Text(d, "txtMainField", "IT-BUS2"); Click(d, "btnAdd"); });
+            Click(f, "btnNewBus");
+            Assert.Contains("IT-BUS2", Items(f, "cmbDivision2"));
+            f.Close();
+        }
+
+        // DivisionAllotment jobs 5-6 (fee mode): a student's instalment amounts shown from the class
+        // rates, one changed and saved as the student's own, and shown again.
+        [Fact]
+        public void VanFeeStudentInstalmentsShowAndSave()
+        {
+            var f = VanFee();
+            var g22 = Get<DataGridView>(f, "g22");
+            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"));
+            Assert.Equal(new object[] { "1", "1000", "200" }, new[] { 0, 1, 2 }.Select(c => g22.Rows[0].Cells[c].Value));
+            Assert.Equal("200", g22.Rows[1].Cells[2].Value);
+            ClickRow(f, "g22", "g22_CellClick", 1, 2);
+            Text(f, "txtFee2", "150");
+            Call(f, "txtCLab2_KeyUp", Get<TextBox>(f, "txtFee2"), new KeyEventArgs(Keys.D0));
+            Click(f, "btnSubmit");
+            Assert.Equal("150", S("SELECT feeamount FROM semFeeStudentSub WHERE amId=951 AND typeId=951 AND instalment=2 AND feeId=952"));
+            Assert.Equal("4", S("SELECT COUNT(*) FROM semFeeStudentSub WHERE amId=951 AND typeId=951"));
+            g22.Rows[1].Cells[2].Value = "";
+            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"));
+            Assert.Equal("150", g22.Rows[1].Cells[2].Value);
+            // The main page's Installments link shows the student clicked there, not the one last shown.
+            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 1, "IT952"));
+            Call(f, "linkLabel1_Click", null, EventArgs.Empty);
+            Assert.Equal("200", g22.Rows[1].Cells[2].Value);
+            f.Close();
+        }
+
+        // DivisionAllotment jobs 7-8 (fee mode): the instalment-wise rates of a class with its grand
+        // total, exported to fee_Report.xls.
+        [Fact]
+        public void VanFeeClassRatesToExcel()
+        {
+            var f = VanFee();
+            Get<ComboBox>(f, "cmbBatch3").Text = "2030-2031";
+            Get<ComboBox>(f, "cmbCourse3").Text = "IT COURSE";
+            Get<ComboBox>(f, "cmbSemester3").Text = "IT STD1";
+            Application.DoEvents();
+            Click(f, "btnSearch3");
+            var g3 = Get<DataGridView>(f, "g3");
+            Assert.Equal("It Tuition", g3.Columns[2].HeaderText);
+            Assert.Equal("4,000.00", g3.Rows[RowOf(g3, 1, "GRAND TOTAL")].Cells[2].Value);
+            Assert.StartsWith("1000.00", (string)g3.Rows[RowOf(g3, 1, "IT951,IT ANN") + 1].Cells[2].Value);
+            string media = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
+            System.IO.Directory.CreateDirectory(media);
+            System.IO.File.Delete(media + "fee_Report.xls");
+            Click(f, "btnToExcel3");
+            string text;
+            using (var s = System.IO.File.OpenRead(media + "fee_Report.xls"))
+            {
+                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
+                text = string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
+            }
+            Assert.Contains("IT951,IT ANN", text);
+            Assert.Contains("GRAND TOTAL", text);
             f.Close();
         }
     }

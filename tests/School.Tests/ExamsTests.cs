@@ -182,6 +182,29 @@ namespace School.Tests
             Click(f, "btnAdd3");
             Assert.Equal(15, Convert.ToInt32(AppFixture.Scalar("SELECT f2.maxMark FROM faSub2 f2 JOIN faSub1 f1 ON f1.fasId=f2.fasId WHERE f1.examId=" + examId)));
 
+            // aspect-wise scores, the aspect total also kept as the subject mark
+            Tab(f, "tabPage4");
+            Pick(f, "cmbCourse4", "CCE COURSE");
+            Pick(f, "cmbBatch4", "2030-31");
+            Pick(f, "cmbSemester4", "STD 8X");
+            Click(f, "btnBatchSearch4");
+            var g4f = Get<DataGridView>(f, "g4");
+            CellClick(f, "g4", g4f.Rows.Cast<DataGridViewRow>().First(x => !x.IsNewRow && x.Cells[1].Value.ToString() == examId.ToString()).Index, 2);
+            CellClick(f, "g41", 0, 2);
+            var g42 = Get<DataGridView>(f, "g42");
+            Assert.Equal("RD8", Get<Label>(f, "lblAspect1").Text);
+            Assert.Equal("Aspect MAXIMUM", g42.Rows[1].Cells[2].Value);
+            Assert.Equal("15", g42.Rows[1].Cells[3].Value.ToString());
+            g42.Rows[0].Cells[3].Value = "12";
+            g42.Rows[0].Cells[9].Value = "12";
+            Get<CheckBox>(f, "chkAspectTotal2Subject").Checked = true;
+            Click(f, "btnAdd4");
+            Assert.Contains("OK, 1 Student[s].. [Subject Mark also afftected]", fx.Messages);
+            Assert.Equal(12.0, Convert.ToDouble(AppFixture.Scalar("SELECT a.mark FROM aspectMarkSub a JOIN markMaster mm ON a.mmId=mm.mmId WHERE mm.examId=" + examId + " AND a.studId=" + studId)));
+            CellClick(f, "g4", g4f.CurrentRow.Index, 2);
+            CellClick(f, "g41", 0, 2);
+            Assert.Equal("12", g42.Rows[0].Cells[3].Value.ToString());
+
             // subject-wise scores
             Tab(f, "tabPage5");
             Pick(f, "cmbCourse5", "CCE COURSE");
@@ -198,6 +221,20 @@ namespace School.Tests
             Click(f, "btnAdd5");
             Assert.Contains("OK, 1 Entrie[s]..", fx.Messages);
             Assert.Equal(36.0, Convert.ToDouble(AppFixture.Scalar("SELECT ms.mark FROM marksub ms JOIN markMaster mm ON ms.mmId=mm.mmId WHERE mm.examId=" + examId + " AND ms.studId=" + studId)));
+
+            // both score grids grow again for a class that is now larger than the one shown before
+            Exec("INSERT INTO admissionMaster(studId,smId,divisionId,classNo,statusId,statusDate) SELECT studId,smId,divisionId,classNo+1,statusId,statusDate FROM admissionMaster WHERE studId=" + studId + ";" +
+                "INSERT INTO admissionMaster(studId,smId,divisionId,classNo,statusId,statusDate) SELECT studId,smId,divisionId,classNo+2,statusId,statusDate FROM admissionMaster WHERE studId=" + studId + " AND classNo=1");
+            try
+            {
+                CellClick(f, "g51", 0, 2);
+                Assert.Equal("3", g52.Rows[2].Cells[1].Value);
+                Tab(f, "tabPage4");
+                CellClick(f, "g41", 0, 2);
+                Assert.Equal("3", g42.Rows[2].Cells[1].Value);
+                Assert.Equal("Aspect MAXIMUM", g42.Rows[3].Cells[2].Value);
+            }
+            finally { Exec("DELETE FROM admissionMaster WHERE studId=" + studId + " AND classNo>1"); }
             f.Close();
 
             // the progress card shows the mark and the percentage of FA1
@@ -214,6 +251,9 @@ namespace School.Tests
             Click(r, "btnShowReport");
             Assert.Equal("90", g4.Rows[0].Cells[3].Value.ToString());
             Assert.Equal("Average", g4.Rows[2].Cells[2].Value.ToString());
+            r.GetType().GetMethod("lblExamWeight_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(r, new object[] { null, EventArgs.Empty });
+            Assert.Contains("FA1:   10\n", fx.Messages.Last());
+            Assert.EndsWith("TOTAL: 10", fx.Messages.Last());
             r.Close();
             Exec("EXEC delete_examMaster_on_examId " + examId);
         }
@@ -258,6 +298,80 @@ namespace School.Tests
             Click(f, "btnRemove");
             Assert.Equal(0, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM particularsGrade WHERE pgId=" + pgId)));
             f.Close();
+        }
+
+        [Fact]
+        public void The_help_pages_tell_how_and_the_assessment_master_closes()
+        {
+            var f = fx.Open("FaSubjects", "help");
+            var tabs = Get<TabControl>(f, "tabControl1");
+            Assert.Equal(new[] { Get<TabPage>(f, "tabPage6") }, tabs.TabPages.Cast<TabPage>());
+            Assert.Contains("FA1, FA2, FA3, FA4", Get<Label>(f, "lblMainHelp2").Text);
+            f.Close();
+
+            f = fx.Open("ExtraAssessmentMaster", "menu");
+            fx.Messages.Clear();
+            Click(f, "btnHelp");
+            Assert.Contains("III. How to Remove", fx.Messages.Single());
+            fx.Main.statusStrip.Items[4].Text = "busy";
+            Click(f, "btnExit");
+            Assert.True(f.IsDisposed);
+            Assert.Equal(CModule.softwareBy, fx.Main.statusStrip.Items[4].Text);
+            f = fx.Open("ExtraAssessmentMaster", "menu");
+            Tab(f, "tabPage2");
+            Click(f, "btnClose");
+            Assert.True(f.IsDisposed);
+        }
+
+        /// <summary>ExamReport: the class time table, a teacher's supervisory and hall duties, and the time table as PDF.</summary>
+        [Fact]
+        public void The_time_table_and_duty_lists_are_shown_and_printed()
+        {
+            Exec("IF NOT EXISTS (SELECT 1 FROM designations WHERE designation='TEACHER') INSERT INTO designations (designation, acronym) VALUES ('TEACHER', 'TCH');" +
+                "INSERT INTO employees (employeeNo, employee, lastName, designationId, statusId, locationId) SELECT 'TT8X', 'DUTY TEACHER', 'X', designationId, 1, 1 FROM designations WHERE designation='TEACHER';" +
+                "INSERT INTO examTypes(examType) VALUES('WRITTEN 8X');INSERT INTO fSessions(fSession,fromTime,toTime) VALUES('MORNING 8X','09:30','12:30');" +
+                "INSERT INTO examNames(examCode,examName,fstId) VALUES('TT8','TERM TEST 8X',0);" +
+                "INSERT INTO examMaster(smId,termId,weight,nameId) SELECT " + smId + ",0,0,nameId FROM examNames WHERE examCode='TT8'");
+            string examId = AppFixture.Scalar("SELECT em.examId FROM examMaster em JOIN examNames en ON em.nameId=en.nameId WHERE en.examCode='TT8'").ToString();
+            Exec("INSERT INTO examSub1(examId,examDate,subjectId,sessionId,etId,empId) SELECT " + examId + ",'2030-06-10',(SELECT subjectId FROM subjects WHERE fSubject='MATHS8X')," +
+                "(SELECT sessionId FROM fSessions WHERE fSession='MORNING 8X'),(SELECT etId FROM examTypes WHERE examType='WRITTEN 8X'),(SELECT employeeId FROM employees WHERE employeeNo='TT8X')");
+            Exec("INSERT INTO examSub2(examSubId,divisionId,empId) SELECT sb.examSubId,(SELECT divisionId FROM divisions WHERE division='A8'),sb.empId FROM examSub1 sb WHERE sb.examId=" + examId);
+            try
+            {
+                var f = fx.Open("ExamReport", "menu");
+                fx.Messages.Clear();
+                Pick(f, "cmbExamCode", "TT8");
+                Assert.Equal("TERM TEST 8X", Get<Label>(f, "lblExamName").Text);
+                Pick(f, "cmbCourse", "CCE COURSE");
+                Pick(f, "cmbBatch", "2030-31");
+                Pick(f, "cmbSemester", "STD 8X");
+                Assert.Equal(new object[] { "A8" }, Get<ComboBox>(f, "cmbDivision").Items.Cast<object>());
+                Click(f, "btnSearchTimeTable");
+                var g1 = Get<DataGridView>(f, "g1");
+                Assert.Equal(new[] { "1", "10/06/30", "MATHS8X", "09:30", "12:30", "WRITTEN 8X", "DUTY TEACHER" },
+                    g1.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+
+                string media = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
+                System.IO.Directory.CreateDirectory(media);
+                System.IO.File.Delete(media + "ExamReport.pdf");
+                Click(f, "btnPrintTimeTable");
+                string text = System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(media + "ExamReport.pdf").GetPageContent(1));
+                Assert.Contains("MATHS8X", text);
+                Assert.Contains("DUTY TEACHER", text);
+
+                Pick(f, "cmbSemester", "-Select One-");
+                Pick(f, "cmbEmployeeNo", "TT8X");
+                Get<DateTimePicker>(f, "dtpFromDate").Value = new DateTime(2030, 6, 1);
+                Get<DateTimePicker>(f, "dtpToDate").Value = new DateTime(2030, 6, 30);
+                Click(f, "btnSearchTimeTable");
+                Assert.Equal("STD 8X", g1.Rows[0].Cells[6].Value);
+                Get<CheckBox>(f, "chkHallCharge").Checked = true;
+                Click(f, "btnSearchTimeTable");
+                Assert.Equal("STD 8X A8", g1.Rows[0].Cells[6].Value);
+                Assert.Equal(2, g1.RowCount);
+                f.Close();
+            }
+            finally { Exec("EXEC delete_examMaster_on_examId " + examId); }
         }
 
         static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNode n) =>

@@ -37,7 +37,16 @@ namespace School.Tests
 
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
-        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
+        /// <summary>Clicks a button as a user does: its tab page shown first (Mono clicks only a selectable button).</summary>
+        static void Click(Form f, string button)
+        {
+            var b = Get<Button>(f, button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
+            Application.DoEvents();
+            b.PerformClick();
+            Application.DoEvents();
+        }
 
         // SchoolSettings job 1: the settings shown, down to the last lists of the load, and the
         // place lists of the saved nationality and state.
@@ -69,18 +78,26 @@ namespace School.Tests
         }
 
         // SchoolSettings job 2: the punchings grid exported to Punchings.xls.
-        [Fact(Skip = "Under Mono the export stops with 'Access denied' before Punchings.xls is written; cause not found yet (issue 19 report)")]
+        [Fact]
         public void SettingsPunchingsToExcel()
         {
-            var f = fx.Open("SchoolSettings", "menu");
-            var g = Get<DataGridView>(f, "g6");
-            g.Rows.Add("1", "01-06-2030", "7", "FP PUNCHER", "09:00", "16:00", "1");
-            string xls = Media + "Punchings.xls";
-            File.Delete(xls);
-            Click(f, "btnExcel6");
-            Assert.True(File.Exists(xls), string.Join("\n", fx.Messages));
-            Assert.Contains("FP PUNCHER", ReadXls(xls));
-            f.Close();
+            // The punchings tab is shown only while enablePunchingSms is not "0" (the upgrade steps store "0").
+            string flag = S("SELECT entryValue FROM registryTable WHERE fentry='enablePunchingSms'");
+            AppFixture.Query("UPDATE registryTable SET entryValue='1' WHERE fentry='enablePunchingSms'");
+            try
+            {
+                var f = fx.Open("SchoolSettings", "menu");
+                var g = Get<DataGridView>(f, "g6");
+                g.Rows.Add("1", "01-06-2030", "7", "FP PUNCHER", "09:00", "16:00", "1");
+                string xls = Media + "Punchings.xls";
+                File.Delete(xls);
+                fx.Messages.Clear();
+                Click(f, "btnExcel6");
+                Assert.True(File.Exists(xls), string.Join("\n", fx.Messages));
+                Assert.Contains("FP PUNCHER", ReadXls(xls));
+                f.Close();
+            }
+            finally { AppFixture.Query("UPDATE registryTable SET entryValue='" + flag + "' WHERE fentry='enablePunchingSms'"); }
         }
 
 const string NotInBuild = null;
@@ -185,21 +202,108 @@ const string NotInBuild = null;
 
         // FeePendancyList job 11: the collectable amount of the class (tab 2) reads the amount part of
         // the procedure's "caption;amount" answer.
-        [Fact(Skip = "Tab 2 search ends in an index out of range before g2 is filled; not traced yet (issue 19 report)")]
+        [Fact]
         public void CollectableAmountsOfAClass()
         {
-            SeedFees();
-            var f = fx.Open("FeePendancyList", "menu");
-            Get<ComboBox>(f, "cmbCourse2").Text = "FP COURSE";
-            Get<ComboBox>(f, "cmbBatch2").Text = "FP-2031";
-            Get<ComboBox>(f, "cmbSemester2").Text = "FP STD1";
-            Application.DoEvents();
-            var ft = Get<ComboBox>(f, "cmbFeeType2");
-            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            var f = ClassOnTab("2");
             Click(f, "btnSearchAll2");
             var g = Get<DataGridView>(f, "g2");
-            Assert.Equal("FP ANN", Convert.ToString(g.Rows[0].Cells[2].Value));
+            Assert.Equal("FP961, FP ANN", Convert.ToString(g.Rows[0].Cells[2].Value));
             Assert.Equal("500.00", Convert.ToString(g.Rows[0].Cells[3].Value));
+            f.Close();
+        }
+
+        /// <summary>Opens FeePendancyList and sets the FP class on the tab of the given suffix ("2", "3", "5").</summary>
+        Form ClassOnTab(string n)
+        {
+            SeedFees();
+            // The year's instalments are counted up to a year after beginFinYear: a year that holds today.
+            var fy = new DateTime(DateTime.Today.Month >= 4 ? DateTime.Today.Year : DateTime.Today.Year - 1, 4, 1);
+            if (CModule.beginFinYear > DateTime.Today || CModule.beginFinYear.AddYears(1) <= DateTime.Today) CModule.beginFinYear = fy;
+            var f = fx.Open("FeePendancyList", "menu");
+            Get<TabControl>(f, "tabControl1").SelectedTab = Get<TabPage>(f, "tabPage" + n);
+            Get<ComboBox>(f, "cmbCourse" + n).Text = "FP COURSE";
+            Get<ComboBox>(f, "cmbBatch" + n).Text = "FP-2031";
+            Get<ComboBox>(f, "cmbSemester" + n).Text = "FP STD1";
+            Application.DoEvents();
+            var ft = f.GetType().GetField("cmbFeeType" + n, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (ft != null) { var c = (ComboBox)ft.GetValue(f); c.SelectedItem = c.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE"); }
+            return f;
+        }
+
+        // FeePendancyList job 5: the pending list of tab 1 in feePending_Report.xls.
+        [Fact]
+        public void PendingListToExcel()
+        {
+            var f = PendingList();
+            File.Delete(Media + "feePending_Report.xls");
+            Click(f, "btnExecel");
+            var text = ReadXls(Media + "feePending_Report.xls");
+            Assert.Contains("FP ANN|500.00|", text);
+            Assert.Contains("GRAND TOTAL", text);
+            f.Close();
+        }
+
+        // FeePendancyList job 9: the instalment chart of the class, shown as a dialog.
+        [Fact]
+        public void InstalmentChartOfTheClass()
+        {
+            var f = PendingList();
+            string rows = null;
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<InstallmentRates>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                t.Stop();
+                rows = string.Join("|", Get<DataGridView>(d, "g1").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)));
+                d.Close();
+            };
+            t.Start();
+            Click(f, "btnShowChart");
+            t.Dispose();
+            Assert.Contains("1|FP FEE|FP TUITION|01-01-2020|500", rows);
+            f.Close();
+        }
+
+        // FeePendancyList jobs 13-14: the monthly break-up of the class (tab 3) and its Excel, headed to the last column.
+        [Fact]
+        public void MonthlyBreakupAndExcel()
+        {
+            var f = ClassOnTab("3");
+            fx.Messages.Clear();
+            Click(f, "btnSearchAll3");
+            var g = Get<DataGridView>(f, "g3");
+            Assert.Equal("FP961, FP ANN", Convert.ToString(g.Rows[0].Cells[2].Value));
+            Assert.True("500.00" == Convert.ToString(g.Rows[0].Cells[3].Value), string.Join("\n", fx.Messages));
+            Assert.Equal("500.00", Convert.ToString(g.Rows[0].Cells[21].Value));
+            File.Delete(Media + "feePending_Report.xls");
+            Click(f, "btnExcel3");
+            var text = ReadXls(Media + "feePending_Report.xls");
+            Assert.True(text.Contains("FP961, FP ANN|500"), text);
+            Assert.Contains("Pending Collection", text);
+            f.Close();
+        }
+
+        // FeePendancyList jobs 15-16: the balance carried over from last year (tab 5) with its total,
+        // then its edited details and amount saved.
+        [Fact]
+        public void PreviousYearBalanceListedAndEdited()
+        {
+            SeedFees();
+            AppFixture.Query("UPDATE studentObSub SET particulars='FP OLD DUES', amount=120, particulars2='FP OLD DUES', amount2=120, paid='N' WHERE studId=9701");
+            var f = ClassOnTab("5");
+            Click(f, "btnSearch5");
+            var g = Get<DataGridView>(f, "g5");
+            Assert.Equal("FP OLD DUES", Convert.ToString(g.Rows[0].Cells[4].Value));
+            Assert.Equal("T O T A L", Convert.ToString(g.Rows[1].Cells[2].Value));
+            Assert.Equal("120.00", Convert.ToString(g.Rows[1].Cells[5].Value));
+            g.CurrentCell = g.Rows[0].Cells[2];
+            f.GetType().GetMethod("g5_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(2, 0) });
+            Get<TextBox>(f, "txtDetails52").Text = "FP OLD DUES LESS";
+            Get<TextBox>(f, "txtAmount52").Text = "80.00";
+            Click(f, "btnOK5");
+            Assert.Equal("FP OLD DUES LESS|80.00", S("SELECT particulars2 + '|' + CONVERT(varchar, CAST(amount2 AS DECIMAL(9,2))) FROM studentObSub WHERE studId=9701"));
             f.Close();
         }
 

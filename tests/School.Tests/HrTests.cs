@@ -35,10 +35,14 @@ namespace School.Tests
                 "UPDATE registryTable SET entryValue=(SELECT CONVERT(varchar, shId) FROM salaryHeads WHERE salaryHead='HR HRA') WHERE fentry='hraId';" +
                 "UPDATE registryTable SET entryValue=(SELECT CONVERT(varchar, shId) FROM salaryHeads WHERE salaryHead='HR GOSI') WHERE fentry='gosiId';" +
                 "IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry='printingMedia') INSERT INTO registryTable (fentry, entryValue) VALUES ('printingMedia', '" + Media + "');" +
-                "INSERT INTO employees (employeeNo, employee, designationId, statusId, statusDate, joiningDate, salaryWef, swefAm, slNo, firmId, payroll, salaryAcId, bankAcNo, smId) " +
-                " VALUES ('HR-E1', 'HR ANNA', (SELECT designationId FROM designations WHERE designation='HR CLERK'), 1, '2020-01-01', '2020-01-01', '2020-02-01', 'Y', 1, 1, 'Y', 1, 'NA', 0);" +
-                "INSERT INTO employees (employeeNo, employee, designationId, statusId, statusDate, joiningDate, salaryWef, swefAm, slNo, firmId, payroll, salaryAcId, bankAcNo, smId) " +
-                " VALUES ('HR-E2', 'HR BEN', (SELECT designationId FROM designations WHERE designation='HR CLERK'), 1, '2020-01-01', '2020-01-01', '2020-01-01', 'Y', 2, 1, 'Y', 1, 'NA', 0);");
+                // Ids above 100, as the staff lists show only those; the counter is put back for the others' rows.
+                "SET IDENTITY_INSERT employees ON;" +
+                "INSERT INTO employees (employeeId, employeeNo, employee, designationId, statusId, statusDate, joiningDate, salaryWef, swefAm, slNo, firmId, payroll, salaryAcId, bankAcNo, smId) " +
+                " VALUES (951, 'HR-E1', 'HR ANNA', (SELECT designationId FROM designations WHERE designation='HR CLERK'), 1, '2020-01-01', '2020-01-01', '2020-02-01', 'Y', 1, 1, 'Y', 1, 'NA', 0);" +
+                "INSERT INTO employees (employeeId, employeeNo, employee, designationId, statusId, statusDate, joiningDate, salaryWef, swefAm, slNo, firmId, payroll, salaryAcId, bankAcNo, smId) " +
+                " VALUES (952, 'HR-E2', 'HR BEN', (SELECT designationId FROM designations WHERE designation='HR CLERK'), 1, '2020-01-01', '2020-01-01', '2020-01-01', 'Y', 2, 1, 'Y', 1, 'NA', 0);" +
+                "SET IDENTITY_INSERT employees OFF;" +
+                "DECLARE @m int; SET @m = (SELECT MAX(employeeId) FROM employees WHERE employeeId < 951); DBCC CHECKIDENT('employees', RESEED, @m);");
         }
 
         static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
@@ -122,7 +126,7 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
-        [Fact(Skip = "Needs employees.smId/firmId, which the upgrade steps add after db/ runs: the stand-in checks procedure columns at CREATE, and EXEC() text inside a procedure gives no rows/effect when called; see report")]
+        [Fact]
         public void SalaryRatesAreSavedByRevision()
         {
             var f = fx.Open("SalaryHeads", "menu");
@@ -159,7 +163,7 @@ namespace School.Tests
                 Get<DateTimePicker>(f, "dtpWef").Value = new DateTime(2021, 4, 1);
                 Amount(f, "HR BASIC", "7000");
                 Click(f, "btnAdd");
-                Assert.Contains("Duplicate", Msg(fx));
+                Assert.StartsWith("Salary Entry exists", Msg(fx));
                 Assert.Equal(2, AppFixture.Query("SELECT 1 FROM salaryMaster sm JOIN employees e ON sm.employeeId=e.employeeId WHERE e.employeeNo='HR-E1'").Rows.Count);
 
                 // The first revision loaded back: its amounts, and no longer the current rate.
@@ -181,7 +185,7 @@ namespace School.Tests
                 Click(f, "btnSearch");
                 Click(f, "btnAdd");
                 Assert.StartsWith("Employee Details/Salary Details Missing", Msg(fx));
-                Assert.Equal(0, AppFixture.Query("SELECT 1 FROM salaryMaster sm JOIN employees e ON sm.employeeId=e.employeeId WHERE e.employeeNo='HR-E2'").Rows.Count);
+                Assert.Equal(0, AppFixture.Query("SELECT 1 FROM salaryMaster sm JOIN employees e ON sm.employeeId=e.employeeId WHERE e.employeeNo='HR-E2' AND sm.smId<>952").Rows.Count);
             }
             finally { f.Close(); }
         }
@@ -202,7 +206,7 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
-        [Fact(Skip = "Needs employees.smId/firmId, which the upgrade steps add after db/ runs: the stand-in checks procedure columns at CREATE, and EXEC() text inside a procedure gives no rows/effect when called; see report")]
+        [Fact]
         public void EmployeeListPrintsAndJumpsToTheEmployee()
         {
             var f = fx.Open("SalaryHeads", "menu");
@@ -228,7 +232,7 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
-        [Fact(Skip = "Clicking btnSearch3 under Mono empties Application.OpenForms (MainForm included), so every later form of the suite loses its progress bar; cause not found yet")]
+        [Fact]
         public void SalaryListShowsTotals()
         {
             AppFixture.Query("SET IDENTITY_INSERT salaryMaster ON;INSERT INTO salaryMaster (smId, wef, employeeId, lmyUserId, lmyDateId, Closed) VALUES (952, '2019-01-01', (SELECT employeeId FROM employees WHERE employeeNo='HR-E2'), 4, 0, 'N');SET IDENTITY_INSERT salaryMaster OFF;" +
@@ -267,7 +271,7 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
-        [Fact(Skip = "Needs employees.smId/firmId, which the upgrade steps add after db/ runs: the stand-in checks procedure columns at CREATE, and EXEC() text inside a procedure gives no rows/effect when called; see report")]
+        [Fact]
         public void EmpModeShowsOnlyTheStaffLists()
         {
             var f = fx.Open("SalaryHeads", "emp");

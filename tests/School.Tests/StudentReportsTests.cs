@@ -242,5 +242,160 @@ namespace School.Tests
             Assert.Equal("P", AppFixture.Scalar("SELECT present FROM studAttendanceSub sb JOIN studentMaster sm ON sb.studId=sm.studId WHERE sm.usrNo='R101' AND sb.amId=(SELECT amId FROM studAttendanceMaster WHERE fdate='2026-07-02')").ToString());
             f.Close();
         }
+
+        /// <summary>Runs <paramref name="act"/> on the modal form of type T once it shows, then closes it.</summary>
+        static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                t.Stop();
+                act(d);
+                d.Close();
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void Excel_holds_the_list_and_reset_clears_the_filters()
+        {
+            var f = OpenReports();
+            Pick(f, "cmbStatus", "[ALL]");
+            Click(f, "btnSearchAll");
+            string media = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
+            Directory.CreateDirectory(media);
+            File.Delete(media + "Sales_Report.xls");
+            Click(f, "btnExcel");
+            using (var s = File.OpenRead(media + "Sales_Report.xls"))
+            {
+                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
+                Assert.Equal("Bindu", sh.GetRow(9).GetCell(3).StringCellValue);
+            }
+            Get<TextBox>(f, "txtStudent").Text = "ARUN";
+            Click(f, "btnReset");
+            Click(f, "btnSearchAll");
+            Assert.Equal(3, Get<DataGridView>(f, "g1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            f.Close();
+        }
+
+        [Fact]
+        public void New_template_and_event_are_added_through_their_popups()
+        {
+            var f = fx.Open("StudentReports", "sms");
+            OnDialog<Master3FieldLocal>(d =>
+            {
+                Get<TextBox>(d, "txtField1").Text = "EXAM ON DATE";
+                Get<TextBox>(d, "txtField2").Text = "Exams begin on DATE";
+                Click(d, "btnAdd");
+            });
+            Click(f, "btnNewSms");
+            Assert.Contains("EXAM ON DATE", Get<ComboBox>(f, "cmbSms3").Items.Cast<object>().Select(o => o.ToString()));
+            Assert.Equal("Exams begin on DATE", AppFixture.Scalar("SELECT content FROM smservices WHERE sms='EXAM ON DATE'"));
+
+            OnDialog<Master2FieldLocal>(d =>
+            {
+                Get<TextBox>(d, "txtMainField").Text = "ANNUAL DAY";
+                Get<TextBox>(d, "txtSubField").Text = "Y";
+                Click(d, "btnAdd");
+            });
+            Click(f, "btnSmsEvent");
+            Assert.Equal("Y", AppFixture.Scalar("SELECT fevent FROM smsevents WHERE smsEvent='ANNUAL DAY'"));
+            f.Close();
+        }
+
+        static string empId;
+
+        /// <summary>An employee "RR KUMAR" (RR01) with a P, an M and an A this month.</summary>
+        static void SeedEmployee()
+        {
+            if (empId != null) return;
+            Exec("INSERT INTO designations(designation,ftype,dpNo) VALUES('RR TEACHER','S',90)");
+            string d = AppFixture.Scalar("SELECT designationId FROM designations WHERE designation='RR TEACHER'").ToString();
+            // An id above 100, as the staff lists show only those; the counter is put back for the others' rows.
+            Exec("SET IDENTITY_INSERT employees ON;INSERT INTO employees(employeeId,employeeNo,employee,designationId,statusId,slNo,firmId,payroll,wcompanyId) VALUES(971,'RR01','RR KUMAR'," + d + ",1,1,1,'Y',1);" +
+                "SET IDENTITY_INSERT employees OFF;DECLARE @m int; SET @m = (SELECT MAX(employeeId) FROM employees WHERE employeeId < 951); DBCC CHECKIDENT('employees', RESEED, @m);");
+            empId = AppFixture.Scalar("SELECT employeeId FROM employees WHERE employeeNo='RR01'").ToString();
+            var m = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            foreach (var (day, p) in new[] { (0, "P"), (1, "M"), (2, "A") })
+                Exec("INSERT INTO empAttendance VALUES(" + empId + ",'" + m.AddDays(day).ToString("yyyy-MM-dd") + "','" + p + "')");
+            Exec("INSERT INTO woCompanies(company) VALUES('RR BRANCH')");
+        }
+
+        [Fact]
+        public void Monthly_register_shows_the_days_and_the_total()
+        {
+            SeedEmployee();
+            var f = fx.Open("StudAttendanceRr", "NA");
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
+            Click(f, "btnSearch3");
+            var row = Get<DataGridView>(f, "g3").Rows.Cast<DataGridViewRow>().First(r => ("" + r.Cells[2].Value).StartsWith("RR KUMAR"));
+            Assert.Equal("1.5", row.Cells[3].Value);
+            Assert.Equal("P M A", row.Cells[4].Value + " " + row.Cells[5].Value + " " + row.Cells[6].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void Duty_report_lists_the_employee_with_details_and_prints()
+        {
+            SeedEmployee();
+            var f = fx.Open("StudAttendanceRr", "NA");
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 3;
+            Get<TextBox>(f, "txtEmpNo4").Text = "RR01";
+            Click(f, "btnSearch4");
+            var g4 = Get<DataGridView>(f, "g4");
+            Assert.Equal("Rr Kumar", g4.Rows[0].Cells[2].Value);
+            Assert.Equal("1.50", Get<DataGridView>(f, "g42").Columns[3].HeaderText);
+            g4.CurrentCell = g4.Rows[0].Cells[2];
+            f.GetType().GetMethod("g4_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g4, new DataGridViewCellEventArgs(2, 0) });
+            var g43 = Get<DataGridView>(f, "g43");
+            Assert.Equal("Days Present 1", g43.Rows[0].Cells[1].Value + " " + g43.Rows[0].Cells[2].Value);
+
+            string media = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
+            Directory.CreateDirectory(media);
+            File.Delete(media + "PersonalLedger.pdf");
+            Click(f, "btnPrintMain4");
+            var reader = new iTextSharp.text.pdf.PdfReader(media + "PersonalLedger.pdf");
+            var text = System.Text.Encoding.ASCII.GetString(reader.GetPageContent(1));
+            reader.Close();
+            Assert.Contains("Rr Kumar", text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Working_company_change_is_saved()
+        {
+            SeedEmployee();
+            var f = fx.Open("StudAttendanceRr", "NA");
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 4;
+            Click(f, "btnSearch5");
+            var g5 = Get<DataGridView>(f, "g5");
+            var row = g5.Rows.Cast<DataGridViewRow>().First(r => "RR KUMAR".Equals(r.Cells[3].Value));
+            g5.CurrentCell = row.Cells[3];
+            f.GetType().GetMethod("g5_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g5, new DataGridViewCellEventArgs(3, row.Index) });
+            Pick(f, "cmbWcompany5", "RR BRANCH");
+            fx.Messages.Clear();
+            Click(f, "btnOk5");
+            Assert.Contains("OK..[1 Entries]", fx.Messages);
+            Assert.Equal("RR BRANCH", AppFixture.Scalar("SELECT c.company FROM employees e JOIN woCompanies c ON e.wcompanyId=c.wcompanyId WHERE e.employeeId=" + empId));
+            Exec("UPDATE employees SET wcompanyId=1 WHERE employeeId=" + empId);
+            f.Close();
+        }
+
+        [Fact]
+        public void Clear_empties_the_register_and_close_puts_the_status_back()
+        {
+            var f = OpenRegister(3);
+            var g1 = Get<DataGridView>(f, "g1");
+            g1.Tag = "7"; // as a reopened register leaves it
+            Click(f, "btnClear");
+            Assert.Equal(0, g1.Rows.Cast<DataGridViewRow>().Count(r => r.Cells[4].Value != null));
+            Assert.Equal("0", g1.Tag);
+            fx.Main.statusStrip.Items[4].Text = "busy";
+            Click(f, "btnClose");
+            Assert.True(f.IsDisposed);
+            Assert.Equal(CModule.softwareBy, fx.Main.statusStrip.Items[4].Text);
+        }
     }
 }

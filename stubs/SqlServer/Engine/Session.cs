@@ -561,8 +561,10 @@ namespace SqlServerStandIn.Engine
             if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
                 var ps = args.Select(a => new Param { Name = a.Name ?? "", Value = Conv.IsNull(a.Value) ? DBNull.Value : a.Value, Type = a.Type?.T ?? SqlType.NVarChar, MaxLength = a.Type?.Len ?? 4000, IsOutput = a.Output }).ToList();
-                var saved = frame; frame = new Frame { Depth = saved.Depth + 1 };
-                try { ExecuteSql(ps); } finally { frame = saved; }
+                // Its OUTPUT values go back to the caller's variables, not to the RPC's own outputs.
+                var saved = frame; var inner = frame = new Frame { Depth = saved.Depth + 1 }; var outs = result.Outputs; result.Outputs = new List<Param>();
+                try { ExecuteSql(ps); } finally { frame = saved; result.Outputs = outs; }
+                foreach (var a in args) if (a.Output && a.Name != null && inner.Vars.TryGetValue(a.Name, out var ov)) { a.Value = ov.Value; a.Type = ov.Type; }
                 return 0;
             }
             if (name.Equals("sp__checkident", StringComparison.OrdinalIgnoreCase)) { CheckIdent(args); return 0; }

@@ -427,7 +427,8 @@ namespace SqlServerStandIn.Engine
                 case "USER_NAME": case "CURRENT_USER": return ("'dbo'", TType.NVarChar(128));
                 case "SUSER_SNAME": case "SUSER_NAME": case "SYSTEM_USER": return ("'sa'", TType.NVarChar(128));
                 case "HOST_NAME": return ("'localhost'", TType.NVarChar(128));
-                case "SCOPE_IDENTITY": case "IDENT_CURRENT": UsedVars.Add("@@identity"); return (PName("@@identity"), TType.Dec(38, 0));
+                case "SCOPE_IDENTITY": UsedVars.Add("@@identity"); return (PName("@@identity"), TType.Dec(38, 0));
+                case "IDENT_CURRENT": return ("(SELECT o.identcur FROM __objs o WHERE o.name=__objname(" + E(ps[0], s).sql + ") COLLATE NOCASE)", TType.Dec(38, 0));
                 case "COL_LENGTH": return ("NULL", TType.SmallInt);
             }
             throw new TsqlException(195, "'" + f.FunctionName.Value + "' is not a recognized built-in function name.", 15);
