@@ -70,10 +70,17 @@ namespace School.Tests
             return dir.FullName;
         }
 
-        static Process StartServer(string data)
+        static Process StartServer(string data) =>
+            StartStandIn("SqlServer", "--data \"" + data + "\" --scripts \"" + Path.Combine(Root, "db") + "\" --exit-with-stdin");
+
+        /// <summary>The SMTP stand-in on port 587, where the mail server name the forms use resolves (an /etc/hosts line).</summary>
+        public static Process StartSmtp(string dir) => StartStandIn("Smtp", "--port 587 --host smtp.gmail.com --dir \"" + dir + "\"");
+
+        /// <summary>Starts a built stand-in of stubs/ and waits until it says it is listening.</summary>
+        static Process StartStandIn(string name, string args)
         {
-            string dll = Path.Combine(Root, "stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll");
-            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --data \"" + data + "\" --scripts \"" + Path.Combine(Root, "db") + "\" --exit-with-stdin")
+            string dll = Path.Combine(Root, "stubs/" + name + "/bin/Debug/net10.0/" + name + ".dll");
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + args)
             { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
             var p = Process.Start(psi);
             string line;

@@ -223,7 +223,7 @@ namespace School.Tests
         public void OrderIsMailedAndWrittenForTheDotMatrixPrinter()
         {
             string mailDir = Path.Combine(Path.GetTempPath(), "smtp-tests-" + Guid.NewGuid().ToString("N"));
-            var smtp = StartSmtp(mailDir);
+            var smtp = AppFixture.StartSmtp(mailDir);
             var f = OpenOrder(approval: false);
             var old = ServicePointManager.ServerCertificateValidationCallback;
             try
@@ -374,21 +374,6 @@ namespace School.Tests
                 Assert.Equal(new[] { "DN951", "PO SUPPLIER", "25.00" }, new[] { Cell(g1, 0, 2), Cell(g1, 0, 4), Cell(g1, 0, 7) });
             }
             finally { f.Close(); }
-        }
-
-        /// <summary>The SMTP stand-in on port 587, where the mail server name the form uses resolves (an /etc/hosts line).</summary>
-        static Process StartSmtp(string dir)
-        {
-            string dll = Path.Combine(AppFixture.Root, "stubs/Smtp/bin/Debug/net10.0/Smtp.dll");
-            if (!File.Exists(dll))
-                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(AppFixture.Root, "stubs/Smtp") + "\"") { UseShellExecute = false }).WaitForExit();
-            var p = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 587 --host smtp.gmail.com --dir \"" + dir + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            string line;
-            while ((line = p.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
-            Assert.NotNull(line);
-            new System.Threading.Thread(() => { while (p.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
-            return p;
         }
     }
 }

@@ -231,7 +231,7 @@ namespace School.Tests
         public void ItemsSearchExportsMailsAndPrints()
         {
             string mailDir = Path.Combine(Path.GetTempPath(), "smtp-tests-" + Guid.NewGuid().ToString("N"));
-            var smtp = StartSmtp(mailDir);
+            var smtp = AppFixture.StartSmtp(mailDir);
             var f = OpenItems("menu");
             var old = ServicePointManager.ServerCertificateValidationCallback;
             try
@@ -269,21 +269,6 @@ namespace School.Tests
                 f.Close();
                 try { smtp.Kill(); } catch { }
             }
-        }
-
-        /// <summary>The SMTP stand-in on port 587, where the mail server name the form uses resolves (an /etc/hosts line).</summary>
-        static Process StartSmtp(string dir)
-        {
-            string dll = Path.Combine(AppFixture.Root, "stubs/Smtp/bin/Debug/net10.0/Smtp.dll");
-            if (!File.Exists(dll))
-                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(AppFixture.Root, "stubs/Smtp") + "\"") { UseShellExecute = false }).WaitForExit();
-            var p = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 587 --host smtp.gmail.com --dir \"" + dir + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            string line;
-            while ((line = p.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
-            Assert.NotNull(line);
-            new System.Threading.Thread(() => { while (p.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
-            return p;
         }
     }
 }
