@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -46,37 +47,6 @@ namespace School.Tests
             Exec("INSERT INTO captionMainPart(caption,displayOrder) VALUES('CO-SCHOLASTIC 8X',1)");
             Exec("INSERT INTO captionSubPart(cmpId,caption,displayOrder) SELECT cmpId,'LIFE SKILLS 8X',1 FROM captionMainPart WHERE caption='CO-SCHOLASTIC 8X'");
             Exec("INSERT INTO captionParticulars(cspId,caption,displayOrder) SELECT cspId,'THINKING 8X',1 FROM captionSubPart WHERE caption='LIFE SKILLS 8X'");
-        }
-
-        static void Exec(string sql)
-        {
-            using (var c = new SqlConnection(DbModule.con.ConnectionString))
-            {
-                c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        static T Get<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
-        static void Click(Form f, string name)
-        {
-            Get<Button>(f, name).PerformClick();
-            Application.DoEvents();
-        }
-
-        static void Pick(Form f, string combo, string text)
-        {
-            Get<ComboBox>(f, combo).Text = text;
-            Application.DoEvents();
-        }
-
-        static void Tab(Form f, string page)
-        {
-            var t = Get<TabControl>(f, "tabControl1");
-            t.SelectedTab = Get<TabPage>(f, page);
-            Application.DoEvents();
         }
 
         static void CellClick(Form f, string grid, int row, int col)

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -45,17 +46,6 @@ namespace School.Tests
                 "DECLARE @m int; SET @m = (SELECT MAX(employeeId) FROM employees WHERE employeeId < 951); DBCC CHECKIDENT('employees', RESEED, @m);");
         }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Call(Form f, string handler, params object[] args) { f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args); Application.DoEvents(); }
-        static void Click(Form f, string button)
-        {
-            var b = Get<Button>(f, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
-            Application.DoEvents();
-            b.PerformClick();
-            Application.DoEvents();
-        }
         /// <summary>Clicks the grid cell of the first row whose column <paramref name="col"/> holds <paramref name="text"/>.</summary>
         static void ClickRow(Form f, string grid, int col, string text, int clickCol = 1)
         {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -42,11 +43,6 @@ namespace School.Tests
                 "INSERT INTO employees (employeeNo, employee, lastName, designationId) VALUES ('LB-E2', 'LIB READER', 'NA', (SELECT designationId FROM designations WHERE designation='LIB HEAD'));");
         }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
-        static void Text(Form f, string control, string text) { Get<Control>(f, control).Text = text; Application.DoEvents(); }
-        static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
-        static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Convert.ToString(g.Rows[r].Cells[c].Value) == v);
         static void ClickRow(Form f, string grid, int row, int col = 2)
         {
             var g = Get<DataGridView>(f, grid);

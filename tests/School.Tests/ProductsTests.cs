@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -32,12 +33,10 @@ namespace School.Tests
 
         static void Q(string sql) => AppFixture.Query(sql);
         static object S(string sql) => AppFixture.Scalar(sql);
-        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
-        static void Click(Form f, string button) { C<Button>(f, button).PerformClick(); Application.DoEvents(); }
-        static void Pick(Form f, string combo, string text) { C<ComboBox>(f, combo).SelectedItem = text; Application.DoEvents(); }
+        static void Pick(Form f, string combo, string text) { Get<ComboBox>(f, combo).SelectedItem = text; Application.DoEvents(); }
         static void CellClick(Form f, string grid, int row)
         {
-            var g = C<DataGridView>(f, grid);
+            var g = Get<DataGridView>(f, grid);
             g.CurrentCell = g.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             f.GetType().GetMethod(grid + "_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row) });
@@ -54,13 +53,13 @@ namespace School.Tests
 
         void AddProduct(Form f, string name, string packs)
         {
-            C<TextBox>(f, "txtItemName").Text = name;
+            Get<TextBox>(f, "txtItemName").Text = name;
             Pick(f, "cmbUnitP", "PTBOX");
             Pick(f, "cmbUnitR", "PTPCS");
-            C<TextBox>(f, "txtUnitRatio").Text = "10";
-            C<TextBox>(f, "txtOpStockA").Text = packs;
-            C<TextBox>(f, "txtOpStockSub").Text = "5";
-            C<TextBox>(f, "txtMrp").Text = "12.50";
+            Get<TextBox>(f, "txtUnitRatio").Text = "10";
+            Get<TextBox>(f, "txtOpStockA").Text = packs;
+            Get<TextBox>(f, "txtOpStockSub").Text = "5";
+            Get<TextBox>(f, "txtMrp").Text = "12.50";
             Click(f, "btnAdd");
         }
 
@@ -69,7 +68,7 @@ namespace School.Tests
         {
             var f = Products();
             int id = Convert.ToInt32(S("SELECT ISNULL(MAX(itemId), 0) + 1 FROM itemsMaster WHERE igId=" + group));
-            Assert.Equal(id.ToString(), C<TextBox>(f, "txtCode").Text);
+            Assert.Equal(id.ToString(), Get<TextBox>(f, "txtCode").Text);
             AddProduct(f, "PT BASMATI", "3");
             Assert.Contains("OK..", fx.Messages);
             Assert.Equal(35.0, Convert.ToDouble(S("SELECT stockA FROM itemsStock WHERE itemId=" + id + " AND igId=" + group)));
@@ -77,11 +76,11 @@ namespace School.Tests
             Q("UPDATE itemsStock SET stockA = 20 WHERE itemId=" + id + " AND igId=" + group);
             Q("UPDATE itemsBatchStock SET stockA = 20 WHERE itemId=" + id + " AND igId=" + group);
 
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             int row = Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[3].Value.ToString() == "PT BASMATI");
             CellClick(f, "g1", row);
-            Assert.Equal("3", C<TextBox>(f, "txtOpStockA").Text);
-            C<TextBox>(f, "txtItemName").Text = "PT BASMATI GOLD";
+            Assert.Equal("3", Get<TextBox>(f, "txtOpStockA").Text);
+            Get<TextBox>(f, "txtItemName").Text = "PT BASMATI GOLD";
             fx.Messages.Clear();
             Click(f, "btnEdit");
             Assert.Contains("OK..", fx.Messages);
@@ -106,9 +105,9 @@ namespace School.Tests
             AddProduct(f, "PT JASMINE", "2");
             int id = Convert.ToInt32(S("SELECT itemId FROM itemsMaster WHERE item='PT JASMINE'"));
             Q("UPDATE itemsStock SET stockA = stockA - 8 WHERE itemId=" + id + " AND igId=" + group);
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             CellClick(f, "g1", Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[3].Value.ToString() == "PT JASMINE"));
-            C<TextBox>(f, "txtOpStockA").Text = "4";
+            Get<TextBox>(f, "txtOpStockA").Text = "4";
             Click(f, "btnEdit");
             Assert.Equal(45.0 - 8, Convert.ToDouble(S("SELECT stockA FROM itemsStock WHERE itemId=" + id + " AND igId=" + group)));
             Assert.Equal(45.0, Convert.ToDouble(S("SELECT opStockA FROM itemsStock WHERE itemId=" + id + " AND igId=" + group)));
@@ -120,11 +119,11 @@ namespace School.Tests
             Q("INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) SELECT 'PT WHEAT', 'PW', cyId, 0, 0, 'N' FROM commodities WHERE commodity='PT GROCERY'");
             var f = Products();
             AddProduct(f, "PT PONNI", "1");
-            C<TabControl>(f, "tabControl1").SelectedIndex = 2;
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
             Pick(f, "cmbCommodity2", "PT GROCERY");
             Pick(f, "cmbItemGroup2", "PT RICE");
             Pick(f, "cmbItemGroup22", "PT WHEAT");
-            var g2 = C<DataGridView>(f, "g2");
+            var g2 = Get<DataGridView>(f, "g2");
             int row = Enumerable.Range(0, g2.RowCount - 1).First(i => g2.Rows[i].Cells[4].Value.ToString() == "PT PONNI");
             g2.Rows[row].Cells[7].Value = "Y";
             Click(f, "btnOK2");
@@ -138,26 +137,26 @@ namespace School.Tests
         {
             var f = fx.Open("ItemGroupManagement", "NA");
             Pick(f, "cmbCommodity", "PT GROCERY");
-            C<TextBox>(f, "txtItemGroup").Text = "PT PULSES";
-            C<TextBox>(f, "txtIgCode").Text = "PP";
+            Get<TextBox>(f, "txtItemGroup").Text = "PT PULSES";
+            Get<TextBox>(f, "txtIgCode").Text = "PP";
             Pick(f, "cmbSchedule", "PT GST 5");
-            C<CheckBox>(f, "chkBhMust").Checked = true;
+            Get<CheckBox>(f, "chkBhMust").Checked = true;
             Click(f, "btAdd");
             Assert.Contains("OK..", fx.Messages);
             Assert.Equal("Y", S("SELECT bhMust FROM itemsGroup WHERE itemGroup='PT PULSES'"));
             Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM schedulesWef w JOIN itemsGroup ig ON w.igId=ig.igId JOIN schedules s ON w.scheduleId=s.scheduleId WHERE ig.itemGroup='PT PULSES' AND s.scheduleWithEntryNo='PT GST 5'")));
 
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             int row = Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[3].Value.ToString() == "PT PULSES");
             CellClick(f, "g1", row);
-            Assert.True(C<CheckBox>(f, "chkBhMust").Checked);
-            Assert.Equal("PT GST 5", C<ComboBox>(f, "cmbSchedule").Text);
+            Assert.True(Get<CheckBox>(f, "chkBhMust").Checked);
+            Assert.Equal("PT GST 5", Get<ComboBox>(f, "cmbSchedule").Text);
 
             fx.Messages.Clear();
             Click(f, "btnClear");
             Pick(f, "cmbCommodity", "PT GROCERY");
-            C<TextBox>(f, "txtItemGroup").Text = "PT PULSES";
-            C<TextBox>(f, "txtIgCode").Text = "PQ";
+            Get<TextBox>(f, "txtItemGroup").Text = "PT PULSES";
+            Get<TextBox>(f, "txtIgCode").Text = "PQ";
             Pick(f, "cmbSchedule", "PT GST 5");
             Click(f, "btAdd");
             Assert.Contains(fx.Messages, m => m.StartsWith("Category/Brand Name already exists"));
@@ -178,7 +177,7 @@ namespace School.Tests
             var f = fx.Open("ItemsVsLocation", "inventory");
             Pick(f, "cmbCommodity", "PT GROCERY");
             Pick(f, "cmbItemGroup", "PT RICE");
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             Func<int, int> rowOf = id => Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[1].Value.ToString() == id.ToString());
             Assert.Equal("Y", g1.Rows[rowOf(b)].Cells[6].Value.ToString());
             Assert.Equal("N", g1.Rows[rowOf(a)].Cells[6].Value.ToString());
@@ -204,7 +203,7 @@ namespace School.Tests
             Pick(f, "cmbSupplier", "PT MILLS");
             Pick(f, "cmbCommodity", "PT GROCERY");
             Pick(f, "cmbItemGroup", "PT RICE");
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             int row = Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[1].Value.ToString() == a.ToString());
             g1.Rows[row].Cells[5].Value = "Y";
             Click(f, "btAdd");
@@ -221,14 +220,14 @@ namespace School.Tests
               "VALUES ('PT AREAS', 'ptAreas', 'areaId', 'area', 'pin', 50, 10, 'NA', 'Area', 'Pin', 'State', 0, 0, 3, 'stateId', 'fstate', 'states')");
             var f = fx.Open("Master2FrnLocal", "menu");
             Pick(f, "cmbDescription", "PT AREAS");
-            C<TextBox>(f, "txtMainField1").Text = "KOCHI";
-            C<TextBox>(f, "txtMainField2").Text = "682001";
+            Get<TextBox>(f, "txtMainField1").Text = "KOCHI";
+            Get<TextBox>(f, "txtMainField2").Text = "682001";
             Pick(f, "cmbMainField3", "PT KERALA");
             Click(f, "btnAdd");
             Assert.Contains("OK, Data Added..", fx.Messages);
             Assert.Equal("682001", S("SELECT a.pin FROM ptAreas a JOIN states s ON a.stateId=s.stateId WHERE a.area='KOCHI' AND s.fstate='PT KERALA'"));
 
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal("KOCHI", g1.Rows[0].Cells[2].Value.ToString());
             CellClick(f, "g1", 0);
             Click(f, "btnRemove");
@@ -244,14 +243,14 @@ namespace School.Tests
             Q("UPDATE registryTable SET entryValue='1' WHERE fentry='taxesFirm'");
             var f = fx.Open("ItemGroupManagement", "NA");
             Q("UPDATE registryTable SET entryValue='" + taxesFirm + "' WHERE fentry='taxesFirm'");
-            C<TabControl>(f, "tabControl1").SelectedIndex = 1;
-            C<TextBox>(f, "txtSchedule2").Text = "PT GST 12";
-            C<TextBox>(f, "txtSaleTax2").Text = "12";
-            C<TextBox>(f, "txtHsn2").Text = "1006";
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            Get<TextBox>(f, "txtSchedule2").Text = "PT GST 12";
+            Get<TextBox>(f, "txtSaleTax2").Text = "12";
+            Get<TextBox>(f, "txtHsn2").Text = "1006";
             Click(f, "btnAdd2");
             Assert.Equal("1006", S("SELECT hsnCode FROM schedules WHERE scheduleWithEntryNo='PT GST 12' AND salesTax=12"));
 
-            C<TabControl>(f, "tabControl1").SelectedIndex = 0;
+            Get<TabControl>(f, "tabControl1").SelectedIndex = 0;
             Pick(f, "cmbCommodity", "PT GROCERY");
             string dir = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
             System.IO.Directory.CreateDirectory(dir);
@@ -264,7 +263,7 @@ namespace School.Tests
             Click(f, "cmdExcel");
             Assert.True(System.IO.File.Exists(xls));
 
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             CellClick(f, "g1", Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[3].Value.ToString() == "PT OATS"));
             Click(f, "btRemove");
             Assert.Equal(0, Convert.ToInt32(S("SELECT COUNT(*) FROM itemsGroup WHERE itemGroup='PT OATS'")));
@@ -280,13 +279,13 @@ namespace School.Tests
                 var u = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is UnitManagement);
                 if (u == null) return;
                 t.Stop();
-                C<TextBox>(u, "txtUnit").Text = "PTDOZ";
+                Get<TextBox>(u, "txtUnit").Text = "PTDOZ";
                 Click(u, "btnAdd");
                 u.Close();
             };
             t.Start();
             Click(f, "btnUnit");
-            Assert.Contains("PTDOZ", C<ComboBox>(f, "cmbUnitP").Items.Cast<object>().Select(x => x.ToString()));
+            Assert.Contains("PTDOZ", Get<ComboBox>(f, "cmbUnitP").Items.Cast<object>().Select(x => x.ToString()));
             Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM units WHERE unit='PTDOZ'")));
         }
 
@@ -295,10 +294,10 @@ namespace School.Tests
         {
             var f = fx.Open("MasterEntryNos", "NA");
             Pick(f, "cmbLocation", "HEAD OFFICE");
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             int row = Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[1].Value.ToString() == "transferNo");
             CellClick(f, "g1", row);
-            C<TextBox>(f, "txtEntryNo").Text = "T500";
+            Get<TextBox>(f, "txtEntryNo").Text = "T500";
             Click(f, "cmdEdit");
             Assert.Contains("Ok", fx.Messages);
             Assert.Equal("T500", S("SELECT entryValue FROM locations WHERE fentry='transferNo' AND locationId=1"));

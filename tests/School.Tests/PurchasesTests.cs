@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -49,7 +50,6 @@ namespace School.Tests
             return id;
         }
 
-        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
         static void Raise(object target, string method, EventArgs e)
         {
             var m = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
@@ -58,39 +58,24 @@ namespace School.Tests
             Application.DoEvents();
         }
         static void Type(TextBox t, string text) { Raise(t, "OnEnter", EventArgs.Empty); t.Text = text; Raise(t, "OnLeave", EventArgs.Empty); }
-        static void Click(Form f, string button) { C<Button>(f, button).PerformClick(); Application.DoEvents(); }
-        static void Page(Form f, string page) { var t = C<TabControl>(f, "tabControl1"); t.SelectedTab = t.TabPages[page]; Application.DoEvents(); }
-
-        /// <summary>Acts on the modal dialog T once it shows, then closes it.</summary>
-        static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                t.Stop(); t.Dispose();
-                try { act(f); } finally { f.Close(); }
-            };
-            t.Start();
-        }
+        static void Page(Form f, string page) { var t = Get<TabControl>(f, "tabControl1"); t.SelectedTab = t.TabPages[page]; Application.DoEvents(); }
 
         /// <summary>A purchase page with one line of the test item typed in through the code box and its pick list.</summary>
         Form NewInvoice(string entryNo, string qty, string rate)
         {
             var f = fx.Open("Purchases", "purchase:1");
-            C<ComboBox>(f, "cmbSupplier").Text = "ACME TRADERS";
-            C<CheckBox>(f, "chkAuto").Checked = false;
-            C<TextBox>(f, "txtEntryNo").Text = entryNo;
-            C<RadioButton>(f, "optItemCode2Product").Checked = true;
-            var ic = C<TextBox>(f, "txtIc");
+            Get<ComboBox>(f, "cmbSupplier").Text = "ACME TRADERS";
+            Get<CheckBox>(f, "chkAuto").Checked = false;
+            Get<TextBox>(f, "txtEntryNo").Text = entryNo;
+            Get<RadioButton>(f, "optItemCode2Product").Checked = true;
+            var ic = Get<TextBox>(f, "txtIc");
             ic.Text = "PN" + item;
             Raise(ic, "OnKeyPress", new KeyPressEventArgs('\r'));
-            var lvw = C<ListView>(f, "lvwDetails");
+            var lvw = Get<ListView>(f, "lvwDetails");
             lvw.Items[0].Selected = true;
             Raise(lvw, "OnKeyPress", new KeyPressEventArgs('\r'));
-            Type(C<TextBox>(f, "txtQy"), qty);
-            Type(C<TextBox>(f, "txtRt"), rate);
+            Type(Get<TextBox>(f, "txtQy"), qty);
+            Type(Get<TextBox>(f, "txtRt"), rate);
             return f;
         }
 
@@ -98,11 +83,11 @@ namespace School.Tests
         public void Item_line_typed_in_and_saved_as_a_new_invoice()
         {
             var f = NewInvoice("INV-1", "10", "5");
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal("PN" + item, g1.Rows[0].Cells[2].Value);
             Assert.Equal("Blue Pen", g1.Rows[0].Cells[13].Value);
             Assert.Equal("50.00", g1.Rows[0].Cells[12].Value);
-            Type(C<TextBox>(f, "txtLessRs"), "5");
+            Type(Get<TextBox>(f, "txtLessRs"), "5");
             double before = Stock();
             Click(f, "btnAdd");
             Assert.Contains("OK", fx.Messages);
@@ -124,19 +109,19 @@ namespace School.Tests
             double saved = Stock();
             f.Close();
             f = fx.Open("Purchases", "purchase:1");
-            C<TextBox>(f, "txtEntryNo").Text = "INV-2";
+            Get<TextBox>(f, "txtEntryNo").Text = "INV-2";
             Click(f, "btnSearch");
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal("10", g1.Rows[0].Cells[4].Value.ToString());
-            Assert.Equal("ACME TRADERS", C<ComboBox>(f, "cmbSupplier").Text);
-            Assert.True(C<Button>(f, "btnEdit").Enabled);
+            Assert.Equal("ACME TRADERS", Get<ComboBox>(f, "cmbSupplier").Text);
+            Assert.True(Get<Button>(f, "btnEdit").Enabled);
             g1.CurrentCell = g1.Rows[0].Cells[4];
             Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(4, 0));
-            Type(C<TextBox>(f, "txtQy"), "4");
+            Type(Get<TextBox>(f, "txtQy"), "4");
             Click(f, "btnEdit");
             Assert.Equal(saved - 6, Stock());
             Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM purchaseSub ps JOIN purchaseMaster pm ON ps.srcId=pm.srcId WHERE pm.entryNo='INV-2'")));
-            C<TextBox>(f, "txtEntryNo").Text = "INV-2";
+            Get<TextBox>(f, "txtEntryNo").Text = "INV-2";
             Click(f, "btnRemove");
             Assert.Contains("Purchase Invoice:INV-2 Deleted", fx.Messages);
             Assert.Equal(saved - 10, Stock());
@@ -150,19 +135,19 @@ namespace School.Tests
             Click(fx.Main.ActiveMdiChild, "btnAdd");
             double bought = Stock();
             var f = fx.Open("Purchases", "Returns:1");
-            C<TextBox>(f, "txtEntryNo").Text = "INV-3";
+            Get<TextBox>(f, "txtEntryNo").Text = "INV-3";
             Click(f, "btnSearch");
-            var g1 = C<DataGridView>(f, "g1");
+            var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal("INV-3", g1.Rows[0].Cells[14].Value);   // the unit column shows the bill number on returns
             g1.CurrentCell = g1.Rows[0].Cells[4];
             Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(4, 0));
-            Type(C<TextBox>(f, "txtQy"), "3");
+            Type(Get<TextBox>(f, "txtQy"), "3");
             Click(f, "btnRetAdd");
             Assert.Contains(fx.Messages, m => m.StartsWith("OK, Note Down Reference No"));
             Assert.Equal(bought - 3, Stock());
-            string refNo = C<TextBox>(f, "txtRetEntryNo").Text;
+            string refNo = Get<TextBox>(f, "txtRetEntryNo").Text;
             Click(f, "btnClear");
-            C<TextBox>(f, "txtRetEntryNo").Text = refNo;
+            Get<TextBox>(f, "txtRetEntryNo").Text = refNo;
             Click(f, "btnRetSearch");
             Assert.Equal("3", g1.Rows[0].Cells[4].Value.ToString());
             Click(f, "btnRetRemove");
@@ -176,19 +161,19 @@ namespace School.Tests
             NewInvoice("INV-4", "1", "5");
             var f = fx.Main.ActiveMdiChild;
             Click(f, "btnAdd");
-            C<TextBox>(f, "txtEntryNo").Text = "INV-4";
+            Get<TextBox>(f, "txtEntryNo").Text = "INV-4";
             string dir = Path.Combine(Path.GetTempPath(), "pm-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "list.pdf"), "%PDF-1.4 list");
             File.WriteAllText(dir + "\\list.pdf", "%PDF-1.4 list");   // the name as the page splits it, where '\' is no separator
             Page(f, "tabPage3");
-            C<TextBox>(f, "txtDesignFile").Text = dir + "\\list.pdf";
+            Get<TextBox>(f, "txtDesignFile").Text = dir + "\\list.pdf";
             Click(f, "btnDesignSubmit");
             Assert.Contains("OK..", fx.Messages);
             var r = AppFixture.Query("SELECT fFilename, imagefile FROM purchaseFile pf JOIN purchaseMaster pm ON pf.srcId=pm.srcId WHERE pm.entryNo='INV-4'").Rows[0];
             Assert.Equal("list.pdf", r[0]);
             Assert.Equal("%PDF-1.4 list", System.Text.Encoding.ASCII.GetString((byte[])r[1]));
-            Assert.Equal("Material List: Attached", C<TabControl>(f, "tabControl1").TabPages["tabPage3"].Text);
+            Assert.Equal("Material List: Attached", Get<TabControl>(f, "tabControl1").TabPages["tabPage3"].Text);
         }
 
         [Fact]
@@ -196,14 +181,14 @@ namespace School.Tests
         {
             NewSupplier("BETA WHOLESALE", "WHOLESALE");
             var f = fx.Open("Purchases", "purchase:1");
-            var type = C<ComboBox>(f, "cmbCustomerType");
-            var sup = C<ComboBox>(f, "cmbSupplier");
+            var type = Get<ComboBox>(f, "cmbCustomerType");
+            var sup = Get<ComboBox>(f, "cmbSupplier");
             type.Items.Add("WHOLESALE");
             type.SelectedItem = "WHOLESALE";
             Application.DoEvents();
             Assert.Contains("BETA WHOLESALE", sup.Items.Cast<object>().Select(o => o.ToString()));
             Assert.DoesNotContain("ACME TRADERS", sup.Items.Cast<object>().Select(o => o.ToString()));
-            WhenShown<Suppliers>(s => { C<TextBox>(s, "txtSupplier").Text = "GAMMA AGENCIES"; C<TextBox>(s, "txtOpBalance").Text = "250"; Click(s, "btnAdd"); });
+            OnDialog<Suppliers>(s => { Get<TextBox>(s, "txtSupplier").Text = "GAMMA AGENCIES"; Get<TextBox>(s, "txtOpBalance").Text = "250"; Click(s, "btnAdd"); });
             Click(f, "btnNewSupplier");
             Assert.Contains("Ok", fx.Messages);
             Assert.Contains("GAMMA AGENCIES", sup.Items.Cast<object>().Select(o => o.ToString()));
@@ -216,18 +201,18 @@ namespace School.Tests
         public void New_maker_from_the_page_column_offsets_and_help()
         {
             var f = fx.Open("Purchases", "purchase:1");
-            WhenShown<Master2FieldLocal>(m =>
+            OnDialog<Master2FieldLocal>(m =>
             {
-                C<ComboBox>(m, "cmbDescription").Text = "MANUFACTURERS/MAKERS";
+                Get<ComboBox>(m, "cmbDescription").Text = "MANUFACTURERS/MAKERS";
                 Application.DoEvents();
-                C<TextBox>(m, "txtMainField").Text = "INK WORKS"; C<TextBox>(m, "txtSubField").Text = "IW";
+                Get<TextBox>(m, "txtMainField").Text = "INK WORKS"; Get<TextBox>(m, "txtSubField").Text = "IW";
                 Click(m, "btnAdd");
             });
             Click(f, "btnMfgCo");
             Assert.Equal("IW", S("SELECT code FROM makers WHERE maker='INK WORKS'"));
             string old = ConfigurationManager.AppSettings["columResnOffsetPurRate"];
             Page(f, "tabPage3");
-            C<TextBox>(f, "txtRateOffset").Text = "7";
+            Get<TextBox>(f, "txtRateOffset").Text = "7";
             Click(f, "btnOKLocal");
             // Mono reloads saved app settings only at the next start: the saved file is read.
             Assert.Equal("7", System.Xml.Linq.XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Root
@@ -242,13 +227,13 @@ namespace School.Tests
         public void Suppliers_added_filtered_picked_edited_and_removed()
         {
             var f = fx.Open("Suppliers", "menu");
-            C<TextBox>(f, "txtSupplier").Text = "DELTA STORES";
-            C<ComboBox>(f, "cmbSuppliertype").Text = "GENERAL";
+            Get<TextBox>(f, "txtSupplier").Text = "DELTA STORES";
+            Get<ComboBox>(f, "cmbSuppliertype").Text = "GENERAL";
             Click(f, "btnAdd");
             var acc = Convert.ToInt32(S("SELECT accId FROM accounts WHERE account='DELTA STORES'"));
             Assert.Equal("GENERAL", S("SELECT k.category FROM customerVsCategory c JOIN customercategories k ON c.catId=k.catId WHERE c.accId=" + acc));
-            var g1 = C<DataGridView>(f, "g1");
-            C<ComboBox>(f, "cmbSuppliertype").Text = "GENERAL";
+            var g1 = Get<DataGridView>(f, "g1");
+            Get<ComboBox>(f, "cmbSuppliertype").Text = "GENERAL";
             Click(f, "btnSearch");
             var names = Enumerable.Range(0, g1.RowCount - 1).Select(i => g1.Rows[i].Cells[2].Value.ToString()).ToList();
             Assert.Contains("DELTA STORES", names);
@@ -256,8 +241,8 @@ namespace School.Tests
             int row = names.IndexOf("DELTA STORES");
             g1.CurrentCell = g1.Rows[row].Cells[2];
             Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(2, row));
-            Assert.True(C<Button>(f, "btnEdit").Enabled);
-            C<TextBox>(f, "txtPhone").Text = "5550101";
+            Assert.True(Get<Button>(f, "btnEdit").Enabled);
+            Get<TextBox>(f, "txtPhone").Text = "5550101";
             Click(f, "btnEdit");
             Assert.Equal("5550101", S("SELECT phone FROM customers WHERE accId=" + acc));
             g1.CurrentCell = g1.Rows[0].Cells[2];
@@ -273,15 +258,15 @@ namespace School.Tests
         public void Suppliers_masters_pdf_and_excel_lists()
         {
             var f = fx.Open("Suppliers", "menu");
-            WhenShown<Miscellaneous>(m =>
+            OnDialog<Miscellaneous>(m =>
             {
-                C<ComboBox>(m, "cmbDescription").Text = "COUNTRIES";
+                Get<ComboBox>(m, "cmbDescription").Text = "COUNTRIES";
                 Application.DoEvents();
-                C<TextBox>(m, "txtMainField").Text = "NEPAL";
+                Get<TextBox>(m, "txtMainField").Text = "NEPAL";
                 Click(m, "btnAdd");
             });
             Click(f, "btnMasters");
-            Assert.Contains("NEPAL", C<ComboBox>(f, "cmbCountry").Items.Cast<object>().Select(o => o.ToString()));
+            Assert.Contains("NEPAL", Get<ComboBox>(f, "cmbCountry").Items.Cast<object>().Select(o => o.ToString()));
             string dir = ConfigurationManager.AppSettings["printingMedia"];
             Directory.CreateDirectory(dir);
             File.Delete(dir + "NewSuppliers.pdf"); File.Delete(dir + "Suppliers List_Report.xls");

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -45,7 +46,6 @@ namespace School.Tests
                 if (now[r[0].ToString()] != r[1].ToString()) Set(r[0].ToString(), r[1].ToString());
         }
 
-        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
         static void Set(string fentry, string value) =>
             AppFixture.Query("UPDATE registryTable SET entryValue='" + value + "' WHERE fentry='" + fentry + "'");
         static string Entry(string fentry) => AppFixture.Scalar("SELECT entryValue FROM registryTable WHERE fentry='" + fentry + "'")?.ToString();
@@ -56,19 +56,19 @@ namespace School.Tests
                 .ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
         static string App(string key) => Settings()[key];
         static string Loaded(string key) => ConfigurationManager.AppSettings[key];
-        static void Page(Form f, string page) { var t = C<TabControl>(f, "tabControl1"); t.SelectedTab = (TabPage)t.Controls[page]; Application.DoEvents(); }
+        static void Page(Form f, string page) { var t = Get<TabControl>(f, "tabControl1"); t.SelectedTab = (TabPage)t.Controls[page]; Application.DoEvents(); }
 
         [Fact]
         public void Load_fills_the_settings_from_registry_and_config()
         {
             Set("collectTax", "1"); Set("taxBillCaption1", "GST INVOICE"); Set("productListOnCNBM", "C"); Set("dfCustomerLetter", "K");
             var f = fx.Open("SalesOptions", "menu");
-            Assert.True(C<CheckBox>(f, "chkCollectTax").Checked);
-            Assert.Equal("GST INVOICE", C<TextBox>(f, "txttaxBillCaption1").Text);
-            Assert.True(C<RadioButton>(f, "optItemCode2Product").Checked);
-            Assert.Equal(Loaded("topMarginw"), C<TextBox>(f, "txtTopMarginw").Text);
-            Assert.Equal("K", C<ComboBox>(f, "cmbLetter3").Text);   // set at the end of the config block
-            Assert.Equal(Loaded("showTaxRateInOp") == "1", C<CheckBox>(f, "chkShowTaxeRateInOp").Checked);
+            Assert.True(Get<CheckBox>(f, "chkCollectTax").Checked);
+            Assert.Equal("GST INVOICE", Get<TextBox>(f, "txttaxBillCaption1").Text);
+            Assert.True(Get<RadioButton>(f, "optItemCode2Product").Checked);
+            Assert.Equal(Loaded("topMarginw"), Get<TextBox>(f, "txtTopMarginw").Text);
+            Assert.Equal("K", Get<ComboBox>(f, "cmbLetter3").Text);   // set at the end of the config block
+            Assert.Equal(Loaded("showTaxRateInOp") == "1", Get<CheckBox>(f, "chkShowTaxeRateInOp").Checked);
             Assert.Empty(fx.Messages);
         }
 
@@ -77,12 +77,12 @@ namespace School.Tests
         {
             Set("collectTax", "0");
             var f = fx.Open("SalesOptions", "menu");
-            C<CheckBox>(f, "chkCollectTax").Checked = true;
-            C<ComboBox>(f, "cmbFontName2").Text = "Courier";
-            C<TextBox>(f, "txtRateWidth").Text = "9";
-            C<RadioButton>(f, "optWindows").Checked = true;
-            C<TextBox>(f, "txtPrinterPort").Text = "LPT2";
-            C<Button>(f, "cmdOk").PerformClick();
+            Get<CheckBox>(f, "chkCollectTax").Checked = true;
+            Get<ComboBox>(f, "cmbFontName2").Text = "Courier";
+            Get<TextBox>(f, "txtRateWidth").Text = "9";
+            Get<RadioButton>(f, "optWindows").Checked = true;
+            Get<TextBox>(f, "txtPrinterPort").Text = "LPT2";
+            Get<Button>(f, "cmdOk").PerformClick();
             Assert.Equal(new[] { "OK.." }, fx.Messages);
             Assert.Equal("1", Entry("collectTax"));
             Assert.Equal("Courier", Entry("captionFontName"));
@@ -97,7 +97,7 @@ namespace School.Tests
         public void Ok_with_media_and_port_unchanged_leaves_pbat_alone()
         {
             var f = fx.Open("SalesOptions", "menu");
-            C<Button>(f, "cmdOk").PerformClick();
+            Get<Button>(f, "cmdOk").PerformClick();
             Assert.Equal(new[] { "OK.." }, fx.Messages);
             Assert.False(File.Exists(Path.Combine(dir, "pbat.bat")));
         }
@@ -107,9 +107,9 @@ namespace School.Tests
         {
             var f = fx.Open("SalesOptions", "menu");
             string share = App("printerShare");
-            C<TextBox>(f, "txtPrintShareName").Text = "printer";
-            C<TextBox>(f, "txtPrinterPort").Text = "LPT3";
-            C<Button>(f, "cmdOk").PerformClick();
+            Get<TextBox>(f, "txtPrintShareName").Text = "printer";
+            Get<TextBox>(f, "txtPrinterPort").Text = "LPT3";
+            Get<Button>(f, "cmdOk").PerformClick();
             Assert.StartsWith("Incorrect Printer\\Share printer", fx.Messages.Single());
             Assert.Equal(share, App("printerShare"));
             Assert.False(File.Exists(Path.Combine(dir, "pbat.bat")));
@@ -120,11 +120,11 @@ namespace School.Tests
         {
             var f = fx.Open("SalesOptions", "menu");
             Page(f, "tabPage3");
-            C<TextBox>(f, "txttaxBillCaption2").Text = "Original for buyer";
-            C<TextBox>(f, "txtdeclarationLine6").Text = "Goods once sold";
-            C<TextBox>(f, "txtNewArrivals").Text = "Pens, inks";
-            C<CheckBox>(f, "chkShowTaxBillCaption").Checked = false;
-            C<Button>(f, "btnOk3").PerformClick();
+            Get<TextBox>(f, "txttaxBillCaption2").Text = "Original for buyer";
+            Get<TextBox>(f, "txtdeclarationLine6").Text = "Goods once sold";
+            Get<TextBox>(f, "txtNewArrivals").Text = "Pens, inks";
+            Get<CheckBox>(f, "chkShowTaxBillCaption").Checked = false;
+            Get<Button>(f, "btnOk3").PerformClick();
             Assert.Equal(new[] { "OK.." }, fx.Messages);
             Assert.Equal("Original for buyer", Entry("taxBillCaption2"));
             Assert.Equal("Goods once sold", Entry("declarationLine6"));
@@ -138,12 +138,12 @@ namespace School.Tests
             Set("productListOnCNBM", "N");
             foreach (var s in new[] { "Sp", "Pp", "Op" }) DbModule.UpdateAppSettings("showRackNoIn" + s, "0");
             var f = fx.Open("SalesOptions", "menu");
-            C<Button>(f, "cmdOk").PerformClick();   // cmdT then carries a finished transaction and old parameters
+            Get<Button>(f, "cmdOk").PerformClick();   // cmdT then carries a finished transaction and old parameters
             Page(f, "tabPage4");
-            foreach (var s in new[] { "Sp", "Pp", "Op" }) C<CheckBox>(f, "chkShowRackNoIn" + s).Checked = true;
-            C<CheckBox>(f, "chkShowMfgInPp").Checked = true;
-            C<RadioButton>(f, "optItemCode2Product").Checked = true;
-            C<Button>(f, "btnOk4").PerformClick();
+            foreach (var s in new[] { "Sp", "Pp", "Op" }) Get<CheckBox>(f, "chkShowRackNoIn" + s).Checked = true;
+            Get<CheckBox>(f, "chkShowMfgInPp").Checked = true;
+            Get<RadioButton>(f, "optItemCode2Product").Checked = true;
+            Get<Button>(f, "btnOk4").PerformClick();
             Assert.Equal(new[] { "OK..", "OK" }, fx.Messages);
             Assert.Equal("C", Entry("productListOnCNBM"));
             Assert.Equal(new[] { "1", "1", "1", "1" }, new[] { App("showRackNoInSp"), App("showRackNoInPp"), App("showRackNoInOp"), App("showMfgInPp") });
@@ -157,7 +157,7 @@ namespace School.Tests
             foreach (var (key, handled) in new[] { ('7', false), ('\b', false), ('a', true), ('.', true) })
             {
                 var e = new KeyPressEventArgs(key);
-                raise.Invoke(C<TextBox>(f, "txtpaperWidthw"), new object[] { e });
+                raise.Invoke(Get<TextBox>(f, "txtpaperWidthw"), new object[] { e });
                 Assert.Equal(handled, e.Handled);
             }
         }
@@ -166,7 +166,7 @@ namespace School.Tests
         public void Close_closes_the_form()
         {
             var f = fx.Open("SalesOptions", "menu");
-            C<Button>(f, "cmdClose").PerformClick();
+            Get<Button>(f, "cmdClose").PerformClick();
             Application.DoEvents();
             Assert.True(f.IsDisposed);
         }
@@ -176,14 +176,14 @@ namespace School.Tests
         {
             Set("showCustomerListOnLetter", "0");
             var h = fx.Open("SalesOptionsHidden", "menu");
-            C<CheckBox>(h, "chkShowCustomerListOnLetter").Checked = true;
-            C<Button>(h, "cmdOk").PerformClick();
+            Get<CheckBox>(h, "chkShowCustomerListOnLetter").Checked = true;
+            Get<Button>(h, "cmdOk").PerformClick();
             var f = fx.Open("SalesOptions", "menu");
-            C<ComboBox>(f, "cmbLetter3").Text = "K";
-            C<Button>(f, "cmdOk").PerformClick();
+            Get<ComboBox>(f, "cmbLetter3").Text = "K";
+            Get<Button>(f, "cmdOk").PerformClick();
             Assert.Equal(new[] { "OK..", "OK.." }, fx.Messages);
             var r = fx.Open("RetailSales", "normalSales");
-            Assert.Equal("K", C<TextBox>(r, "txtLetter").Text);
+            Assert.Equal("K", Get<TextBox>(r, "txtLetter").Text);
         }
 
         [Fact]
@@ -191,12 +191,12 @@ namespace School.Tests
         {
             Set("CBSEschool", "1"); Set("medicalStore", "0"); Set("showElecode", "0");
             var f = fx.Open("SalesOptionsHidden", "menu");
-            Assert.True(C<CheckBox>(f, "chkCBSESchool").Checked);
-            Assert.False(C<CheckBox>(f, "chkMedicalStore").Checked);
-            C<CheckBox>(f, "chkMedicalStore").Checked = true;
-            C<CheckBox>(f, "chkShowElecode").Checked = true;
-            C<CheckBox>(f, "chkCBSESchool").Checked = false;
-            C<Button>(f, "cmdOk").PerformClick();
+            Assert.True(Get<CheckBox>(f, "chkCBSESchool").Checked);
+            Assert.False(Get<CheckBox>(f, "chkMedicalStore").Checked);
+            Get<CheckBox>(f, "chkMedicalStore").Checked = true;
+            Get<CheckBox>(f, "chkShowElecode").Checked = true;
+            Get<CheckBox>(f, "chkCBSESchool").Checked = false;
+            Get<Button>(f, "cmdOk").PerformClick();
             Assert.Equal(new[] { "OK.." }, fx.Messages);
             Assert.Equal(new[] { "1", "1", "0" }, new[] { Entry("medicalStore"), Entry("showElecode"), Entry("CBSEschool") });
         }
@@ -206,7 +206,7 @@ namespace School.Tests
         {
             var f = fx.Open("SalesOptionsHidden", "menu");
             fx.Main.statusStrip.Items[4].Text = "busy";
-            C<Button>(f, "cmdClose").PerformClick();
+            Get<Button>(f, "cmdClose").PerformClick();
             Application.DoEvents();
             Assert.True(f.IsDisposed);
             Assert.Equal(CModule.softwareBy, fx.Main.statusStrip.Items[4].Text);

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -64,9 +65,6 @@ namespace School.Tests
         }
 
         T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Click(Button b) { b.PerformClick(); Application.DoEvents(); }
-        static string Cell(DataGridView g, int r, int c) => Convert.ToString(g.Rows[r].Cells[c].Value);
-        static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Cell(g, r, c) == v);
 
         Form OpenSales(string mode)
         {

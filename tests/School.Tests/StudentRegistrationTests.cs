@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -39,20 +40,6 @@ namespace School.Tests
                 "INSERT INTO institutions (institution) VALUES ('ST OLD SCHOOL');");
         }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Call(Form f, string handler, params object[] args) { f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args); Application.DoEvents(); }
-        /// <summary>Clicks a button the way a user does: its tab page shown first (Mono clicks only a selectable button).</summary>
-        static void Click(Form f, string button)
-        {
-            var b = Get<Button>(f, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
-            Application.DoEvents();
-            b.PerformClick();
-            Application.DoEvents();
-        }
-        static void Text(Form f, string control, string text) { Get<Control>(f, control).Text = text; Application.DoEvents(); }
-        static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
 
         /// <summary>Opens the page and registers a student with an auto number; gives the form and the number.</summary>
         Form Register(string name, string ssId, out string usrNo)

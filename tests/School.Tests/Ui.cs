@@ -60,6 +60,9 @@ namespace School.Tests
 
         public static string Cell(DataGridView g, int row, int col) => Convert.ToString(g.Rows[row].Cells[col].Value);
 
+        /// <summary>The first row whose cell in column c reads v.</summary>
+        public static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Cell(g, r, c) == v);
+
         public static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
 
         /// <summary>Runs SQL on a connection of the test's own (seeding, cleaning up).</summary>
