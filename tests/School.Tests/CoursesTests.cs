@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -58,42 +58,8 @@ namespace School.Tests
                 "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 951, 1000);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 952, 200);");
         }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Call(Form f, string handler, params object[] args) { f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args); Application.DoEvents(); }
-        /// <summary>Clicks a button the way a user does: its tab page shown first (Mono clicks only a selectable button).</summary>
-        static void Click(Form f, string button)
-        {
-            var b = Get<Button>(f, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
-            Application.DoEvents();
-            b.PerformClick();
-            Application.DoEvents();
-        }
-        static void Text(Form f, string control, string text) { Get<Control>(f, control).Text = text; Application.DoEvents(); }
         static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Convert.ToString(g.Rows[r].Cells[c].Value) == v);
-        static void ClickRow(Form f, string grid, string handler, int row, int col = 1)
-        {
-            var g = Get<DataGridView>(f, grid);
-            g.CurrentCell = g.Rows[row].Cells[col];
-            Call(f, handler, g, new DataGridViewCellEventArgs(col, row));
-        }
-        static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
         static string[] Items(Form f, string combo) => Get<ComboBox>(f, combo).Items.Cast<object>().Select(o => o.ToString()).ToArray();
-        /// <summary>Runs act on the dialog of type T that the code is about to open modally, then closes it.</summary>
-        static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                t.Stop();
-                act(d);
-                d.Close();
-            };
-            t.Start();
-        }
         /// <summary>DivisionAllotment in fee mode on fee type IT FEETYPE and the class IT STD1 / 2030-2031 / IT COURSE.</summary>
         Form VanFee()
         {
@@ -103,9 +69,9 @@ namespace School.Tests
                 var ft = Get<ComboBox>(f, c);
                 ft.SelectedItem = ft.Items.Cast<DataItem>().First(i => i.idField == 951);
             }
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
             Application.DoEvents();
             return f;
         }
@@ -120,11 +86,11 @@ namespace School.Tests
             Click(f, "btnAdd");
             string id = S("SELECT courseId FROM studentCourses WHERE course='IT HIGHER'");
             Assert.NotEqual("", id);
-            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER"));
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER"), 1);
             Text(f, "txtCourseName", "IT HIGHER SEC");
             Click(f, "btnEdit");
             Assert.Equal("IT HIGHER SEC", S("SELECT course FROM studentCourses WHERE courseId=" + id));
-            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER SEC"));
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER SEC"), 1);
             Click(f, "btnRemove");
             Assert.Equal("0", S("SELECT COUNT(*) FROM studentCourses WHERE courseId=" + id));
             f.Close();
@@ -136,7 +102,7 @@ namespace School.Tests
         {
             var f = fx.Open("Courses", "normal");
             Text(f, "txtBatch", "2031-2032");
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
+            Pick(f, "cmbBatch", "2030-2031");
             Get<CheckBox>(f, "chkCreateSemester").Checked = true;
             Get<CheckBox>(f, "chkCreateDivision").Checked = true;
             Click(f, "btnAddBatch");
@@ -146,7 +112,7 @@ namespace School.Tests
             Assert.NotEqual("", smId);
             Assert.Equal("2", S("SELECT COUNT(*) FROM classdivisions WHERE smId=" + smId));
             // Job 5: the display order alone.
-            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 2, "2031-2032"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 2, "2031-2032"), 1);
             Text(f, "txtDisplayOrder", "9");
             Call(f, "linkLabel2_LinkClicked", null, null);
             Assert.Equal("9", S("SELECT displayOrder FROM batchMaster WHERE bmId=" + bmId));
@@ -165,9 +131,9 @@ namespace School.Tests
             Click(f, "btnAddStandard");
             Assert.Equal("IT9", S("SELECT acronym FROM semesterNames WHERE semesterName='IT STD9'"));
             Assert.Equal("7", S("SELECT displayOrder FROM semesterNames WHERE semesterName='IT STD9'"));
-            Get<ComboBox>(f, "cmbCourse4").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbBatch4").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbSemester4").Text = "IT STD9";
+            Pick(f, "cmbCourse4", "IT COURSE");
+            Pick(f, "cmbBatch4", "2030-2031");
+            Pick(f, "cmbSemester4", "IT STD9");
             Text(f, "txtSeatAlloted", "45");
             Text(f, "txtSeatFilled", "3");
             Click(f, "btnAddStd");
@@ -175,7 +141,7 @@ namespace School.Tests
             Assert.Equal("45", S("SELECT totalSeats FROM semesterMaster WHERE smId=" + smId));
             Assert.Equal("1", S("SELECT COUNT(*) FROM classdivisions WHERE smId=" + smId));
             var g4 = Get<DataGridView>(f, "g4");
-            ClickRow(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"));
+            CellClick(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"), 1);
             Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
             // 'c' in the filled-seats box restores the filled seats of the row, not the fee column.
             Text(f, "txtSeatFilled", "");
@@ -193,15 +159,15 @@ namespace School.Tests
         public void DivisionListAddAndGuardedRemove()
         {
             var f = fx.Open("Courses", "normal");
-            Get<ComboBox>(f, "cmbBatch5").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse5").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester5").Text = "IT STD1";
+            Pick(f, "cmbBatch5", "2030-2031");
+            Pick(f, "cmbCourse5", "IT COURSE");
+            Pick(f, "cmbSemester5", "IT STD1");
             Application.DoEvents();
             var g5 = Get<DataGridView>(f, "g5");
             Assert.Equal(3, g5.RowCount);
             // Click ITB first, then ITA (which has a student): removing ITA must be refused.
-            ClickRow(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITB"));
-            ClickRow(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITA"));
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITB"), 1);
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITA"), 1);
             fx.Messages.Clear();
             Click(f, "btnRemoveDiv");
             Assert.Equal("1", S("SELECT COUNT(*) FROM classdivisions WHERE cdId=951"));
@@ -209,12 +175,12 @@ namespace School.Tests
             Click(f, "btnClear5");
             AppFixture.Query("IF NOT EXISTS (SELECT 1 FROM divisions WHERE division='ITC') INSERT INTO divisions (division) VALUES ('ITC')");
             Get<ComboBox>(f, "cmbDivision5").Items.Add("ITC");
-            Get<ComboBox>(f, "cmbDivision5").Text = "ITC";
-            Get<ComboBox>(f, "cmbBlock").Text = "IT BLOCK";
+            Pick(f, "cmbDivision5", "ITC");
+            Pick(f, "cmbBlock", "IT BLOCK");
             Application.DoEvents();
-            Get<ComboBox>(f, "cmbHallNo").Text = "IT-101";
-            Get<ComboBox>(f, "cmbMedium").Text = "IT MEDIUM";
-            Get<ComboBox>(f, "cmbEmpNo").Text = "IT-T1";
+            Pick(f, "cmbHallNo", "IT-101");
+            Pick(f, "cmbMedium", "IT MEDIUM");
+            Pick(f, "cmbEmpNo", "IT-T1");
             Text(f, "txtStrength", "35");
             Click(f, "btnAddDiv");
             Assert.Equal("35", S("SELECT cd.strength FROM classdivisions cd JOIN divisions d ON cd.divisionId=d.divisionId WHERE cd.smId=951 AND d.division='ITC'"));
@@ -226,23 +192,23 @@ namespace School.Tests
         public void AllotmentListsClassAndSavesDivisionAndClassNo()
         {
             var f = fx.Open("DivisionAllotment", "normal");
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
             Application.DoEvents();
             var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal(3, g1.RowCount);
             int ben = RowOf(g1, 1, "IT952");
-            ClickRow(f, "g1", "g1_CellClick", ben);
-            Get<ComboBox>(f, "cmbDivision2").Text = "ITB";
+            CellClick(f, "g1", "g1_CellClick", ben, 1);
+            Pick(f, "cmbDivision2", "ITB");
             Text(f, "txtClassNo", "2");
             Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D2));
             Click(f, "btnAdd");
             Assert.Equal("952", S("SELECT divisionId FROM admissionMaster WHERE amId=952"));
             Assert.Equal("2", S("SELECT classNo FROM admissionMaster WHERE amId=952"));
             // A class number already given in the same division is refused and nothing is saved.
-            ClickRow(f, "g1", "g1_CellClick", RowOf(g1, 1, "IT951"));
-            Get<ComboBox>(f, "cmbDivision2").Text = "ITB";
+            CellClick(f, "g1", "g1_CellClick", RowOf(g1, 1, "IT951"), 1);
+            Pick(f, "cmbDivision2", "ITB");
             Text(f, "txtClassNo", "2");
             Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D2));
             fx.Messages.Clear();
@@ -257,9 +223,9 @@ namespace School.Tests
         public void AllotmentYearWiseStatusList()
         {
             var f = fx.Open("DivisionAllotment", "normal");
-            Get<ComboBox>(f, "cmbBatch4").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse4").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester4").Text = "IT STD1";
+            Pick(f, "cmbBatch4", "2030-2031");
+            Pick(f, "cmbCourse4", "IT COURSE");
+            Pick(f, "cmbSemester4", "IT STD1");
             Application.DoEvents();
             Click(f, "btnSearch4");
             var g4 = Get<DataGridView>(f, "g4");
@@ -285,7 +251,7 @@ namespace School.Tests
             OnDialog<EmployeeMaster>(d =>
             {
                 Text(d, "txtEmployeeNo", "IT-T2"); Text(d, "txtEmployee", "IT TEACHER2");
-                Get<ComboBox>(d, "cmbDesignation").Text = "TEACHER"; Click(d, "btnAdd");
+                Pick(d, "cmbDesignation", "TEACHER"); Click(d, "btnAdd");
             });
             Call(f, "linkLabel1_LinkClicked", null, null);
             Assert.Contains("IT-T2", Items(f, "cmbEmpNo"));
@@ -314,11 +280,11 @@ namespace School.Tests
         public void AllotmentDivisionPickListsItsStudents()
         {
             var f = fx.Open("DivisionAllotment", "normal");
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
             fx.Messages.Clear();
-            Get<ComboBox>(f, "cmbDivision").Text = "ITA";
+            Pick(f, "cmbDivision", "ITA");
             Application.DoEvents();
             Assert.Empty(fx.Messages);
             Click(f, "btnSearch");
@@ -352,20 +318,20 @@ namespace School.Tests
         {
             var f = VanFee();
             var g22 = Get<DataGridView>(f, "g22");
-            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"), 1);
             Assert.Equal(new object[] { "1", "1000", "200" }, new[] { 0, 1, 2 }.Select(c => g22.Rows[0].Cells[c].Value));
             Assert.Equal("200", g22.Rows[1].Cells[2].Value);
-            ClickRow(f, "g22", "g22_CellClick", 1, 2);
+            CellClick(f, "g22", "g22_CellClick", 1, 2);
             Text(f, "txtFee2", "150");
             Call(f, "txtCLab2_KeyUp", Get<TextBox>(f, "txtFee2"), new KeyEventArgs(Keys.D0));
             Click(f, "btnSubmit");
             Assert.Equal("150", S("SELECT feeamount FROM semFeeStudentSub WHERE amId=951 AND typeId=951 AND instalment=2 AND feeId=952"));
             Assert.Equal("4", S("SELECT COUNT(*) FROM semFeeStudentSub WHERE amId=951 AND typeId=951"));
             g22.Rows[1].Cells[2].Value = "";
-            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"), 1);
             Assert.Equal("150", g22.Rows[1].Cells[2].Value);
             // The main page's Installments link shows the student clicked there, not the one last shown.
-            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 1, "IT952"));
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 1, "IT952"), 1);
             Call(f, "linkLabel1_Click", null, EventArgs.Empty);
             Assert.Equal("200", g22.Rows[1].Cells[2].Value);
             f.Close();
@@ -377,9 +343,9 @@ namespace School.Tests
         public void VanFeeClassRatesToExcel()
         {
             var f = VanFee();
-            Get<ComboBox>(f, "cmbBatch3").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse3").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester3").Text = "IT STD1";
+            Pick(f, "cmbBatch3", "2030-2031");
+            Pick(f, "cmbCourse3", "IT COURSE");
+            Pick(f, "cmbSemester3", "IT STD1");
             Application.DoEvents();
             Click(f, "btnSearch3");
             var g3 = Get<DataGridView>(f, "g3");
