@@ -119,8 +119,95 @@ namespace School.Tests
             f.Close();
         }
 
-        // Courses jobs 6, 9, 10: a standard name, its activation in a batch with seats (and a default
-        // division), then removing the activation.
+        // Courses jobs 3-4: a first year (no model year) added, renamed keeping its dates, and
+        // removed; a name that is not one year apart, and a year with activations, are refused.
+        [Fact]
+        public void BatchEditRemoveAndRules()
+        {
+            var f = fx.Open("Courses", "normal");
+            Get<CheckBox>(f, "chkNew2").Checked = true;
+            Get<CheckBox>(f, "chkCreateSemester").Checked = false;
+            fx.Messages.Clear();
+            Text(f, "txtBatch", "2040-2042");
+            Click(f, "btnAddBatch");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Invalid Batch Name 2040-2042"));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE batchName='2040-2042'"));
+            Text(f, "txtBatch", "2040-2041");
+            Get<DateTimePicker>(f, "dtpDateFrom2").Value = new DateTime(2040, 6, 1);
+            Click(f, "btnAddBatch");
+            string bmId = S("SELECT bmId FROM batchMaster WHERE batchName='2040-2041'");
+            Assert.NotEqual("", bmId);
+            var g2 = Get<DataGridView>(f, "g2");
+            Get<DateTimePicker>(f, "dtpDateFrom2").Value = DateTime.Today;
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2040-2041"), 1);
+            Text(f, "txtBatch", "2041-2042");
+            Click(f, "btnEditBatch");
+            Assert.Equal("2041-2042", S("SELECT batchName FROM batchMaster WHERE bmId=" + bmId));
+            Assert.Equal("01/06/2040", S("SELECT CONVERT(varchar, dateFrom, 103) FROM batchMaster WHERE bmId=" + bmId));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM batchMaster WHERE batchName LIKE '204%'"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2041-2042"), 1);
+            Click(f, "btnRemoveBatch");
+            Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE bmId=" + bmId));
+            Assert.DoesNotContain("2041-2042", Items(f, "cmbBatch4"));
+            fx.Messages.Clear();
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2030-2031"), 1);
+            Click(f, "btnRemoveBatch");
+            Assert.Contains(fx.Messages, m => m.Contains("Standard Activation entries exist"));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM batchMaster WHERE bmId=951"));
+            f.Close();
+        }
+
+        // Courses jobs 6-7: a standard name's short form and promotion edited and shown again, then
+        // the name removed; a name in use by an activation is refused.
+        [Fact]
+        public void StandardNameEditPromotionAndRemove()
+        {
+            var f = fx.Open("Courses", "normal");
+            Text(f, "txtSemester3", "IT STD8");
+            Text(f, "txtAcronym3", "IT8");
+            Click(f, "btnAddStandard");
+            string id = S("SELECT semNameId FROM semesterNames WHERE semesterName='IT STD8'");
+            Assert.NotEqual("", id);
+            var g3 = Get<DataGridView>(f, "g3");
+            CellClick(f, "g3", "g3_CellClick_1", RowOf(g3, 2, "IT STD8"), 0);
+            Text(f, "txtAcronym3", "IT8X");
+            Pick(f, "cmbPrmoSem3", "IT STD2");
+            Click(f, "btnEditStandard");
+            Assert.Equal("IT8X", S("SELECT acronym FROM semesterNames WHERE semNameId=" + id));
+            Assert.Equal("952", S("SELECT pSemNameId FROM semesterNames WHERE semNameId=" + id));
+            Assert.Equal("IT STD2", Cell(g3, RowOf(g3, 2, "IT STD8"), 5));
+            CellClick(f, "g3", "g3_CellClick_1", RowOf(g3, 2, "IT STD8"), 0);
+            Click(f, "btnRemoveStandard");
+            Assert.Equal("0", S("SELECT COUNT(*) FROM semesterNames WHERE semNameId=" + id));
+            Assert.DoesNotContain("IT STD8", Items(f, "cmbSemester4"));
+            fx.Messages.Clear();
+            CellClick(f, "g3", "g3_CellClick_1", RowOf(g3, 2, "IT STD1"), 0);
+            Click(f, "btnRemoveStandard");
+            Assert.Contains(fx.Messages, m => m.Contains("Standard Activation entries exist"));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM semesterNames WHERE semNameId=951"));
+            f.Close();
+        }
+
+        // The compulsory entries of each tab: a missing one is told and nothing is saved.
+        [Fact]
+        public void CoursesRefuseMissingEntries()
+        {
+            var f = fx.Open("Courses", "normal");
+            string counts = "SELECT (SELECT COUNT(*) FROM studentCourses) + (SELECT COUNT(*) FROM semesterNames) + (SELECT COUNT(*) FROM semesterMaster) + (SELECT COUNT(*) FROM classdivisions)";
+            string before = S(counts);
+            fx.Messages.Clear();
+            Click(f, "btnAdd");
+            Click(f, "btnAddStandard");
+            Click(f, "btnAddStd");
+            Click(f, "btnAddDiv");
+            Assert.Equal(new[] { Get<Label>(f, "lblCourse").Text + " Missing !!", "Check Compulsory Entries", "Check Compulsory Entries", "Check * Compulsory Entries" }, fx.Messages);
+            Assert.Equal(before, S(counts));
+            f.Close();
+        }
+
+        // Courses jobs 6, 8-10: a standard name, its activation in a batch with seats (and a default
+        // division), its seats edited, a second activation of a class refused, then removing the
+        // activation, after which the course's activations of every year are listed.
         [Fact]
         public void StandardNameActivateAndRemove()
         {
@@ -143,18 +230,39 @@ namespace School.Tests
             var g4 = Get<DataGridView>(f, "g4");
             CellClick(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"), 1);
             Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
-            // 'c' in the filled-seats box restores the filled seats of the row, not the fee column.
+            // 'c' in a seat box restores that box's column of the row (not the next column), and
+            // typing writes the row's own column.
             Text(f, "txtSeatFilled", "");
             Call(f, "txtSeatAlloted_KeyPress", Get<TextBox>(f, "txtSeatFilled"), new KeyPressEventArgs('c'));
             Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
+            Text(f, "txtSeatAlloted", "");
+            Call(f, "txtSeatAlloted_KeyPress", Get<TextBox>(f, "txtSeatAlloted"), new KeyPressEventArgs('c'));
+            Assert.Equal("45", Get<TextBox>(f, "txtSeatAlloted").Text);
+            Text(f, "txtSeatAlloted", "50");
+            Call(f, "txtSeatAlloted_KeyUp", Get<TextBox>(f, "txtSeatAlloted"), new KeyEventArgs(Keys.D0));
+            int std9 = RowOf(g4, 2, "IT STD9");
+            Assert.Equal(new[] { "50", "3" }, new[] { Cell(g4, std9, 6), Cell(g4, std9, 7) });
+            Click(f, "btnEditStd");
+            Assert.Equal("50", S("SELECT totalSeats FROM semesterMaster WHERE smId=" + smId));
+            Assert.Equal("50", Cell(g4, RowOf(g4, 2, "IT STD9"), 6));
+            fx.Messages.Clear();
+            Pick(f, "cmbBatch4", "2030-2031");
+            Pick(f, "cmbSemester4", "IT STD1");
+            Click(f, "btnAddStd");
+            Assert.Contains("IT STD1 Entry Exists", fx.Messages);
+            Assert.Equal("1", S("SELECT COUNT(*) FROM semesterMaster WHERE bmId=951 AND semNameId=951 AND courseId=951"));
+            CellClick(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"), 1);
             Click(f, "btnRemoveStd");
             Assert.Equal("0", S("SELECT COUNT(*) FROM semesterMaster WHERE smId=" + smId));
-            Assert.DoesNotContain(Enumerable.Range(0, g4.RowCount).Select(r => Convert.ToString(g4.Rows[r].Cells[2].Value)), v => v == "IT STD9");
+            var shown = Enumerable.Range(0, g4.RowCount).Select(r => Cell(g4, r, 2) + "/" + Cell(g4, r, 3)).ToList();
+            Assert.DoesNotContain("IT STD9/2030-2031", shown);
+            Assert.Contains("IT STD1/2030-2031", shown);
             f.Close();
         }
 
-        // Courses jobs 11-13: list a class's divisions, add one, and refuse to remove a division that
-        // has students while the checked division is the clicked row's.
+        // Courses jobs 11-13 and the look-ups of 14: list a class's divisions, refuse to remove a
+        // division that has students (checked against the clicked row's division), add one, edit
+        // it and remove it.
         [Fact]
         public void DivisionListAddAndGuardedRemove()
         {
@@ -176,26 +284,42 @@ namespace School.Tests
             AppFixture.Query("IF NOT EXISTS (SELECT 1 FROM divisions WHERE division='ITC') INSERT INTO divisions (division) VALUES ('ITC')");
             Get<ComboBox>(f, "cmbDivision5").Items.Add("ITC");
             Pick(f, "cmbDivision5", "ITC");
+            // The look-ups: a block's one hall is picked, and a teacher's number shows the name.
             Pick(f, "cmbBlock", "IT BLOCK");
-            Application.DoEvents();
-            Pick(f, "cmbHallNo", "IT-101");
+            Assert.Equal("IT-101", Get<ComboBox>(f, "cmbHallNo").Text);
             Pick(f, "cmbMedium", "IT MEDIUM");
             Pick(f, "cmbEmpNo", "IT-T1");
+            Assert.Equal("IT TEACHER", Get<Label>(f, "lblEmployeeName").Text);
             Text(f, "txtStrength", "35");
             Click(f, "btnAddDiv");
-            Assert.Equal("35", S("SELECT cd.strength FROM classdivisions cd JOIN divisions d ON cd.divisionId=d.divisionId WHERE cd.smId=951 AND d.division='ITC'"));
+            const string itc = "SELECT cd.{0} FROM classdivisions cd JOIN divisions d ON cd.divisionId=d.divisionId WHERE cd.smId=951 AND d.division='ITC'";
+            Assert.Equal("35", S(string.Format(itc, "strength")));
+            Assert.Equal("IT-101", Cell(g5, RowOf(g5, 2, "ITC"), 6));
+            // Edit the new division's strength, then remove it (no student is in it).
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITC"), 1);
+            Text(f, "txtStrength", "36");
+            Click(f, "btnEditDiv");
+            Assert.Equal("36", S(string.Format(itc, "strength")));
+            Assert.Equal(4, g5.RowCount);
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITC"), 1);
+            Click(f, "btnRemoveDiv");
+            Assert.Equal("", S(string.Format(itc, "cdId")));
+            Assert.Equal(3, g5.RowCount);
             f.Close();
         }
 
-        // DivisionAllotment jobs 1-3: list a class's students, give one a division and class number, save all.
+        // DivisionAllotment jobs 1-3: list a class's students (none without a class), give one a
+        // division and class number, save all rows or the current one; All fills every row.
         [Fact]
         public void AllotmentListsClassAndSavesDivisionAndClassNo()
         {
             var f = fx.Open("DivisionAllotment", "normal");
+            fx.Messages.Clear();
+            Click(f, "btnAdd");
+            Assert.Contains(fx.Messages, m => m.EndsWith(" Missing !!"));
             Pick(f, "cmbBatch", "2030-2031");
             Pick(f, "cmbCourse", "IT COURSE");
             Pick(f, "cmbSemester", "IT STD1");
-            Application.DoEvents();
             var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal(3, g1.RowCount);
             int ben = RowOf(g1, 1, "IT952");
@@ -215,7 +339,72 @@ namespace School.Tests
             Click(f, "btnAdd");
             Assert.Contains(fx.Messages, m => m.StartsWith("Duplicate Class No"));
             Assert.Equal("951", S("SELECT divisionId FROM admissionMaster WHERE amId=951"));
+            // OK on one row saves that row alone (IT951's changed row above stays unsaved).
+            CellClick(f, "g1", "g1_CellClick", ben, 1);
+            Text(f, "txtClassNo", "4");
+            Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D4));
+            Click(f, "btnAddSingle");
+            Assert.Equal("4", S("SELECT classNo FROM admissionMaster WHERE amId=952"));
+            Assert.Equal("951", S("SELECT divisionId FROM admissionMaster WHERE amId=951"));
+            // All gives every row the picked division.
+            Pick(f, "cmbDivision2", "ITA");
+            Click(f, "btnAll");
+            Assert.All(new[] { 0, 1 }, r => Assert.Equal("ITA", Cell(g1, r, 6)));
             f.Close();
+        }
+
+        // DivisionAllotment job 12: fee collection, the division page (Tag "dvn") and the class's
+        // student reports (Tag class + ";inner") open modally from the allotment and close.
+        [Fact]
+        public void AllotmentOpensRelatedForms()
+        {
+            var f = fx.Open("DivisionAllotment", "normal");
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
+            bool fee = false;
+            object courses = null, reports = null;
+            string cls = null;
+            OnDialog<FeeCollection>(d => fee = true);
+            Click(f, "btnAdmnFee");
+            Assert.True(fee);
+            OnDialog<Courses>(d => courses = d.Tag);
+            Click(f, "btnAddDivision");
+            Assert.Equal("dvn", courses);
+            OnDialog<StudentReports>(d => { reports = d.Tag; cls = Get<ComboBox>(d, "cmbSemester").Text; });
+            Call(f, "linkLabel1_LinkClicked", Get<LinkLabel>(f, "lnkStudentReports"), null);
+            Assert.Equal("IT STD1;inner", reports);
+            Assert.Equal("IT STD1", cls);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x.Visible && (x is FeeCollection || x is Courses || x is StudentReports));
+            f.Close();
+        }
+
+        // DivisionAllotment job 13: the help of each mode names the class term read from the
+        // settings (read after the STUDENT MODULE check of the logged-in user), and each page's
+        // Close closes the form.
+        [Fact]
+        public void AllotmentHelpAndClose()
+        {
+            string term = S("SELECT entryValue FROM registryTable WHERE fentry='semester'");
+            var f = fx.Open("DivisionAllotment", "normal");
+            fx.Messages.Clear();
+            Click(f, "btnHelp");
+            Assert.StartsWith("Division Allotment", fx.Messages.Single());
+            Assert.Contains("Select " + term + " -> Select All", fx.Messages[0]);
+            Click(f, "button1");
+            Assert.True(f.IsDisposed);
+            f = VanFee();
+            fx.Messages.Clear();
+            Click(f, "btnHelp");
+            Click(f, "button7");
+            Click(f, "button9");
+            Assert.Equal(3, fx.Messages.Count);
+            Assert.StartsWith(CModule.installemtHelp(), fx.Messages[0]);
+            Assert.Contains("1.  Select " + term + "-> Select", fx.Messages[0]);
+            Assert.StartsWith("(I)How to Add  Van Fee of a student?", fx.Messages[1]);
+            Assert.Contains("Click on S# of the Student", fx.Messages[2]);
+            Click(f, "button8");
+            Assert.True(f.IsDisposed);
         }
 
         // DivisionAllotment job 9: the year-wise status list of a class.
@@ -255,6 +444,15 @@ namespace School.Tests
             });
             Call(f, "linkLabel1_LinkClicked", null, null);
             Assert.Contains("IT-T2", Items(f, "cmbEmpNo"));
+            // The rooms and settings pages open in their "NA" mode and close again.
+            object room = null, settings = null;
+            OnDialog<RoomManagement>(d => room = d.Tag);
+            Click(f, "btnNewRoom");
+            Assert.Equal("NA", room);
+            OnDialog<SchoolSettings>(d => settings = d.Tag);
+            Click(f, "btnSettings");
+            Assert.Equal("NA", settings);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x.Visible && (x is RoomManagement || x is SchoolSettings));
             f.Close();
         }
 
@@ -270,6 +468,12 @@ namespace School.Tests
             Text(f, "txtBatch", "IT X");
             Click(f, "btnClear2");
             Assert.Equal("", Get<TextBox>(f, "txtBatch").Text);
+            // Clear after a row click returns to adding: the next OK makes a new course.
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT COURSE"), 1);
+            Click(f, "btnnClear1");
+            Assert.Equal("", Get<TextBox>(f, "txtCourseName").Text);
+            Assert.True(Get<Button>(f, "btnAdd").Enabled);
+            Assert.False(Get<Button>(f, "btnEdit").Enabled);
             Click(f, "btnClose");
             Assert.True(f.IsDisposed);
         }
