@@ -72,7 +72,6 @@ namespace School.Tests
             Pick(f, "cmbBatch", "2030-2031");
             Pick(f, "cmbCourse", "IT COURSE");
             Pick(f, "cmbSemester", "IT STD1");
-            Application.DoEvents();
             return f;
         }
 
@@ -270,7 +269,6 @@ namespace School.Tests
             Pick(f, "cmbBatch5", "2030-2031");
             Pick(f, "cmbCourse5", "IT COURSE");
             Pick(f, "cmbSemester5", "IT STD1");
-            Application.DoEvents();
             var g5 = Get<DataGridView>(f, "g5");
             Assert.Equal(3, g5.RowCount);
             // Click ITB first, then ITA (which has a student): removing ITA must be refused.
@@ -385,14 +383,18 @@ namespace School.Tests
         [Fact]
         public void AllotmentHelpAndClose()
         {
-            string term = S("SELECT entryValue FROM registryTable WHERE fentry='semester'");
-            var f = fx.Open("DivisionAllotment", "normal");
+            string saved = S("SELECT entryValue FROM registryTable WHERE fentry='semester'"), term = "IT CLASS";
+            Exec("UPDATE registryTable SET entryValue='" + term + "' WHERE fentry='semester'");
+            Form f;
+            try { f = fx.Open("DivisionAllotment", "normal"); }
+            finally { Exec("UPDATE registryTable SET entryValue='" + saved + "' WHERE fentry='semester'"); }
             fx.Messages.Clear();
             Click(f, "btnHelp");
             Assert.StartsWith("Division Allotment", fx.Messages.Single());
             Assert.Contains("Select " + term + " -> Select All", fx.Messages[0]);
             Click(f, "button1");
             Assert.True(f.IsDisposed);
+            term = S("SELECT entryValue FROM registryTable WHERE fentry='semester'");
             f = VanFee();
             fx.Messages.Clear();
             Click(f, "btnHelp");
@@ -415,7 +417,6 @@ namespace School.Tests
             Pick(f, "cmbBatch4", "2030-2031");
             Pick(f, "cmbCourse4", "IT COURSE");
             Pick(f, "cmbSemester4", "IT STD1");
-            Application.DoEvents();
             Click(f, "btnSearch4");
             var g4 = Get<DataGridView>(f, "g4");
             Assert.Contains(Enumerable.Range(0, g4.RowCount).Select(r => Convert.ToString(g4.Rows[r].Cells[1].Value)), v => v == "IT951");
@@ -489,7 +490,6 @@ namespace School.Tests
             Pick(f, "cmbSemester", "IT STD1");
             fx.Messages.Clear();
             Pick(f, "cmbDivision", "ITA");
-            Application.DoEvents();
             Assert.Empty(fx.Messages);
             Click(f, "btnSearch");
             var g1 = Get<DataGridView>(f, "g1");
@@ -550,7 +550,6 @@ namespace School.Tests
             Pick(f, "cmbBatch3", "2030-2031");
             Pick(f, "cmbCourse3", "IT COURSE");
             Pick(f, "cmbSemester3", "IT STD1");
-            Application.DoEvents();
             Click(f, "btnSearch3");
             var g3 = Get<DataGridView>(f, "g3");
             Assert.Equal("It Tuition", g3.Columns[2].HeaderText);
