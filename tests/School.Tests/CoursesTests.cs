@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -58,42 +58,8 @@ namespace School.Tests
                 "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 951, 1000);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 952, 200);");
         }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Call(Form f, string handler, params object[] args) { f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args); Application.DoEvents(); }
-        /// <summary>Clicks a button the way a user does: its tab page shown first (Mono clicks only a selectable button).</summary>
-        static void Click(Form f, string button)
-        {
-            var b = Get<Button>(f, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
-            Application.DoEvents();
-            b.PerformClick();
-            Application.DoEvents();
-        }
-        static void Text(Form f, string control, string text) { Get<Control>(f, control).Text = text; Application.DoEvents(); }
         static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Convert.ToString(g.Rows[r].Cells[c].Value) == v);
-        static void ClickRow(Form f, string grid, string handler, int row, int col = 1)
-        {
-            var g = Get<DataGridView>(f, grid);
-            g.CurrentCell = g.Rows[row].Cells[col];
-            Call(f, handler, g, new DataGridViewCellEventArgs(col, row));
-        }
-        static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
         static string[] Items(Form f, string combo) => Get<ComboBox>(f, combo).Items.Cast<object>().Select(o => o.ToString()).ToArray();
-        /// <summary>Runs act on the dialog of type T that the code is about to open modally, then closes it.</summary>
-        static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                t.Stop();
-                act(d);
-                d.Close();
-            };
-            t.Start();
-        }
         /// <summary>DivisionAllotment in fee mode on fee type IT FEETYPE and the class IT STD1 / 2030-2031 / IT COURSE.</summary>
         Form VanFee()
         {
@@ -103,10 +69,9 @@ namespace School.Tests
                 var ft = Get<ComboBox>(f, c);
                 ft.SelectedItem = ft.Items.Cast<DataItem>().First(i => i.idField == 951);
             }
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
-            Application.DoEvents();
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
             return f;
         }
 
@@ -120,11 +85,11 @@ namespace School.Tests
             Click(f, "btnAdd");
             string id = S("SELECT courseId FROM studentCourses WHERE course='IT HIGHER'");
             Assert.NotEqual("", id);
-            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER"));
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER"), 1);
             Text(f, "txtCourseName", "IT HIGHER SEC");
             Click(f, "btnEdit");
             Assert.Equal("IT HIGHER SEC", S("SELECT course FROM studentCourses WHERE courseId=" + id));
-            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER SEC"));
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT HIGHER SEC"), 1);
             Click(f, "btnRemove");
             Assert.Equal("0", S("SELECT COUNT(*) FROM studentCourses WHERE courseId=" + id));
             f.Close();
@@ -136,7 +101,7 @@ namespace School.Tests
         {
             var f = fx.Open("Courses", "normal");
             Text(f, "txtBatch", "2031-2032");
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
+            Pick(f, "cmbBatch", "2030-2031");
             Get<CheckBox>(f, "chkCreateSemester").Checked = true;
             Get<CheckBox>(f, "chkCreateDivision").Checked = true;
             Click(f, "btnAddBatch");
@@ -146,15 +111,102 @@ namespace School.Tests
             Assert.NotEqual("", smId);
             Assert.Equal("2", S("SELECT COUNT(*) FROM classdivisions WHERE smId=" + smId));
             // Job 5: the display order alone.
-            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 2, "2031-2032"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 2, "2031-2032"), 1);
             Text(f, "txtDisplayOrder", "9");
             Call(f, "linkLabel2_LinkClicked", null, null);
             Assert.Equal("9", S("SELECT displayOrder FROM batchMaster WHERE bmId=" + bmId));
             f.Close();
         }
 
-        // Courses jobs 6, 9, 10: a standard name, its activation in a batch with seats (and a default
-        // division), then removing the activation.
+        // Courses jobs 3-4: a first year (no model year) added, renamed keeping its dates, and
+        // removed; a name that is not one year apart, and a year with activations, are refused.
+        [Fact]
+        public void BatchEditRemoveAndRules()
+        {
+            var f = fx.Open("Courses", "normal");
+            Get<CheckBox>(f, "chkNew2").Checked = true;
+            Get<CheckBox>(f, "chkCreateSemester").Checked = false;
+            fx.Messages.Clear();
+            Text(f, "txtBatch", "2040-2042");
+            Click(f, "btnAddBatch");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Invalid Batch Name 2040-2042"));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE batchName='2040-2042'"));
+            Text(f, "txtBatch", "2040-2041");
+            Get<DateTimePicker>(f, "dtpDateFrom2").Value = new DateTime(2040, 6, 1);
+            Click(f, "btnAddBatch");
+            string bmId = S("SELECT bmId FROM batchMaster WHERE batchName='2040-2041'");
+            Assert.NotEqual("", bmId);
+            var g2 = Get<DataGridView>(f, "g2");
+            Get<DateTimePicker>(f, "dtpDateFrom2").Value = DateTime.Today;
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2040-2041"), 1);
+            Text(f, "txtBatch", "2041-2042");
+            Click(f, "btnEditBatch");
+            Assert.Equal("2041-2042", S("SELECT batchName FROM batchMaster WHERE bmId=" + bmId));
+            Assert.Equal("01/06/2040", S("SELECT CONVERT(varchar, dateFrom, 103) FROM batchMaster WHERE bmId=" + bmId));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM batchMaster WHERE batchName LIKE '204%'"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2041-2042"), 1);
+            Click(f, "btnRemoveBatch");
+            Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE bmId=" + bmId));
+            Assert.DoesNotContain("2041-2042", Items(f, "cmbBatch4"));
+            fx.Messages.Clear();
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2030-2031"), 1);
+            Click(f, "btnRemoveBatch");
+            Assert.Contains(fx.Messages, m => m.Contains("Standard Activation entries exist"));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM batchMaster WHERE bmId=951"));
+            f.Close();
+        }
+
+        // Courses jobs 6-7: a standard name's short form and promotion edited and shown again, then
+        // the name removed; a name in use by an activation is refused.
+        [Fact]
+        public void StandardNameEditPromotionAndRemove()
+        {
+            var f = fx.Open("Courses", "normal");
+            Text(f, "txtSemester3", "IT STD8");
+            Text(f, "txtAcronym3", "IT8");
+            Click(f, "btnAddStandard");
+            string id = S("SELECT semNameId FROM semesterNames WHERE semesterName='IT STD8'");
+            Assert.NotEqual("", id);
+            var g3 = Get<DataGridView>(f, "g3");
+            CellClick(f, "g3", "g3_CellClick_1", RowOf(g3, 2, "IT STD8"), 0);
+            Text(f, "txtAcronym3", "IT8X");
+            Pick(f, "cmbPrmoSem3", "IT STD2");
+            Click(f, "btnEditStandard");
+            Assert.Equal("IT8X", S("SELECT acronym FROM semesterNames WHERE semNameId=" + id));
+            Assert.Equal("952", S("SELECT pSemNameId FROM semesterNames WHERE semNameId=" + id));
+            Assert.Equal("IT STD2", Cell(g3, RowOf(g3, 2, "IT STD8"), 5));
+            CellClick(f, "g3", "g3_CellClick_1", RowOf(g3, 2, "IT STD8"), 0);
+            Click(f, "btnRemoveStandard");
+            Assert.Equal("0", S("SELECT COUNT(*) FROM semesterNames WHERE semNameId=" + id));
+            Assert.DoesNotContain("IT STD8", Items(f, "cmbSemester4"));
+            fx.Messages.Clear();
+            CellClick(f, "g3", "g3_CellClick_1", RowOf(g3, 2, "IT STD1"), 0);
+            Click(f, "btnRemoveStandard");
+            Assert.Contains(fx.Messages, m => m.Contains("Standard Activation entries exist"));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM semesterNames WHERE semNameId=951"));
+            f.Close();
+        }
+
+        // The compulsory entries of each tab: a missing one is told and nothing is saved.
+        [Fact]
+        public void CoursesRefuseMissingEntries()
+        {
+            var f = fx.Open("Courses", "normal");
+            string counts = "SELECT (SELECT COUNT(*) FROM studentCourses) + (SELECT COUNT(*) FROM semesterNames) + (SELECT COUNT(*) FROM semesterMaster) + (SELECT COUNT(*) FROM classdivisions)";
+            string before = S(counts);
+            fx.Messages.Clear();
+            Click(f, "btnAdd");
+            Click(f, "btnAddStandard");
+            Click(f, "btnAddStd");
+            Click(f, "btnAddDiv");
+            Assert.Equal(new[] { Get<Label>(f, "lblCourse").Text + " Missing !!", "Check Compulsory Entries", "Check Compulsory Entries", "Check * Compulsory Entries" }, fx.Messages);
+            Assert.Equal(before, S(counts));
+            f.Close();
+        }
+
+        // Courses jobs 6, 8-10: a standard name, its activation in a batch with seats (and a default
+        // division), its seats edited, a second activation of a class refused, then removing the
+        // activation, after which the course's activations of every year are listed.
         [Fact]
         public void StandardNameActivateAndRemove()
         {
@@ -165,9 +217,9 @@ namespace School.Tests
             Click(f, "btnAddStandard");
             Assert.Equal("IT9", S("SELECT acronym FROM semesterNames WHERE semesterName='IT STD9'"));
             Assert.Equal("7", S("SELECT displayOrder FROM semesterNames WHERE semesterName='IT STD9'"));
-            Get<ComboBox>(f, "cmbCourse4").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbBatch4").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbSemester4").Text = "IT STD9";
+            Pick(f, "cmbCourse4", "IT COURSE");
+            Pick(f, "cmbBatch4", "2030-2031");
+            Pick(f, "cmbSemester4", "IT STD9");
             Text(f, "txtSeatAlloted", "45");
             Text(f, "txtSeatFilled", "3");
             Click(f, "btnAddStd");
@@ -175,33 +227,53 @@ namespace School.Tests
             Assert.Equal("45", S("SELECT totalSeats FROM semesterMaster WHERE smId=" + smId));
             Assert.Equal("1", S("SELECT COUNT(*) FROM classdivisions WHERE smId=" + smId));
             var g4 = Get<DataGridView>(f, "g4");
-            ClickRow(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"));
+            CellClick(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"), 1);
             Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
-            // 'c' in the filled-seats box restores the filled seats of the row, not the fee column.
+            // 'c' in a seat box restores that box's column of the row (not the next column), and
+            // typing writes the row's own column.
             Text(f, "txtSeatFilled", "");
             Call(f, "txtSeatAlloted_KeyPress", Get<TextBox>(f, "txtSeatFilled"), new KeyPressEventArgs('c'));
             Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
+            Text(f, "txtSeatAlloted", "");
+            Call(f, "txtSeatAlloted_KeyPress", Get<TextBox>(f, "txtSeatAlloted"), new KeyPressEventArgs('c'));
+            Assert.Equal("45", Get<TextBox>(f, "txtSeatAlloted").Text);
+            Text(f, "txtSeatAlloted", "50");
+            Call(f, "txtSeatAlloted_KeyUp", Get<TextBox>(f, "txtSeatAlloted"), new KeyEventArgs(Keys.D0));
+            int std9 = RowOf(g4, 2, "IT STD9");
+            Assert.Equal(new[] { "50", "3" }, new[] { Cell(g4, std9, 6), Cell(g4, std9, 7) });
+            Click(f, "btnEditStd");
+            Assert.Equal("50", S("SELECT totalSeats FROM semesterMaster WHERE smId=" + smId));
+            Assert.Equal("50", Cell(g4, RowOf(g4, 2, "IT STD9"), 6));
+            fx.Messages.Clear();
+            Pick(f, "cmbBatch4", "2030-2031");
+            Pick(f, "cmbSemester4", "IT STD1");
+            Click(f, "btnAddStd");
+            Assert.Contains("IT STD1 Entry Exists", fx.Messages);
+            Assert.Equal("1", S("SELECT COUNT(*) FROM semesterMaster WHERE bmId=951 AND semNameId=951 AND courseId=951"));
+            CellClick(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"), 1);
             Click(f, "btnRemoveStd");
             Assert.Equal("0", S("SELECT COUNT(*) FROM semesterMaster WHERE smId=" + smId));
-            Assert.DoesNotContain(Enumerable.Range(0, g4.RowCount).Select(r => Convert.ToString(g4.Rows[r].Cells[2].Value)), v => v == "IT STD9");
+            var shown = Enumerable.Range(0, g4.RowCount).Select(r => Cell(g4, r, 2) + "/" + Cell(g4, r, 3)).ToList();
+            Assert.DoesNotContain("IT STD9/2030-2031", shown);
+            Assert.Contains("IT STD1/2030-2031", shown);
             f.Close();
         }
 
-        // Courses jobs 11-13: list a class's divisions, add one, and refuse to remove a division that
-        // has students while the checked division is the clicked row's.
+        // Courses jobs 11-13 and the look-ups of 14: list a class's divisions, refuse to remove a
+        // division that has students (checked against the clicked row's division), add one, edit
+        // it and remove it.
         [Fact]
         public void DivisionListAddAndGuardedRemove()
         {
             var f = fx.Open("Courses", "normal");
-            Get<ComboBox>(f, "cmbBatch5").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse5").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester5").Text = "IT STD1";
-            Application.DoEvents();
+            Pick(f, "cmbBatch5", "2030-2031");
+            Pick(f, "cmbCourse5", "IT COURSE");
+            Pick(f, "cmbSemester5", "IT STD1");
             var g5 = Get<DataGridView>(f, "g5");
             Assert.Equal(3, g5.RowCount);
             // Click ITB first, then ITA (which has a student): removing ITA must be refused.
-            ClickRow(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITB"));
-            ClickRow(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITA"));
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITB"), 1);
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITA"), 1);
             fx.Messages.Clear();
             Click(f, "btnRemoveDiv");
             Assert.Equal("1", S("SELECT COUNT(*) FROM classdivisions WHERE cdId=951"));
@@ -209,47 +281,132 @@ namespace School.Tests
             Click(f, "btnClear5");
             AppFixture.Query("IF NOT EXISTS (SELECT 1 FROM divisions WHERE division='ITC') INSERT INTO divisions (division) VALUES ('ITC')");
             Get<ComboBox>(f, "cmbDivision5").Items.Add("ITC");
-            Get<ComboBox>(f, "cmbDivision5").Text = "ITC";
-            Get<ComboBox>(f, "cmbBlock").Text = "IT BLOCK";
-            Application.DoEvents();
-            Get<ComboBox>(f, "cmbHallNo").Text = "IT-101";
-            Get<ComboBox>(f, "cmbMedium").Text = "IT MEDIUM";
-            Get<ComboBox>(f, "cmbEmpNo").Text = "IT-T1";
+            Pick(f, "cmbDivision5", "ITC");
+            // The look-ups: a block's one hall is picked, and a teacher's number shows the name.
+            Pick(f, "cmbBlock", "IT BLOCK");
+            Assert.Equal("IT-101", Get<ComboBox>(f, "cmbHallNo").Text);
+            Pick(f, "cmbMedium", "IT MEDIUM");
+            Pick(f, "cmbEmpNo", "IT-T1");
+            Assert.Equal("IT TEACHER", Get<Label>(f, "lblEmployeeName").Text);
             Text(f, "txtStrength", "35");
             Click(f, "btnAddDiv");
-            Assert.Equal("35", S("SELECT cd.strength FROM classdivisions cd JOIN divisions d ON cd.divisionId=d.divisionId WHERE cd.smId=951 AND d.division='ITC'"));
+            const string itc = "SELECT cd.{0} FROM classdivisions cd JOIN divisions d ON cd.divisionId=d.divisionId WHERE cd.smId=951 AND d.division='ITC'";
+            Assert.Equal("35", S(string.Format(itc, "strength")));
+            Assert.Equal("IT-101", Cell(g5, RowOf(g5, 2, "ITC"), 6));
+            // Edit the new division's strength, then remove it (no student is in it).
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITC"), 1);
+            Text(f, "txtStrength", "36");
+            Click(f, "btnEditDiv");
+            Assert.Equal("36", S(string.Format(itc, "strength")));
+            Assert.Equal(4, g5.RowCount);
+            CellClick(f, "g5", "g5_CellClick", RowOf(g5, 2, "ITC"), 1);
+            Click(f, "btnRemoveDiv");
+            Assert.Equal("", S(string.Format(itc, "cdId")));
+            Assert.Equal(3, g5.RowCount);
             f.Close();
         }
 
-        // DivisionAllotment jobs 1-3: list a class's students, give one a division and class number, save all.
+        // DivisionAllotment jobs 1-3: list a class's students (none without a class), give one a
+        // division and class number, save all rows or the current one; All fills every row.
         [Fact]
         public void AllotmentListsClassAndSavesDivisionAndClassNo()
         {
             var f = fx.Open("DivisionAllotment", "normal");
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
-            Application.DoEvents();
+            fx.Messages.Clear();
+            Click(f, "btnAdd");
+            Assert.Contains(fx.Messages, m => m.EndsWith(" Missing !!"));
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
             var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal(3, g1.RowCount);
             int ben = RowOf(g1, 1, "IT952");
-            ClickRow(f, "g1", "g1_CellClick", ben);
-            Get<ComboBox>(f, "cmbDivision2").Text = "ITB";
+            CellClick(f, "g1", "g1_CellClick", ben, 1);
+            Pick(f, "cmbDivision2", "ITB");
             Text(f, "txtClassNo", "2");
             Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D2));
             Click(f, "btnAdd");
             Assert.Equal("952", S("SELECT divisionId FROM admissionMaster WHERE amId=952"));
             Assert.Equal("2", S("SELECT classNo FROM admissionMaster WHERE amId=952"));
             // A class number already given in the same division is refused and nothing is saved.
-            ClickRow(f, "g1", "g1_CellClick", RowOf(g1, 1, "IT951"));
-            Get<ComboBox>(f, "cmbDivision2").Text = "ITB";
+            CellClick(f, "g1", "g1_CellClick", RowOf(g1, 1, "IT951"), 1);
+            Pick(f, "cmbDivision2", "ITB");
             Text(f, "txtClassNo", "2");
             Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D2));
             fx.Messages.Clear();
             Click(f, "btnAdd");
             Assert.Contains(fx.Messages, m => m.StartsWith("Duplicate Class No"));
             Assert.Equal("951", S("SELECT divisionId FROM admissionMaster WHERE amId=951"));
+            // OK on one row saves that row alone (IT951's changed row above stays unsaved).
+            CellClick(f, "g1", "g1_CellClick", ben, 1);
+            Text(f, "txtClassNo", "4");
+            Call(f, "txtAdmnNo_KeyUp", Get<TextBox>(f, "txtClassNo"), new KeyEventArgs(Keys.D4));
+            Click(f, "btnAddSingle");
+            Assert.Equal("4", S("SELECT classNo FROM admissionMaster WHERE amId=952"));
+            Assert.Equal("951", S("SELECT divisionId FROM admissionMaster WHERE amId=951"));
+            // All gives every row the picked division.
+            Pick(f, "cmbDivision2", "ITA");
+            Click(f, "btnAll");
+            Assert.All(new[] { 0, 1 }, r => Assert.Equal("ITA", Cell(g1, r, 6)));
             f.Close();
+        }
+
+        // DivisionAllotment job 12: fee collection, the division page (Tag "dvn") and the class's
+        // student reports (Tag class + ";inner") open modally from the allotment and close.
+        [Fact]
+        public void AllotmentOpensRelatedForms()
+        {
+            var f = fx.Open("DivisionAllotment", "normal");
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
+            bool fee = false;
+            object courses = null, reports = null;
+            string cls = null;
+            OnDialog<FeeCollection>(d => fee = true);
+            Click(f, "btnAdmnFee");
+            Assert.True(fee);
+            OnDialog<Courses>(d => courses = d.Tag);
+            Click(f, "btnAddDivision");
+            Assert.Equal("dvn", courses);
+            OnDialog<StudentReports>(d => { reports = d.Tag; cls = Get<ComboBox>(d, "cmbSemester").Text; });
+            Call(f, "linkLabel1_LinkClicked", Get<LinkLabel>(f, "lnkStudentReports"), null);
+            Assert.Equal("IT STD1;inner", reports);
+            Assert.Equal("IT STD1", cls);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x.Visible && (x is FeeCollection || x is Courses || x is StudentReports));
+            f.Close();
+        }
+
+        // DivisionAllotment job 13: the help of each mode names the class term read from the
+        // settings (read after the STUDENT MODULE check of the logged-in user), and each page's
+        // Close closes the form.
+        [Fact]
+        public void AllotmentHelpAndClose()
+        {
+            string saved = S("SELECT entryValue FROM registryTable WHERE fentry='semester'"), term = "IT CLASS";
+            Exec("UPDATE registryTable SET entryValue='" + term + "' WHERE fentry='semester'");
+            Form f;
+            try { f = fx.Open("DivisionAllotment", "normal"); }
+            finally { Exec("UPDATE registryTable SET entryValue='" + saved + "' WHERE fentry='semester'"); }
+            fx.Messages.Clear();
+            Click(f, "btnHelp");
+            Assert.StartsWith("Division Allotment", fx.Messages.Single());
+            Assert.Contains("Select " + term + " -> Select All", fx.Messages[0]);
+            Click(f, "button1");
+            Assert.True(f.IsDisposed);
+            term = S("SELECT entryValue FROM registryTable WHERE fentry='semester'");
+            f = VanFee();
+            fx.Messages.Clear();
+            Click(f, "btnHelp");
+            Click(f, "button7");
+            Click(f, "button9");
+            Assert.Equal(3, fx.Messages.Count);
+            Assert.StartsWith(CModule.installemtHelp(), fx.Messages[0]);
+            Assert.Contains("1.  Select " + term + "-> Select", fx.Messages[0]);
+            Assert.StartsWith("(I)How to Add  Van Fee of a student?", fx.Messages[1]);
+            Assert.Contains("Click on S# of the Student", fx.Messages[2]);
+            Click(f, "button8");
+            Assert.True(f.IsDisposed);
         }
 
         // DivisionAllotment job 9: the year-wise status list of a class.
@@ -257,10 +414,9 @@ namespace School.Tests
         public void AllotmentYearWiseStatusList()
         {
             var f = fx.Open("DivisionAllotment", "normal");
-            Get<ComboBox>(f, "cmbBatch4").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse4").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester4").Text = "IT STD1";
-            Application.DoEvents();
+            Pick(f, "cmbBatch4", "2030-2031");
+            Pick(f, "cmbCourse4", "IT COURSE");
+            Pick(f, "cmbSemester4", "IT STD1");
             Click(f, "btnSearch4");
             var g4 = Get<DataGridView>(f, "g4");
             Assert.Contains(Enumerable.Range(0, g4.RowCount).Select(r => Convert.ToString(g4.Rows[r].Cells[1].Value)), v => v == "IT951");
@@ -285,10 +441,19 @@ namespace School.Tests
             OnDialog<EmployeeMaster>(d =>
             {
                 Text(d, "txtEmployeeNo", "IT-T2"); Text(d, "txtEmployee", "IT TEACHER2");
-                Get<ComboBox>(d, "cmbDesignation").Text = "TEACHER"; Click(d, "btnAdd");
+                Pick(d, "cmbDesignation", "TEACHER"); Click(d, "btnAdd");
             });
             Call(f, "linkLabel1_LinkClicked", null, null);
             Assert.Contains("IT-T2", Items(f, "cmbEmpNo"));
+            // The rooms and settings pages open in their "NA" mode and close again.
+            object room = null, settings = null;
+            OnDialog<RoomManagement>(d => room = d.Tag);
+            Click(f, "btnNewRoom");
+            Assert.Equal("NA", room);
+            OnDialog<SchoolSettings>(d => settings = d.Tag);
+            Click(f, "btnSettings");
+            Assert.Equal("NA", settings);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x.Visible && (x is RoomManagement || x is SchoolSettings));
             f.Close();
         }
 
@@ -304,6 +469,12 @@ namespace School.Tests
             Text(f, "txtBatch", "IT X");
             Click(f, "btnClear2");
             Assert.Equal("", Get<TextBox>(f, "txtBatch").Text);
+            // Clear after a row click returns to adding: the next OK makes a new course.
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT COURSE"), 1);
+            Click(f, "btnnClear1");
+            Assert.Equal("", Get<TextBox>(f, "txtCourseName").Text);
+            Assert.True(Get<Button>(f, "btnAdd").Enabled);
+            Assert.False(Get<Button>(f, "btnEdit").Enabled);
             Click(f, "btnClose");
             Assert.True(f.IsDisposed);
         }
@@ -314,12 +485,11 @@ namespace School.Tests
         public void AllotmentDivisionPickListsItsStudents()
         {
             var f = fx.Open("DivisionAllotment", "normal");
-            Get<ComboBox>(f, "cmbBatch").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester").Text = "IT STD1";
+            Pick(f, "cmbBatch", "2030-2031");
+            Pick(f, "cmbCourse", "IT COURSE");
+            Pick(f, "cmbSemester", "IT STD1");
             fx.Messages.Clear();
-            Get<ComboBox>(f, "cmbDivision").Text = "ITA";
-            Application.DoEvents();
+            Pick(f, "cmbDivision", "ITA");
             Assert.Empty(fx.Messages);
             Click(f, "btnSearch");
             var g1 = Get<DataGridView>(f, "g1");
@@ -352,20 +522,20 @@ namespace School.Tests
         {
             var f = VanFee();
             var g22 = Get<DataGridView>(f, "g22");
-            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"), 1);
             Assert.Equal(new object[] { "1", "1000", "200" }, new[] { 0, 1, 2 }.Select(c => g22.Rows[0].Cells[c].Value));
             Assert.Equal("200", g22.Rows[1].Cells[2].Value);
-            ClickRow(f, "g22", "g22_CellClick", 1, 2);
+            CellClick(f, "g22", "g22_CellClick", 1, 2);
             Text(f, "txtFee2", "150");
             Call(f, "txtCLab2_KeyUp", Get<TextBox>(f, "txtFee2"), new KeyEventArgs(Keys.D0));
             Click(f, "btnSubmit");
             Assert.Equal("150", S("SELECT feeamount FROM semFeeStudentSub WHERE amId=951 AND typeId=951 AND instalment=2 AND feeId=952"));
             Assert.Equal("4", S("SELECT COUNT(*) FROM semFeeStudentSub WHERE amId=951 AND typeId=951"));
             g22.Rows[1].Cells[2].Value = "";
-            ClickRow(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(Get<DataGridView>(f, "g2"), 1, "IT951"), 1);
             Assert.Equal("150", g22.Rows[1].Cells[2].Value);
             // The main page's Installments link shows the student clicked there, not the one last shown.
-            ClickRow(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 1, "IT952"));
+            CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 1, "IT952"), 1);
             Call(f, "linkLabel1_Click", null, EventArgs.Empty);
             Assert.Equal("200", g22.Rows[1].Cells[2].Value);
             f.Close();
@@ -377,10 +547,9 @@ namespace School.Tests
         public void VanFeeClassRatesToExcel()
         {
             var f = VanFee();
-            Get<ComboBox>(f, "cmbBatch3").Text = "2030-2031";
-            Get<ComboBox>(f, "cmbCourse3").Text = "IT COURSE";
-            Get<ComboBox>(f, "cmbSemester3").Text = "IT STD1";
-            Application.DoEvents();
+            Pick(f, "cmbBatch3", "2030-2031");
+            Pick(f, "cmbCourse3", "IT COURSE");
+            Pick(f, "cmbSemester3", "IT STD1");
             Click(f, "btnSearch3");
             var g3 = Get<DataGridView>(f, "g3");
             Assert.Equal("It Tuition", g3.Columns[2].HeaderText);
