@@ -358,8 +358,23 @@ namespace School
                 this.mainPgbar.Value = 190;
                 this.cmbCourse.Items.Add(new DataItem(0, "-Select One-"));
                 this.cmbDivision3.SelectedIndex = this.cmbDivision3.Items.Add(new DataItem(0, "-Select One-"));
-                // Tabs 4 and 5 read "-Select One-" as no filter, and take the working companies as DataItems.
-                foreach (var c in new[] { cmbDesignation4, cmbDesignation5, cmbSupervisor5 }) c.Text = "-Select One-";
+                // Tabs 4 and 5 filter on the designations and supervisors ("-Select One-" is no filter), and take the working companies as DataItems.
+                this.cmdR.CommandText = "select_designations_all";
+                this.cmdR.Parameters.Clear();
+                rs = this.cmdR.ExecuteReader();
+                while (rs.Read())
+                {
+                    this.cmbDesignation4.Items.Add("" + rs["designation"]);
+                    this.cmbDesignation5.Items.Add("" + rs["designation"]);
+                }
+                rs.Close();
+                this.cmdR.CommandText = "select_employees_on_permission";
+                this.cmdR.Parameters.Add("@pPermission", SqlDbType.VarChar).Value = "SUPERVISE STAFF/LABOURER";
+                this.cmdR.Parameters.Add("@pUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;
+                rs = this.cmdR.ExecuteReader();
+                while (rs.Read()) this.cmbSupervisor5.Items.Add("" + rs["employee"]);
+                rs.Close();
+                foreach (var c in new[] { cmbDesignation4, cmbDesignation5, cmbSupervisor5 }) { c.Items.Add("-Select One-"); c.Text = "-Select One-"; }
                 this.cmdT.CommandText = "select wcompanyId,company from woCompanies order by company";
                 rs = this.cmdT.ExecuteReader();
                 while (rs.Read()) this.cmbWcompany5.Items.Add(new DataItem(Convert.ToInt32(rs[0]), rs[1].ToString()));

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -79,30 +78,6 @@ namespace School.Tests
             try { gateway.Stop(); gateway.Close(); } catch (Exception) { }
         }
 
-        static void Exec(string sql)
-        {
-            using (var c = new SqlConnection(DbModule.con.ConnectionString))
-            {
-                c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        static T Get<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
-        static void Click(Form f, string name)
-        {
-            Get<Button>(f, name).PerformClick();
-            Application.DoEvents();
-        }
-
-        void Pick(Form f, string combo, string text)
-        {
-            Get<ComboBox>(f, combo).Text = text;
-            Application.DoEvents();
-        }
-
         Form OpenReports()
         {
             var f = fx.Open("StudentReports", "NA");
@@ -125,8 +100,7 @@ namespace School.Tests
             Assert.Equal("V - A - 1", g1.Rows[0].Cells[24].Value.ToString());
 
             g1.CurrentCell = g1.Rows[1].Cells[2];
-            Get<TabControl>(f, "tabControl1").SelectedIndex = 0;
-            Application.DoEvents();
+            Tab(f, "tabPage1");
             Assert.Equal("CHANDU", Get<Label>(f, "lblName1").Text);
             f.Close();
         }
@@ -161,6 +135,10 @@ namespace School.Tests
             Pick(f, "cmbSms3", "HOLIDAY ON DATE");
             Assert.Equal("School remains closed on 25-12-2026", Get<Label>(f, "lblMsg3").Text);
             Pick(f, "cmbStatus", "NEW STUDENT");
+            // The SMS page's own division and date decide, not the search page's.
+            Pick(f, "cmbDivision", "B");
+            Get<DateTimePicker>(f, "dtpRegTo").Value = new DateTime(2026, 1, 1);
+            Get<DateTimePicker>(f, "dtpSmsDate3").Value = new DateTime(2026, 12, 20);
             Click(f, "btnSmsSearch");
             Assert.Equal(3, Get<DataGridView>(f, "g3").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
@@ -170,7 +148,7 @@ namespace School.Tests
             Assert.Contains("to=919876500001,919876500002,919876500003", req);
             Assert.Contains("msg=School remains closed on 25-12-2026", req);
             Assert.Contains("user=school", req);
-            Assert.Equal(3, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM smsStudentSub")));
+            Assert.Equal("3", S("SELECT COUNT(*) FROM smsStudentSub sb JOIN smsStudentMaster ms ON sb.mmId=ms.mmId WHERE ms.fdate='2026-12-20'"));
 
             // The same template on the same day goes only to those it did not reach.
             lock (requests) requests.Clear();
@@ -184,7 +162,7 @@ namespace School.Tests
         {
             var f = fx.Open("StudentReports", "sms");
             Pick(f, "cmbSms3", "HOLIDAY ON DATE");
-            Get<TextBox>(f, "txtTestNos3").Text = "9000000001,NA";
+            Text(f, "txtTestNos3", "9000000001,NA");
             Click(f, "btnTestSms3");
             lock (requests) Assert.Contains(requests, r => r.Contains("to=919000000001&") || r.EndsWith("to=919000000001"));
             f.Close();
@@ -211,7 +189,8 @@ namespace School.Tests
             Click(f, "btnSaveNsms");
             Assert.Contains(fx.Messages, m => m.Contains("3 Entries Saved") && m.Contains("1 SMS Sent"));
             lock (requests) Assert.Contains(requests, r => r.Contains("to=919876500002&") && r.Contains("absent in class on 01-07-2026"));
-            var rows = AppFixture.Query("SELECT sm.usrNo, sb.present, sb.smsSent FROM studAttendanceSub sb JOIN studentMaster sm ON sb.studId=sm.studId ORDER BY sm.usrNo");
+            var rows = AppFixture.Query("SELECT sm.usrNo, sb.present, sb.smsSent FROM studAttendanceSub sb JOIN studentMaster sm ON sb.studId=sm.studId" +
+                " WHERE sb.amId=(SELECT amId FROM studAttendanceMaster WHERE fdate='2026-07-01') ORDER BY sm.usrNo");
             Assert.Equal("P A P", string.Join(" ", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[1].ToString())));
             Assert.Equal("0 1 0", string.Join(" ", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[2].ToString())));
             f.Close();
@@ -223,15 +202,12 @@ namespace School.Tests
             var f = OpenRegister(2);
             Click(f, "btnAbsent");
             Click(f, "btnOK");
-            Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            Tab(f, "tabPage2");
             Pick(f, "cmbSemester2", "STD 5");
             Get<DateTimePicker>(f, "dtpFrom2").Value = new DateTime(2026, 7, 2);
             Get<DateTimePicker>(f, "dtpTo2").Value = new DateTime(2026, 7, 2);
             Click(f, "btnSearch2");
-            var g2 = Get<DataGridView>(f, "g2");
-            g2.CurrentCell = g2.Rows[0].Cells[0];
-            g2.GetType().GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g2, new object[] { new DataGridViewCellEventArgs(0, 0) });
-            Application.DoEvents();
+            CellClick(f, "g2", "g2_CellClick", 0, 0);
             var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal("A", g1.Rows[0].Cells[5].Value);
             g1.Rows[0].Cells[5].Value = "P";
@@ -243,19 +219,52 @@ namespace School.Tests
             f.Close();
         }
 
-        /// <summary>Runs <paramref name="act"/> on the modal form of type T once it shows, then closes it.</summary>
-        static void OnDialog<T>(Action<T> act) where T : Form
+        [Fact]
+        public void A_register_is_saved_once_and_a_second_for_the_same_day_is_refused()
         {
-            var t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                t.Stop();
-                act(d);
-                d.Close();
-            };
-            t.Start();
+            // Saving turns OK off, so a second click adds nothing; the same class and day searched again is refused.
+            var f = OpenRegister(4);
+            Click(f, "btnPresent");
+            Click(f, "btnOK");
+            fx.Messages.Clear();
+            Click(f, "btnOK");
+            Assert.Empty(fx.Messages);
+            Click(f, "btnSearch");
+            Click(f, "btnAbsent");
+            Click(f, "btnOK");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Entry exists for STD 5"));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM studAttendanceMaster WHERE fdate='2026-07-04'"));
+            Assert.Equal("P P P", string.Join(" ", AppFixture.Query("SELECT present FROM studAttendanceSub WHERE amId=(SELECT amId FROM studAttendanceMaster WHERE fdate='2026-07-04')")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString())));
+            f.Close();
+        }
+
+        [Fact]
+        public void Mistakes_are_told_and_only_P_A_M_N_or_a_number_goes_into_the_register()
+        {
+            var f = fx.Open("StudAttendanceRr", "NA");
+            fx.Messages.Clear();
+            Click(f, "btnSearch");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Select a Valid"));
+            Click(f, "btnClear");
+            Click(f, "btnOK");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Type P/A/M/N against atleast one Entry"));
+
+            Pick(f, "cmbSemester", "STD 5");
+            Click(f, "btnSearch");
+            var g1 = Get<DataGridView>(f, "g1");
+            g1.CurrentCell = g1.Rows[0].Cells[5];
+            var x = new KeyPressEventArgs('x');
+            Call(f, "g1_KeyPress", g1, x);
+            var a = new KeyPressEventArgs('a');
+            Call(f, "g1_KeyPress", g1, a);
+            Assert.Equal("True False A", x.Handled + " " + a.Handled + " " + a.KeyChar);
+            f.Close();
+
+            var r = fx.Open("StudentReports", "sms");
+            Click(r, "btnSmsSearch");
+            Assert.Contains(fx.Messages, m => m.StartsWith("SMS/") && m.EndsWith("Missing!!"));
+            r.Close();
         }
 
         [Fact]
@@ -273,7 +282,7 @@ namespace School.Tests
                 var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
                 Assert.Equal("Bindu", sh.GetRow(9).GetCell(3).StringCellValue);
             }
-            Get<TextBox>(f, "txtStudent").Text = "ARUN";
+            Text(f, "txtStudent", "ARUN");
             Click(f, "btnReset");
             Click(f, "btnSearchAll");
             Assert.Equal(3, Get<DataGridView>(f, "g1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
@@ -286,8 +295,8 @@ namespace School.Tests
             var f = fx.Open("StudentReports", "sms");
             OnDialog<Master3FieldLocal>(d =>
             {
-                Get<TextBox>(d, "txtField1").Text = "EXAM ON DATE";
-                Get<TextBox>(d, "txtField2").Text = "Exams begin on DATE";
+                Text(d, "txtField1", "EXAM ON DATE");
+                Text(d, "txtField2", "Exams begin on DATE");
                 Click(d, "btnAdd");
             });
             Click(f, "btnNewSms");
@@ -296,8 +305,8 @@ namespace School.Tests
 
             OnDialog<Master2FieldLocal>(d =>
             {
-                Get<TextBox>(d, "txtMainField").Text = "ANNUAL DAY";
-                Get<TextBox>(d, "txtSubField").Text = "Y";
+                Text(d, "txtMainField", "ANNUAL DAY");
+                Text(d, "txtSubField", "Y");
                 Click(d, "btnAdd");
             });
             Click(f, "btnSmsEvent");
@@ -307,7 +316,7 @@ namespace School.Tests
 
         static string empId;
 
-        /// <summary>An employee "RR KUMAR" (RR01) with a P, an M and an A this month.</summary>
+        /// <summary>Teachers "RR KUMAR" (RR01), with a P, an M and an A this month, and his supervisor "RR SUPER" (RR02).</summary>
         static void SeedEmployee()
         {
             if (empId != null) return;
@@ -315,6 +324,8 @@ namespace School.Tests
             string d = AppFixture.Scalar("SELECT designationId FROM designations WHERE designation='RR TEACHER'").ToString();
             // An id above 100, as the staff lists show only those; the counter is put back for the others' rows.
             Exec("SET IDENTITY_INSERT employees ON;INSERT INTO employees(employeeId,employeeNo,employee,designationId,statusId,slNo,firmId,payroll,wcompanyId) VALUES(971,'RR01','RR KUMAR'," + d + ",1,1,1,'Y',1);" +
+                "INSERT INTO employees(employeeId,employeeNo,employee,designationId,statusId,slNo,firmId,payroll,wcompanyId) VALUES(972,'RR02','RR SUPER'," + d + ",1,2,1,'Y',1);" +
+                "UPDATE employees SET supervisorId=972 WHERE employeeId=971;" +
                 "SET IDENTITY_INSERT employees OFF;DECLARE @m int; SET @m = (SELECT MAX(employeeId) FROM employees WHERE employeeId < 951); DBCC CHECKIDENT('employees', RESEED, @m);");
             empId = AppFixture.Scalar("SELECT employeeId FROM employees WHERE employeeNo='RR01'").ToString();
             var m = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
@@ -323,12 +334,13 @@ namespace School.Tests
             Exec("INSERT INTO woCompanies(company) VALUES('RR BRANCH')");
         }
 
+        static string[] Listed(Form f, string combo) => Get<ComboBox>(f, combo).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+
         [Fact]
         public void Monthly_register_shows_the_days_and_the_total()
         {
             SeedEmployee();
             var f = fx.Open("StudAttendanceRr", "NA");
-            Get<TabControl>(f, "tabControl1").SelectedIndex = 2;
             Click(f, "btnSearch3");
             var row = Get<DataGridView>(f, "g3").Rows.Cast<DataGridViewRow>().First(r => ("" + r.Cells[2].Value).StartsWith("RR KUMAR"));
             Assert.Equal("1.5", row.Cells[3].Value);
@@ -341,14 +353,13 @@ namespace School.Tests
         {
             SeedEmployee();
             var f = fx.Open("StudAttendanceRr", "NA");
-            Get<TabControl>(f, "tabControl1").SelectedIndex = 3;
-            Get<TextBox>(f, "txtEmpNo4").Text = "RR01";
+            Tab(f, "tabPage4");
+            Text(f, "txtEmpNo4", "RR01");
             Click(f, "btnSearch4");
             var g4 = Get<DataGridView>(f, "g4");
             Assert.Equal("Rr Kumar", g4.Rows[0].Cells[2].Value);
             Assert.Equal("1.50", Get<DataGridView>(f, "g42").Columns[3].HeaderText);
-            g4.CurrentCell = g4.Rows[0].Cells[2];
-            f.GetType().GetMethod("g4_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g4, new DataGridViewCellEventArgs(2, 0) });
+            CellClick(f, "g4", "g4_CellClick", 0, 2);
             var g43 = Get<DataGridView>(f, "g43");
             Assert.Equal("Days Present 1", g43.Rows[0].Cells[1].Value + " " + g43.Rows[0].Cells[2].Value);
 
@@ -360,6 +371,13 @@ namespace School.Tests
             var text = System.Text.Encoding.ASCII.GetString(reader.GetPageContent(1));
             reader.Close();
             Assert.Contains("Rr Kumar", text);
+
+            // Without a number, the designation picked from its list gives its employees.
+            Text(f, "txtEmpNo4", "");
+            Assert.Contains("RR TEACHER", Listed(f, "cmbDesignation4"));
+            Pick(f, "cmbDesignation4", "RR TEACHER");
+            Click(f, "btnSearch4");
+            Assert.Equal("Rr Kumar Rr Super", string.Join(" ", g4.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value)));
             f.Close();
         }
 
@@ -368,12 +386,15 @@ namespace School.Tests
         {
             SeedEmployee();
             var f = fx.Open("StudAttendanceRr", "NA");
-            Get<TabControl>(f, "tabControl1").SelectedIndex = 4;
+            // The list narrowed by a designation and a supervisor, both picked from their lists.
+            Assert.Contains("RR TEACHER", Listed(f, "cmbDesignation5"));
+            Assert.Contains("RR SUPER", Listed(f, "cmbSupervisor5"));
+            Pick(f, "cmbDesignation5", "RR TEACHER");
+            Pick(f, "cmbSupervisor5", "RR SUPER");
             Click(f, "btnSearch5");
             var g5 = Get<DataGridView>(f, "g5");
-            var row = g5.Rows.Cast<DataGridViewRow>().First(r => "RR KUMAR".Equals(r.Cells[3].Value));
-            g5.CurrentCell = row.Cells[3];
-            f.GetType().GetMethod("g5_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g5, new DataGridViewCellEventArgs(3, row.Index) });
+            Assert.Equal("RR KUMAR", string.Join(" ", g5.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[3].Value)));
+            CellClick(f, "g5", "g5_CellClick", 0, 3);
             Pick(f, "cmbWcompany5", "RR BRANCH");
             fx.Messages.Clear();
             Click(f, "btnOk5");
