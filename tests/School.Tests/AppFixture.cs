@@ -76,6 +76,9 @@ namespace School.Tests
         /// <summary>The SMTP stand-in on port 587, where the mail server name the forms use resolves (an /etc/hosts line).</summary>
         public static Process StartSmtp(string dir) => StartStandIn("Smtp", "--port 587 --host smtp.gmail.com --dir \"" + dir + "\"");
 
+        /// <summary>The SMS gateway stand-in: each request the SMS pages send becomes a file in dir.</summary>
+        public static Process StartSms(int port, string dir) => StartStandIn("Sms", "--port " + port + " --dir \"" + dir + "\"");
+
         /// <summary>Starts a built stand-in of stubs/ and waits until it says it is listening.</summary>
         static Process StartStandIn(string name, string args)
         {

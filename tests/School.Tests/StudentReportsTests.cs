@@ -12,37 +12,24 @@ namespace School.Tests
 {
     /// <summary>StudentReports (student lists, SMS to a class) and StudAttendanceRr (the class
     /// attendance register), against one class "STD 5" [2026-27] of course "PRIMARY", division A,
-    /// with two boys and a girl; SMS go to an HTTP listener of the test's own on 127.0.0.1.</summary>
+    /// with two boys and a girl; SMS go to the SMS gateway stand-in (stubs/Sms) on 127.0.0.1.</summary>
     [Collection("app")]
     public class StudentReportsTests : IDisposable
     {
         readonly AppFixture fx;
         static bool seeded;
         static int smId;
-        readonly HttpListener gateway = new HttpListener();
-        readonly List<string> requests = new List<string>();
+        readonly string smsDir = Path.Combine(Path.GetTempPath(), "sms-tests-" + Guid.NewGuid().ToString("N"));
+        readonly System.Diagnostics.Process gateway;
+        /// <summary>The query of each request the gateway stand-in kept, in order, its pairs joined by '&amp;'.</summary>
+        List<string> requests => Directory.GetFiles(smsDir, "sms-*.txt").OrderBy(p => int.Parse(Path.GetFileNameWithoutExtension(p).Substring(4)))
+            .Select(p => string.Join("&", File.ReadAllLines(p).Skip(1))).ToList();
 
         public StudentReportsTests(AppFixture fx)
         {
             this.fx = fx;
             int port = 18000 + new Random().Next(2000);
-            gateway.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            gateway.Start();
-            new Thread(() =>
-            {
-                try
-                {
-                    while (gateway.IsListening)
-                    {
-                        var c = gateway.GetContext();
-                        lock (requests) requests.Add(WebUtility.UrlDecode(c.Request.Url.Query));
-                        var b = System.Text.Encoding.ASCII.GetBytes("OK 1");
-                        c.Response.OutputStream.Write(b, 0, b.Length);
-                        c.Response.Close();
-                    }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true }.Start();
+            gateway = AppFixture.StartSms(port, smsDir);
             Exec("DELETE FROM companytablesms WHERE fentry IN ('SMSGateway','SMSUserId','SMSPwd','senderId','SMSAddress','SMSUserIdCap','SMSPwdCap','senderIdCap','toCap','msgCap','routeCap','route','countryCode')");
             string enc(string s) => Convert.ToBase64String(DbModule.Encryption(s, DbModule.key));
             foreach (var kv in new[] { ("SMSGateway", "http://127.0.0.1:" + port + "/send"), ("SMSUserId", enc("school")), ("SMSPwd", enc("secret")),
@@ -75,7 +62,7 @@ namespace School.Tests
 
         public void Dispose()
         {
-            try { gateway.Stop(); gateway.Close(); } catch (Exception) { }
+            try { gateway.Kill(); } catch (Exception) { }
         }
 
         Form OpenReports()
@@ -144,16 +131,16 @@ namespace School.Tests
 
             Click(f, "btnSendSms3");
             string req;
-            lock (requests) req = string.Join("\n", requests);
+            req = string.Join("\n", requests);
             Assert.Contains("to=919876500001,919876500002,919876500003", req);
             Assert.Contains("msg=School remains closed on 25-12-2026", req);
             Assert.Contains("user=school", req);
             Assert.Equal("3", S("SELECT COUNT(*) FROM smsStudentSub sb JOIN smsStudentMaster ms ON sb.mmId=ms.mmId WHERE ms.fdate='2026-12-20'"));
 
             // The same template on the same day goes only to those it did not reach.
-            lock (requests) requests.Clear();
+            foreach (var p in Directory.GetFiles(smsDir)) File.Delete(p);
             Click(f, "btnSendSms3");
-            lock (requests) Assert.Empty(requests);
+            Assert.Empty(requests);
             f.Close();
         }
 
@@ -164,7 +151,7 @@ namespace School.Tests
             Pick(f, "cmbSms3", "HOLIDAY ON DATE");
             Text(f, "txtTestNos3", "9000000001,NA");
             Click(f, "btnTestSms3");
-            lock (requests) Assert.Contains(requests, r => r.Contains("to=919000000001&") || r.EndsWith("to=919000000001"));
+            Assert.Contains(requests, r => r.Contains("to=919000000001&") || r.EndsWith("to=919000000001"));
             f.Close();
         }
 
@@ -188,7 +175,7 @@ namespace School.Tests
             fx.Messages.Clear();
             Click(f, "btnSaveNsms");
             Assert.Contains(fx.Messages, m => m.Contains("3 Entries Saved") && m.Contains("1 SMS Sent"));
-            lock (requests) Assert.Contains(requests, r => r.Contains("to=919876500002&") && r.Contains("absent in class on 01-07-2026"));
+            Assert.Contains(requests, r => r.Contains("to=919876500002&") && r.Contains("absent in class on 01-07-2026"));
             var rows = AppFixture.Query("SELECT sm.usrNo, sb.present, sb.smsSent FROM studAttendanceSub sb JOIN studentMaster sm ON sb.studId=sm.studId" +
                 " WHERE sb.amId=(SELECT amId FROM studAttendanceMaster WHERE fdate='2026-07-01') ORDER BY sm.usrNo");
             Assert.Equal("P A P", string.Join(" ", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[1].ToString())));
