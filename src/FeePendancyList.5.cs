@@ -291,6 +291,8 @@ namespace School
                 a1 = School.DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='showUsrNoPendingList'");
                 if (!cmbSemester2.Text.Equals("-Select One-"))
                 {
+                    // A class after a year search: the students' grid goes back in place of the class summary.
+                    if (!g2.Visible) { this.tabMain2.Controls.Remove(g23); this.tabMain2.Controls.Add(g2, 0, 1); g2.Visible = true; }
                     this.cmdR.CommandText = "select_smId_on_course_batchName_semName";
                     this.cmdR.Parameters.Clear();
                     this.cmdR.Parameters.Add("@pCourse", SqlDbType.VarChar).Value = cmbCourse2.Text;

@@ -85,6 +85,8 @@ namespace School
                 string sid7 = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='showUsrNoPendingList'");
                 if (!cmbSemester3.Text.Equals("-Select One-"))
                 {
+                    // A class after a year search: the students' grid goes back in place of the class summary.
+                    if (!g3.Visible) { tabMain3.Controls.Remove(g33); tabMain3.Controls.Add(g3, 0, 1); g3.Visible = true; }
                     cmdR.CommandText = "select_smId_on_course_batchName_semName";
                     cmdR.Parameters.Clear();
                     cmdR.Parameters.Add("@pCourse", SqlDbType.VarChar).Value = cmbCourse3.Text;

@@ -2,9 +2,9 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -24,10 +24,10 @@ namespace School.Tests
             if (seeded) return;
             seeded = true;
             // A country with two states, the first (the default state, id 961) with a city, a place
-            // and a taluk; the default nationality and state point at them.
+            // and a taluk; the default nationality and state point at them. Another country has one state.
             AppFixture.Query(
-                "SET IDENTITY_INSERT countries ON;INSERT INTO countries (countryId, country) VALUES (961, 'FP LAND');SET IDENTITY_INSERT countries OFF;" +
-                "SET IDENTITY_INSERT states ON;INSERT INTO states (stateId, fstate, countryId) VALUES (961, 'FP STATE', 961);INSERT INTO states (stateId, fstate, countryId) VALUES (962, 'FP OTHER', 961);SET IDENTITY_INSERT states OFF;" +
+                "SET IDENTITY_INSERT countries ON;INSERT INTO countries (countryId, country) VALUES (961, 'FP LAND');INSERT INTO countries (countryId, country) VALUES (962, 'FP FARLAND');SET IDENTITY_INSERT countries OFF;" +
+                "SET IDENTITY_INSERT states ON;INSERT INTO states (stateId, fstate, countryId) VALUES (961, 'FP STATE', 961);INSERT INTO states (stateId, fstate, countryId) VALUES (962, 'FP OTHER', 961);INSERT INTO states (stateId, fstate, countryId) VALUES (963, 'FP FAR STATE', 962);SET IDENTITY_INSERT states OFF;" +
                 "INSERT INTO cities (city, stateId) VALUES ('FP CITY', 961);INSERT INTO places (place, stateId) VALUES ('FP PLACE', 961);INSERT INTO taluks (taluk, stateId) VALUES ('FP TALUK', 961);" +
                 "UPDATE registryTable SET entryValue='961' WHERE fentry IN ('dfNationalityId','dfStateId');" +
                 "UPDATE registryTable SET entryValue=(SELECT cityId FROM cities WHERE city='FP CITY') WHERE fentry='dfCityId';" +
@@ -35,21 +35,8 @@ namespace School.Tests
                 "UPDATE registryTable SET entryValue=(SELECT talukId FROM taluks WHERE taluk='FP TALUK') WHERE fentry='dfTalukId';");
         }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
-        /// <summary>Clicks a button as a user does: its tab page shown first (Mono clicks only a selectable button).</summary>
-        static void Click(Form f, string button)
-        {
-            var b = Get<Button>(f, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
-            Application.DoEvents();
-            b.PerformClick();
-            Application.DoEvents();
-        }
-
         // SchoolSettings job 1: the settings shown, down to the last lists of the load, and the
-        // place lists of the saved nationality and state.
+        // place lists of the saved nationality and state, refilled when another nationality is picked.
         [Fact]
         public void SettingsLoadWithPlaceLists()
         {
@@ -63,6 +50,10 @@ namespace School.Tests
             Assert.Equal("FP PLACE", Get<ComboBox>(f, "cmbPlace").Text);
             Assert.Equal("FP TALUK", Get<ComboBox>(f, "cmbTaluk").Text);
             Assert.Equal(new[] { "FP OTHER", "FP STATE", "-Select One-" }, Get<ComboBox>(f, "cmbState").Items.Cast<object>().Select(o => o.ToString()));
+            Pick(f, "cmbNationality", "FP FARLAND");
+            Assert.Equal(new[] { "FP FAR STATE", "-Select One-" }, Get<ComboBox>(f, "cmbState").Items.Cast<object>().Select(o => o.ToString()));
+            Assert.Equal("-Select One-", Get<ComboBox>(f, "cmbState").Text);
+            Assert.Equal(new[] { "-Select One-" }, Get<ComboBox>(f, "cmbCity").Items.Cast<object>().Select(o => o.ToString()));
             f.Close();
         }
 
@@ -100,7 +91,6 @@ namespace School.Tests
             finally { AppFixture.Query("UPDATE registryTable SET entryValue='" + flag + "' WHERE fentry='enablePunchingSms'"); }
         }
 
-const string NotInBuild = null;
         static bool feeSeeded;
 
         // The class FP STD1 / FP-2031 / FP COURSE with division FPA, a fee type (6, caption FP Fee)
@@ -134,46 +124,108 @@ const string NotInBuild = null;
         /// <summary>FeePendancyList opened on the FP class and fee type FP FEE, its pending list searched.</summary>
         Form PendingList()
         {
-            SeedFees();
-            var f = fx.Open("FeePendancyList", "menu");
-            Get<ComboBox>(f, "cmbCourse").Text = "FP COURSE";
-            Get<ComboBox>(f, "cmbBatch").Text = "FP-2031";
-            Get<ComboBox>(f, "cmbSemester").Text = "FP STD1";
-            Application.DoEvents();
+            var f = ClassOnTab1();
             var ft = Get<ComboBox>(f, "cmbFeeType");
             ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
             Click(f, "btnSearchAll");
             return f;
         }
 
+        /// <summary>FeePendancyList opened with the FP class picked on the main tab.</summary>
+        Form ClassOnTab1()
+        {
+            SeedFees();
+            var f = fx.Open("FeePendancyList", "menu");
+            Assert.Contains("FP COURSE", Get<ComboBox>(f, "cmbCourse").Items.Cast<object>());
+            Pick(f, "cmbCourse", "FP COURSE");
+            Pick(f, "cmbBatch", "FP-2031");
+            Pick(f, "cmbSemester", "FP STD1");
+            return f;
+        }
+
         // FeePendancyList jobs 1-3: the filters, the class's division, and the pending fee of the student.
-        [Fact(Skip = NotInBuild)]
+        [Fact]
         public void PendingFeesOfAClass()
         {
             var f = PendingList();
             Assert.Equal("FPA", Get<ComboBox>(f, "cmbDivision").Text);
             var g = Get<DataGridView>(f, "g1");
-            Assert.Equal("FP ANN", g.Rows[0].Cells[4].Value);
-            Assert.Equal("500.00", g.Rows[0].Cells[5].Value);
-            Assert.Equal("500.00", g.Rows[0].Cells[8].Value);
-            Assert.Equal("FP Fee:500.00/-", g.Rows[0].Cells[16].Value);
+            Assert.Equal("FP ANN", Cell(g, 0, 4));
+            Assert.Equal("500.00", Cell(g, 0, 5));
+            Assert.Equal("500.00", Cell(g, 0, 8));
+            Assert.Equal("FP Fee:500.00/-", Cell(g, 0, 16));
             f.Close();
         }
 
+        // FeePendancyList job 3, its check: a search with neither a class nor a bus is told, not run.
+        [Fact]
+        public void PendingSearchWithoutClassIsTold()
+        {
+            var f = fx.Open("FeePendancyList", "menu");
+            fx.Messages.Clear();
+            Click(f, "btnSearchAll");
+            Assert.Contains(fx.Messages, m => m.EndsWith(" Missing.."));
+            Assert.Equal(0, Get<DataGridView>(f, "g1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            f.Close();
+        }
+
+        // FeePendancyList job 8: the student number clicked opens fee collection for that student
+        // and fee type; the Details column shows its text instead.
+        [Fact]
+        public void FeeCollectionOpensForTheStudent()
+        {
+            var f = PendingList();
+            string shown = null;
+            using (OnDialog<FeeCollection>(d => shown = Get<TextBox>(d, "txtUsrNo").Text + "|" + Get<TextBox>(d, "txtFeeType").Text))
+                CellClick(f, "g1", "g1_CellClick", 0, 3);
+            Assert.Equal("FP961|FP FEE", shown);
+            fx.Messages.Clear();
+            CellClick(f, "g1", "g1_CellClick", 0, 16);
+            Assert.Contains("FP Fee:500.00/-", fx.Messages);
+            f.Close();
+        }
+
+        // FeePendancyList job 10: with all fee types listed, the manager moves each positive balance
+        // to the student's carried-over balance for the next year, after two confirmations.
+        [Fact]
+        public void PendingBalancesMovedToNextYear()
+        {
+            // Only user 1 may move balances; the tests log in as another user.
+            var user = DbModule.loginUserId;
+            DbModule.loginUserId = 1;
+            try
+            {
+                var f = ClassOnTab1();
+                AppFixture.Query("UPDATE studentObSub SET particulars='', amount=0, particulars2='', amount2=0, paid='Y' WHERE studId=9701");
+                Assert.Equal("[ALL]", Get<ComboBox>(f, "cmbFeeType").Text);
+                Click(f, "btnSearchAll");
+                Assert.Equal("500.00", Cell(Get<DataGridView>(f, "g1"), 0, 8));
+                Assert.True(Get<Button>(f, "btnTransfer").Enabled);
+                fx.Messages.Clear();
+                Click(f, "btnTransfer");
+                Assert.Contains(fx.Messages, m => m.Contains("[1 O/s Balance Entries Transferred to Next Year]"));
+                Assert.Equal("In Previous Year FP Fee:500.00/-|500.00|N", S("SELECT particulars2 + '|' + CONVERT(varchar, CAST(amount2 AS DECIMAL(9,2))) + '|' + paid FROM studentObSub WHERE studId=9701"));
+                f.Close();
+            }
+            finally { DbModule.loginUserId = user; }
+        }
+
         // FeePendancyList job 4: the pending list as PDF in the printing folder.
-        [Fact(Skip = NotInBuild)]
+        [Fact]
         public void PendingListPdf()
         {
             var f = PendingList();
             File.Delete(Media + "Doc1.pdf");
             Click(f, "btnPrint");
-            Assert.StartsWith("%PDF", File.ReadAllText(Media + "Doc1.pdf"));
+            string text = System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(Media + "Doc1.pdf").GetPageContent(1));
+            Assert.Contains("(FP ANN)", text);
+            Assert.Contains("(500.00)", text);
             f.Close();
         }
 
         // FeePendancyList jobs 6-7: a marked student gets the balance through the SMS gateway; the
         // mark goes to the Send SMS column, not over the phone number, and the sending is recorded.
-        [Fact(Skip = NotInBuild)]
+        [Fact]
         public void FeeSmsToMarkedStudent()
         {
             var l = new System.Net.HttpListener();
@@ -188,8 +240,8 @@ const string NotInBuild = null;
                 var g = Get<DataGridView>(f, "g1");
                 g.CurrentCell = g.Rows[0].Cells[4];
                 Get<CheckBox>(f, "chkSend").Checked = true;
-                Assert.Equal("9000000961", g.Rows[0].Cells[12].Value);
-                Assert.Equal("Y", g.Rows[0].Cells[13].Value);
+                Assert.Equal("9000000961", Cell(g, 0, 12));
+                Assert.Equal("Y", Cell(g, 0, 13));
                 fx.Messages.Clear();
                 Click(f, "btnSMS");
                 Assert.Contains("9000000961", Uri.UnescapeDataString(got ?? ""));
@@ -200,16 +252,57 @@ const string NotInBuild = null;
             finally { l.Close(); }
         }
 
-        // FeePendancyList job 11: the collectable amount of the class (tab 2) reads the amount part of
-        // the procedure's "caption;amount" answer.
+        // FeePendancyList jobs 11-12: the collectable amount of the class (tab 2) reads the amount part
+        // of the procedure's "caption;amount" answer; its Excel holds the row.
         [Fact]
-        public void CollectableAmountsOfAClass()
+        public void CollectableAmountsOfAClassAndExcel()
         {
             var f = ClassOnTab("2");
             Click(f, "btnSearchAll2");
             var g = Get<DataGridView>(f, "g2");
-            Assert.Equal("FP961, FP ANN", Convert.ToString(g.Rows[0].Cells[2].Value));
-            Assert.Equal("500.00", Convert.ToString(g.Rows[0].Cells[3].Value));
+            Assert.Equal("FP961, FP ANN", Cell(g, 0, 2));
+            Assert.Equal("500.00", Cell(g, 0, 3));
+            File.Delete(Media + "feePending_Report.xls");
+            Click(f, "btnExcel2");
+            var text = ReadXls(Media + "feePending_Report.xls");
+            Assert.True(text.Contains("FP961, FP ANN|500"), text);
+            f.Close();
+        }
+
+        // FeePendancyList job 11 by year: with the year alone, tab 2 shows a row per class in place of
+        // the students; a class searched after it shows the students again.
+        [Fact]
+        public void CollectableAmountsOfAYearThenAClass()
+        {
+            var f = ClassOnTab("2");
+            Pick(f, "cmbSemester2", "-Select One-");
+            Click(f, "btnSearchAll2");
+            var g23 = Get<DataGridView>(f, "g23");
+            Assert.True(g23.Visible);
+            Assert.Equal("FP STD1", Cell(g23, 0, 2));
+            Assert.Equal("500.00", Cell(g23, 0, 9));
+            Pick(f, "cmbSemester2", "FP STD1");
+            Click(f, "btnSearchAll2");
+            Assert.True(Get<DataGridView>(f, "g2").Visible);
+            Assert.Equal("FP961, FP ANN", Cell(Get<DataGridView>(f, "g2"), 0, 2));
+            f.Close();
+        }
+
+        // FeePendancyList job 13 by year: the monthly break-up per class in place of the students,
+        // and the students again for a class searched after it.
+        [Fact]
+        public void MonthlyBreakupOfAYearThenAClass()
+        {
+            var f = ClassOnTab("3");
+            Pick(f, "cmbSemester3", "-Select One-");
+            Click(f, "btnSearchAll3");
+            var g33 = Get<DataGridView>(f, "g33");
+            Assert.True(g33.Visible);
+            Assert.Equal("FP STD1", Cell(g33, 0, 2));
+            Pick(f, "cmbSemester3", "FP STD1");
+            Click(f, "btnSearchAll3");
+            Assert.True(Get<DataGridView>(f, "g3").Visible);
+            Assert.Equal("FP961, FP ANN", Cell(Get<DataGridView>(f, "g3"), 0, 2));
             f.Close();
         }
 
@@ -221,13 +314,11 @@ const string NotInBuild = null;
             var fy = new DateTime(DateTime.Today.Month >= 4 ? DateTime.Today.Year : DateTime.Today.Year - 1, 4, 1);
             if (CModule.beginFinYear > DateTime.Today || CModule.beginFinYear.AddYears(1) <= DateTime.Today) CModule.beginFinYear = fy;
             var f = fx.Open("FeePendancyList", "menu");
-            Get<TabControl>(f, "tabControl1").SelectedTab = Get<TabPage>(f, "tabPage" + n);
-            Get<ComboBox>(f, "cmbCourse" + n).Text = "FP COURSE";
-            Get<ComboBox>(f, "cmbBatch" + n).Text = "FP-2031";
-            Get<ComboBox>(f, "cmbSemester" + n).Text = "FP STD1";
-            Application.DoEvents();
-            var ft = f.GetType().GetField("cmbFeeType" + n, BindingFlags.NonPublic | BindingFlags.Instance);
-            if (ft != null) { var c = (ComboBox)ft.GetValue(f); c.SelectedItem = c.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE"); }
+            Tab(f, "tabPage" + n);
+            Pick(f, "cmbCourse" + n, "FP COURSE");
+            Pick(f, "cmbBatch" + n, "FP-2031");
+            Pick(f, "cmbSemester" + n, "FP STD1");
+            if (n != "5") { var c = Get<ComboBox>(f, "cmbFeeType" + n); c.SelectedItem = c.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE"); }
             return f;
         }
 
@@ -250,18 +341,8 @@ const string NotInBuild = null;
         {
             var f = PendingList();
             string rows = null;
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<InstallmentRates>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                t.Stop();
-                rows = string.Join("|", Get<DataGridView>(d, "g1").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)));
-                d.Close();
-            };
-            t.Start();
-            Click(f, "btnShowChart");
-            t.Dispose();
+            using (OnDialog<InstallmentRates>(d => rows = string.Join("|", Get<DataGridView>(d, "g1").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)))))
+                Click(f, "btnShowChart");
             Assert.Contains("1|FP FEE|FP TUITION|01-01-2020|500", rows);
             f.Close();
         }
@@ -274,9 +355,9 @@ const string NotInBuild = null;
             fx.Messages.Clear();
             Click(f, "btnSearchAll3");
             var g = Get<DataGridView>(f, "g3");
-            Assert.Equal("FP961, FP ANN", Convert.ToString(g.Rows[0].Cells[2].Value));
-            Assert.True("500.00" == Convert.ToString(g.Rows[0].Cells[3].Value), string.Join("\n", fx.Messages));
-            Assert.Equal("500.00", Convert.ToString(g.Rows[0].Cells[21].Value));
+            Assert.Equal("FP961, FP ANN", Cell(g, 0, 2));
+            Assert.True("500.00" == Cell(g, 0, 3), string.Join("\n", fx.Messages));
+            Assert.Equal("500.00", Cell(g, 0, 21));
             File.Delete(Media + "feePending_Report.xls");
             Click(f, "btnExcel3");
             var text = ReadXls(Media + "feePending_Report.xls");
@@ -295,13 +376,12 @@ const string NotInBuild = null;
             var f = ClassOnTab("5");
             Click(f, "btnSearch5");
             var g = Get<DataGridView>(f, "g5");
-            Assert.Equal("FP OLD DUES", Convert.ToString(g.Rows[0].Cells[4].Value));
-            Assert.Equal("T O T A L", Convert.ToString(g.Rows[1].Cells[2].Value));
-            Assert.Equal("120.00", Convert.ToString(g.Rows[1].Cells[5].Value));
-            g.CurrentCell = g.Rows[0].Cells[2];
-            f.GetType().GetMethod("g5_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(2, 0) });
-            Get<TextBox>(f, "txtDetails52").Text = "FP OLD DUES LESS";
-            Get<TextBox>(f, "txtAmount52").Text = "80.00";
+            Assert.Equal("FP OLD DUES", Cell(g, 0, 4));
+            Assert.Equal("T O T A L", Cell(g, 1, 2));
+            Assert.Equal("120.00", Cell(g, 1, 5));
+            CellClick(f, "g5", "g5_CellClick", 0, 2);
+            Text(f, "txtDetails52", "FP OLD DUES LESS");
+            Text(f, "txtAmount52", "80.00");
             Click(f, "btnOK5");
             Assert.Equal("FP OLD DUES LESS|80.00", S("SELECT particulars2 + '|' + CONVERT(varchar, CAST(amount2 AS DECIMAL(9,2))) FROM studentObSub WHERE studId=9701"));
             f.Close();
