@@ -225,6 +225,7 @@ namespace School.Tests
 
         // FeePendancyList jobs 6-7: a marked student gets the balance through the SMS gateway; the
         // mark goes to the Send SMS column, not over the phone number, and the sending is recorded.
+        // The All link marks and unmarks every row.
         [Fact]
         public void FeeSmsToMarkedStudent()
         {
@@ -247,6 +248,12 @@ namespace School.Tests
                 Assert.Contains("9000000961", Uri.UnescapeDataString(got ?? ""));
                 Assert.Contains("Sent to 1 Students", string.Join("|", fx.Messages));
                 Assert.Equal("1", S("SELECT COUNT(*) FROM smsFeePendingSub WHERE amId=9701"));
+                // The All link marks every row, then unmarks them all, leaving the phone numbers.
+                Call(f, "btnAll_Click", Get<LinkLabel>(f, "lnkAllY"), EventArgs.Empty);
+                Assert.Equal("Y", Cell(g, 0, 13));
+                Call(f, "btnAll_Click", Get<LinkLabel>(f, "lnkAllY"), EventArgs.Empty);
+                Assert.Equal("N", Cell(g, 0, 13));
+                Assert.Equal("9000000961", Cell(g, 0, 12));
                 f.Close();
             }
             finally { l.Close(); }
