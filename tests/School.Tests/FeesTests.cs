@@ -229,11 +229,8 @@ namespace School.Tests
         [Fact]
         public void FeeSmsToMarkedStudent()
         {
-            var l = new System.Net.HttpListener();
-            l.Prefixes.Add("http://127.0.0.1:18961/sms/");
-            l.Start();
-            string got = null;
-            l.BeginGetContext(ar => { var c = l.EndGetContext(ar); got = c.Request.Url.Query; c.Response.Close(); }, null);
+            string smsDir = Path.Combine(Path.GetTempPath(), "sms-tests-" + Guid.NewGuid().ToString("N"));
+            var gateway = AppFixture.StartSms(18961, smsDir);
             AppFixture.Query("DELETE FROM companytablesms WHERE fentry='SMSGateway';INSERT INTO companytablesms (fentry, entryValue, n) VALUES ('SMSGateway', 'http://127.0.0.1:18961/sms/', 14)");
             try
             {
@@ -245,7 +242,7 @@ namespace School.Tests
                 Assert.Equal("Y", Cell(g, 0, 13));
                 fx.Messages.Clear();
                 Click(f, "btnSMS");
-                Assert.Contains("9000000961", Uri.UnescapeDataString(got ?? ""));
+                Assert.Contains("9000000961", string.Concat(Directory.GetFiles(smsDir, "sms-*.txt").Select(File.ReadAllText)));
                 Assert.Contains("Sent to 1 Students", string.Join("|", fx.Messages));
                 Assert.Equal("1", S("SELECT COUNT(*) FROM smsFeePendingSub WHERE amId=9701"));
                 // The All link marks every row, then unmarks them all, leaving the phone numbers.
@@ -256,7 +253,7 @@ namespace School.Tests
                 Assert.Equal("9000000961", Cell(g, 0, 12));
                 f.Close();
             }
-            finally { l.Close(); }
+            finally { try { gateway.Kill(); } catch { } }
         }
 
         // FeePendancyList jobs 11-12: the collectable amount of the class (tab 2) reads the amount part
