@@ -367,12 +367,12 @@ DELETE FROM transferMaster WHERE srcId = @pSrcId AND locationId = @pLocationId
 GO
 
 -- The lines of a voucher in the grid's order: 0 S#, 1 Code, 2 item code, 3 quantity (per pack), 4 Rate,
--- 5 batch#, 6 expiry (MM/YY), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
+-- 5 batch#, 6 expiry (MM/YY, 00/00 for none), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
 -- 12 igId, 13 batchId, 14 itemId, 15 ruRatio, 16 upn, 17 catelogCode, 18 bhMust.
 CREATE PROCEDURE select_transferSubDetails_on_srcId_locationId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) % im.ruRatio) 'stock',
  x.igId, x.batchId, x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust'
@@ -421,12 +421,12 @@ DELETE FROM receiptMaster WHERE srcId = @pSrcId AND locationId = @pLocationId
 GO
 
 -- The lines of a voucher in the grid's order: 0 S#, 1 Code, 2 item code, 3 quantity (per pack), 4 Rate,
--- 5 batch#, 6 expiry (MM/YY), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose"),
+-- 5 batch#, 6 expiry (MM/YY, 00/00 for none), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose"),
 -- 12 igId, 13 batchId, 14 itemId, 15 ruRatio, 16 upn, 17 catelogCode, 18 bhMust.
 CREATE PROCEDURE select_receiptSubDetails_on_srcId_locationId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  x.igId, x.batchId, x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust'
@@ -463,12 +463,12 @@ DELETE FROM materialIssueMaster WHERE srcId = @pSrcId AND locationId = @pLocatio
 GO
 
 -- The lines of a voucher in the grid's order: 0 S#, 1 Code, 2 item code, 3 quantity (per pack), 4 Rate,
--- 5 batch#, 6 expiry (MM/YY), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
+-- 5 batch#, 6 expiry (MM/YY, 00/00 for none), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
 -- 12 igId, 13 batchId, 14 itemId, 15 ruRatio, 16 upn, 17 catelogCode, 18 bhMust.
 CREATE PROCEDURE select_materialIssueSubDetails_on_srcId_locationId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) % im.ruRatio) 'stock',
  x.igId, x.batchId, x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust'
@@ -505,12 +505,12 @@ DELETE FROM materialReturnMaster WHERE srcId = @pSrcId AND locationId = @pLocati
 GO
 
 -- The lines of a voucher in the grid's order: 0 S#, 1 Code, 2 item code, 3 quantity (per pack), 4 Rate,
--- 5 batch#, 6 expiry (MM/YY), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose"),
+-- 5 batch#, 6 expiry (MM/YY, 00/00 for none), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose"),
 -- 12 igId, 13 batchId, 14 itemId, 15 ruRatio, 16 upn, 17 catelogCode, 18 bhMust, damage.
 CREATE PROCEDURE select_materialReturnSubDetails_on_srcId_locationId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  x.igId, x.batchId, x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust', ISNULL(x.damage, 0) / im.ruRatio 'damage'
@@ -547,12 +547,12 @@ DELETE FROM consumptionMaster WHERE srcId = @pSrcId AND locationId = @pLocationI
 GO
 
 -- The lines of a voucher in the grid's order: 0 S#, 1 Code, 2 item code, 3 quantity (per pack), 4 Rate,
--- 5 batch#, 6 expiry (MM/YY), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
+-- 5 batch#, 6 expiry (MM/YY, 00/00 for none), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
 -- 12 igId, 13 batchId, 14 itemId, 15 ruRatio, 16 upn, 17 catelogCode, 18 bhMust.
 CREATE PROCEDURE select_consumptionSubDetails_on_srcId_locationId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) % im.ruRatio) 'stock',
  x.igId, x.batchId, x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust'
@@ -601,12 +601,12 @@ DELETE FROM finishedProductsMaster WHERE srcId = @pSrcId AND locationId = @pLoca
 GO
 
 -- The lines of a voucher in the grid's order: 0 S#, 1 Code, 2 item code, 3 quantity (per pack), 4 Rate,
--- 5 batch#, 6 expiry (MM/YY), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose"),
+-- 5 batch#, 6 expiry (MM/YY, 00/00 for none), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose"),
 -- 12 igId, 13 batchId, 14 itemId, 15 ruRatio, 16 upn, 17 catelogCode, 18 bhMust.
 CREATE PROCEDURE select_finishedProductsSubDetails_on_srcId_locationId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  x.igId, x.batchId, x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust'
@@ -643,12 +643,12 @@ DELETE FROM woDailyConsumptionMaster WHERE srcId = @pSrcId AND locationId = @pLo
 GO
 
 -- The lines of a voucher in the grid's order: 0 S#, 1 Code, 2 item code, 3 quantity (per pack), 4 Rate,
--- 5 batch#, 6 expiry (MM/YY), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
+-- 5 batch#, 6 expiry (MM/YY, 00/00 for none), 7 duration, 8 item, 9 unit, 10 amount, 11 stock ("packs:loose", with this line given back),
 -- 12 igId, 13 batchId, 14 itemId, 15 ruRatio, 16 upn, 17 catelogCode, 18 bhMust.
 CREATE PROCEDURE select_woDailyConsumptionSub_on_srcId @pSrcId int, @pLocationId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) + x.quantity AS int) % im.ruRatio) 'stock',
  x.igId, x.batchId, x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust'
@@ -850,7 +850,7 @@ GO
 CREATE PROCEDURE select_woMaterialRequestSub_on_srcId_locationId @pSrcId int, @pLocationId smallint, @pWarehouseId smallint, @pDc tinyint = 2 AS
 SELECT x.slNo 'S#', ISNULL(cm.code, '') 'Code', ig.igCode + CONVERT(varchar(10), x.itemId) 'itemCode',
  x.quantity / im.ruRatio 'quantity', ROUND(x.rate, @pDc) 'Rate', ISNULL(b.batchNo, 'NA') 'batchNo',
- ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
+ ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', ISNULL(x.duration, 0) 'duration', im.item, ISNULL(pu.unit, '') 'unit',
  ROUND(x.quantity / im.ruRatio * x.rate, @pDc) 'amount',
  CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',
  x.igId, ISNULL(x.batchId, 0) 'batchId', x.itemId, im.ruRatio, 1 'upn', '' 'catelogCode', ISNULL(ig.bhMust, 'N') 'bhMust'
@@ -928,7 +928,7 @@ CREATE PROCEDURE itemDetails_on_batchNo @pBatchNo varchar(25), @pLocationId smal
 SELECT ISNULL(pu.unit, '') 'pUnit', ROUND(ISNULL(im.sp1, 0), @pDc) 'wrate', im.mwp, ig.igCode + CONVERT(varchar(10), im.itemId) 'itemCode',
  ISNULL(cm.code, '') 'cyCode', im.item, im.ruRatio, '' 'catelogCode', im.itemId, im.igId,
  CONVERT(varchar(10), CAST(b.stockA AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(b.stockA AS int) % im.ruRatio) 'stockA',
- ISNULL(ig.bhMust, 'N') 'bhMust', b.batchNo, ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '') 'expiry', b.batchId
+ ISNULL(ig.bhMust, 'N') 'bhMust', b.batchNo, ISNULL(SUBSTRING(CONVERT(varchar, b.expiryDate, 3), 4, 5), '00/00') 'expiry', b.batchId
 FROM itemsBatchStock b JOIN itemsMaster im ON b.itemId = im.itemId AND b.igId = im.igId JOIN itemsGroup ig ON im.igId = ig.igId
  LEFT JOIN commodities cm ON ig.cyId = cm.cyId LEFT JOIN units pu ON im.unitId = pu.unitId
 WHERE b.batchNo LIKE @pBatchNo + '%' AND b.locationId = @pLocationId

@@ -365,11 +365,11 @@ namespace School
                 // HeaderRows = 1 repeats the column header row on each page when the item list
                 // spans pages.
                 i = 1; table1.HeaderRows = 1;
-                for (y = 0; y < g1.Rows.Count; y++)
+                for (y = 0; y < g1.Rows.Count - 1; y++)
                 {
                     row = g1.Rows[y];
-                    // Rows missing a code, description or quantity are skipped; a null cell Value
-                    // throws here, and this includes the grid's new-row line if it is enabled.
+                    // Rows missing a code, description or quantity are skipped; the last grid row,
+                    // whose cells are never filled, is left out.
                     if (row.Cells[2].Value.ToString().Equals("") || row.Cells[9].Value.ToString().Equals("") || row.Cells[3].Value.ToString().Equals(""))
                         continue;
                     // The serial is the grid row position, not a running count, so skipped rows

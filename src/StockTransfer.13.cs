@@ -327,7 +327,8 @@ namespace School
                     compCell = new PdfPCell(new Phrase("", ft5));
                     compCell.BorderWidth = 0;
                     compCell.Colspan = 7;
-                    compCell.Rowspan = 3;
+                    // Two rows each: iTextSharp.LGPLv2.Core's AddCell fails on stacked three-row spans.
+                    compCell.Rowspan = 2;
                     compCell.HorizontalAlignment = 1;
                     jsonDoc.AddCell(compCell);
                 }

@@ -174,7 +174,7 @@ namespace School
                         cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;
                         cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = lmyDateId;
                         cmdW.Parameters.Add("@pRemarks", SqlDbType.VarChar, 200).Value = (txtRemarks1.Text.Equals("") ? "NA" : txtRemarks1.Text);
-                        cmdW.Parameters.Add("@pTeamName", SqlDbType.VarChar).Value = cmbTeamName.Text.Equals("-Selct One-") ? "NA" : cmbTeamName.Text;
+                        cmdW.Parameters.Add("@pTeamName", SqlDbType.VarChar).Value = cmbTeamName.Text.Equals("-Select One-") ? "NA" : cmbTeamName.Text;
                         cmdW.Parameters.Add("@pWorkSite", SqlDbType.VarChar).Value = cmbWorkSite.Text.Equals("") ? "NA" : cmbWorkSite.Text;
                         cmdW.Parameters.Add("@pWorkGroup", SqlDbType.VarChar).Value = cmbWorkGroup.Text;
                         cmdW.Parameters.Add("@pCtId", SqlDbType.SmallInt).Value = ctId;

@@ -913,6 +913,7 @@ namespace School
             this.optItemCode2Product.Location = new Point(640, 232);
             this.optItemCode2Product.Size = new Size(60, 20);
             this.optItemCode2Product.Text = "Code";
+            this.optItemCode2Product.Checked = true;
             // chkAutoReceipt
             this.chkAutoReceipt.Name = "chkAutoReceipt";
             this.chkAutoReceipt.Location = new Point(5, 63);

@@ -1,9 +1,10 @@
 using System;
 using System.Configuration;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -14,6 +15,8 @@ namespace School.Tests
     {
         readonly AppFixture fx;
         static int group, batch;
+        static readonly string Media = ConfigurationManager.AppSettings["printingMedia"];
+        static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
         readonly int user = DbModule.loginUserId, location = DbModule.loginLocationId;
 
         public StockTransferTests(AppFixture fx)
@@ -21,133 +24,408 @@ namespace School.Tests
             this.fx = fx;
             fx.Messages.Clear();
             Login.logOn(1, 1);
+            Directory.CreateDirectory(Media);
             if (group != 0) return;
-            Q("IF NOT EXISTS (SELECT 1 FROM locationMaster WHERE locationId=2) INSERT INTO locationMaster (locationId, location) VALUES (2, 'BRANCH ST')");
-            Q("INSERT INTO teams (accId, teamName) VALUES (9201, 'ST TEAM A')");
-            Q("IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry='StockReceiptNo' AND locationId=2) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('StockReceiptNo', 'SR0', 2, 'STOCK RECEIPT NO', 1)");
-            Q("INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) VALUES ('CABLES', 'CB', 0, 0, 0, 'N')");
-            group = Convert.ToInt32(S("SELECT MAX(igId) FROM itemsGroup"));
-            Q("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, makerId) VALUES (3, " + group + ", 'COPPER CABLE', 0, 1, 0)");
-            Q("INSERT INTO itemsBatchStock (itemId, igId, locationId, batchNo, mrp, stockA) VALUES (3, " + group + ", 1, 'B1', 0, 50)");
-            batch = Convert.ToInt32(S("SELECT MAX(batchId) FROM itemsBatchStock"));
-            Q("INSERT INTO itemsStock (itemId, igId, locationId, stockA) VALUES (3, " + group + ", 1, 50)");
+            // Under MONO_IOMAP the code's \Images\ paths resolve to an Images folder beside the test host.
+            string images = Path.Combine(Application.StartupPath, "Images");
+            Directory.CreateDirectory(images);
+            foreach (var img in Directory.GetFiles(Path.Combine(AppFixture.Root, "Images"))) File.Copy(img, Path.Combine(images, Path.GetFileName(img)), true);
+            // A cable of a commodity of its own, 50 in batch B1 at location 1; a second location, a team
+            // and an open work order.
+            Exec("IF NOT EXISTS (SELECT 1 FROM locationMaster WHERE locationId=2) INSERT INTO locationMaster (locationId, location) VALUES (2, 'BRANCH ST')");
+            Exec("INSERT INTO teams (accId, teamName) VALUES (9201, 'ST TEAM A')");
+            Exec("IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry='StockReceiptNo' AND locationId=2) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('StockReceiptNo', 'SR0', 2, 'STOCK RECEIPT NO', 1)");
+            Exec("SET IDENTITY_INSERT commodities ON;INSERT INTO commodities (cyId, commodity, code, inventory) VALUES (9201, 'WIRES', 'WR', 'Y');SET IDENTITY_INSERT commodities OFF");
+            Exec("INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) VALUES ('CABLES', 'CB', 9201, 0, 0, 'N')");
+            group = int.Parse(S("SELECT MAX(igId) FROM itemsGroup"));
+            Exec("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, makerId, pr) VALUES (3, " + group + ", 'COPPER CABLE', 0, 1, 0, 2)");
+            Exec("INSERT INTO itemsBatchStock (itemId, igId, locationId, batchNo, mrp, stockA) VALUES (3, " + group + ", 1, 'B1', 0, 50)");
+            batch = int.Parse(S("SELECT MAX(batchId) FROM itemsBatchStock"));
+            Exec("INSERT INTO itemsStock (itemId, igId, locationId, stockA) VALUES (3, " + group + ", 1, 50)");
+            Exec("INSERT INTO workOrders (entryNo, fdate, ctId, locationId, work) VALUES ('WO9201', '" + Today + "', 1, 1, 'CABLING')");
         }
 
-        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); Login.logOn(user, location); }
+        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); Login.logOn(user, location); fx.Answer = DialogResult.Yes; }
 
-        static void Q(string sql) => AppFixture.Query(sql);
-        static object S(string sql) => AppFixture.Scalar(sql);
-        static T C<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static double Stock(int loc) => Convert.ToDouble(S("SELECT ISNULL(SUM(stockA), 0) FROM itemsStock WHERE itemId=3 AND igId=" + group + " AND locationId=" + loc));
+        /// <summary>The cable's stock at a location: its item stock and the sum of its batches' stock.</summary>
+        static (double item, double batch) Stock(int loc = 1) => (Sum("itemsStock", loc), Sum("itemsBatchStock", loc));
+        static double Sum(string table, int loc) => double.Parse(S("SELECT ISNULL(SUM(stockA), 0) FROM " + table + " WHERE itemId=3 AND igId=" + group + " AND locationId=" + loc));
+        static void Moved((double item, double batch) before, double by, int loc = 1) => Assert.Equal((before.item + by, before.batch + by), Stock(loc));
 
-        /// <summary>Puts one picked line (item, batch, quantity) into the grid as the pick lists leave it.</summary>
-        static void Line(Form f, int qty)
+        /// <summary>Puts one picked line (item, batch B1, quantity) into the grid as the pick lists leave it.</summary>
+        static void Line(Form f, int qty, int row = 0)
         {
-            var r = C<DataGridView>(f, "g1").Rows[0];
+            var r = Get<DataGridView>(f, "g1").Rows[row];
+            r.Cells[0].Value = (row + 1).ToString(); r.Cells[1].Value = "WR";
             r.Cells[2].Value = "CB3"; r.Cells[3].Value = qty.ToString(); r.Cells[8].Value = "2"; r.Cells[9].Value = "COPPER CABLE";
             r.Cells[6].Value = "B1"; r.Cells[7].Value = "12/30"; r.Cells[11].Value = (qty * 2).ToString(); r.Cells[12].Value = "50:0";
             r.Cells[14].Value = group.ToString(); r.Cells[15].Value = batch.ToString(); r.Cells[17].Value = "3"; r.Cells[18].Value = "1";
             r.Cells[23].Value = "N";
-            C<TextBox>(f, "txtTotal").Text = (qty * 2).ToString();
+            Get<TextBox>(f, "txtTotal").Text = (qty * 2).ToString();
+        }
+
+        static void Qty(Form f, int qty) => Get<DataGridView>(f, "g1").Rows[0].Cells[3].Value = qty.ToString();
+
+        static string PdfText(string file) => System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(File.ReadAllBytes(file)).GetPageContent(1));
+
+        static string XlsText(string file)
+        {
+            using (var s = File.OpenRead(file))
+            {
+                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
+                return string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
+            }
         }
 
         [Fact]
-        public void TransferWithAutoReceiptMovesStockAndRemoveRestoresIt()
+        public void ItemLineEnteredByCodeWithItsBatchRowsEditedAndSaved()
         {
+            var before = Stock();
             var f = fx.Open("StockTransfer", "transfer");
-            C<ComboBox>(f, "cmbLocationOrTeam").Text = "BRANCH ST";
-            C<CheckBox>(f, "chkAutoReceipt").Checked = true;
+            var g1 = Get<DataGridView>(f, "g1");
+            Pick(f, "cmbLocationOrTeam", "BRANCH ST");
+            Text(f, "txtEntryNo", "STI9201");
+            // The code and Enter list the product; picking it fills the row.
+            CellClick(f, "g1", "g1_CellClick", 0, 2);
+            Text(f, "txtIc", "CB3");
+            Call(f, "txtIc_KeyUp", Get<TextBox>(f, "txtIc"), new KeyEventArgs(Keys.D3));
+            Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+            var lvw = Get<ListView>(f, "lvwDetails");
+            Assert.Equal("CB3", lvw.Items[0].Text);
+            lvw.Items[0].Selected = true;
+            Call(f, "lvwDetails_KeyPress", lvw, new KeyPressEventArgs('\r'));
+            Assert.Equal("COPPER CABLE", Cell(g1, 0, 9));
+            Assert.Equal("3", Cell(g1, 0, 17));
+            // Enter in the batch box lists the batches; picking one sets its id.
+            Call(f, "txtBh_KeyPress", Get<TextBox>(f, "txtBh"), new KeyPressEventArgs('\r'));
+            var bhs = Get<ListView>(f, "lvwBatchNos");
+            Assert.Equal("B1", bhs.Items[0].Text);
+            bhs.Items[0].Selected = true;
+            Call(f, "lvwBatchNos_KeyPress", bhs, new KeyPressEventArgs('\r'));
+            Assert.Equal(batch.ToString(), Cell(g1, 0, 15));
+            // A batch# typed by hand gets its id looked up on leaving the box.
+            g1.Rows[0].Cells[15].Value = "0";
+            Text(f, "txtBh", "B1"); g1.Rows[0].Cells[16].Value = "";
+            Call(f, "txtBh_Leave", Get<TextBox>(f, "txtBh"), EventArgs.Empty);
+            Assert.Equal(batch.ToString(), Cell(g1, 0, 15));
+            Text(f, "txtQy", "5");
+            Call(f, "txtQy_Leave", Get<TextBox>(f, "txtQy"), EventArgs.Empty);
+            Assert.Equal("5", Cell(g1, 0, 3));
+            // The same code again on the next row is told and its row removed.
+            CellClick(f, "g1", "g1_CellClick", 1, 2);
+            Text(f, "txtIc", "CB3");
+            Call(f, "txtIc_KeyUp", Get<TextBox>(f, "txtIc"), new KeyEventArgs(Keys.D3));
+            Call(f, "txtIc_Leave", Get<TextBox>(f, "txtIc"), EventArgs.Empty);
+            Assert.Contains("Duplicate Entry at S#2", fx.Messages);
+            Assert.Equal("", Cell(g1, 1, 2));
+            // A blank row inserted above the line, then removed again.
+            CellClick(f, "g1", "g1_CellClick", 0, 0);
+            Call(f, "toolStripMenuItem1_Click", null, EventArgs.Empty);
+            Assert.Equal("", Cell(g1, 0, 2));
+            Assert.Equal("CB3", Cell(g1, 1, 2));
+            // Leaving an emptied code removes its row and numbers the rest again.
+            Call(f, "txtIc_Leave", Get<TextBox>(f, "txtIc"), EventArgs.Empty);
+            Assert.Equal("CB3", Cell(g1, 0, 2));
+            Assert.Equal("1", Cell(g1, 0, 0));
+
+            Click(f, "btnAddTransfer");
+            Assert.Contains("OK", fx.Messages);
+            Moved(before, -5);
+            Assert.Equal(batch.ToString(), S("SELECT s.batchId FROM transferSub s JOIN transferMaster m ON s.srcId=m.srcId WHERE m.entryNo='STI9201'"));
+        }
+
+        [Fact]
+        public void TransferWithAutoReceiptSavedLoadedEditedAndRemoved()
+        {
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "transfer");
+            Pick(f, "cmbLocationOrTeam", "BRANCH ST");
+            Get<CheckBox>(f, "chkAutoReceipt").Checked = true;
             Line(f, 5);
-            string no = C<TextBox>(f, "txtEntryNo").Text;
-            C<Button>(f, "btnAddTransfer").PerformClick();
-            Assert.Equal(45, Stock(1));
-            Assert.Equal(5, Stock(2));
-            int src = Convert.ToInt32(S("SELECT srcId FROM transferMaster WHERE entryNo='" + no + "'"));
-            Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM receiptMaster WHERE transferSrcId=" + src)));
+            string no = Get<TextBox>(f, "txtEntryNo").Text;
+            Click(f, "btnAddTransfer");
+            Moved(before, -5);
+            Assert.Equal((5.0, 5.0), Stock(2));
+            string src = S("SELECT srcId FROM transferMaster WHERE entryNo='" + no + "'");
+            string receipt = S("SELECT entryNo FROM receiptMaster WHERE transferSrcId=" + src);
+            Assert.NotEqual("", receipt);
 
-            C<TextBox>(f, "txtEntryNo").Text = no;
-            C<Button>(f, "btnSearchTransfer").PerformClick();
-            Assert.Equal("5", C<DataGridView>(f, "g1").Rows[0].Cells[3].Value.ToString());
-            C<Button>(f, "btnRemoveTransfer").PerformClick();
-            Assert.Equal(50, Stock(1));
-            Assert.Equal(0, Stock(2));
-            Assert.Equal(0, Convert.ToInt32(S("SELECT COUNT(*) FROM receiptMaster WHERE transferSrcId=" + src)));
+            Text(f, "txtEntryNo", no);
+            Click(f, "btnSearchTransfer");
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal("5", Cell(g1, 0, 3));
+            Assert.True(Get<CheckBox>(f, "chkAutoReceipt").Checked);
+            Qty(f, 7);
+            Click(f, "btnEditTransfer");
+            Moved(before, -7);
+            Assert.Equal((7.0, 7.0), Stock(2));
+            Assert.Equal(receipt, S("SELECT entryNo FROM receiptMaster WHERE transferSrcId=" + src));
+
+            Text(f, "txtEntryNo", no);
+            Click(f, "btnSearchTransfer");
+            Click(f, "btnRemoveTransfer");
+            Moved(before, 0);
+            Assert.Equal((0.0, 0.0), Stock(2));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM receiptMaster WHERE transferSrcId=" + src));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM transferMaster WHERE srcId=" + src));
         }
 
         [Fact]
-        public void ConsumptionTakesStockAndEditReplacesIt()
+        public void ReceiptOnItsOwnSavedLoadedEditedAndRemoved()
         {
-            var f = fx.Open("StockTransfer", "consumption");
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "receipt");
+            Pick(f, "cmbLocationOrTeam", "BRANCH ST");
+            Text(f, "txtEntryNo", "SRC9201");
             Line(f, 4);
-            string no = C<TextBox>(f, "txtEntryNo").Text;
-            double before = Stock(1);
-            C<Button>(f, "btnAddConsumption").PerformClick();
-            Assert.Equal(before - 4, Stock(1));
-            C<TextBox>(f, "txtEntryNo").Text = no;
-            C<Button>(f, "btnConsumptionSearch").PerformClick();
-            C<DataGridView>(f, "g1").Rows[0].Cells[3].Value = "6";
-            C<Button>(f, "btnEditConsumption").PerformClick();
-            Assert.Equal(before - 6, Stock(1));
+            Click(f, "btnAddReceipt");
+            Assert.Contains("OK", fx.Messages);
+            Moved(before, 4);
+            Assert.Equal("2", S("SELECT fromLocationId FROM receiptMaster WHERE entryNo='SRC9201'"));
+
+            Text(f, "txtEntryNo", "SRC9201");
+            Click(f, "btnSearchReceipt");
+            Assert.Equal("4", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+            Assert.Equal("BRANCH ST", Get<ComboBox>(f, "cmbLocationOrTeam").Text);
+            Qty(f, 6);
+            Click(f, "btnEditReceipt");
+            Moved(before, 6);
+
+            Text(f, "txtEntryNo", "SRC9201");
+            Click(f, "btnSearchReceipt");
+            Click(f, "btnRemoveReceipt");
+            Moved(before, 0);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM receiptMaster WHERE entryNo='SRC9201'"));
         }
 
         [Fact]
-        public void FinishedProductsAddStockAndRemoveTakesItBack()
+        public void IssueToTeamSavedLoadedEditedAndRemoved()
         {
-            var f = fx.Open("StockTransfer", "finished");
-            Line(f, 3);
-            string no = C<TextBox>(f, "txtEntryNo").Text;
-            double before = Stock(1);
-            C<Button>(f, "btnAddFinishedProduct").PerformClick();
-            Assert.Equal(before + 3, Stock(1));
-            C<TextBox>(f, "txtEntryNo").Text = no;
-            C<Button>(f, "btnFinishedProductSearch").PerformClick();
-            C<Button>(f, "btnRemoveFinishedProduct").PerformClick();
-            Assert.Equal(before, Stock(1));
-            Assert.Null(S("SELECT srcId FROM finishedProductsMaster WHERE entryNo='" + no + "'"));
-        }
-
-        [Fact]
-        public void IssueTakesStockReturnGivesItBackAndReturnRemoveUndoesIt()
-        {
-            double before = Stock(1);
+            var before = Stock();
             var f = fx.Open("StockTransfer", "issue");
-            C<ComboBox>(f, "cmbLocationOrTeam").Text = "ST TEAM A";
+            Pick(f, "cmbLocationOrTeam", "ST TEAM A");
+            Pick(f, "cmbMrEntryNo", "MI9201");
             Line(f, 2);
-            C<Button>(f, "btnIssueAdd").PerformClick();
-            Assert.Equal(before - 2, Stock(1));
+            Click(f, "btnIssueAdd");
+            Moved(before, -2);
+            Assert.Equal("9201", S("SELECT teamId FROM materialIssueMaster WHERE entryNo='MI9201'"));
+
+            Pick(f, "cmbMrEntryNo", "MI9201");
+            Click(f, "btnIssueSearch");
+            Assert.Equal("2", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+            Qty(f, 3);
+            Click(f, "btnIssueEdit");
+            Moved(before, -3);
+
+            Pick(f, "cmbMrEntryNo", "MI9201");
+            Click(f, "btnIssueSearch");
+            Click(f, "btnIssueRemove");
+            Moved(before, 0);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM materialIssueMaster WHERE entryNo='MI9201'"));
+        }
+
+        [Fact]
+        public void ReturnFromTeamSavedLoadedEditedAndRemoved()
+        {
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "return");
+            Pick(f, "cmbLocationOrTeam", "ST TEAM A");
+            Pick(f, "cmbMrEntryNo", "RT9201");
+            Line(f, 2);
+            Click(f, "btnReturnAdd");
+            Moved(before, 2);
+
+            Pick(f, "cmbMrEntryNo", "RT9201");
+            Click(f, "btnSearchReturn");
+            Assert.Equal("2", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+            Qty(f, 4);
+            Click(f, "btnReturnEdit");
+            Moved(before, 4);
+
+            Pick(f, "cmbMrEntryNo", "RT9201");
+            Click(f, "btnSearchReturn");
+            Click(f, "btnReturnRemove");
+            Moved(before, 0);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM materialReturnMaster WHERE entryNo='RT9201'"));
+        }
+
+        [Fact]
+        public void ConsumptionSavedLoadedEditedAndRemoved()
+        {
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "consumption");
+            Text(f, "txtEntryNo", "RM9201");
+            Line(f, 4);
+            Click(f, "btnAddConsumption");
+            Moved(before, -4);
+            Text(f, "txtEntryNo", "RM9201");
+            Click(f, "btnConsumptionSearch");
+            Assert.Equal("4", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+            Qty(f, 6);
+            Click(f, "btnEditConsumption");
+            Moved(before, -6);
+            Text(f, "txtEntryNo", "RM9201");
+            Click(f, "btnConsumptionSearch");
+            Click(f, "btnRemoveConsumption");
+            Moved(before, 0);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM consumptionMaster WHERE entryNo='RM9201'"));
+        }
+
+        [Fact]
+        public void FinishedProductsSavedLoadedEditedAndRemoved()
+        {
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "finished");
+            Text(f, "txtEntryNo", "FP9201");
+            Line(f, 3);
+            Click(f, "btnAddFinishedProduct");
+            Moved(before, 3);
+            Text(f, "txtEntryNo", "FP9201");
+            Click(f, "btnFinishedProductSearch");
+            Assert.Equal("3", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+            Qty(f, 5);
+            Click(f, "btnEditFinishedProduct");
+            Moved(before, 5);
+            Text(f, "txtEntryNo", "FP9201");
+            Click(f, "btnFinishedProductSearch");
+            Click(f, "btnRemoveFinishedProduct");
+            Moved(before, 0);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM finishedProductsMaster WHERE entryNo='FP9201'"));
+        }
+
+        [Fact]
+        public void DailyUsageSavedLoadedEditedAndRemovedWithoutTouchingTheTransferSequence()
+        {
+            var before = Stock();
+            string transferNo = S("SELECT entryValue FROM locations WHERE fentry='transferNo' AND locationId=1");
+            var f = fx.Open("StockTransfer", "dailyusage:1");
+            var entries = Get<ComboBox>(f, "cmbEntryNo");
+            Text(f, "txtWoEntryNo", "WO9201");
+            Click(f, "btnSearch");
+            Assert.Equal("WO9201/1", entries.Text);
+            Pick(f, "cmbSupervisor", "SUPERVISOR A");
+            Line(f, 3);
+            Click(f, "btnAddDaily");
+            Assert.Contains("OK", fx.Messages);
+            Moved(before, -3);
+            string src = S("SELECT m.srcId FROM woDailyConsumptionMaster m JOIN workOrders w ON m.woSrcId=w.srcId WHERE w.entryNo='WO9201'");
+            Assert.Equal("NA", S("SELECT teamName FROM woDailyConsumptionMaster WHERE srcId=" + src));
+            Assert.Equal(transferNo, S("SELECT entryValue FROM locations WHERE fentry='transferNo' AND locationId=1"));
+
+            Text(f, "txtWoEntryNo", "WO9201");
+            Click(f, "btnSearch");
+            entries.SelectedIndex = 0;
+            Application.DoEvents();
+            Assert.Equal("3", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+            Assert.Equal("SUPERVISOR A", Get<ComboBox>(f, "cmbSupervisor").Text);
+            Qty(f, 5);
+            Click(f, "btnEditDaily");
+            Moved(before, -5);
+
+            Text(f, "txtWoEntryNo", "WO9201");
+            Click(f, "btnSearch");
+            entries.SelectedIndex = 0;
+            Application.DoEvents();
+            Click(f, "btnRemoveDaily");
+            Moved(before, 0);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM woDailyConsumptionMaster WHERE srcId=" + src));
+        }
+
+        [Fact]
+        public void IssueAgainstALoadedMaterialRequestIsSavedAndClosesTheRequest()
+        {
+            Exec("UPDATE registryTable SET entryValue='1' WHERE fentry='materialIssueOnRequestOnly'");
+            try
+            {
+                Exec("INSERT INTO woMaterialRequestMaster (entryNo, fdate, locationId, wareHouseId, teamId, amount, fstatus) VALUES ('MQ9201', '" + Today + "', 1, 1, 9201, 4, 'Approved')");
+                string req = S("SELECT srcId FROM woMaterialRequestMaster WHERE entryNo='MQ9201'");
+                Exec("INSERT INTO woMaterialRequestSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (" + req + ", 1, 3, " + group + ", 2, 2, 1, " + batch + ", 0)");
+                var before = Stock();
+                var f = fx.Open("StockTransfer", "issue:1");
+                Pick(f, "cmbMrEntryNo", "MQ9201");
+                Click(f, "btnIssueSearch");
+                Assert.Equal("ST TEAM A", Get<ComboBox>(f, "cmbLocationOrTeam").Text);
+                Assert.Equal("2", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+                Assert.True(Get<Button>(f, "btnIssueAdd").Enabled);
+                Click(f, "btnIssueAdd");
+                Moved(before, -2);
+                Assert.Equal(req, S("SELECT reqSrcId FROM materialIssueMaster WHERE entryNo='MQ9201'"));
+                Assert.Equal("Y", S("SELECT closed FROM woMaterialRequestMaster WHERE srcId=" + req));
+                Assert.Equal("Material to Team;StockTransfer;issue:1;MQ9201", S("SELECT formName FROM messageMaster WHERE formName LIKE '%MQ9201'"));
+            }
+            finally { Exec("UPDATE registryTable SET entryValue='0' WHERE fentry='materialIssueOnRequestOnly'"); }
+        }
+
+        [Fact]
+        public void VoucherPdfsAndExcelHoldTheLines()
+        {
+            Exec("INSERT INTO materialIssueMaster (srcId, entryNo, fdate, teamId, amount, locationId, account, lmyUserId, lmyDateId, remarks, reqSrcId) VALUES (9201, 'MI9202', '" + Today + "', 9201, 14, 1, 1, 1, 0, 'NA', 0)");
+            Exec("INSERT INTO materialIssueSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9201, 1, 3, " + group + ", 7, 2, 1, " + batch + ", 0)");
+            foreach (var n in new[] { "issue.pdf", "issue.xls", "MaterialIssue.pdf" }) File.Delete(Media + n);
+            var f = fx.Open("StockTransfer", "issue");
+            Pick(f, "cmbMrEntryNo", "MI9202");
+            Click(f, "btnIssueSearch");
+            Click(f, "btnPrint");
+            Assert.Contains("COPPER CABLE", PdfText(Media + "issue.pdf"));
+            // iTextSharp.LGPLv2.Core leaves the file stream open after Close; its finalizer frees the file.
+            GC.Collect(); GC.WaitForPendingFinalizers();
+            Click(f, "btnPrintIssueNormal");
+            Assert.Contains("COPPER CABLE", PdfText(Media + "issue.pdf"));
+            Click(f, "btnPrintPdf2");
+            Assert.Contains("COPPER CABLE", PdfText(Media + "MaterialIssue.pdf"));
+            Click(f, "btnExcelIssueNormal");
+            Assert.Contains("COPPER CABLE", XlsText(Media + "issue.xls"));
             f.Close();
-            f = fx.Open("StockTransfer", "return");
-            C<ComboBox>(f, "cmbLocationOrTeam").Text = "ST TEAM A";
-            Line(f, 2);
-            string no = C<ComboBox>(f, "cmbMrEntryNo").Text;
-            C<Button>(f, "btnReturnAdd").PerformClick();
-            Assert.Equal(before, Stock(1));
-            C<ComboBox>(f, "cmbMrEntryNo").Text = no;
-            C<Button>(f, "btnSearchReturn").PerformClick();
-            C<Button>(f, "btnReturnRemove").PerformClick();
-            Assert.Equal(before - 2, Stock(1));
-            Assert.Null(S("SELECT srcId FROM materialReturnMaster WHERE entryNo='" + no + "'"));
+
+            File.Delete(Media + "consumption.xls");
+            Exec("INSERT INTO consumptionMaster (srcId, entryNo, fdate, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9201, 'RM9202', '" + Today + "', 6, 1, 1, 1, 0, 'NA')");
+            Exec("INSERT INTO consumptionSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9201, 1, 3, " + group + ", 3, 2, 1, " + batch + ", 0)");
+            f = fx.Open("StockTransfer", "consumption");
+            Text(f, "txtEntryNo", "RM9202");
+            Click(f, "btnConsumptionSearch");
+            Click(f, "btnExcel");
+            Assert.Contains("COPPER CABLE", XlsText(Media + "consumption.xls"));
         }
 
         [Fact]
         public void ReportListsVoucherShowsLinesAndWritesPdfAndExcel()
         {
-            Q("INSERT INTO transferMaster (srcId, entryNo, fdate, toLocationId, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9101, 'STR9101', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 2, 14, 1, 1, 1, 0, 'RPT')");
-            Q("INSERT INTO transferSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9101, 1, 3, " + group + ", 7, 2, 1, " + batch + ", 0)");
-            string media = ConfigurationManager.AppSettings["printingMedia"];
-            Directory.CreateDirectory(media);
-            foreach (var n in new[] { "TransferReport.pdf", "TransferReportSub.pdf", "StockTransfer_Report.xls" }) File.Delete(media + n);
+            Exec("INSERT INTO transferMaster (srcId, entryNo, fdate, toLocationId, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9101, 'STR9101', '" + Today + "', 2, 14, 1, 1, 1, 0, 'RPT')");
+            Exec("INSERT INTO transferSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9101, 1, 3, " + group + ", 7, 2, 1, " + batch + ", 0)");
+            foreach (var n in new[] { "TransferReport.pdf", "TransferReportSub.pdf", "StockTransfer_Report.xls" }) File.Delete(Media + n);
             var f = fx.Open("StockTransferReport", "transfer");
-            C<TextBox>(f, "txtEntryNo").Text = "STR9101";
-            C<Button>(f, "btnSearchTransfer").PerformClick();
-            var g1 = C<DataGridView>(f, "g1");
-            Assert.Equal("STR9101", g1.Rows[0].Cells[2].Value.ToString());
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g1, new object[] { new DataGridViewCellEventArgs(2, 0) });
-            Assert.Equal("7", C<DataGridView>(f, "g3").Rows[0].Cells[3].Value.ToString());
-            C<Button>(f, "btnPdf").PerformClick();
-            C<Button>(f, "btnPrintSUb").PerformClick();
-            C<Button>(f, "btnExporttoExcel").PerformClick();
-            foreach (var n in new[] { "TransferReport.pdf", "TransferReportSub.pdf", "StockTransfer_Report.xls" }) Assert.True(new FileInfo(media + n).Length > 0, n);
+            Text(f, "txtEntryNo", "STR9101");
+            Click(f, "btnSearchTransfer");
+            Assert.Equal("STR9101", Cell(Get<DataGridView>(f, "g1"), 0, 2));
+            CellClick(f, "g1", "g1_CellClick", 0, 2);
+            Assert.Equal("7", Cell(Get<DataGridView>(f, "g3"), 0, 3));
+            Click(f, "btnPdf");
+            Click(f, "btnPrintSUb");
+            Click(f, "btnExporttoExcel");
+            Assert.Contains("STR9101", PdfText(Media + "TransferReport.pdf"));
+            Assert.Contains("COPPER CABLE", PdfText(Media + "TransferReportSub.pdf"));
+            Assert.Contains("STR9101", XlsText(Media + "StockTransfer_Report.xls"));
+        }
+
+        [Fact]
+        public void SavesRefusedForAMissingPartyAnEmptyCartOrTooLittleStock()
+        {
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "issue");
+            Pick(f, "cmbLocationOrTeam", "-Select One-");
+            Pick(f, "cmbMrEntryNo", "MI9203");
+            Line(f, 2);
+            Click(f, "btnIssueAdd");
+            Assert.Contains("Issue Ref#/Team Name Missing...", fx.Messages);
+            f.Close();
+            f = fx.Open("StockTransfer", "transfer");
+            Pick(f, "cmbLocationOrTeam", "BRANCH ST");
+            Click(f, "btnAddTransfer");
+            Assert.Contains("No Item in the Cart..", fx.Messages);
+            Line(f, 60);
+            Click(f, "btnAddTransfer");
+            Assert.Contains("Invalid Quantity/Stock at S#: 1 [Stock: 50:0 ]", fx.Messages);
+            Moved(before, 0);
         }
     }
 }
