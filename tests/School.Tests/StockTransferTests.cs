@@ -53,10 +53,10 @@ namespace School.Tests
         static void Moved((double item, double batch) before, double by, int loc = 1) => Assert.Equal((before.item + by, before.batch + by), Stock(loc));
 
         /// <summary>Puts one picked line (item, batch B1, quantity) into the grid as the pick lists leave it.</summary>
-        static void Line(Form f, int qty, int row = 0)
+        static void Line(Form f, int qty)
         {
-            var r = Get<DataGridView>(f, "g1").Rows[row];
-            r.Cells[0].Value = (row + 1).ToString(); r.Cells[1].Value = "WR";
+            var r = Get<DataGridView>(f, "g1").Rows[0];
+            r.Cells[0].Value = "1"; r.Cells[1].Value = "WR";
             r.Cells[2].Value = "CB3"; r.Cells[3].Value = qty.ToString(); r.Cells[8].Value = "2"; r.Cells[9].Value = "COPPER CABLE";
             r.Cells[6].Value = "B1"; r.Cells[7].Value = "12/30"; r.Cells[11].Value = (qty * 2).ToString(); r.Cells[12].Value = "50:0";
             r.Cells[14].Value = group.ToString(); r.Cells[15].Value = batch.ToString(); r.Cells[17].Value = "3"; r.Cells[18].Value = "1";
@@ -196,6 +196,27 @@ namespace School.Tests
             Click(f, "btnRemoveReceipt");
             Moved(before, 0);
             Assert.Equal("0", S("SELECT COUNT(*) FROM receiptMaster WHERE entryNo='SRC9201'"));
+        }
+
+        [Fact]
+        public void ReceiptOfAPendingTransferTakesItsLinesIntoTheReceivingLocation()
+        {
+            Exec("INSERT INTO transferMaster (srcId, entryNo, fdate, toLocationId, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9102, 'STR9102', '" + Today + "', 2, 8, 1, 1, 1, 0, 'NA')");
+            Exec("INSERT INTO transferSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9102, 1, 3, " + group + ", 4, 2, 1, " + batch + ", 0)");
+            var before = Stock(2);
+            Login.logOn(1, 2);
+            var f = fx.Open("StockTransfer", "receipt:1");
+            Pick(f, "cmbLocationOrTeam", S("SELECT location FROM locationMaster WHERE locationId=1"));
+            Assert.Contains("STR9102", Get<ComboBox>(f, "cmbTransferEntryNo4Receipt").Items.Cast<string>());
+            Pick(f, "cmbTransferEntryNo4Receipt", "STR9102");
+            Click(f, "btnTransferSearch4Receipt");
+            Assert.Equal("4", Cell(Get<DataGridView>(f, "g1"), 0, 3));
+            Text(f, "txtEntryNo", "SRC9202");
+            Click(f, "btnAddReceipt");
+            Moved(before, 4, 2);
+            Assert.Equal("9102", S("SELECT transferSrcId FROM receiptMaster WHERE entryNo='SRC9202' AND locationId=2 AND fromLocationId=1"));
+            Call(f, "cmbLocationOrTeam_SelectedIndexChanged", null, EventArgs.Empty);
+            Assert.DoesNotContain("STR9102", Get<ComboBox>(f, "cmbTransferEntryNo4Receipt").Items.Cast<string>());
         }
 
         [Fact]
