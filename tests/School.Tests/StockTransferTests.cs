@@ -171,6 +171,23 @@ namespace School.Tests
         }
 
         [Fact]
+        public void TransferRemovedWithAutoReceiptTickedButNoReceiptTellsItAndStillGoes()
+        {
+            Exec("INSERT INTO transferMaster (srcId, entryNo, fdate, toLocationId, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9103, 'STR9103', '" + Today + "', 2, 2, 1, 1, 1, 0, 'NA')");
+            Exec("INSERT INTO transferSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9103, 1, 3, " + group + ", 1, 2, 1, " + batch + ", 0)");
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "transfer");
+            Text(f, "txtEntryNo", "STR9103");
+            Click(f, "btnSearchTransfer");
+            Assert.False(Get<CheckBox>(f, "chkAutoReceipt").Checked);
+            Get<CheckBox>(f, "chkAutoReceipt").Checked = true;
+            Click(f, "btnRemoveTransfer");
+            Assert.Contains("Invalid Receipt Ref#", fx.Messages);
+            Moved(before, 1);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM transferMaster WHERE srcId=9103"));
+        }
+
+        [Fact]
         public void ReceiptOnItsOwnSavedLoadedEditedAndRemoved()
         {
             var before = Stock();
