@@ -72,7 +72,7 @@ GO
 -- the location as "packs:loose", the tax %, and its first batch with stock (batchNo 'NA' when none).
 CREATE PROCEDURE itemDetails_on_IgCode_itemId @pIgCode varchar(10), @pItemId int = 0, @pLocationId smallint, @pDc tinyint = 2, @pRtp tinyint = 1, @pInventory1 char(1) = 'Y' AS
 SELECT ig.igCode + CONVERT(varchar(10), im.itemId) 'itemCode', cm.code 'cyCode', im.itemId 'ItemId', im.igId 'IgId', im.item 'Item', im.ruRatio,
- m.code 'makerCode', im.makerId, pu.unit 'pUnit', ru.unit 'sUnit', ru.upn,
+ m.code 'makerCode', im.makerId, pu.unit 'pUnit', ru.unit 'sUnit', ru.upn, pu.upn 'pUpn',
  CASE @pRtp WHEN 2 THEN im.sp1 / im.ruRatio WHEN 3 THEN im.sp2 / im.ruRatio WHEN 4 THEN im.sp3 / im.ruRatio ELSE ib.sp1 END 'rate',
  CASE @pRtp WHEN 2 THEN im.sp2 WHEN 3 THEN im.sp3 ELSE im.sp1 END 'wrate', ib.mrp, im.mwp,
  '' 'catelogCode', CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) / im.ruRatio) + ':' + CONVERT(varchar(10), CAST(ISNULL(ik.stockA, 0) AS int) % im.ruRatio) 'stock',

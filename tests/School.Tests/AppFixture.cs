@@ -35,9 +35,14 @@ namespace School.Tests
             boxes.Start();
             Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();
             // The forms load pictures from Application.StartupPath + "\\Images\\" (the test host's folder
-            // here), which Mono's libgdiplus takes as one literal file name.
+            // here): Mono's libgdiplus takes that as one literal file name, while file streams under
+            // MONO_IOMAP find it in an Images folder; both are made, as the build does beside School.exe.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Images"));
             foreach (var img in Directory.GetFiles(Path.Combine(Root, "Images")))
+            {
+                File.Copy(img, Path.Combine(Application.StartupPath, "Images", Path.GetFileName(img)), true);
                 Process.Start(new ProcessStartInfo("cp", "\"" + img + "\" \"" + Application.StartupPath + "\\Images\\" + Path.GetFileName(img) + "\"") { UseShellExecute = false }).WaitForExit();
+            }
             ConnectResult = DbModule.connect();
             int userId = Login.check(User, Password);
             Assert.True(userId > 0, "login of the seeded user");

@@ -26,10 +26,6 @@ namespace School.Tests
             Login.logOn(1, 1);
             Directory.CreateDirectory(Media);
             if (group != 0) return;
-            // Under MONO_IOMAP the code's \Images\ paths resolve to an Images folder beside the test host.
-            string images = Path.Combine(Application.StartupPath, "Images");
-            Directory.CreateDirectory(images);
-            foreach (var img in Directory.GetFiles(Path.Combine(AppFixture.Root, "Images"))) File.Copy(img, Path.Combine(images, Path.GetFileName(img)), true);
             // A cable of a commodity of its own, 50 in batch B1 at location 1; a second location, a team
             // and an open work order.
             Exec("IF NOT EXISTS (SELECT 1 FROM locationMaster WHERE locationId=2) INSERT INTO locationMaster (locationId, location) VALUES (2, 'BRANCH ST')");
@@ -85,8 +81,12 @@ namespace School.Tests
             var g1 = Get<DataGridView>(f, "g1");
             Pick(f, "cmbLocationOrTeam", "BRANCH ST");
             Text(f, "txtEntryNo", "STI9201");
-            // The code and Enter list the product; picking it fills the row.
             CellClick(f, "g1", "g1_CellClick", 0, 2);
+            // A code typed and left without the list fills the row's product and unit.
+            Text(f, "txtIc", "CB3");
+            Call(f, "txtIc_Leave", Get<TextBox>(f, "txtIc"), EventArgs.Empty);
+            Assert.Equal("3", Cell(g1, 0, 17));
+            // The code and Enter list the product; picking it fills the row.
             Text(f, "txtIc", "CB3");
             Call(f, "txtIc_KeyUp", Get<TextBox>(f, "txtIc"), new KeyEventArgs(Keys.D3));
             Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
