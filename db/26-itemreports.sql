@@ -140,30 +140,28 @@ GROUP BY ig.igCode, im.itemId, im.item, u.unit
 ORDER BY ig.igCode, im.itemId
 GO
 
+-- Material issue is listed per voucher line (the issue list that btnIssuePrint prints, reading
+-- 1 Ref#, 2 Date, 4 Name of Team, 5 Qty, 6 Project, 7 Work, 8 Cabinet, 9 Remarks); 3 the value, which the
+-- screen totals beside the quantity. Project, work and cabinet come from the work order of the request issued.
 CREATE PROCEDURE get_stock_issue_itemwise_search @pCommodity varchar(50), @pItemGroup varchar(60), @pDateFrom smalldatetime,
  @pDateTo smalldatetime, @pLocationId smallint, @pDc tinyint = 2, @pCustomer varchar(100) = 'NA' AS
-DECLARE @pIgId int, @pCyId smallint, @pAccId1 int, @pAccId2 int
+DECLARE @pIgId int, @pCyId smallint
 SET @pIgId = (SELECT igId FROM itemsGroup WHERE itemGroup = @pItemGroup)
 SET @pCyId = (SELECT cyId FROM commodities WHERE commodity = @pCommodity)
 IF @pIgId IS NULL SET @pIgId = 0
 IF @pCyId IS NULL SET @pCyId = 0
-SET @pAccId1 = 0
-SET @pAccId2 = 2147483647
-IF @pCustomer <> 'NA'
-BEGIN
- SET @pAccId1 = (SELECT accId FROM customers WHERE customer = @pCustomer)
- SET @pAccId2 = @pAccId1
-END
-SELECT '0' 'S#', ig.igCode + CONVERT(varchar, im.itemId) 'Code', im.item, SUM(ss.quantity) 'Qty', u.unit 'Unit',
- CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(SUM(ss.rate*ss.quantity) AS DECIMAL(12,2)))
-  ELSE CONVERT(varchar, CAST(SUM(ss.rate*ss.quantity) AS DECIMAL(12,3))) END 'Amount'
+SELECT '0' 'S#', sm.entryNo 'Ref#', CONVERT(varchar, sm.fdate, 103) 'Date', ss.rate*ss.quantity 'Amount', ISNULL(t.teamName, '') 'Name of Team',
+ CASE WHEN @pDc = 2 THEN CONVERT(varchar, CAST(ss.quantity AS DECIMAL(12,2))) ELSE CONVERT(varchar, CAST(ss.quantity AS DECIMAL(12,3))) END 'Qty',
+ ISNULL(w.project, '') 'Project', ISNULL(w.work, '') 'Work', ISNULL(w.cabinet, '') 'Cabinet', ISNULL(sm.remarks, '') 'Remarks'
 FROM materialIssueSub ss JOIN itemsMaster im ON ss.itemId = im.itemId AND ss.igId = im.igId
- JOIN itemsGroup ig ON ig.igId = im.igId JOIN units u ON im.unitId = u.unitId
+ JOIN itemsGroup ig ON ig.igId = im.igId
  JOIN materialIssueMaster sm ON sm.srcId = ss.srcId
+ LEFT JOIN teams t ON t.accId = sm.teamId
+ LEFT JOIN woMaterialRequestMaster r ON r.srcId = sm.reqSrcId
+ LEFT JOIN workOrders w ON w.entryNo = r.woEntryNo
 WHERE sm.fdate BETWEEN @pDateFrom AND @pDateTo AND sm.locationId = @pLocationId
  AND (ss.igId = @pIgId OR (@pIgId = 0 AND (@pCyId = 0 OR ig.cyId = @pCyId)))
-GROUP BY ig.igCode, im.itemId, im.item, u.unit
-ORDER BY ig.igCode, im.itemId
+ORDER BY sm.fdate, sm.srcId, ss.slNo
 GO
 
 CREATE PROCEDURE get_stock_issueReturn_itemwise_search @pCommodity varchar(50), @pItemGroup varchar(60), @pDateFrom smalldatetime,
@@ -244,3 +242,13 @@ GROUP BY ig.igCode, im.itemId, im.item, u.unit
 ORDER BY ig.igCode, im.itemId
 GO
 
+-- ItemsTransactionReportBatch: the batch stock of the items whose code (group code + item id) starts
+-- with @pPrefix, at every location: 0 S#, 1 Code, 2 Item, 3 Batch#, 4 Expiry, 5 MRP, 6 Location, 7 Stock.
+CREATE PROCEDURE select_itemsBatchStock_on_codePrefix @pPrefix varchar(20) AS
+SELECT '0' 'S#', ig.igCode + CONVERT(varchar, im.itemId) 'Code', im.item 'Item', ibk.batchNo 'Batch#',
+ CONVERT(varchar, ibk.expiryDate, 103) 'Expiry', ibk.mrp 'MRP', l.location 'Location', ibk.stockA 'Stock'
+FROM itemsBatchStock ibk JOIN itemsMaster im ON ibk.itemId = im.itemId AND ibk.igId = im.igId
+ JOIN itemsGroup ig ON ig.igId = im.igId LEFT JOIN locationMaster l ON l.locationId = ibk.locationId
+WHERE ig.igCode + CONVERT(varchar, im.itemId) LIKE @pPrefix + '%'
+ORDER BY ig.igCode, im.itemId, ibk.batchNo
+GO

@@ -2044,9 +2044,9 @@ namespace School
                 try
                 {
                     // Uses the row whose icon was clicked (its index is the icon's Tag). Cells 30
-                    // (commodity) and 31 (item group) are passed on in Tag as "itemsSearch;<first>;<second>".
+                    // (commodity) and 32 (item group) are passed on in Tag as "itemsSearch;<first>;<second>".
                     igCode = g1.Rows[int.Parse(((Control)sender).Tag.ToString())].Cells[30].Value.ToString();
-                    itemId = g1.Rows[int.Parse(((Control)sender).Tag.ToString())].Cells[31].Value.ToString();
+                    itemId = g1.Rows[int.Parse(((Control)sender).Tag.ToString())].Cells[32].Value.ToString();
                     ItemsTransactionReport itr = new ItemsTransactionReport();
                     itr.Tag = "itemsSearch;" + igCode + ";" + itemId;
 

@@ -2,9 +2,9 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -25,8 +25,9 @@ namespace School.Tests
             seeded = true;
             string before = D(CModule.beginFinYear.AddDays(-10)), today = D(DateTime.Today);
             // One product of a commodity of its own at location 1: opening stock 10; before the
-            // financial year a purchase of 5 and a sale of 2; in it a purchase of 4, sales of 3 (bill
-            // IR1401) and 1 (bill IR1402), and a transfer of 2.
+            // financial year a purchase of 5, a sale of 2 and a purchase return of 1; in it a purchase
+            // of 4, sales of 3 (bill IR1401) and 1 (bill IR1402), a transfer of 2 and an issue of 3 to a
+            // team against a work order's material request; two batches of it.
             AppFixture.Query(
                 "SET IDENTITY_INSERT commodities ON;INSERT INTO commodities (cyId, commodity, code, inventory) VALUES (1401, 'IRCOMM', 'IR', 'Y');SET IDENTITY_INSERT commodities OFF;" +
                 "SET IDENTITY_INSERT itemsGroup ON;INSERT INTO itemsGroup (igId, igCode, itemGroup, cyId, hsnId) VALUES (1401, 'IRX', 'IRCAT1', 1401, 0);SET IDENTITY_INSERT itemsGroup OFF;" +
@@ -48,26 +49,43 @@ namespace School.Tests
                 "INSERT INTO salesSub (srcId, itemId, igId, locationId, quantity, gift, rate, taxRs, discountRs, utt) VALUES (1401, 1, 1401, 1, 3, 0, 12, 0, 0, 'R');" +
                 "INSERT INTO salesSub (srcId, itemId, igId, locationId, quantity, gift, rate, taxRs, discountRs, utt) VALUES (1402, 1, 1401, 1, 1, 0, 12, 0, 0, 'R');" +
                 "INSERT INTO transferMaster (srcId, entryNo, fdate, locationId) VALUES (1401, 'IRT1', '" + today + "', 1);" +
-                "INSERT INTO transferSub (srcId, slNo, itemId, igId, locationId, quantity, rate) VALUES (1401, 1, 1, 1401, 1, 2, 10);");
+                "INSERT INTO transferSub (srcId, slNo, itemId, igId, locationId, quantity, rate) VALUES (1401, 1, 1, 1401, 1, 2, 10);" +
+                "INSERT INTO purReturnMaster (srcId, entryNo, returnDate, accId, locationId) VALUES (1401, 'IRR1', '" + before + "', 1, 1);" +
+                "INSERT INTO purReturnSub (srcId, slNo, itemId, igId, locationId, quantity, gift, rate, taxRs, discountRs) VALUES (1401, 1, 1, 1401, 1, 1, 0, 10, 0, 0);" +
+                "INSERT INTO teams (accId, teamName) VALUES (1401, 'IR TEAM');" +
+                "SET IDENTITY_INSERT workOrders ON;INSERT INTO workOrders (srcId, entryNo, project, work, cabinet) VALUES (1401, 'IRWO1', 'IRPROJ', 'IRWORK', 'IRCAB');SET IDENTITY_INSERT workOrders OFF;" +
+                "SET IDENTITY_INSERT woMaterialRequestMaster ON;INSERT INTO woMaterialRequestMaster (srcId, entryNo, woEntryNo) VALUES (1401, 'IRMR1', 'IRWO1');SET IDENTITY_INSERT woMaterialRequestMaster OFF;" +
+                "INSERT INTO materialIssueMaster (srcId, entryNo, fdate, teamId, locationId, remarks, reqSrcId) VALUES (1401, 'IRI1', '" + today + "', 1401, 1, 'IRREM', 1401);" +
+                "INSERT INTO materialIssueSub (srcId, slNo, itemId, igId, locationId, quantity, rate) VALUES (1401, 1, 1, 1401, 1, 3, 10);" +
+                "SET IDENTITY_INSERT itemsBatchStock ON;" +
+                "INSERT INTO itemsBatchStock (batchId, itemId, igId, locationId, batchNo, stockA) VALUES (1401, 1, 1401, 1, 'IRB1', 6);" +
+                "INSERT INTO itemsBatchStock (batchId, itemId, igId, locationId, batchNo, stockA) VALUES (1402, 1, 1401, 1, 'IRB2', 1);" +
+                "SET IDENTITY_INSERT itemsBatchStock OFF;");
         }
 
-        T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Click(Button b) { b.PerformClick(); Application.DoEvents(); }
-        static string Cell(DataGridView g, int r, int c) => Convert.ToString(g.Rows[r].Cells[c].Value);
         static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Cell(g, r, c) == v);
         static float Num(DataGridView g, int r, int c) => float.Parse(Cell(g, r, c));
-        // A grid is filled once its page shows, as the user sees it.
-        void Page(Form f, string page) { Get<TabControl>(f, "tabControl1").SelectedTab = Get<TabPage>(f, page); Application.DoEvents(); }
 
         Form OpenStock()
         {
             var f = fx.Open("ItemsTransactionReport", "menu");
-            Get<ComboBox>(f, "cmbCommodity").Text = "IRCOMM";
-            Get<ComboBox>(f, "cmbItemGroup").Text = "-Select One-";
+            Pick(f, "cmbCommodity", "IRCOMM");
+            Pick(f, "cmbItemGroup", "-Select One-");
             return f;
         }
 
-        // ITR job 1 and 2: the stock report carries the opening stock to the From date (the
+        static string XlsText(string path)
+        {
+            using (var x = File.OpenRead(path))
+            {
+                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(x).GetSheetAt(0);
+                return string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
+            }
+        }
+
+        static string PdfText(string path) => System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(path).GetPageContent(1));
+
+        // ITR jobs 1 and 2: the stock report carries the opening stock to the From date (the
         // movements before it were joined and never used), and a click on the Sales column opens
         // the item-wise sales of the period (the click was tested against the other grid's columns).
         [Fact]
@@ -76,34 +94,48 @@ namespace School.Tests
             var f = OpenStock();
             try
             {
-                Click(Get<Button>(f, "btnSearch"));
+                Click(f, "btnSearch");
                 var g1 = Get<DataGridView>(f, "g1");
                 int r = RowOf(g1, 2, "IRX1");
-                Assert.Equal(13f, Num(g1, r, 7));
-                Assert.Equal(4f, Num(g1, r, 9));
-                Assert.Equal(4f, Num(g1, r, 21));
-                Assert.Equal(2f, Num(g1, r, 19));
-                Assert.Equal(11f, Num(g1, r, 29));
-                Assert.Equal(110f, Num(g1, r, 32));
+                // Opening 10 + 5 purchased - 2 sold - 1 returned before From; in the period 4
+                // purchased, 3 issued, 2 transferred, 4 sold: 7 in stock, worth 70.
+                Assert.Equal(new[] { 12f, 4f, 3f, 2f, 4f, 7f, 70f }, new[] { 7, 9, 15, 19, 21, 29, 32 }.Select(c => Num(g1, r, c)).ToArray());
 
                 string seen = null;
-                var t = new Timer { Interval = 50 };
-                t.Tick += (s, e) =>
+                using (OnDialog<ItemMultiWiseReport>(d =>
                 {
-                    var d = Application.OpenForms.OfType<ItemMultiWiseReport>().FirstOrDefault(x => x.Visible);
-                    if (d == null) return;
-                    t.Stop();
                     var g = Get<DataGridView>(d, "g1");
                     seen = Get<ComboBox>(d, "cmbType").Text + "|" + Num(g, RowOf(g, 1, "IRX1"), 3);
-                    d.Close();
-                };
-                t.Start();
-                g1.CurrentCell = g1.Rows[r].Cells[21];
-                f.GetType().GetMethod("g1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g1, new DataGridViewCellEventArgs(21, r) });
-                t.Stop();
+                }))
+                    CellClick(f, "g1", "g1_CellClick", r, 21);
                 Assert.Equal("Sales|4", seen);
             }
             finally { f.Close(); }
+        }
+
+        // ITR job 1: the registry flags hide the column pairs of the movements not shown (sales
+        // 21-24, mfg 11, 12, 17, 18, transfer 13, 14, 19, 20, issue 15, 16, 27, 28), named partly
+        // with the other grid's constants, which give the same indexes.
+        [Fact]
+        public void StockReportHidesTheMovementsTheRegistryLeavesOut()
+        {
+            var f = OpenStock();
+            try
+            {
+                var g1 = Get<DataGridView>(f, "g1");
+                Func<int[], bool[]> shown = cols => cols.Select(c => g1.Columns[c].Visible).ToArray();
+                Click(f, "btnSearch");
+                Assert.Equal(new[] { true, false, false, false, false, false, false, false, true, true }, shown(new[] { 9, 11, 13, 15, 17, 19, 21, 23, 25, 29 }));
+                Exec("INSERT INTO registryTable (fentry, entryValue) VALUES ('showSalesInStockReport', '1');" +
+                    "INSERT INTO registryTable (fentry, entryValue) VALUES ('showIssueInStockReport', '1')");
+                Click(f, "btnSearch");
+                Assert.Equal(new[] { true, false, false, true, false, false, true, true, true, true, true }, shown(new[] { 9, 11, 13, 15, 17, 19, 21, 23, 25, 27, 29 }));
+            }
+            finally
+            {
+                Exec("DELETE FROM registryTable WHERE fentry IN ('showSalesInStockReport', 'showIssueInStockReport')");
+                f.Close();
+            }
         }
 
         // ITR jobs 3-5: PDF, finding a code through the context menu, resetting the stock.
@@ -114,9 +146,14 @@ namespace School.Tests
             try
             {
                 File.Delete(Media + "ItemsTransactionReport.pdf");
-                Click(Get<Button>(f, "btnSearch"));
-                Click(Get<Button>(f, "btnPrint"));
-                Assert.StartsWith("%PDF", File.ReadAllText(Media + "ItemsTransactionReport.pdf"));
+                Click(f, "btnSearch");
+                Click(f, "btnPrint");
+                string pdf = PdfText(Media + "ItemsTransactionReport.pdf");
+                Assert.Contains("(IRX1)", pdf);
+                Assert.Contains("(70.00)", pdf);
+                File.Delete(Media + "StockReport.xls");
+                Click(f, "btnExcel");
+                Assert.Contains("IRX1", XlsText(Media + "StockReport.xls"));
 
                 Get<ToolStripTextBox>(f, "toolStripTextBox2").Text = "IRX1";
                 Get<ToolStripMenuItem>(f, "toolStripMenuItem1").PerformClick();
@@ -124,28 +161,36 @@ namespace School.Tests
                 Assert.Equal("S# " + Cell(g1, RowOf(g1, 2, "IRX1"), 0), Get<Label>(f, "lblItemSlNo").Text);
 
                 fx.Messages.Clear();
-                Click(Get<Button>(f, "btnRepairStock"));
-                Assert.Equal(11.0, Convert.ToDouble(AppFixture.Scalar("SELECT stockA FROM itemsStock WHERE itemId=1 AND igId=1401 AND locationId=1")));
+                Click(f, "btnRepairStock");
+                Assert.Equal("7", S("SELECT stockA FROM itemsStock WHERE itemId=1 AND igId=1401 AND locationId=1"));
                 Assert.Contains("OK..", fx.Messages.Last());
             }
             finally { f.Close(); }
         }
 
-        // ITR job 6: the special page subtracts the sales before From from the opening stock.
+        // ITR job 6 and its Excel file and date guard: the special page subtracts the sales and purchase returns before From from the
+        // opening stock (it added the sales and left the returns out).
         [Fact]
         public void SpecialPageSubtractsEarlierSalesFromOpeningStock()
         {
             var f = OpenStock();
             try
             {
-                Page(f, "tabPage3");
-                Get<ComboBox>(f, "cmbCommodity3").Text = "IRCOMM";
-                Get<ComboBox>(f, "cmbItemGroup3").Text = "-Select One-";
-                Click(Get<Button>(f, "btnSearch3"));
+                Tab(f, "tabPage3");
+                Pick(f, "cmbCommodity3", "IRCOMM");
+                Pick(f, "cmbItemGroup3", "-Select One-");
+                Click(f, "btnSearch3");
                 var g3 = Get<DataGridView>(f, "g3");
                 int r = RowOf(g3, 2, "IRX1");
-                Assert.Equal(13f, Num(g3, r, 6));
+                Assert.Equal(12f, Num(g3, r, 6));
                 Assert.Equal("GRAND TOTAL", Cell(g3, g3.RowCount - 2, 4));
+                File.Delete(Media + "StockReport.xls");
+                Click(f, "btnExcel2");
+                Assert.Contains("Irpen", XlsText(Media + "StockReport.xls"));
+
+                var from = Get<DateTimePicker>(f, "dtpFrom3");
+                from.Value = CModule.beginFinYear.AddDays(-40);
+                Assert.Equal(CModule.beginFinYear, from.Value.Date);
             }
             finally { f.Close(); }
         }
@@ -157,17 +202,64 @@ namespace School.Tests
             var f = OpenStock();
             try
             {
-                Page(f, "tabPage2");
-                Get<TextBox>(f, "txtItemGroup5").Text = "IRCAT";
-                Click(Get<Button>(f, "btnSearch5"));
+                Tab(f, "tabPage2");
+                Text(f, "txtItemGroup5", "IRCAT");
+                Click(f, "btnSearch5");
                 var g5 = Get<DataGridView>(f, "g5");
                 Assert.Equal("IRCAT1", Cell(g5, 0, 3));
                 Assert.Equal("1", Cell(g5, 0, 0));
 
-                Page(f, "tabPage1");
+                Tab(f, "tabPage1");
                 var from = Get<DateTimePicker>(f, "dtpFrom");
                 from.Value = CModule.beginFinYear.AddDays(-40);
                 Assert.Equal(CModule.beginFinYear, from.Value.Date);
+            }
+            finally { f.Close(); }
+        }
+
+        // ITR: the row's batch link opens the batch-wise stock of the items of the code's prefix.
+        [Fact]
+        public void StockRowOpensBatchStockOfItsPrefix()
+        {
+            var f = OpenStock();
+            try
+            {
+                Click(f, "btnSearch");
+                var g1 = Get<DataGridView>(f, "g1");
+                g1.CurrentCell = g1.Rows[RowOf(g1, 2, "IRX1")].Cells[2];
+                string[] rows = null;
+                string tag = null;
+                using (OnDialog<ItemsTransactionReportBatch>(d =>
+                {
+                    var g = Get<DataGridView>(d, "g1");
+                    tag = Convert.ToString(d.Tag);
+                    rows = Enumerable.Range(0, g.RowCount).Select(r => Cell(g, r, 0) + " " + Cell(g, r, 1) + " " + Cell(g, r, 3) + " " + Cell(g, r, 7)).ToArray();
+                }))
+                    Call(f, "linkLabel1_Click", null, EventArgs.Empty);
+                Assert.Equal("itemsTransactionSearch;IRX", tag);
+                Assert.Equal(new[] { "1 IRX1 IRB1 6", "2 IRX1 IRB2 1" }, rows);
+            }
+            finally { f.Close(); }
+        }
+
+        // ITR opened from the product search: the clicked row's commodity (30) and group (32, the
+        // search's Category column; 31 is the commodity code) fill the pickers and the report searches.
+        [Fact]
+        public void ProductSearchOpensStockReportOfTheRowsGroup()
+        {
+            var f = fx.Open("ItemsSearch", "menu");
+            try
+            {
+                Pick(f, "cmbCommodity", "IRCOMM");
+                Click(f, "btnSearch");
+                string seen = null;
+                using (OnDialog<ItemsTransactionReport>(d =>
+                {
+                    var g = Get<DataGridView>(d, "g1");
+                    seen = Get<ComboBox>(d, "cmbItemGroup").Text + "|" + Num(g, RowOf(g, 2, "IRX1"), 29);
+                }))
+                    Call(f, "linkLabel1_Click", Get<LinkLabel[]>(f, "lnk")[0], EventArgs.Empty);
+                Assert.Equal("IRCAT1|7", seen);
             }
             finally { f.Close(); }
         }
@@ -182,64 +274,102 @@ namespace School.Tests
             {
                 var type = Get<ComboBox>(f, "cmbType");
                 Assert.Equal(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='medicalStore'") == "1" ? "Purchase" : "Supply", type.Text);
-                Get<ComboBox>(f, "cmbCommodity").Text = "IRCOMM";
+                Pick(f, "cmbCommodity", "IRCOMM");
                 var g1 = Get<DataGridView>(f, "g1");
                 foreach (var k in new[] { Tuple.Create(type.Text, 4f), Tuple.Create("Sales", 4f), Tuple.Create("Transfer", 2f) })
                 {
-                    type.Text = k.Item1;
-                    Click(Get<Button>(f, "btnSearch"));
+                    Pick(f, "cmbType", k.Item1);
+                    Click(f, "btnSearch");
                     Assert.Equal(k.Item2, Num(g1, RowOf(g1, 1, "IRX1"), 3));
                     Assert.Equal("T O T A L", Cell(g1, g1.RowCount - 2, 2));
                 }
                 File.Delete(Media + "PersonalLedger.pdf");
-                Click(Get<Button>(f, "btnPrint"));
-                Assert.StartsWith("%PDF", File.ReadAllText(Media + "PersonalLedger.pdf"));
+                Click(f, "btnPrint");
+                Assert.Contains("IRPEN", PdfText(Media + "PersonalLedger.pdf"));
             }
             finally { f.Close(); }
         }
 
-        // IMWR job 4: sales by invoice range, and its prefix guard.
+        // IMWR job 3: a click on the stock report's Issue column lists the item's group's issues per
+        // voucher (team, and the work order's project, work and cabinet), which Issue Print prints.
+        [Fact]
+        public void IssueListFromStockReportAndItsPdf()
+        {
+            var f = OpenStock();
+            try
+            {
+                Click(f, "btnSearch");
+                File.Delete(Media + "ItemsTransactionReport.pdf");
+                string[] row = null;
+                using (OnDialog<ItemMultiWiseReport>(d =>
+                {
+                    var g = Get<DataGridView>(d, "g1");
+                    row = Enumerable.Range(1, 9).Select(c => Cell(g, 0, c)).Concat(new[] { Get<ComboBox>(d, "cmbType").Text, Cell(g, g.RowCount - 2, 5) }).ToArray();
+                    Click(d, "btnIssuePrint");
+                }))
+                    CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IRX1"), 15);
+                Assert.Equal(new[] { "IRI1", DateTime.Today.ToString("dd/MM/yyyy"), "30", "IR TEAM", "3.00", "IRPROJ", "IRWORK", "IRCAB", "IRREM", "Issue", "3.00" }, row);
+                string pdf = PdfText(Media + "ItemsTransactionReport.pdf");
+                foreach (string v in new[] { "IRI1", "IR TEAM", "IRPROJ", "IRWORK", "IRCAB", "IRREM" }) Assert.Contains(v, pdf);
+            }
+            finally { f.Close(); }
+        }
+
+        // IMWR job 4: sales by invoice range, its Excel file and PDF, and its prefix guard.
         [Fact]
         public void InvoiceRangeSearchAndPrefixGuard()
         {
             var f = fx.Open("ItemMultiWiseReport", "sales");
             try
             {
-                Page(f, "tabPage4");
-                Get<ComboBox>(f, "cmbCommodity4").Text = "IRCOMM";
-                Get<ComboBox>(f, "cmbInvFrom4").Text = "IR1401";
-                Get<ComboBox>(f, "cmbInvTo4").Text = "IR1402";
-                Click(Get<Button>(f, "btnSearch4"));
+                Tab(f, "tabPage4");
+                Pick(f, "cmbCommodity4", "IRCOMM");
+                Pick(f, "cmbInvFrom4", "IR1401");
+                Pick(f, "cmbInvTo4", "IR1402");
+                Click(f, "btnSearch4");
                 var g4 = Get<DataGridView>(f, "g4");
                 Assert.Equal(4f, Num(g4, RowOf(g4, 1, "IRX1"), 3));
+                File.Delete(Media + "Sales_Report.xls");
+                File.Delete(Media + "SalesReport.pdf");
+                Click(f, "btnExcel4");
+                Click(f, "btnPdf4");
+                Assert.Contains("IRPEN", XlsText(Media + "Sales_Report.xls"));
+                Assert.Contains("IRPEN", PdfText(Media + "SalesReport.pdf"));
 
                 fx.Messages.Clear();
-                Get<ComboBox>(f, "cmbInvTo4").Text = "B1402";
-                Click(Get<Button>(f, "btnSearch4"));
+                Pick(f, "cmbInvTo4", "B1402");
+                Click(f, "btnSearch4");
                 Assert.Contains("Same Invoice No Sequence", fx.Messages.Single());
             }
             finally { f.Close(); }
         }
 
-        // IMWR jobs 5-7: category search, commodity sales totals of the period, date guard.
+        // IMWR jobs 5-7: category search, commodity sales totals of the period and their Excel file,
+        // the date guards of both pages.
         [Fact]
         public void CategorySearchCommodityTotalsAndDateGuard()
         {
             var f = fx.Open("ItemMultiWiseReport", "sales");
             try
             {
-                Page(f, "tabPage5");
-                Get<TextBox>(f, "txtItemGroup5").Text = "IRCAT";
-                Click(Get<Button>(f, "btnSearch5"));
+                Tab(f, "tabPage5");
+                Text(f, "txtItemGroup5", "IRCAT");
+                Click(f, "btnSearch5");
                 Assert.Equal("IRCAT1", Cell(Get<DataGridView>(f, "g5"), 0, 3));
 
-                Page(f, "tabPage7");
-                Click(Get<Button>(f, "btnSearch7"));
+                Tab(f, "tabPage7");
+                Click(f, "btnSearch7");
                 var g7 = Get<DataGridView>(f, "g7");
                 Assert.Equal(48f, Num(g7, RowOf(g7, 1, "IRCOMM"), 2));
                 Assert.Equal("T O T A L", Cell(g7, g7.RowCount - 2, 1));
+                File.Delete(Media + "Sales_Report.xls");
+                Click(f, "btnExcel7");
+                Assert.Contains("IRCOMM", XlsText(Media + "Sales_Report.xls"));
+                var from7 = Get<DateTimePicker>(f, "dtpFrom7");
+                from7.Value = CModule.beginFinYear.AddDays(-40);
+                Assert.Equal(CModule.beginFinYear, from7.Value.Date);
 
-                Page(f, "tabPage1");
+                Tab(f, "tabPage1");
                 var from = Get<DateTimePicker>(f, "dtpFrom");
                 from.Value = CModule.beginFinYear.AddDays(17);
                 Assert.Equal(1, from.Value.Day);
