@@ -53,14 +53,13 @@ namespace School.Tests
                 "INSERT INTO purReturnMaster (srcId, entryNo, returnDate, accId, locationId) VALUES (1401, 'IRR1', '" + before + "', 1, 1);" +
                 "INSERT INTO purReturnSub (srcId, slNo, itemId, igId, locationId, quantity, gift, rate, taxRs, discountRs) VALUES (1401, 1, 1, 1401, 1, 1, 0, 10, 0, 0);" +
                 "INSERT INTO teams (accId, teamName) VALUES (1401, 'IR TEAM');" +
-                "SET IDENTITY_INSERT workOrders ON;INSERT INTO workOrders (srcId, entryNo, project, work, cabinet) VALUES (1401, 'IRWO1', 'IRPROJ', 'IRWORK', 'IRCAB');SET IDENTITY_INSERT workOrders OFF;" +
-                "SET IDENTITY_INSERT woMaterialRequestMaster ON;INSERT INTO woMaterialRequestMaster (srcId, entryNo, woEntryNo) VALUES (1401, 'IRMR1', 'IRWO1');SET IDENTITY_INSERT woMaterialRequestMaster OFF;" +
-                "INSERT INTO materialIssueMaster (srcId, entryNo, fdate, teamId, locationId, remarks, reqSrcId) VALUES (1401, 'IRI1', '" + today + "', 1401, 1, 'IRREM', 1401);" +
+                "INSERT INTO workOrders (entryNo, project, work, cabinet) VALUES ('IRWO1', 'IRPROJ', 'IRWORK', 'IRCAB');" +
+                "INSERT INTO woMaterialRequestMaster (entryNo, woEntryNo) VALUES ('IRMR1', 'IRWO1');" +
+                "INSERT INTO materialIssueMaster (srcId, entryNo, fdate, teamId, locationId, remarks, reqSrcId) VALUES (1401, 'IRI1', '" + today + "', 1401, 1, 'IRREM', " +
+                "(SELECT srcId FROM woMaterialRequestMaster WHERE entryNo = 'IRMR1'));" +
                 "INSERT INTO materialIssueSub (srcId, slNo, itemId, igId, locationId, quantity, rate) VALUES (1401, 1, 1, 1401, 1, 3, 10);" +
-                "SET IDENTITY_INSERT itemsBatchStock ON;" +
-                "INSERT INTO itemsBatchStock (batchId, itemId, igId, locationId, batchNo, stockA) VALUES (1401, 1, 1401, 1, 'IRB1', 6);" +
-                "INSERT INTO itemsBatchStock (batchId, itemId, igId, locationId, batchNo, stockA) VALUES (1402, 1, 1401, 1, 'IRB2', 1);" +
-                "SET IDENTITY_INSERT itemsBatchStock OFF;");
+                "INSERT INTO itemsBatchStock (itemId, igId, locationId, batchNo, stockA) VALUES (1, 1401, 1, 'IRB1', 6);" +
+                "INSERT INTO itemsBatchStock (itemId, igId, locationId, batchNo, stockA) VALUES (1, 1401, 1, 'IRB2', 1);");
         }
 
         static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Cell(g, r, c) == v);
