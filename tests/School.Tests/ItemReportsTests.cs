@@ -303,11 +303,11 @@ namespace School.Tests
                 using (OnDialog<ItemMultiWiseReport>(d =>
                 {
                     var g = Get<DataGridView>(d, "g1");
-                    row = Enumerable.Range(1, 9).Select(c => Cell(g, 0, c)).Concat(new[] { Get<ComboBox>(d, "cmbType").Text, Cell(g, g.RowCount - 2, 5) }).ToArray();
+                    row = Enumerable.Range(1, 9).Select(c => Cell(g, 0, c)).Concat(new[] { Get<ComboBox>(d, "cmbType").Text, Cell(g, g.RowCount - 2, 5), Get<Label>(d, "lblProduct0").Text }).ToArray();
                     Click(d, "btnIssuePrint");
                 }))
                     CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IRX1"), 15);
-                Assert.Equal(new[] { "IRI1", DateTime.Today.ToString("dd/MM/yyyy"), "30", "IR TEAM", "3.00", "IRPROJ", "IRWORK", "IRCAB", "IRREM", "Issue", "3.00" }, row);
+                Assert.Equal(new[] { "IRI1", DateTime.Today.ToString("dd/MM/yyyy"), "30", "IR TEAM", "3.00", "IRPROJ", "IRWORK", "IRCAB", "IRREM", "Issue", "3.00", "IRX1 IRPEN" }, row);
                 string pdf = PdfText(Media + "ItemsTransactionReport.pdf");
                 foreach (string v in new[] { "IRI1", "IR TEAM", "IRPROJ", "IRWORK", "IRCAB", "IRREM" }) Assert.Contains(v, pdf);
             }
