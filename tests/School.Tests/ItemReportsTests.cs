@@ -67,7 +67,7 @@ namespace School.Tests
 
         Form OpenStock()
         {
-            var f = fx.Open("ItemsTransactionReport", "menu");
+            var f = fx.Open("ItemsTransactionReport", "inventory");
             Pick(f, "cmbCommodity", "IRCOMM");
             Pick(f, "cmbItemGroup", "-Select One-");
             return f;
@@ -214,6 +214,18 @@ namespace School.Tests
                 Assert.Equal(CModule.beginFinYear, from.Value.Date);
             }
             finally { f.Close(); }
+        }
+
+        // ITR job 1's menu modes: man power and equipment leave the commodity picker out.
+        [Fact]
+        public void ManpowerAndEquipmentModesHideTheCommodity()
+        {
+            foreach (string mode in new[] { "inventory", "manpower", "equipment" })
+            {
+                var f = fx.Open("ItemsTransactionReport", mode);
+                try { Assert.Equal(mode == "inventory", Get<ComboBox>(f, "cmbCommodity").Visible); }
+                finally { f.Close(); }
+            }
         }
 
         // ITR: the row's batch link opens the batch-wise stock of the items of the code's prefix.
