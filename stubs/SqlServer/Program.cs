@@ -1,4 +1,4 @@
-// SQL Server stand-in: plays SQL Server Express (TDS on TCP 127.0.0.1:1433, SQL Browser on UDP 1434) for the unchanged System.Data.SqlClient.
+// SQL Server stand-in: plays SQL Server Express (TDS on TCP 1433 of every address of the machine, SQL Browser on UDP 1434) for the unchanged System.Data.SqlClient.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -44,7 +44,7 @@ namespace SqlServerStandIn
             using (PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; stop.Set(); }))
             {
                 server.Start();
-                Console.WriteLine("listening on 127.0.0.1:" + port);
+                Console.WriteLine("listening on port " + port);
                 stop.Wait();
             }
             server.Stop();

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
@@ -7,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -27,7 +27,7 @@ namespace School.Tests
             // Heads 11 and 12 (real heads, each the other's dual) and three accounts of ours with one
             // voucher each in May of the financial year: fees 1500 into the cash box, 200 out of the
             // advance account (a debit-type account left with a credit balance).
-            AppFixture.Query(
+            Exec(
                 "IF NOT EXISTS(SELECT 1 FROM heads WHERE headId=11) INSERT INTO heads(headId,head,headType,dualHeadId,slNo) VALUES(11,'ADMT CURRENT ASSETS','M',12,1);" +
                 "IF NOT EXISTS(SELECT 1 FROM heads WHERE headId=12) INSERT INTO heads(headId,head,headType,dualHeadId,slNo) VALUES(12,'ADMT CURRENT LIABILITIES','M',11,2);" +
                 "INSERT INTO accounts(account,mainHeadId,subHeadId,balanceType,closingBalance) VALUES('ADMT CASH BOX',11,0,1,0);" +
@@ -40,15 +40,11 @@ namespace School.Tests
         static DateTime May => CModule.beginFinYear.AddMonths(1).AddDays(9);
         static void Voucher(string dr, string cr, double amount, DateTime d)
         {
-            AppFixture.Query("INSERT INTO sources(entryNo,fdate,locationId,entryNo2,tt) VALUES('ADMT','" + d.ToString("yyyy-MM-dd") + "',1,'NA','A');" +
+            Exec("INSERT INTO sources(entryNo,fdate,locationId,entryNo2,tt) VALUES('ADMT','" + d.ToString("yyyy-MM-dd") + "',1,'NA','A');" +
                 "INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) VALUES(" +
                 "(SELECT accId FROM accounts WHERE account='" + dr + "'),(SELECT accId FROM accounts WHERE account='" + cr + "'),(SELECT MAX(srcId) FROM sources)," + amount + ",1,4,1,0,0,1,0)");
         }
 
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Call(Form f, string handler, params object[] args) { f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args); Application.DoEvents(); }
-        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
-        static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
         static string Acc(string account) => S("SELECT accId FROM accounts WHERE account='" + account + "'");
 
         /// <summary>App.config's serverName as the program reads it, set for one test (backup is offered only
@@ -99,75 +95,127 @@ namespace School.Tests
         [Fact]
         public void BackupOffForAnotherMachine()
         {
-            var f = OpenBackup();
-            Assert.False(Get<Button>(f, "cmdBackup").Enabled);
-            f.Close();
+            string old = SetServerName("another-" + Environment.MachineName);
+            try
+            {
+                var f = OpenBackup();
+                Assert.False(Get<Button>(f, "cmdBackup").Enabled);
+                Assert.False(Get<LinkLabel>(f, "linkLabel1").Enabled);
+                f.Close();
+            }
+            finally { SetServerName(old); }
         }
 
-        // BackupAndRestore job 3: the settings saved; the backup drive no longer lands in the reports'
-        // printingMedia.
+        // BackupAndRestore job 3: the settings saved and loaded again; the backup drive no longer lands
+        // in the reports' printingMedia.
         [Fact]
         public void SaveAutoBackupSettings()
         {
             string before = S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'");
-            var f = OpenBackup();
-            PickDrive(Get<ComboBox>(f, "cmbBackupMedia"));
-            var auto = Get<ComboBox>(f, "cmbBackupMedia2"); auto.Items.Add("/tmp/"); auto.Text = "/tmp/";
-            Get<NumericUpDown>(f, "nudTimeOut").Value = 700;
-            Get<RadioButton>(f, "optAutoBackupQ").Checked = true;
-            Call(f, "linkLabel1_LinkClicked", null, null);
-            Assert.Equal(Dir, S("SELECT entryValue FROM registryTable WHERE fentry='backupMedia'"));
-            Assert.Equal("/tmp/", S("SELECT entryValue FROM registryTable WHERE fentry='autoBackupMedia'"));
-            Assert.Equal("700", S("SELECT entryValue FROM registryTable WHERE fentry='backupTimeOut'"));
-            Assert.Equal("Q", S("SELECT entryValue FROM registryTable WHERE fentry='autoBackup'"));
-            Assert.Equal(before, S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'"));
-            f.Close();
-            var g = OpenBackup();
-            Assert.True(Get<RadioButton>(g, "optAutoBackupQ").Checked);
-            g.Close();
-            AppFixture.Query("UPDATE registryTable SET entryValue='500' WHERE fentry='backupTimeOut';UPDATE registryTable SET entryValue='A' WHERE fentry IN('autoBackup','autoBackupMedia')");
+            string old = SetServerName(Environment.MachineName);
+            try
+            {
+                var f = OpenBackup();
+                Assert.True(Get<LinkLabel>(f, "linkLabel1").Enabled);
+                // Two of the machine's drives, as the lists show them.
+                var drives = Get<ComboBox>(f, "cmbBackupMedia").Items.Cast<object>().Select(d => d.ToString()).ToList();
+                string drive = drives[0], auto = drives[drives.Count - 1];
+                Pick(f, "cmbBackupMedia", drive);
+                Pick(f, "cmbBackupMedia2", auto);
+                Get<NumericUpDown>(f, "nudTimeOut").Value = 700;
+                Get<RadioButton>(f, "optAutoBackupQ").Checked = true;
+                fx.Messages.Clear();
+                Call(f, "linkLabel1_LinkClicked", null, null);
+                Assert.Equal(new[] { "OK.." }, fx.Messages);
+                Assert.Equal(drive, S("SELECT entryValue FROM registryTable WHERE fentry='backupMedia'"));
+                Assert.Equal(auto, S("SELECT entryValue FROM registryTable WHERE fentry='autoBackupMedia'"));
+                Assert.Equal("700", S("SELECT entryValue FROM registryTable WHERE fentry='backupTimeOut'"));
+                Assert.Equal("Q", S("SELECT entryValue FROM registryTable WHERE fentry='autoBackup'"));
+                Assert.Equal(before, S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'"));
+                f.Close();
+                var g = OpenBackup();
+                Assert.True(Get<RadioButton>(g, "optAutoBackupQ").Checked);
+                Assert.Equal(700, Get<NumericUpDown>(g, "nudTimeOut").Value);
+                Assert.Equal(drive, Get<ComboBox>(g, "cmbBackupMedia").Text);
+                Assert.Equal(auto, Get<ComboBox>(g, "cmbBackupMedia2").Text);
+                g.Close();
+            }
+            finally
+            {
+                SetServerName(old);
+                Exec("UPDATE registryTable SET entryValue='' WHERE fentry='backupMedia';UPDATE registryTable SET entryValue='500' WHERE fentry='backupTimeOut';UPDATE registryTable SET entryValue='A' WHERE fentry IN('autoBackup','autoBackupMedia')");
+            }
         }
 
-        Form StartRestore(string file)
+        /// <summary>Answers the file dialog that the code opens (Mono's own dialog form): types the path
+        /// into its file name box and presses Open.</summary>
+        static Timer OnFileDialog(string path)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
+                if (d == null) return;
+                t.Stop();
+                var boxes = d.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c));
+                boxes.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)d.AcceptButton).PerformClick();
+            };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>Switches restore on, picks the file in the file dialog (then runs picked) and starts
+        /// the restore, then waits for it to end.</summary>
+        Form StartRestore(string file, Action picked = null)
         {
             var f = OpenBackup();
+            Tab(f, "tabPage3");
             Get<CheckBox>(f, "chkEnableRestore").Checked = true;
             Call(f, "chkEnableRestore_Click", null, null);
-            // What the file step leaves (the chosen file; the button on for a user below 3).
-            Get<Label>(f, "lblRestore").Text = file;
-            Get<Button>(f, "btnRestore").Enabled = DbModule.loginUserId < 3;
+            using (OnFileDialog(file)) Click(f, "btnOpenFile");
+            Assert.Equal(file, Get<Label>(f, "lblRestore").Text);
+            picked?.Invoke();
+            // A failed restore shows its error on the worker's thread. Mono's hover timer, one for all
+            // threads, breaks when that box opens under the pointer while this thread handles its own
+            // windows' pointer events: the pointer waits in the screen's corner meanwhile.
+            var pointer = Cursor.Position;
+            Cursor.Position = new System.Drawing.Point(0, 0);
             Click(f, "btnRestore");
             var worker = Get<System.ComponentModel.BackgroundWorker>(f, "bgWorker2");
-            for (int i = 0; i < 600 && (worker.IsBusy || Get<Label>(f, "lblRestore").Tag == null); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            for (int i = 0; i < 1500 && (worker.IsBusy || Get<Label>(f, "lblRestore").Tag == null); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Cursor.Position = pointer;
             return f;
         }
 
-        // BackupAndRestore job 4: a restore by a user below 3 brings back the backed-up data and asks for a
-        // restart (closing MainForm, which this test keeps open for the other tests).
-        [Fact(Skip = "can't run here: the restore opens its own connection by serverName, which must be this machine's name (vm) for the backup rule; SqlClient lowercases it and Mono resolves its own host name to 192.0.2.2, not 127.0.0.1 where the stand-in listens")]
+        // BackupAndRestore job 4: a restore by a user below 3 brings back the backed-up data (read after
+        // the program connects again) and asks for a restart, closing MainForm (kept open here for the
+        // other tests). The configured server is this machine, by its name.
+        [Fact]
         public void RestoreBringsBackTheBackup()
         {
             string old = SetServerName(Environment.MachineName);
             short user = DbModule.loginUserId;
-            FormClosingEventHandler keep = (s, e) => e.Cancel = CModule.updating;
+            bool closing = false;
+            FormClosingEventHandler keep = (s, e) => { closing = CModule.updating; e.Cancel = true; };
             fx.Main.FormClosing += keep;
             try
             {
                 var b = OpenBackup();
                 string file = Backup(b);
                 b.Close();
-                AppFixture.Query("INSERT INTO registryTable(fentry,entryValue) VALUES('admtAfterBackup','1')");
+                Exec("INSERT INTO registryTable(fentry,entryValue) VALUES('admtAfterBackup','1')");
                 DbModule.loginUserId = 1;
                 fx.Messages.Clear();
                 var f = StartRestore(file);
-                Assert.Contains(fx.Messages, m => m.StartsWith("OK, Data Restored Successfully"));
-                Assert.True(CModule.updating);
+                Assert.Contains(fx.Messages, m => m.StartsWith("OK, Data Restored Successfully.  [Restart Program"));
+                Assert.True(closing);
                 f.Close();
-                CModule.updating = false;
                 SqlConnection.ClearAllPools();
-                if (DbModule.con.State != System.Data.ConnectionState.Open) DbModule.con.Open();
+                DbModule.con.Open();
                 Assert.Equal("0", S("SELECT COUNT(*) FROM registryTable WHERE fentry='admtAfterBackup'"));
+                Assert.Equal("1", S("SELECT COUNT(*) FROM accounts WHERE account='ADMT CASH BOX'"));
             }
             finally
             {
@@ -179,7 +227,28 @@ namespace School.Tests
             }
         }
 
-        // A failed restore (no such file) leaves the program its connection and MainForm.
+        // A restore is not offered to user 3 and above once the file is picked.
+        [Fact]
+        public void RestoreOffForUsersFromThree()
+        {
+            short user = DbModule.loginUserId;
+            try
+            {
+                DbModule.loginUserId = 3;
+                var f = OpenBackup();
+                Tab(f, "tabPage3");
+                Get<CheckBox>(f, "chkEnableRestore").Checked = true;
+                Call(f, "chkEnableRestore_Click", null, null);
+                File.WriteAllText(Dir + "other.bak", "");
+                using (OnFileDialog(Dir + "other.bak")) Click(f, "btnOpenFile");
+                Assert.Equal(Dir + "other.bak", Get<Label>(f, "lblRestore").Text);
+                Assert.False(Get<Button>(f, "btnRestore").Enabled);
+                f.Close();
+            }
+            finally { DbModule.loginUserId = user; }
+        }
+
+        // A failed restore (the picked file gone) leaves the program its connection and MainForm.
         [Fact]
         public void FailedRestoreKeepsTheConnection()
         {
@@ -188,7 +257,8 @@ namespace School.Tests
             {
                 DbModule.loginUserId = 1;
                 fx.Messages.Clear();
-                var f = StartRestore(Dir + "none.bak");
+                File.WriteAllText(Dir + "gone.bak", "");
+                var f = StartRestore(Dir + "gone.bak", () => File.Delete(Dir + "gone.bak"));
                 Assert.Contains(fx.Messages, m => m.Contains("Cannot open backup device"));
                 Assert.False(CModule.updating);
                 Assert.Equal(System.Data.ConnectionState.Open, DbModule.con.State);
@@ -202,17 +272,22 @@ namespace School.Tests
             }
         }
 
-        // BackupAndRestore jobs 5-6: the highest srcId shown, and the sources identity reseeded above it.
-        [Fact(Skip = "not traced yet: the srcId value the form shows differs from the highest srcId + 2 the test expects")]
+        // BackupAndRestore job 5: each transaction table's highest srcId listed, the highest of all + 2
+        // proposed, and the sources identity reseeded to it after two confirmations.
+        [Fact]
         public void SrcIdErrorShownAndCorrected()
         {
             var f = OpenBackup();
             Click(f, "btnDispalyError");
-            string max = S("SELECT MAX(m) FROM (SELECT MAX(srcId) m FROM sources UNION ALL SELECT MAX(srcId) FROM journal UNION ALL SELECT MAX(srcId) FROM salesMaster UNION ALL SELECT MAX(srcId) FROM purchaseMaster UNION ALL SELECT MAX(srcId) FROM feePaymentMaster) t");
+            var g3 = Get<DataGridView>(f, "g3");
+            Assert.Equal(7, g3.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            string max = S("SELECT MAX(m) FROM (SELECT MAX(srcId) m FROM sources UNION ALL SELECT MAX(srcId) FROM journal UNION ALL SELECT MAX(srcId) FROM salesMaster UNION ALL SELECT MAX(srcId) FROM salesReturnMaster UNION ALL SELECT MAX(srcId) FROM purchaseMaster UNION ALL SELECT MAX(srcId) FROM purReturnMaster UNION ALL SELECT MAX(srcId) FROM feePaymentMaster) t");
             string value = (int.Parse(max) + 2).ToString();
             Assert.Equal(value, Get<Label>(f, "lblValue").Tag);
-            Assert.True(Get<Button>(f, "btnCorrect").Enabled);
+            Assert.StartsWith("Reccommended Value: " + value + " ", Get<Label>(f, "lblValue").Text);
+            fx.Messages.Clear();
             Click(f, "btnCorrect");
+            Assert.Equal(new[] { "Continue with Correct Error?", "Are You Absoluely Sure?", "OK" }, fx.Messages);
             Assert.Equal(value, S("SELECT IDENT_CURRENT('sources')"));
             Assert.False(Get<Button>(f, "btnCorrect").Enabled);
             f.Close();
@@ -221,8 +296,8 @@ namespace School.Tests
         Form OpenTrial()
         {
             var f = fx.Open("TrialBalanceReport", "menu");
-            Get<DateTimePicker>(f, "dtpFrom").Text = CModule.beginFinYear.ToString("dd-MM-yyyy");
-            Get<DateTimePicker>(f, "dtpTo").Text = CModule.beginFinYear.AddYears(1).AddDays(-1).ToString("dd-MM-yyyy");
+            Text(f, "dtpFrom", CModule.beginFinYear.ToString("dd-MM-yyyy"));
+            Text(f, "dtpTo", CModule.beginFinYear.AddYears(1).AddDays(-1).ToString("dd-MM-yyyy"));
             Click(f, "btnSearch");
             return f;
         }
@@ -251,18 +326,25 @@ namespace School.Tests
             string media = S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'");
             string xlsMedia = ConfigurationManager.AppSettings["printingMedia"];
             Directory.CreateDirectory(xlsMedia);
-            AppFixture.Query("UPDATE registryTable SET entryValue='" + Dir + "' WHERE fentry='printingMedia'");
+            Exec("UPDATE registryTable SET entryValue='" + Dir + "' WHERE fentry='printingMedia'");
             try
             {
                 var f = OpenTrial();
                 Click(f, "btnPdfMain");
-                Assert.True(new FileInfo(Dir + "TrialBalance.pdf").Length > 0);
+                Assert.Contains("ADMT CASH BOX", System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(Dir + "TrialBalance.pdf").GetPageContent(1)));
                 File.Delete(xlsMedia + "Trial_Balances.xls");
                 Click(f, "btnExcel");
-                Assert.True(new FileInfo(xlsMedia + "Trial_Balances.xls").Length > 0);
+                string text;
+                using (var s = File.OpenRead(xlsMedia + "Trial_Balances.xls"))
+                {
+                    var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
+                    text = string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
+                }
+                Assert.Contains("ADMT CASH BOX|1700.00|0.00|1700.00|0.00", text);
+                Assert.Contains("GRAND TOTAL|1700.00|1700.00|1700.00|1700.00", text);
                 f.Close();
             }
-            finally { AppFixture.Query("UPDATE registryTable SET entryValue='" + media + "' WHERE fentry='printingMedia'"); }
+            finally { Exec("UPDATE registryTable SET entryValue='" + media + "' WHERE fentry='printingMedia'"); }
         }
 
         // TrialBalanceReport job 4: the year's balances of real heads carried to the next year's opening.
@@ -279,7 +361,7 @@ namespace School.Tests
             Assert.Equal("1500", S("SELECT SUM(j.amount) FROM journal j JOIN sources s ON j.srcId=s.srcId WHERE s.entryNo='Op. Balance' AND s.fdate='" + next + "' AND j.creditAccId=" + Acc("ADMT FEES") + " AND j.debitAccId=0"));
             Assert.False(Get<Button>(f, "btnUpdateOpBalance").Enabled);
             f.Close();
-            AppFixture.Query("DELETE FROM journal WHERE srcId IN(SELECT srcId FROM sources WHERE entryNo='Op. Balance' AND fdate='" + next + "');DELETE FROM sources WHERE entryNo='Op. Balance' AND fdate='" + next + "'");
+            Exec("DELETE FROM journal WHERE srcId IN(SELECT srcId FROM sources WHERE entryNo='Op. Balance' AND fdate='" + next + "');DELETE FROM sources WHERE entryNo='Op. Balance' AND fdate='" + next + "'");
         }
 
         // TrialBalanceReport job 5: a row opens the ledger of its account over the report's dates.
@@ -287,21 +369,9 @@ namespace School.Tests
         public void RowOpensTheLedger()
         {
             var f = OpenTrial();
-            var g1 = Get<DataGridView>(f, "g1");
-            var row = Row(f, "ADMT FEES");
-            g1.CurrentCell = row.Cells[1];
             string tag = null; int rows = -1;
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var l = Application.OpenForms.OfType<LedgerReport>().FirstOrDefault();
-                if (l == null || !l.Visible) return;
-                tag = Convert.ToString(l.Tag); rows = Get<DataGridView>(l, "g1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
-                l.Close();
-            };
-            t.Start();
-            Call(f, "g1_CellClick", g1, new DataGridViewCellEventArgs(1, row.Index));
-            t.Stop();
+            using (OnDialog<LedgerReport>(l => { tag = Convert.ToString(l.Tag); rows = Get<DataGridView>(l, "g1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow); }))
+                CellClick(f, "g1", "g1_CellClick", Row(f, "ADMT FEES").Index, 1);
             Assert.Equal(Get<ComboBox>(f, "cmbCategory").Text + ";ADMT FEES;" + Get<DateTimePicker>(f, "dtpFrom").Text + ";" + Get<DateTimePicker>(f, "dtpTo").Text, tag);
             Assert.Equal(1, rows);
             f.Close();
@@ -331,48 +401,51 @@ namespace School.Tests
         public void HelpTextLinksAndErrors()
         {
             var f = OpenHelp();
+            Assert.Equal(" Get a Doctor to Consultation page:\n\n", Get<Label>(f, "lblHelp").Text);
+            var link = Get<LinkLabel>(f, "lnkAccount"); var label = Get<Label>(f, "lblHelp3");
+            Assert.Equal("User Management", link.Text);
+            Assert.Equal(label.Right, link.Left);
+            Assert.Same(Get<GroupBox>(f, "gpb1"), link.Parent);
             Assert.NotNull(Get<LinkLabel>(f, "lnkPharmacy"));
             Assert.Contains(Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>(), p => p.Name == "tabPage7");
-            var tabs = Get<TabControl>(f, "tabControl1");
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Name == "tabPage7");
+            Tab(f, "tabPage7");
             var g1 = Get<DataGridView>(f, "g1");
-            int i = g1.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[2].Value) == "Close Open Document..").Index;
-            g1.CurrentCell = g1.Rows[i].Cells[1];
-            Call(f, "g1_CellClick", g1, new DataGridViewCellEventArgs(1, i));
+            CellClick(f, "g1", "g1_CellClick", g1.Rows.Cast<DataGridViewRow>().First(r => Cell(g1, r.Index, 2) == "Close Open Document..").Index, 1);
             Assert.Equal("Solution: Close Open Document..\n\nClose the report opened before and print again", Get<Label>(f, "lblSolution").Text);
             Assert.True(Get<Label>(f, "lblError").Visible);
             Click(f, "btnClose1");
             Assert.True(f.IsDisposed);
         }
 
-        // hospitalHelp job 3: a permitted user's link opens its form; a link whose permission passes but
-        // opens nothing is not "not authorised"; without the permission the user is told so.
-        [Fact(Skip = "hangs in the whole suite: a link opens the sales bill as a dialog that the test does not close (passes with AdminTests alone)")]
+        // hospitalHelp job 3: a permitted user's links open their forms (closed here as the user would);
+        // a link whose permission passes but opens nothing is not "not authorised"; a user without the
+        // permission is told so.
+        [Fact]
         public void LinksOpenFormsForPermittedUsers()
         {
-            // The manager holds every permission but SALES here.
-            AppFixture.Query("DELETE FROM userpermissions WHERE userId=4 AND permissionId=720");
+            short user = DbModule.loginUserId;
             var f = OpenHelp();
-            string opened = null;
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            try
             {
-                var u = Application.OpenForms.OfType<UserManagement>().FirstOrDefault();
-                if (u == null || !u.Visible) return;
-                opened = u.Tag + ":" + Get<DataGridView>(u, "g1").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[1].Value) == "manager");
-                u.Close();
-            };
-            t.Start();
-            fx.Messages.Clear();
-            Call(f, "lnk_Click", Get<LinkLabel>(f, "lnkAccount"), EventArgs.Empty);
-            t.Stop();
-            Assert.Equal("fresh:True", opened);
-            Call(f, "lnk_Click", Get<LinkLabel>(f, "lnkAdmit"), EventArgs.Empty);
-            Assert.Empty(fx.Messages);
-            Call(f, "lnk_Click", Get<LinkLabel>(f, "lnkPharmacy"), EventArgs.Empty);
-            Assert.Equal(new[] { "YOU ARE NOT AUTHORISED TO THIS PAGE" }, fx.Messages);
+                // The manager, holding every permission.
+                DbModule.loginUserId = 4;
+                string users = null, sales = null;
+                fx.Messages.Clear();
+                using (OnDialog<UserManagement>(u => users = u.Tag + ":" + Get<DataGridView>(u, "g1").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[1].Value) == "manager")))
+                    Call(f, "lnk_Click", Get<LinkLabel>(f, "lnkAccount"), EventArgs.Empty);
+                Assert.Equal("fresh:True", users);
+                using (OnDialog<RetailSales>(r => sales = Convert.ToString(r.Tag)))
+                    Call(f, "lnk_Click", Get<LinkLabel>(f, "lnkPharmacy"), EventArgs.Empty);
+                Assert.Equal("External", sales);
+                Call(f, "lnk_Click", Get<LinkLabel>(f, "lnkAdmit"), EventArgs.Empty);
+                Assert.DoesNotContain("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages);
+                // A user with no permissions.
+                DbModule.loginUserId = 922;
+                Call(f, "lnk_Click", Get<LinkLabel>(f, "lnkPharmacy"), EventArgs.Empty);
+                Assert.Equal("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages.Last());
+            }
+            finally { DbModule.loginUserId = user; }
             f.Close();
-            AppFixture.Query("INSERT INTO userpermissions(userId,permissionId) VALUES(4,720)");
         }
     }
 }

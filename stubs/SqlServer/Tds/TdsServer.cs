@@ -25,9 +25,10 @@ namespace SqlServerStandIn.Tds
         public void Start()
         {
             // Another instance on this machine (a test run, say) keeps the ports: wait until it is gone.
+            // Every address of the machine is listened on, so that its own name reaches this server too.
             for (DateTime until = DateTime.Now.AddMinutes(20); ; Thread.Sleep(500))
             {
-                try { listener = new TcpListener(IPAddress.Loopback, port); listener.Start(); break; }
+                try { listener = new TcpListener(IPAddress.Any, port); listener.Start(); break; }
                 catch (SocketException) when (DateTime.Now < until) { }
             }
             new Thread(AcceptLoop) { IsBackground = true, Name = "tds-accept" }.Start();
@@ -35,13 +36,13 @@ namespace SqlServerStandIn.Tds
             {
                 try
                 {
-                    browser = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
+                    browser = new UdpClient(new IPEndPoint(IPAddress.Any, 1434));
                     new Thread(BrowserLoop) { IsBackground = true, Name = "sql-browser" }.Start();
                     break;
                 }
                 catch (SocketException e) when (tries >= 20)
                 {
-                    Console.Error.WriteLine("warning: SQL Browser not started on UDP 127.0.0.1:1434 (" + e.Message + "); connect with Server=127.0.0.1," + port);
+                    Console.Error.WriteLine("warning: SQL Browser not started on UDP 1434 (" + e.Message + "); connect with Server=127.0.0.1," + port);
                     break;
                 }
                 catch (SocketException) { }
