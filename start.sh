@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds the program and the SQL Server stand-in, starts the stand-in on 127.0.0.1:1433 (its data
+# Builds the program and the SQL Server stand-in, starts the stand-in on port 1433 (its data
 # in ./data), makes the registry key that DbModule.connect() opens, and starts School.exe with a
 # dd/MM/yyyy culture, under xvfb-run when there is no display.
 set -euo pipefail

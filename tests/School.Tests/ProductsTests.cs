@@ -13,6 +13,7 @@ namespace School.Tests
     public class ProductsTests : IDisposable
     {
         readonly AppFixture fx;
+        readonly int user = DbModule.loginUserId, location = DbModule.loginLocationId;
         static int group;
 
         public ProductsTests(AppFixture fx)
@@ -29,7 +30,7 @@ namespace School.Tests
             group = Convert.ToInt32(S("SELECT igId FROM itemsGroup WHERE itemGroup='PT RICE'"));
         }
 
-        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); }
+        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); Login.logOn(user, location); }
 
         static void Q(string sql) => AppFixture.Query(sql);
         static object S(string sql) => AppFixture.Scalar(sql);
