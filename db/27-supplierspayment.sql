@@ -84,15 +84,37 @@ WHERE s.entryNo = @pEntryNo AND ((da.account = @pDebitAc AND ca.account = @pCred
 ORDER BY j.slNo
 GO
 
--- The approved amount payable to an account (no approval records are kept here: 0).
-CREATE PROCEDURE get_passed_payment_on_accId @pAccId int, @pDc tinyint = 2, @pPrTypeId smallint = 1 AS
-SELECT 0
+-- Payments approved for a party (prTypeId 1 creditor, 2 employee, 3 expenses), as the approval
+-- screen records them; a party's payments (Vr# vouchers debiting it) from its first approval on
+-- are paid against them.
+CREATE TABLE paymentApprovals (
+    approvalId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    accId int,
+    prTypeId smallint,
+    fdate smalldatetime,
+    amount float,
+    firmId smallint
+);
 GO
 
--- Approval list: S#, accId, entry, party, approved, paid, balance, status (no approval records: none).
+-- The approved amount not yet paid to an account.
+CREATE PROCEDURE get_passed_payment_on_accId @pAccId int, @pDc tinyint = 2, @pPrTypeId smallint = 1 AS
+SELECT ROUND(ISNULL((SELECT SUM(amount) FROM paymentApprovals WHERE accId = @pAccId AND prTypeId = @pPrTypeId), 0)
+ - ISNULL((SELECT SUM(j.amount) FROM journal j JOIN sources s ON j.srcId = s.srcId WHERE j.debitAccId = @pAccId AND s.entryNo LIKE 'Vr#%'
+   AND s.fdate >= (SELECT MIN(fdate) FROM paymentApprovals WHERE accId = @pAccId AND prTypeId = @pPrTypeId)), 0), @pDc)
+GO
+
+-- Approval list of a party class up to a date: S#, accId, party code, party, approved, paid, balance, status.
 CREATE PROCEDURE get_approved_amount_on_creditorType @pDate smalldatetime, @pCsb char(1), @pFirmId smallint = 0, @pDc tinyint = 2 AS
-SELECT 0 'S#', c.accId, c.custNo 'Ref#', c.customer 'Party', 0.0 'Approved', 0.0 'Paid', 0.0 'Balance', '' 'Status'
-FROM customers c WHERE 1 = 0
+SELECT 0 'S#', t.accId, t.custNo 'Ref#', t.customer 'Party', t.approved 'Approved', t.paid 'Paid', ROUND(t.approved - t.paid, @pDc) 'Balance',
+ CASE WHEN t.approved - t.paid > 0 THEN 'Pending' ELSE 'Paid' END 'Status'
+FROM (SELECT c.accId, c.custNo, c.customer, ROUND(SUM(pa.amount), @pDc) 'approved',
+  ROUND(ISNULL((SELECT SUM(j.amount) FROM journal j JOIN sources s ON j.srcId = s.srcId WHERE j.debitAccId = c.accId AND s.entryNo LIKE 'Vr#%'
+   AND s.fdate >= (SELECT MIN(fdate) FROM paymentApprovals WHERE accId = c.accId AND prTypeId = 1) AND s.fdate < @pDate), 0), @pDc) 'paid'
+ FROM paymentApprovals pa JOIN customers c ON pa.accId = c.accId
+ WHERE c.csb = @pCsb AND pa.prTypeId = 1 AND pa.fdate < @pDate AND (@pFirmId = 0 OR pa.firmId = @pFirmId)
+ GROUP BY c.accId, c.custNo, c.customer) t
+ORDER BY t.customer
 GO
 
 -- Staff due for payment: employees of a type (L labourer / S staff: all), an employee (E) or a

@@ -233,8 +233,8 @@ namespace School
                         " UNION select 'bk' 'ftype',account 'fentry' FROM accounts WHERE subHeadId in "+
                         " (select headId from heads where head in('CASH AT BANK','BANK WITH OVERDRAFT') AND headType='U')";          
                
-                // count(*) always returns one row, even when the count is 0. The "pn3" row is
-                // therefore present for every user.
+                // count(*) always returns one row, even when the count is 0: the "pn3" row holds
+                // the user's count of the permission.
                 sq += " UNION select 'pn3' 'ftype',convert(varchar,count(*)) 'fentry' from userPermissions where userId=@loginUserId"+
                     " and permissionId=(select permissionid from permissionss where permission='Payments without Approval')";        
                 
@@ -326,7 +326,7 @@ namespace School
 
                         else if (dr["ftype"].ToString().Equals("pn3"))//paymentswithoutApproval
                         {
-                            paymentswithoutApproval = true;
+                            paymentswithoutApproval = !dr[1].ToString().Equals("0");
                         }
                     }                        
                 }

@@ -635,8 +635,8 @@ namespace School
                 // Header clicks and the new-row placeholder are ignored.
                 if (e.RowIndex >=0 && e.RowIndex<g5.RowCount-1)
             {
-                // Column 4 of the clicked row is used as the party before the search is run and
-                // the first tab is shown.
+                // Column 3 of the clicked row is the party, searched before the first tab is
+                // shown.
                 cmbParty.Text = g5.CurrentRow.Cells[3].Value.ToString();
                 btnSearch_Click(btnSearch, e);
                 tabControl1.SelectedIndex = 0;
