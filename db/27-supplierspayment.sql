@@ -73,14 +73,14 @@ WHERE s.entryNo = @pEntryNo AND nc.tranType = @pTranType AND c.customer = @pPart
 GO
 
 -- A journal line of a voucher by entry number and account names: debit @pDebitAc and credit
--- @pCreditAc, or @pOtherAc (the party) standing on the side the caller gave as CASH.
+-- @pCreditAc, where a side the caller gave as CASH may also hold @pOtherAc (the party).
 CREATE PROCEDURE get_journal_details_on_entryNo_debit_credit_account @pEntryNo varchar(50), @pDebitAc varchar(200),
  @pCreditAc varchar(200), @pOtherAc varchar(200), @pTt char(1) = 'S' AS
 SELECT TOP 1 j.srcId, j.amount, CONVERT(varchar, s.fdate, 106) 'Date', s.entryNo2
 FROM journal j JOIN sources s ON j.srcId = s.srcId
  JOIN accounts da ON j.debitAccId = da.accId JOIN accounts ca ON j.creditAccId = ca.accId
-WHERE s.entryNo = @pEntryNo AND ((da.account = @pDebitAc AND ca.account = @pCreditAc)
- OR (da.account = @pOtherAc AND ca.account = @pCreditAc) OR (da.account = @pDebitAc AND ca.account = @pOtherAc))
+WHERE s.entryNo = @pEntryNo AND (da.account = @pDebitAc OR (@pDebitAc = 'CASH' AND da.account = @pOtherAc))
+ AND (ca.account = @pCreditAc OR (@pCreditAc = 'CASH' AND ca.account = @pOtherAc))
 ORDER BY j.slNo
 GO
 

@@ -76,6 +76,36 @@ namespace School.Tests
             Click(f, button);
         }
 
+        // The menu opens the form in each of its modes, with the pages and the voucher buttons of the mode.
+        [Fact]
+        public void OpensFromTheMenuInEachMode()
+        {
+            var menu = fx.Main.MainMenuStrip ?? fx.Main.Controls.OfType<MenuStrip>().First();
+            var items = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                .Where(i => Convert.ToString(i.Tag).Split(';').ElementAtOrDefault(1) == "SuppliersPayment").ToList();
+            var modes = new List<string>();
+            foreach (var item in items)
+            {
+                item.PerformClick();
+                Application.DoEvents();
+                var f = fx.Main.MdiChildren.Last();
+                string mode = f.Tag.ToString();
+                modes.Add(mode);
+                var pages = Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name).ToList();
+                Assert.Equal(mode == "emp", pages.Contains("tabPage3"));
+                Assert.Equal(mode != "emp", pages.Contains("tabPage1"));
+                Assert.Equal(mode == "sup", pages.Contains("tabPage7"));
+                if (mode != "emp")
+                {
+                    bool receipt = mode == "cust" || mode == "loanin" || mode == "advin";
+                    Assert.Equal(receipt, Get<Button>(f, "btnReceiptAdd").Visible);
+                    Assert.Equal(!receipt, Get<Button>(f, "btnAddPayment").Visible);
+                }
+                f.Close();
+            }
+            Assert.Equal(new[] { "advin", "advout", "cust", "emp", "loanin", "loanout", "sup", "team" }, modes.Distinct().OrderBy(m => m));
+        }
+
         // Job 1: a party's ledger on screen (entries and totals), as PDF and as Excel.
         [Fact]
         public void LedgerOnScreenAsPdfAndExcel()
@@ -199,6 +229,14 @@ namespace School.Tests
             Click(f, "btnReceiptAdd");
             Assert.Contains("OK..", fx.Messages);
             Assert.Equal(20.0, Sum("SELECT amount FROM journal WHERE debitAccId=" + taker + " AND creditAccId=(SELECT accId FROM accounts WHERE account='SP INTEREST RECEIVED')"));
+
+            // found again, the receipt shows its amount, and not that amount as the interest
+            string entry = S("SELECT s.entryNo FROM sources s JOIN journal j ON j.srcId=s.srcId WHERE j.creditAccId=" + taker);
+            Text(f, "txtEntryNo", entry.Substring(5));
+            Click(f, "btnReceiptSearch");
+            Assert.True(Get<Button>(f, "btnReceiptEdit").Enabled);
+            Assert.Equal("500", Get<TextBox>(f, "txtAmount").Text);
+            Assert.NotEqual("500", Get<TextBox>(f, "txtLessRs").Text);
         }
 
         // Job 4: a pending cheque goes to the cheque register (and its PDF), not the ledger; a bank
