@@ -346,15 +346,19 @@ namespace School.Tests
         [Fact]
         public void PrintSettingsSavedAndAccountWindowsOpen()
         {
+            var keys = new[] { "printVoucherReceipt2", "printVoucherReceiptGap", "supPaymentEntriesFrom" };
+            var before = AppFixture.Query("SELECT * FROM registryTable WHERE fentry IN ('" + string.Join("','", keys) + "')");
             var f = fx.Open("SuppliersPayment", "sup");
             Tab(f, "tabPage4");
             Get<CheckBox>(f, "chkPrintVoucherReceipt2").Checked = true;
             Text(f, "txtPrintVoucherReceiptGap", "2");
             Text(f, "txtSupPaymentEntriesFrom", "3");
             Click(f, "btnSave");
-            Assert.Equal("1", S("SELECT entryValue FROM registryTable WHERE fentry='printVoucherReceipt2'"));
-            Assert.Equal("2", S("SELECT entryValue FROM registryTable WHERE fentry='printVoucherReceiptGap'"));
-            Assert.Equal("3", S("SELECT entryValue FROM registryTable WHERE fentry='supPaymentEntriesFrom'"));
+            var saved = keys.Select(k => S("SELECT entryValue FROM registryTable WHERE fentry='" + k + "'")).ToList();
+            Exec("DELETE FROM registryTable WHERE fentry IN ('" + string.Join("','", keys) + "')");
+            foreach (System.Data.DataRow r in before.Rows)
+                Exec("INSERT INTO registryTable (fentry, entryValue) VALUES ('" + r["fentry"] + "', '" + r["entryValue"] + "')");
+            Assert.Equal(new[] { "1", "2", "3" }, saved);
 
             var opened = new List<string>();
             foreach (var link in new[] { "linkLabel7", "linkLabel1" })
@@ -381,9 +385,9 @@ namespace School.Tests
         {
             int party = Party("SP APPROVED SUPPLIER", "S");
             Exec("INSERT INTO paymentApprovals (accId, prTypeId, fdate, amount, firmId) VALUES (" + party + ", 1, '" + CModule.beginFinYear.ToString("yyyy-MM-dd") + "', 200, " + DbModule.firmId + ")");
-            Exec("UPDATE registryTable SET entryValue='1' WHERE fentry='paymentOnApprovalOnly'");
-            if (S("SELECT COUNT(*) FROM registryTable WHERE fentry='paymentOnApprovalOnly'") == "0")
-                Exec("INSERT INTO registryTable (fentry, entryValue) VALUES ('paymentOnApprovalOnly', '1')");
+            string before = S("SELECT entryValue FROM registryTable WHERE fentry='paymentOnApprovalOnly'");
+            Exec("DELETE FROM registryTable WHERE fentry='paymentOnApprovalOnly'");
+            Exec("INSERT INTO registryTable (fentry, entryValue) VALUES ('paymentOnApprovalOnly', '1')");
             try
             {
                 var f = fx.Open("SuppliersPayment", "sup");
@@ -408,7 +412,11 @@ namespace School.Tests
                 Assert.Equal(new[] { 200.0, 0.0 }, new[] { Convert.ToDouble(Cell(g5, row, 5)), Convert.ToDouble(Cell(g5, row, 6)) });
                 Assert.Equal("Paid", Cell(g5, row, 7));
             }
-            finally { Exec("UPDATE registryTable SET entryValue='0' WHERE fentry='paymentOnApprovalOnly'"); }
+            finally
+            {
+                Exec("DELETE FROM registryTable WHERE fentry='paymentOnApprovalOnly'");
+                if (before != "") Exec("INSERT INTO registryTable (fentry, entryValue) VALUES ('paymentOnApprovalOnly', '" + before + "')");
+            }
         }
 
         // Job 7: the ledger tab removes a party's payments only after three Yes answers.
