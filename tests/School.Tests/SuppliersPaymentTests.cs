@@ -342,6 +342,34 @@ namespace School.Tests
             Assert.Contains("350", PdfText("PersonalLedger.pdf"));
         }
 
+        // A staff payment by cheque opens the cheque fields, credits the bank and keeps its cheque row.
+        [Fact]
+        public void StaffPaymentByChequeCreditsTheBank()
+        {
+            var f = fx.Open("SuppliersPayment", "emp");
+            Tab(f, "tabPage4");
+            Tab(f, "tabPage3");
+            Get<CheckBox>(f, "chkPassedOnly").Checked = false;
+            Pick(f, "cmbPaymentTo3", "[Staff]");
+            Click(f, "btnSearchStaff3");
+            var g3 = Get<DataGridView>(f, "g3");
+            Assert.True(g3.RowCount > 1);
+            g3.Rows[0].Cells[6].Value = "40.00";
+            Assert.False(Get<TextBox>(f, "txtTransactionNo3").Enabled);
+            Pick(f, "cmbPaymentMode3", "CHEQUE");
+            Assert.True(Get<TextBox>(f, "txtTransactionNo3").Enabled);
+            Assert.Equal("Pending", Get<ComboBox>(f, "cmbChequeStatus3").Text);
+            Click(f, "btnAdd3");
+            Assert.Contains("Chq/DD/Ref#/Company Bank Missing?", fx.Messages);
+            Text(f, "txtTransactionNo3", "SCHQ9");
+            Pick(f, "cmbBank3", "SP BANK");
+            Click(f, "btnAdd3");
+            Assert.Contains("OK..", fx.Messages);
+            string src = S("SELECT srcId FROM nonCashSources WHERE entryNo='SCHQ9'");
+            Assert.Equal("40", S("SELECT insAmount FROM nonCashSources WHERE srcId=" + src));
+            Assert.Equal("SP BANK", S("SELECT a.account FROM journal j JOIN accounts a ON j.creditAccId=a.accId WHERE j.srcId=" + src));
+        }
+
         // Job 6: the print settings are saved; the account-setting links and the full search open their windows.
         [Fact]
         public void PrintSettingsSavedAndAccountWindowsOpen()
