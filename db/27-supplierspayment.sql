@@ -73,26 +73,48 @@ WHERE s.entryNo = @pEntryNo AND nc.tranType = @pTranType AND c.customer = @pPart
 GO
 
 -- A journal line of a voucher by entry number and account names: debit @pDebitAc and credit
--- @pCreditAc, or @pOtherAc (the party) standing on the side the caller gave as CASH.
+-- @pCreditAc, where a side the caller gave as CASH may also hold @pOtherAc (the party).
 CREATE PROCEDURE get_journal_details_on_entryNo_debit_credit_account @pEntryNo varchar(50), @pDebitAc varchar(200),
  @pCreditAc varchar(200), @pOtherAc varchar(200), @pTt char(1) = 'S' AS
 SELECT TOP 1 j.srcId, j.amount, CONVERT(varchar, s.fdate, 106) 'Date', s.entryNo2
 FROM journal j JOIN sources s ON j.srcId = s.srcId
  JOIN accounts da ON j.debitAccId = da.accId JOIN accounts ca ON j.creditAccId = ca.accId
-WHERE s.entryNo = @pEntryNo AND ((da.account = @pDebitAc AND ca.account = @pCreditAc)
- OR (da.account = @pOtherAc AND ca.account = @pCreditAc) OR (da.account = @pDebitAc AND ca.account = @pOtherAc))
+WHERE s.entryNo = @pEntryNo AND (da.account = @pDebitAc OR (@pDebitAc = 'CASH' AND da.account = @pOtherAc))
+ AND (ca.account = @pCreditAc OR (@pCreditAc = 'CASH' AND ca.account = @pOtherAc))
 ORDER BY j.slNo
 GO
 
--- The approved amount payable to an account (no approval records are kept here: 0).
-CREATE PROCEDURE get_passed_payment_on_accId @pAccId int, @pDc tinyint = 2, @pPrTypeId smallint = 1 AS
-SELECT 0
+-- Payments approved for a party (prTypeId 1 creditor, 2 employee, 3 expenses), as the approval
+-- screen records them; a party's payments (Vr# vouchers debiting it) from its first approval on
+-- are paid against them.
+CREATE TABLE paymentApprovals (
+    approvalId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    accId int,
+    prTypeId smallint,
+    fdate smalldatetime,
+    amount float,
+    firmId smallint
+);
 GO
 
--- Approval list: S#, accId, entry, party, approved, paid, balance, status (no approval records: none).
+-- The approved amount not yet paid to an account.
+CREATE PROCEDURE get_passed_payment_on_accId @pAccId int, @pDc tinyint = 2, @pPrTypeId smallint = 1 AS
+SELECT ROUND(ISNULL((SELECT SUM(amount) FROM paymentApprovals WHERE accId = @pAccId AND prTypeId = @pPrTypeId), 0)
+ - ISNULL((SELECT SUM(j.amount) FROM journal j JOIN sources s ON j.srcId = s.srcId WHERE j.debitAccId = @pAccId AND s.entryNo LIKE 'Vr#%'
+   AND s.fdate >= (SELECT MIN(fdate) FROM paymentApprovals WHERE accId = @pAccId AND prTypeId = @pPrTypeId)), 0), @pDc)
+GO
+
+-- Approval list of a party class up to a date: S#, accId, party code, party, approved, paid, balance, status.
 CREATE PROCEDURE get_approved_amount_on_creditorType @pDate smalldatetime, @pCsb char(1), @pFirmId smallint = 0, @pDc tinyint = 2 AS
-SELECT 0 'S#', c.accId, c.custNo 'Ref#', c.customer 'Party', 0.0 'Approved', 0.0 'Paid', 0.0 'Balance', '' 'Status'
-FROM customers c WHERE 1 = 0
+SELECT 0 'S#', t.accId, t.custNo 'Ref#', t.customer 'Party', t.approved 'Approved', t.paid 'Paid', ROUND(t.approved - t.paid, @pDc) 'Balance',
+ CASE WHEN t.approved - t.paid > 0 THEN 'Pending' ELSE 'Paid' END 'Status'
+FROM (SELECT c.accId, c.custNo, c.customer, ROUND(SUM(pa.amount), @pDc) 'approved',
+  ROUND(ISNULL((SELECT SUM(j.amount) FROM journal j JOIN sources s ON j.srcId = s.srcId WHERE j.debitAccId = c.accId AND s.entryNo LIKE 'Vr#%'
+   AND s.fdate >= (SELECT MIN(fdate) FROM paymentApprovals WHERE accId = c.accId AND prTypeId = 1) AND s.fdate < @pDate), 0), @pDc) 'paid'
+ FROM paymentApprovals pa JOIN customers c ON pa.accId = c.accId
+ WHERE c.csb = @pCsb AND pa.prTypeId = 1 AND pa.fdate < @pDate AND (@pFirmId = 0 OR pa.firmId = @pFirmId)
+ GROUP BY c.accId, c.custNo, c.customer) t
+ORDER BY t.customer
 GO
 
 -- Staff due for payment: employees of a type (L labourer / S staff: all), an employee (E) or a
