@@ -15,7 +15,7 @@ namespace School
         {
         }
 
-        public override void OnEndPage(PdfWriter writer, Document document)
+        public override void OnEndPage(PdfWriter writer, iTextSharp.text.Document document)
         {
             iTextSharp.text.Font font = FontFactory.GetFont(FontFactory.HELVETICA, 8f);
             float width = document.Right - document.Left;

@@ -6,8 +6,22 @@
 //                                    -> the picture saved in that format, then Image.GetInstance(byte[])
 //                                       (bytes: no SkiaSharp native library is needed at run time)
 // C# 14 static extension members (LangVersion latest), so the call sites stay as written.
+// Document: iTextSharp 5 closed the output stream when the document closed; this library leaves it
+// open until the garbage collector finalizes it, and the forms write each report to a fixed file name.
 namespace School
 {
+    /// <summary>The forms' <c>new Document(...)</c>: first lets the collector release the files of the
+    /// documents closed before it, so that the same report can be written again.</summary>
+    public class Document : iTextSharp.text.Document
+    {
+        public Document(iTextSharp.text.Rectangle pageSize, float marginLeft, float marginRight, float marginTop, float marginBottom)
+            : base(pageSize, marginLeft, marginRight, marginTop, marginBottom)
+        {
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+        }
+    }
+
     public static class ITextSharpAdapter
     {
         extension(iTextSharp.text.BaseColor)

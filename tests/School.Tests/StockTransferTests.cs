@@ -405,8 +405,7 @@ namespace School.Tests
             Click(f, "btnIssueSearch");
             Click(f, "btnPrint");
             Assert.Contains("COPPER CABLE", PdfText(Media + "issue.pdf"));
-            // iTextSharp.LGPLv2.Core leaves the file stream open after Close; its finalizer frees the file.
-            GC.Collect(); GC.WaitForPendingFinalizers();
+            // The same file written again at once (the PDF library leaves the last one's stream open).
             Click(f, "btnPrintIssueNormal");
             Assert.Contains("COPPER CABLE", PdfText(Media + "issue.pdf"));
             Click(f, "btnPrintPdf2");
