@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,6 +7,7 @@ using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -27,16 +27,20 @@ namespace School.Tests
             if (seeded) return;
             seeded = true;
             // A supplier of category POCAT with two products: PO PENCIL (a box of 10, below its reorder
-            // level) and PO ERASER (above it). Request WR951 is GM approved with 3 boxes and 5 erasers,
-            // WR952 only checked. One purchase invoice PI951 and one return DN951 of the supplier.
-            AppFixture.Query(
+            // level) and PO ERASER (above it); PO RULER (a box of 12) is not the supplier's. Request
+            // WR951 is GM approved with 3 boxes and 5 erasers, WR952 only checked. One purchase invoice
+            // PI951 and one return DN951 (1 box of pencils) of the supplier. Employee PO-E1, PO CLERK
+            // (951 and 952 are taken by another class's employees; the counter is put back).
+            Exec(
                 "SET IDENTITY_INSERT commodities ON; INSERT INTO commodities (cyId, commodity, code) VALUES (951, 'POCOMM', 'PC'); SET IDENTITY_INSERT commodities OFF;" +
                 "SET IDENTITY_INSERT itemsGroup ON; INSERT INTO itemsGroup (igId, itemGroup, igCode, cyId, bhMust) VALUES (951, 'POGROUP', 'POA', 951, 'N'); SET IDENTITY_INSERT itemsGroup OFF;" +
                 "SET IDENTITY_INSERT units ON; INSERT INTO units (unitId, unit, upn) VALUES (951, 'BOX', '1'); SET IDENTITY_INSERT units OFF;" +
                 "INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, pr, makerId) VALUES (1, 951, 'PO PENCIL', 951, 10, 25, 0);" +
                 "INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, pr, makerId) VALUES (2, 951, 'PO ERASER', 951, 1, 4, 0);" +
+                "INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, pr, makerId) VALUES (3, 951, 'PO RULER', 951, 12, 12, 0);" +
                 "INSERT INTO itemsStock (itemId, igId, locationId, stockA, reOrder) VALUES (1, 951, 1, 20, 50);" +
                 "INSERT INTO itemsStock (itemId, igId, locationId, stockA, reOrder) VALUES (2, 951, 1, 100, 10);" +
+                "INSERT INTO itemsStock (itemId, igId, locationId, stockA, reOrder) VALUES (3, 951, 1, 100, 10);" +
                 "INSERT INTO customercategories (category) VALUES ('POCAT');" +
                 "INSERT INTO accounts (account) VALUES ('PO SUPPLIER');" +
                 "INSERT INTO customers (accId, custNo, customer, csb, emailId, contactName, adress, phone) SELECT accId, 'POS1', 'PO SUPPLIER', 'S', 'po.supplier@mail.example', 'RAVI', 'MAIN ROAD', '555' FROM accounts WHERE account = 'PO SUPPLIER';" +
@@ -54,60 +58,79 @@ namespace School.Tests
                 "INSERT INTO purchaseMaster (srcId, entryNo, purchaseDate, accId, amount, discount, paid, interState, locationId, usarId) SELECT 9511, 'PI951', '" + Today + "', accId, 270, 0, 100, 'N', 1, 1 FROM accounts WHERE account = 'PO SUPPLIER';" +
                 "INSERT INTO purchaseSub (srcId, itemId, igId, batchId, locationId, quantity, rate, taxRs, discountRs) VALUES (9511, 1, 951, 0, 1, 100, 25, 0, 0);" +
                 "INSERT INTO purchaseSub (srcId, itemId, igId, batchId, locationId, quantity, rate, taxRs, discountRs) VALUES (9511, 2, 951, 0, 1, 5, 4, 0, 0);" +
-                "INSERT INTO purReturnMaster (srcId, entryNo, returnDate, accId, amount, discount, received, interState, locationId) SELECT 9512, 'DN951', '" + Today + "', accId, 25, 0, 25, 'N', 1 FROM accounts WHERE account = 'PO SUPPLIER';");
+                "INSERT INTO purReturnMaster (srcId, entryNo, returnDate, accId, amount, discount, received, interState, locationId) SELECT 9512, 'DN951', '" + Today + "', accId, 25, 0, 25, 'N', 1 FROM accounts WHERE account = 'PO SUPPLIER';" +
+                "INSERT INTO purReturnSub (srcId, slNo, itemId, igId, batchId, locationId, quantity, rate, discountRs, taxRs, exciseDutyRs, gift, damage) VALUES (9512, 1, 1, 951, 0, 1, 10, 25, 0, 0, 0, 0, 0);" +
+                "SET IDENTITY_INSERT employees ON; INSERT INTO employees (employeeId, employeeNo, employee, lastName, designationId, statusId, locationId) VALUES (959, 'PO-E1', 'PO CLERK', 'NA', 10, 1, 1); SET IDENTITY_INSERT employees OFF;" +
+                "DECLARE @m int; SET @m = (SELECT MAX(employeeId) FROM employees WHERE employeeId < 951); DBCC CHECKIDENT('employees', RESEED, @m);");
         }
 
-        T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        static void Click(Button b) { b.PerformClick(); Application.DoEvents(); }
-        static string Cell(DataGridView g, int r, int c) => Convert.ToString(g.Rows[r].Cells[c].Value);
-
-        /// <summary>Runs <paramref name="act"/> on the first visible form of type <typeparamref name="T"/> while a modal dialog waits.</summary>
-        static Timer OnDialog<T>(Action<T> act) where T : Form
+        /// <summary>Raises a control's event as the user's key or focus does (OnKeyPress, OnLeave...).</summary>
+        static void Raise(Control c, string method, EventArgs e)
         {
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                t.Stop();
-                act(d);
-            };
-            t.Start();
-            return t;
+            c.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(e))
+                .Invoke(c, new object[] { e });
+            Application.DoEvents();
         }
 
+        /// <summary>Types into an entry box: enters it, sets the text, leaves it.</summary>
+        static void Type(Form f, string box, string text)
+        {
+            var t = Get<TextBox>(f, box);
+            Raise(t, "OnEnter", EventArgs.Empty);
+            t.Text = text;
+            Raise(t, "OnLeave", EventArgs.Empty);
+        }
+
+        /// <summary>The order page, with the approval fields shown or not (read at load only; the
+        /// setting is put back straight after), and supplier category POCAT.</summary>
         Form OpenOrder(bool approval = true)
         {
-            AppFixture.Query("UPDATE registryTable SET entryValue = '" + (approval ? "1" : "0") + "' WHERE fentry = 'showApproval'");
+            Exec("UPDATE registryTable SET entryValue = '" + (approval ? "1" : "0") + "' WHERE fentry = 'showApproval'");
             var f = fx.Open("PurchasesOrder", "menu");
-            Get<ComboBox>(f, "cmbCustomerType").Text = "POCAT";
-            Application.DoEvents();
+            Exec("UPDATE registryTable SET entryValue = '1' WHERE fentry = 'showApproval'");
+            Pick(f, "cmbCustomerType", "POCAT");
             return f;
         }
 
-        Form OrderFromRequest(string approvalNo)
+        Form OrderFromRequest(string approvalNo, string supplier = null)
         {
             var f = OpenOrder();
-            Get<TextBox>(f, "txtApprovalNo").Text = approvalNo;
-            Click(Get<Button>(f, "btnApprovalNoSearch"));
+            if (supplier != null) Pick(f, "cmbSupplier", supplier);
+            Text(f, "txtApprovalNo", approvalNo);
+            Click(f, "btnApprovalNoSearch");
             return f;
         }
 
-        /// <summary>The text drawn on a PDF's first page, as its decompressed content stream.</summary>
-        static string PdfText(string path) =>
-            System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(path).GetPageContent(1));
+        /// <summary>The text drawn on a PDF's pages, as their decompressed content streams.</summary>
+        static string PdfText(string path)
+        {
+            var r = new iTextSharp.text.pdf.PdfReader(path);
+            return string.Concat(Enumerable.Range(1, r.NumberOfPages).Select(p => System.Text.Encoding.ASCII.GetString(r.GetPageContent(p))));
+        }
 
-        // Job 1: a supplier of the category lists the products at their reorder level, with its e-mail;
-        // an employee number shows the employee's name.
-        [Fact(Skip = "in the whole suite the employee combo starts on an employee another class seeds, whose name the page does not show; not traced yet")]
+        static string ReadXls(string path)
+        {
+            using (var s = File.OpenRead(path))
+            {
+                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
+                var text = "";
+                for (int r = 0; r <= sh.LastRowNum; r++)
+                    if (sh.GetRow(r) != null) foreach (var c in sh.GetRow(r).Cells) text += c + "|";
+                return text;
+            }
+        }
+
+        // Jobs 1 and 13: a supplier of the category lists the products at their reorder level, with its
+        // e-mail; an employee number shows the employee's name.
+        [Fact]
         public void SupplierListsReorderProductsAndEmployeeShowsName()
         {
             var f = OpenOrder();
             try
             {
                 Assert.Contains("PO SUPPLIER", Get<ComboBox>(f, "cmbSupplier").Items.Cast<object>().Select(o => o.ToString()));
-                Get<ComboBox>(f, "cmbSupplier").Text = "PO SUPPLIER";
-                Application.DoEvents();
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
                 var g1 = Get<DataGridView>(f, "g1");
                 Assert.Equal(new[] { "POA1", "PO PENCIL", "10" }, new[] { Cell(g1, 0, 2), Cell(g1, 0, 13), Cell(g1, 0, 19) });
                 Assert.Equal("", Cell(g1, 1, 2));
@@ -115,9 +138,57 @@ namespace School.Tests
 
                 var emp = Get<ComboBox>(f, "cmbEmpNo");
                 emp.SelectedIndex = -1;
-                emp.SelectedIndex = emp.Items.Count - 1;
+                emp.SelectedIndex = emp.Items.IndexOf("PO-E1");
                 Application.DoEvents();
-                Assert.Equal(AppFixture.Scalar("SELECT employee FROM employees WHERE employeeNo = '" + emp.Text + "'"), Get<Label>(f, "lblEmployee").Text);
+                Assert.Equal("PO CLERK", Get<Label>(f, "lblEmployee").Text);
+            }
+            finally { f.Close(); }
+        }
+
+        // Job 3 with job 4 by hand: a line typed in through the code box and its pick list, next to
+        // the supplier's reorder line, gives amounts and a total; a code typed twice is refused; the
+        // order keeps packs x ruRatio of each product.
+        [Fact]
+        public void LineTypedInByCodeIsPricedAndSaved()
+        {
+            var f = OpenOrder(approval: false);
+            try
+            {
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
+                var g1 = Get<DataGridView>(f, "g1");
+                CellClick(f, "g1", "g1_CellClick", 0, 4);
+                Type(f, "txtQy", "2");
+                Assert.Equal("50.00", Cell(g1, 0, 10));
+                Raise(Get<TextBox>(f, "txtQy"), "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.Equal(1, g1.CurrentRow.Index);
+
+                var ic = Get<TextBox>(f, "txtIc");
+                ic.Text = "POA3";
+                Raise(ic, "OnKeyPress", new KeyPressEventArgs('\r'));
+                var lvw = Get<ListView>(f, "lvwDetails");
+                Assert.Equal("Po Ruler", lvw.Items[0].SubItems[4].Text);
+                lvw.Items[0].Selected = true;
+                Raise(lvw, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Type(f, "txtQy", "2");
+                Type(f, "txtRt", "12");   // the pick list's rate is the sales one, none here
+                Assert.Equal(new[] { "POA3", "Po Ruler", "12", "24.00" }, new[] { Cell(g1, 1, 2), Cell(g1, 1, 13), Cell(g1, 1, 7), Cell(g1, 1, 10) });
+                Assert.Equal("74.00", Get<TextBox>(f, "txtTotal").Text);
+
+                Raise(Get<TextBox>(f, "txtRt"), "OnKeyPress", new KeyPressEventArgs('\r'));
+                fx.Messages.Clear();
+                ic.Text = "POA3";
+                Raise(ic, "OnKeyUp", new KeyEventArgs(Keys.D3));
+                Raise(ic, "OnLeave", EventArgs.Empty);
+                Assert.Contains("Duplicate Entry at S#3", fx.Messages);
+                Assert.Equal("", Cell(g1, 2, 2));
+
+                fx.Messages.Clear();
+                Click(f, "btnAdd");
+                Assert.Contains("OK..", fx.Messages);
+                string no = Get<ComboBox>(f, "cmbEntryNo").Text;
+                var lines = AppFixture.Query("SELECT ps.itemId, ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = '" + no + "' ORDER BY ps.slNo");
+                Assert.Equal(new[] { "1:20", "3:24" }, lines.Rows.Cast<System.Data.DataRow>().Select(r => r["itemId"] + ":" + Convert.ToDouble(r["quantity"])));
+                Assert.Equal(74.0, Convert.ToDouble(S("SELECT amount FROM pOrderMaster WHERE entryNo = '" + no + "'")));
             }
             finally { f.Close(); }
         }
@@ -133,15 +204,15 @@ namespace School.Tests
                 var g1 = Get<DataGridView>(f, "g1");
                 Assert.True(Get<GroupBox>(f, "gpbControlPanel1").Enabled);
                 Assert.Equal(new[] { "POA1", "3", "POA2", "5" }, new[] { Cell(g1, 0, 2), Cell(g1, 0, 4), Cell(g1, 1, 2), Cell(g1, 1, 4) });
-                Get<ComboBox>(f, "cmbSupplier").Text = "PO SUPPLIER";   // the reorder list replaces the lines
-                Get<TextBox>(f, "txtApprovalNo").Text = "";
-                Get<TextBox>(f, "txtApprovalNo").Text = "WR951";
-                Click(Get<Button>(f, "btnApprovalNoSearch"));
+                Pick(f, "cmbSupplier", "PO SUPPLIER");   // the reorder list replaces the lines
+                Text(f, "txtApprovalNo", "");
+                Text(f, "txtApprovalNo", "WR951");
+                Click(f, "btnApprovalNoSearch");
                 File.Delete(Media + "PurchaseOrder.pdf");
                 fx.Messages.Clear();
-                Click(Get<Button>(f, "btnAdd"));
+                Click(f, "btnAdd");
                 Assert.Contains("OK..", fx.Messages);
-                Assert.Equal("WR951", AppFixture.Scalar("SELECT entryNo FROM pOrderMaster WHERE requestSrcId = 951"));
+                Assert.Equal("WR951", S("SELECT entryNo FROM pOrderMaster WHERE requestSrcId = 951"));
                 var lines = AppFixture.Query("SELECT ps.itemId, ps.quantity, ps.rate FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = 'WR951' ORDER BY ps.slNo");
                 Assert.Equal(new[] { 30.0, 5.0 }, lines.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["quantity"])));
                 string pdf = PdfText(Media + "PurchaseOrder.pdf");
@@ -154,8 +225,8 @@ namespace School.Tests
             f = OpenOrder();
             try
             {
-                Get<ComboBox>(f, "cmbEntryNo").Text = "WR951";
-                Click(Get<Button>(f, "btnEntryNoSearch"));
+                Pick(f, "cmbEntryNo", "WR951");
+                Click(f, "btnEntryNoSearch");
                 var g1 = Get<DataGridView>(f, "g1");
                 Assert.Equal(new[] { "POA1", "3", "PO ERASER" }, new[] { Cell(g1, 0, 2), Cell(g1, 0, 4), Cell(g1, 1, 13) });
                 Assert.Equal("WR951", Get<TextBox>(f, "txtApprovalNo").Text);
@@ -163,16 +234,46 @@ namespace School.Tests
 
                 g1.Rows[0].Cells[4].Value = "4";
                 fx.Messages.Clear();
-                Click(Get<Button>(f, "btnEdit"));
+                Click(f, "btnEdit");
                 Assert.Contains("OK..", fx.Messages);
-                Assert.Equal(40.0, Convert.ToDouble(AppFixture.Scalar("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = 'WR951' AND ps.itemId = 1")));
+                Assert.Equal(40.0, Convert.ToDouble(S("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = 'WR951' AND ps.itemId = 1")));
 
                 Get<Button>(f, "btnRemove").Enabled = true;
-                Click(Get<Button>(f, "btnRemove"));
-                Assert.Null(AppFixture.Scalar("SELECT srcId FROM pOrderMaster WHERE entryNo = 'WR951'"));
-                Assert.Equal(0, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM pOrderSub ps WHERE NOT EXISTS (SELECT 1 FROM pOrderMaster po WHERE po.srcId = ps.srcId)")));
+                Click(f, "btnRemove");
+                Assert.Equal("", S("SELECT srcId FROM pOrderMaster WHERE entryNo = 'WR951'"));
+                Assert.Equal("0", S("SELECT COUNT(*) FROM pOrderSub ps WHERE NOT EXISTS (SELECT 1 FROM pOrderMaster po WHERE po.srcId = ps.srcId)"));
             }
             finally { f.Close(); }
+        }
+
+        // Job 4 from a request that already has an order: the user is asked first; No saves nothing,
+        // Yes saves the next one as the request's number with -2.
+        [Fact]
+        public void SecondOrderOnARequestIsAskedForAndNumbered()
+        {
+            var f = OrderFromRequest("WR951", "PO SUPPLIER");
+            try
+            {
+                Click(f, "btnAdd");
+                f.Close();
+                f = OrderFromRequest("WR951", "PO SUPPLIER");
+                Assert.EndsWith("[Purchase Orders: 1]", Get<Label>(f, "lblRequestDetails").Text);
+                fx.Answer = DialogResult.No;
+                fx.Messages.Clear();
+                Click(f, "btnAdd");
+                Assert.StartsWith("1  Purchase Order[s] on this [Purchase Request Approval] already exit[s].", fx.Messages.Single());
+                Assert.Equal("1", S("SELECT COUNT(*) FROM pOrderMaster WHERE requestSrcId = 951"));
+
+                fx.Answer = DialogResult.Yes;
+                Click(f, "btnAdd");
+                Assert.Equal("WR951-2", S("SELECT entryNo FROM pOrderMaster WHERE requestSrcId = 951 AND entryNo <> 'WR951'"));
+            }
+            finally
+            {
+                fx.Answer = DialogResult.Yes;
+                f.Close();
+                Exec("DELETE FROM pOrderSub WHERE srcId IN (SELECT srcId FROM pOrderMaster WHERE requestSrcId = 951); DELETE FROM pOrderMaster WHERE requestSrcId = 951");
+            }
         }
 
         // Job 4 without a request: the order number comes from the purOrderNo counter, which moves on;
@@ -183,23 +284,23 @@ namespace School.Tests
             var f = OpenOrder(approval: false);
             try
             {
-                string before = (string)AppFixture.Scalar("SELECT entryValue FROM locations WHERE fentry = 'purOrderNo' AND locationId = 1");
-                Get<ComboBox>(f, "cmbSupplier").Text = "PO SUPPLIER";
-                Application.DoEvents();
+                string before = S("SELECT entryValue FROM locations WHERE fentry = 'purOrderNo' AND locationId = 1");
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
                 Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "2";   // 2 boxes of the reorder line
                 fx.Messages.Clear();
-                Click(Get<Button>(f, "btnAdd"));
+                Click(f, "btnAdd");
                 Assert.Contains("OK..", fx.Messages);
                 string no = Get<ComboBox>(f, "cmbEntryNo").Text;
-                Assert.Equal(no, AppFixture.Scalar("SELECT entryValue FROM locations WHERE fentry = 'purOrderNo' AND locationId = 1"));
-                Assert.Equal(20.0, Convert.ToDouble(AppFixture.Scalar("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = '" + no + "'")));
+                Assert.Equal(no, S("SELECT entryValue FROM locations WHERE fentry = 'purOrderNo' AND locationId = 1"));
+                Assert.Equal(20.0, Convert.ToDouble(S("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = '" + no + "'")));
 
-                AppFixture.Query("UPDATE locations SET entryValue = '" + before + "' WHERE fentry = 'purOrderNo' AND locationId = 1");
+                Exec("UPDATE locations SET entryValue = '" + before + "' WHERE fentry = 'purOrderNo' AND locationId = 1");
                 Get<Button>(f, "btnAdd").Enabled = true;
                 fx.Messages.Clear();
-                Click(Get<Button>(f, "btnAdd"));
+                Click(f, "btnAdd");
                 Assert.Contains("Duplicate Order No", fx.Messages);
-                Assert.Equal(1, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM pOrderMaster WHERE entryNo = '" + no + "'")));
+                Assert.Equal("1", S("SELECT COUNT(*) FROM pOrderMaster WHERE entryNo = '" + no + "'"));
+                Exec("UPDATE locations SET entryValue = '" + no + "' WHERE fentry = 'purOrderNo' AND locationId = 1");   // for the next order
             }
             finally { f.Close(); }
         }
@@ -218,6 +319,41 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
+        // The checks under jobs 4 and 6: a missing approval number, a line of no quantity and an
+        // order number that does not exist are told to the user, and nothing is saved.
+        [Fact]
+        public void MistakesAreToldAndNothingSaved()
+        {
+            string orders = S("SELECT COUNT(*) FROM pOrderMaster");
+            var f = OpenOrder();
+            try
+            {
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
+                Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "2";
+                fx.Messages.Clear();
+                Click(f, "btnAdd");
+                Assert.Equal(new[] { "Check * Compulsory Entries.." }, fx.Messages);
+            }
+            finally { f.Close(); }
+
+            f = OpenOrder(approval: false);
+            try
+            {
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
+                Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "0";
+                fx.Messages.Clear();
+                Click(f, "btnAdd");
+                Assert.Equal(new[] { "Invalid Code/Quantity at S#1" }, fx.Messages);
+
+                Pick(f, "cmbEntryNo", "PO-NONE");
+                fx.Messages.Clear();
+                Click(f, "btnEntryNoSearch");
+                Assert.Equal(new[] { "Invalid Order No" }, fx.Messages);
+                Assert.Equal(orders, S("SELECT COUNT(*) FROM pOrderMaster"));
+            }
+            finally { f.Close(); }
+        }
+
         // Jobs 9 and 10: a saved order's PDF mailed to the supplier; the dot-matrix print file.
         [Fact]
         public void OrderIsMailedAndWrittenForTheDotMatrixPrinter()
@@ -228,21 +364,20 @@ namespace School.Tests
             var old = ServicePointManager.ServerCertificateValidationCallback;
             try
             {
-                Get<ComboBox>(f, "cmbSupplier").Text = "PO SUPPLIER";
-                Application.DoEvents();
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
                 Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "1";
-                Click(Get<Button>(f, "btnAdd"));   // saves and writes the PDF
+                Click(f, "btnAdd");   // saves and writes the PDF
                 var crt = new X509Certificate2(Path.Combine(mailDir, "server.crt"));
                 ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => c.GetCertHashString() == crt.GetCertHashString();
                 fx.Messages.Clear();
-                Click(Get<Button>(f, "btnEmail"));
+                Click(f, "btnEmail");
                 Assert.Contains("OK, Mail Sent Successfully..", fx.Messages);
                 var eml = Directory.GetFiles(mailDir, "mail-*.eml").Single();
                 Assert.Contains("X-Envelope-To: po.supplier@mail.example", File.ReadAllText(eml));
                 Assert.Equal(File.ReadAllBytes(Media + "PurchaseOrder.pdf"), File.ReadAllBytes(Path.ChangeExtension(eml, null) + ".PurchaseOrder.pdf"));
 
                 File.Delete(Media + "printOutDoc.prn");
-                Click(Get<Button>(f, "btnPrint"));
+                Click(f, "btnPrint");
                 string prn = File.ReadAllText(Media + "printOutDoc.prn");
                 Assert.Contains("PURCHASE ORDER", prn);
                 Assert.Contains("PO PENCIL", prn);
@@ -256,67 +391,80 @@ namespace School.Tests
             }
         }
 
-        // Jobs 11 and 15: a delivery term added through its master joins the list; a new unit is saved
-        // and handed back through tempMasters; the new-item page opens.
+        // Jobs 11 and 15: a delivery and a payment term added through their masters join the lists and,
+        // checked, print on the order; a new unit is saved and handed back through tempMasters; the
+        // new-item page opens.
         [Fact]
-        public void MastersAddDeliveryTermAndUnit()
+        public void MastersAddTermsThatPrintAndAUnit()
         {
-            var f = OpenOrder();
+            var f = OpenOrder(approval: false);
             try
             {
-                using (OnDialog<Miscellaneous>(d =>
-                {
-                    Get<TextBox>(d, "txtMainField").Text = "EX WORKS";
-                    Get<Button>(d, "btnAdd").PerformClick();
-                    d.Close();
-                }))
-                    Click(Get<Button>(f, "btnMasters"));
-                Assert.Contains("EX WORKS", Get<CheckedListBox>(f, "chkDelivery").Items.Cast<object>().Select(o => o.ToString()));
-                Assert.Equal("EX WORKS", AppFixture.Scalar("SELECT deliverterm FROM porderDeliverTerm"));
+                using (OnDialog<Miscellaneous>(d => { Text(d, "txtMainField", "EX WORKS"); Click(d, "btnAdd"); }))
+                    Click(f, "btnMasters");
+                using (OnDialog<Miscellaneous>(d => { Text(d, "txtMainField", "ADVANCE 50%"); Click(d, "btnAdd"); }))
+                    Click(f, "btnMasters2");
+                var delivery = Get<CheckedListBox>(f, "chkDelivery");
+                var payment = Get<CheckedListBox>(f, "chkPayment");
+                Assert.Equal(new[] { "EX WORKS" }, delivery.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal(new[] { "ADVANCE 50%" }, payment.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal("EX WORKS", S("SELECT deliverterm FROM porderDeliverTerm"));
+                Assert.Equal("ADVANCE 50%", S("SELECT paymentterm FROM porderPaymentTerm"));
 
-                using (OnDialog<UnitManagement>(d =>
-                {
-                    Get<TextBox>(d, "txtUnit").Text = "dozen";
-                    Get<Button>(d, "btnAdd").PerformClick();
-                    d.Close();
-                }))
-                    Click(Get<Button>(f, "button2"));
-                Assert.Equal("DOZEN", AppFixture.Scalar("SELECT fdata FROM tempMasters WHERE tableName = 'units'"));
-                Assert.NotNull(AppFixture.Scalar("SELECT unitId FROM units WHERE unit = 'DOZEN'"));
+                delivery.SetItemChecked(0, true);
+                payment.SetItemChecked(0, true);
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
+                Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "1";
+                File.Delete(Media + "PurchaseOrder.pdf");
+                Click(f, "btnAdd");
+                string pdf = PdfText(Media + "PurchaseOrder.pdf");
+                Assert.Contains("Ex Works", pdf);
+                Assert.Contains("Advance 50%", pdf);
+
+                using (OnDialog<UnitManagement>(d => { Text(d, "txtUnit", "dozen"); Click(d, "btnAdd"); }))
+                    Click(f, "button2");
+                Assert.Equal("DOZEN", S("SELECT fdata FROM tempMasters WHERE tableName = 'units'"));
+                Assert.NotEqual("", S("SELECT unitId FROM units WHERE unit = 'DOZEN'"));
 
                 bool opened = false;
-                using (OnDialog<ItemsManagementLocation>(d => { opened = true; d.Close(); }))
-                    Click(Get<Button>(f, "btnNewItem"));
+                using (OnDialog<ItemsManagementLocation>(d => opened = true))
+                    Click(f, "btnNewItem");
                 Assert.True(opened);
             }
             finally { f.Close(); }
         }
 
         // Jobs 12, 14, 16: the row's search link opens the product search with the code's prefix; a row
-        // is inserted above the current one; clear empties the lines; help shows its text.
+        // is inserted above the current one; clear empties the lines; help shows its text; close puts
+        // back the main window's caption.
         [Fact]
-        public void SearchLinkInsertRowClearAndHelp()
+        public void SearchLinkInsertRowClearHelpAndClose()
         {
             var f = OrderFromRequest("WR951");
             try
             {
                 var g1 = Get<DataGridView>(f, "g1");
                 string tag = null;
-                using (OnDialog<ItemsSearch>(d => { tag = Convert.ToString(d.Tag); d.Close(); }))
-                    f.GetType().GetMethod("linkLabel1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g1.Controls.OfType<LinkLabel>().First(), EventArgs.Empty });
+                using (OnDialog<ItemsSearch>(d => tag = Convert.ToString(d.Tag)))
+                    Call(f, "linkLabel1_Click", g1.Controls.OfType<LinkLabel>().First(), EventArgs.Empty);
                 Assert.Equal("tranPage;POA", tag);
 
                 g1.CurrentCell = g1.Rows[0].Cells[2];
                 Get<ContextMenuStrip>(f, "contextMenuStrip1").Items[0].PerformClick();
                 Assert.Equal(new[] { "1", "", "2", "POA1", "3", "POA2" }, new[] { Cell(g1, 0, 0), Cell(g1, 0, 2), Cell(g1, 1, 0), Cell(g1, 1, 2), Cell(g1, 2, 0), Cell(g1, 2, 2) });
 
-                Click(Get<Button>(f, "btnClear"));
+                Click(f, "btnClear");
                 Assert.Equal("", Cell(g1, 1, 2));
                 Assert.False(Get<Button>(f, "btnAdd").Enabled);
 
                 fx.Messages.Clear();
-                Click(Get<Button>(f, "btnHelp"));
+                Click(f, "btnHelp");
                 Assert.StartsWith("1. How to Add Purchase Order", fx.Messages.Single());
+
+                fx.Main.Text = "PO PAGE";
+                Click(f, "btnClose");
+                Assert.True(f.IsDisposed);
+                Assert.Equal(DbModule.mainCaption, fx.Main.Text);
             }
             finally { f.Close(); }
         }
@@ -337,41 +485,48 @@ namespace School.Tests
             var f = OpenReport("menu");
             try
             {
-                Get<ComboBox>(f, "cmbCustomerType").Text = "POCAT";
-                Application.DoEvents();
+                Pick(f, "cmbCustomerType", "POCAT");
                 Assert.Contains("PO SUPPLIER", Get<ComboBox>(f, "cmbCustomer").Items.Cast<object>().Select(o => o.ToString()));
-                Get<ComboBox>(f, "cmbCustomer").Text = "PO SUPPLIER";
-                Click(Get<Button>(f, "btnSearch"));
+                Pick(f, "cmbCustomer", "PO SUPPLIER");
+                Click(f, "btnSearch");
                 var g1 = Get<DataGridView>(f, "g1");
                 var g2 = Get<DataGridView>(f, "g2");
                 Assert.Equal(new[] { "PI951", "T O T A L" }, new[] { Cell(g1, 0, 2), Cell(g1, 1, 4) });
                 Assert.Equal(new[] { "POA1, PO PENCIL", "10", "250.00" }, new[] { Cell(g2, 0, 2), Cell(g2, 0, 3), Cell(g2, 0, 10) });
 
                 File.Delete(Media + "Purchase_Report.xls");
-                Click(Get<Button>(f, "btnExporttoExcel"));
-                Assert.True(new FileInfo(Media + "Purchase_Report.xls").Length > 0);
+                Click(f, "btnExporttoExcel");
+                string xls = ReadXls(Media + "Purchase_Report.xls");
+                Assert.Contains("PI951|", xls);
+                Assert.Contains("PO SUPPLIER|", xls);
                 File.Delete(Media + "PurchaseReport.pdf");
-                Click(Get<Button>(f, "btnPdfMain"));
+                Click(f, "btnPdfMain");
                 Assert.Contains("PI951", PdfText(Media + "PurchaseReport.pdf"));
                 File.Delete(Media + "PurchaseReportSub.pdf");
-                Click(Get<Button>(f, "btnPdfSub"));
+                Click(f, "btnPdfSub");
                 Assert.Contains("PO ERASER", PdfText(Media + "PurchaseReportSub.pdf"));
             }
             finally { f.Close(); }
         }
 
-        // PurchaseReport2 job 2: the returns list in returns mode.
+        // PurchaseReport2 jobs 2, 3 and 8: in returns mode a search with one return lists it with its
+        // lines; close shuts the page.
         [Fact]
-        public void ReturnListInReturnsMode()
+        public void ReturnListWithItsLinesInReturnsMode()
         {
             var f = OpenReport("returns");
             try
             {
                 Assert.True(Get<Button>(f, "btnPurReturnSearch").Visible);
-                Get<TextBox>(f, "txtEntryNo").Text = "DN951";
-                Click(Get<Button>(f, "btnPurReturnSearch"));
+                Text(f, "txtEntryNo", "DN951");
+                Click(f, "btnPurReturnSearch");
                 var g1 = Get<DataGridView>(f, "g1");
+                var g2 = Get<DataGridView>(f, "g2");
                 Assert.Equal(new[] { "DN951", "PO SUPPLIER", "25.00" }, new[] { Cell(g1, 0, 2), Cell(g1, 0, 4), Cell(g1, 0, 7) });
+                Assert.Equal(new[] { "POA1, PO PENCIL", "1", "25.00" }, new[] { Cell(g2, 0, 2), Cell(g2, 0, 3), Cell(g2, 0, 10) });
+
+                Click(f, "btnClose");
+                Assert.True(f.IsDisposed);
             }
             finally { f.Close(); }
         }
