@@ -27,7 +27,7 @@ namespace School.Tests
             if (seeded) return;
             seeded = true;
             // A supplier of category POCAT with two products: PO PENCIL (a box of 10, below its reorder
-            // level) and PO ERASER (above it); PO RULER (a box of 12) is not the supplier's. Request
+            // level) and PO ERASER (above it), and PO NOMAIL with no e-mail address; PO RULER (a box of 12) is not the supplier's. Request
             // WR951 is GM approved with 3 boxes and 5 erasers, WR952 only checked. One purchase invoice
             // PI951 and one return DN951 (1 box of pencils) of the supplier. Employee PO-E1, PO CLERK
             // (951 and 952 are taken by another class's employees; the counter is put back).
@@ -45,6 +45,9 @@ namespace School.Tests
                 "INSERT INTO accounts (account) VALUES ('PO SUPPLIER');" +
                 "INSERT INTO customers (accId, custNo, customer, csb, emailId, contactName, adress, phone) SELECT accId, 'POS1', 'PO SUPPLIER', 'S', 'po.supplier@mail.example', 'RAVI', 'MAIN ROAD', '555' FROM accounts WHERE account = 'PO SUPPLIER';" +
                 "INSERT INTO customerVsCategory (accId, catId) SELECT a.accId, c.catId FROM accounts a, customercategories c WHERE a.account = 'PO SUPPLIER' AND c.category = 'POCAT';" +
+                "INSERT INTO accounts (account) VALUES ('PO NOMAIL');" +
+                "INSERT INTO customers (accId, custNo, customer, csb, emailId, contactName, adress, phone) SELECT accId, 'POS2', 'PO NOMAIL', 'S', 'NA', 'NA', 'NA', 'NA' FROM accounts WHERE account = 'PO NOMAIL';" +
+                "INSERT INTO customerVsCategory (accId, catId) SELECT a.accId, c.catId FROM accounts a, customercategories c WHERE a.account = 'PO NOMAIL' AND c.category = 'POCAT';" +
                 "INSERT INTO itemsVsSupplier (itemId, igId, accId) SELECT 1, 951, accId FROM accounts WHERE account = 'PO SUPPLIER';" +
                 "INSERT INTO itemsVsSupplier (itemId, igId, accId) SELECT 2, 951, accId FROM accounts WHERE account = 'PO SUPPLIER';" +
                 "SET IDENTITY_INSERT WoPurchaseRequestMaster ON;" +
@@ -194,7 +197,7 @@ namespace School.Tests
         }
 
         // Jobs 2, 4-8: an approved request's lines become an order that is saved (packs x ruRatio),
-        // printed to PDF with its lines, loaded, edited and deleted.
+        // printed to PDF with its lines, loaded, edited, kept when the user answers No and deleted.
         [Fact]
         public void ApprovedRequestIsSavedPrintedLoadedEditedAndDeleted()
         {
@@ -239,11 +242,15 @@ namespace School.Tests
                 Assert.Equal(40.0, Convert.ToDouble(S("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = 'WR951' AND ps.itemId = 1")));
 
                 Get<Button>(f, "btnRemove").Enabled = true;
+                fx.Answer = DialogResult.No;
+                Click(f, "btnRemove");
+                Assert.NotEqual("", S("SELECT srcId FROM pOrderMaster WHERE entryNo = 'WR951'"));
+                fx.Answer = DialogResult.Yes;
                 Click(f, "btnRemove");
                 Assert.Equal("", S("SELECT srcId FROM pOrderMaster WHERE entryNo = 'WR951'"));
                 Assert.Equal("0", S("SELECT COUNT(*) FROM pOrderSub ps WHERE NOT EXISTS (SELECT 1 FROM pOrderMaster po WHERE po.srcId = ps.srcId)"));
             }
-            finally { f.Close(); }
+            finally { fx.Answer = DialogResult.Yes; f.Close(); }
         }
 
         // Job 4 from a request that already has an order: the user is asked first; No saves nothing,
@@ -354,7 +361,8 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
-        // Jobs 9 and 10: a saved order's PDF mailed to the supplier; the dot-matrix print file.
+        // Jobs 9 and 10: a saved order's PDF mailed to the supplier, and refused for a supplier with no
+        // address; the dot-matrix print file.
         [Fact]
         public void OrderIsMailedAndWrittenForTheDotMatrixPrinter()
         {
@@ -382,6 +390,12 @@ namespace School.Tests
                 Assert.Contains("PURCHASE ORDER", prn);
                 Assert.Contains("PO PENCIL", prn);
                 Assert.Contains("1.00 BOX", prn);
+
+                Pick(f, "cmbSupplier", "PO NOMAIL");
+                fx.Messages.Clear();
+                Click(f, "btnEmail");
+                Assert.Equal(new[] { "No Valid Address Selected.." }, fx.Messages);
+                Assert.Single(Directory.GetFiles(mailDir, "mail-*.eml"));
             }
             finally
             {
@@ -501,10 +515,15 @@ namespace School.Tests
                 Assert.Contains("PO SUPPLIER|", xls);
                 File.Delete(Media + "PurchaseReport.pdf");
                 Click(f, "btnPdfMain");
-                Assert.Contains("PI951", PdfText(Media + "PurchaseReport.pdf"));
+                string pdf = PdfText(Media + "PurchaseReport.pdf");
+                Assert.Contains("PURCHASE REPORT", pdf);
+                Assert.Contains("PI951", pdf);
+                Assert.Contains("270.00", pdf);
                 File.Delete(Media + "PurchaseReportSub.pdf");
                 Click(f, "btnPdfSub");
-                Assert.Contains("PO ERASER", PdfText(Media + "PurchaseReportSub.pdf"));
+                pdf = PdfText(Media + "PurchaseReportSub.pdf");
+                Assert.Contains("Inv#: PI951", pdf);
+                Assert.Contains("PO ERASER", pdf);
             }
             finally { f.Close(); }
         }
