@@ -521,23 +521,23 @@ namespace School
                     cellHead.HorizontalAlignment = 1;   //0-left,1-center,2-right
                     tableDel.AddCell(cellHead);
                 }
-                // The terms grid has one row per payment option. "NA" marks an unused slot so it
-                // can be told apart from a real term.
-                string[,] terms = new string[chkPayment.Items.Count, 2];
-                for (i = 0; i < chkPayment.Items.Count; i++) { terms[i, 0] = "NA"; terms[i, 1] = "NA"; }
+                // The terms grid has one row per option of the longer list. "NA" marks an unused
+                // slot so it can be told apart from a real term.
+                string[,] terms = new string[Math.Max(chkPayment.Items.Count, chkDelivery.Items.Count), 2];
+                for (i = 0; i < terms.GetLength(0); i++) { terms[i, 0] = "NA"; terms[i, 1] = "NA"; }
                 // Checked delivery terms fill their column from the top in list order, independent
                 // of how many payment terms are checked.
                 for (i = 0; i < chkDelivery.CheckedItems.Count; i++)
                 {
                     tmpStr = textInfo.ToTitleCase(textInfo.ToLower(chkDelivery.CheckedItems[i].ToString()));
-                    terms[i, 1] = tmpStr;
+                    terms[i, 0] = tmpStr;
                 }
                 for (i = 0; i < chkPayment.CheckedItems.Count; i++)
                 {
                     tmpStr = textInfo.ToTitleCase(textInfo.ToLower(chkPayment.CheckedItems[i].ToString()));
-                    terms[i, 0] = tmpStr;
+                    terms[i, 1] = tmpStr;
                 }
-                for (i = 0; i < chkPayment.Items.Count; i++)
+                for (i = 0; i < terms.GetLength(0); i++)
                 {
                     // A terms row is printed only when at least one side holds a real term. The
                     // other side is printed blank rather than "NA".

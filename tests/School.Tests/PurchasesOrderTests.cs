@@ -405,8 +405,8 @@ namespace School.Tests
             }
         }
 
-        // Jobs 11 and 15: a delivery and a payment term added through their masters join the lists and,
-        // checked, print on the order; a new unit is saved and handed back through tempMasters; the
+        // Jobs 11 and 15: delivery and payment terms added through their masters join the lists and,
+        // checked, print on the order (more delivery terms than payment ones too); a new unit is saved and handed back through tempMasters; the
         // new-item page opens.
         [Fact]
         public void MastersAddTermsThatPrintAndAUnit()
@@ -414,26 +414,34 @@ namespace School.Tests
             var f = OpenOrder(approval: false);
             try
             {
-                using (OnDialog<Miscellaneous>(d => { Text(d, "txtMainField", "EX WORKS"); Click(d, "btnAdd"); }))
+                using (OnDialog<Miscellaneous>(d =>
+                {
+                    Text(d, "txtMainField", "EX WORKS");
+                    Click(d, "btnAdd");
+                    Text(d, "txtMainField", "DOOR DELIVERY");
+                    Click(d, "btnAdd");
+                }))
                     Click(f, "btnMasters");
                 using (OnDialog<Miscellaneous>(d => { Text(d, "txtMainField", "ADVANCE 50%"); Click(d, "btnAdd"); }))
                     Click(f, "btnMasters2");
                 var delivery = Get<CheckedListBox>(f, "chkDelivery");
                 var payment = Get<CheckedListBox>(f, "chkPayment");
-                Assert.Equal(new[] { "EX WORKS" }, delivery.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal(new[] { "EX WORKS", "DOOR DELIVERY" }, delivery.Items.Cast<object>().Select(o => o.ToString()));
                 Assert.Equal(new[] { "ADVANCE 50%" }, payment.Items.Cast<object>().Select(o => o.ToString()));
-                Assert.Equal("EX WORKS", S("SELECT deliverterm FROM porderDeliverTerm"));
+                Assert.Equal("2", S("SELECT COUNT(*) FROM porderDeliverTerm WHERE deliverterm IN ('EX WORKS', 'DOOR DELIVERY')"));
                 Assert.Equal("ADVANCE 50%", S("SELECT paymentterm FROM porderPaymentTerm"));
 
                 delivery.SetItemChecked(0, true);
+                delivery.SetItemChecked(1, true);
                 payment.SetItemChecked(0, true);
                 Pick(f, "cmbSupplier", "PO SUPPLIER");
                 Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "1";
                 File.Delete(Media + "PurchaseOrder.pdf");
                 Click(f, "btnAdd");
                 string pdf = PdfText(Media + "PurchaseOrder.pdf");
-                Assert.Contains("Ex Works", pdf);
-                Assert.Contains("Advance 50%", pdf);
+                // row by row, each delivery term under its heading, the payment term beside it
+                int head = pdf.IndexOf("PAYMENT TERMS"), ex = pdf.IndexOf("Ex Works"), adv = pdf.IndexOf("Advance 50%");
+                Assert.True(head < ex && ex < adv && adv < pdf.IndexOf("Door Delivery"), pdf);
 
                 using (OnDialog<UnitManagement>(d => { Text(d, "txtUnit", "dozen"); Click(d, "btnAdd"); }))
                     Click(f, "button2");
