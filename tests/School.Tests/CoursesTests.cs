@@ -9,7 +9,7 @@ namespace School.Tests
 {
     /// <summary>Issue 15: the academic set-up (Courses) and the allotment of students to divisions (DivisionAllotment).</summary>
     [Collection("app")]
-    public class CoursesTests
+    public class CoursesTests : IDisposable
     {
         readonly AppFixture fx;
         static bool seeded;
@@ -76,6 +76,8 @@ namespace School.Tests
         }
 
         // Courses job 1: add a course, edit it from its grid row, remove it.
+        public void Dispose() { foreach (var f in fx.Main.MdiChildren) f.Close(); fx.Answer = DialogResult.Yes; }
+
         [Fact]
         public void CourseAddEditRemove()
         {
@@ -127,27 +129,27 @@ namespace School.Tests
             Get<CheckBox>(f, "chkNew2").Checked = true;
             Get<CheckBox>(f, "chkCreateSemester").Checked = false;
             fx.Messages.Clear();
-            Text(f, "txtBatch", "2040-2042");
+            Text(f, "txtBatch", "2050-2052");
             Click(f, "btnAddBatch");
-            Assert.Contains(fx.Messages, m => m.StartsWith("Invalid Batch Name 2040-2042"));
-            Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE batchName='2040-2042'"));
-            Text(f, "txtBatch", "2040-2041");
-            Get<DateTimePicker>(f, "dtpDateFrom2").Value = new DateTime(2040, 6, 1);
+            Assert.Contains(fx.Messages, m => m.StartsWith("Invalid Batch Name 2050-2052"));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE batchName='2050-2052'"));
+            Text(f, "txtBatch", "2050-2051");
+            Get<DateTimePicker>(f, "dtpDateFrom2").Value = new DateTime(2050, 6, 1);
             Click(f, "btnAddBatch");
-            string bmId = S("SELECT bmId FROM batchMaster WHERE batchName='2040-2041'");
+            string bmId = S("SELECT bmId FROM batchMaster WHERE batchName='2050-2051'");
             Assert.NotEqual("", bmId);
             var g2 = Get<DataGridView>(f, "g2");
             Get<DateTimePicker>(f, "dtpDateFrom2").Value = DateTime.Today;
-            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2040-2041"), 1);
-            Text(f, "txtBatch", "2041-2042");
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2050-2051"), 1);
+            Text(f, "txtBatch", "2051-2052");
             Click(f, "btnEditBatch");
-            Assert.Equal("2041-2042", S("SELECT batchName FROM batchMaster WHERE bmId=" + bmId));
-            Assert.Equal("01/06/2040", S("SELECT CONVERT(varchar, dateFrom, 103) FROM batchMaster WHERE bmId=" + bmId));
-            Assert.Equal("1", S("SELECT COUNT(*) FROM batchMaster WHERE batchName LIKE '204%'"));
-            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2041-2042"), 1);
+            Assert.Equal("2051-2052", S("SELECT batchName FROM batchMaster WHERE bmId=" + bmId));
+            Assert.Equal("01/06/2050", S("SELECT CONVERT(varchar, dateFrom, 103) FROM batchMaster WHERE bmId=" + bmId));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM batchMaster WHERE batchName LIKE '205%'"));
+            CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2051-2052"), 1);
             Click(f, "btnRemoveBatch");
             Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE bmId=" + bmId));
-            Assert.DoesNotContain("2041-2042", Items(f, "cmbBatch4"));
+            Assert.DoesNotContain("2051-2052", Items(f, "cmbBatch4"));
             fx.Messages.Clear();
             CellClick(f, "g2", "g2_CellClick", RowOf(g2, 2, "2030-2031"), 1);
             Click(f, "btnRemoveBatch");

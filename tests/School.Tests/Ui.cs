@@ -75,13 +75,14 @@ namespace School.Tests
             }
         }
 
-        /// <summary>Runs act on the first visible form of type T that the code opens modally, then closes it unless told not to.</summary>
+        /// <summary>Runs act on the visible form of type T that the code opens modally (an open MDI child of that
+        /// type aside), then closes it unless told not to.</summary>
         public static Timer OnDialog<T>(Action<T> act, bool close = true) where T : Form
         {
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                var d = Application.OpenForms.OfType<T>().OrderByDescending(x => x.Modal).FirstOrDefault(x => x.Visible);
                 if (d == null) return;
                 t.Stop();
                 act(d);
