@@ -448,6 +448,7 @@ namespace School
             // matching students throws when reading the row at index 100, and the empty catch
             // hides it.
             g1.RowCount = 100;
+            g1.Tag = "0";
             btnOK.Enabled = false;
             btnSaveNsms.Enabled = false;
             try

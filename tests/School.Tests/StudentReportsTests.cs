@@ -203,6 +203,15 @@ namespace School.Tests
             Assert.Contains(fx.Messages, m => m.Contains("Edited"));
             Assert.Equal(1, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM studAttendanceMaster WHERE fdate='2026-07-02'")));
             Assert.Equal("P", AppFixture.Scalar("SELECT present FROM studAttendanceSub sb JOIN studentMaster sm ON sb.studId=sm.studId WHERE sm.usrNo='R101' AND sb.amId=(SELECT amId FROM studAttendanceMaster WHERE fdate='2026-07-02')").ToString());
+            // Another day searched after the reopened one is saved as a register of its own.
+            Get<DateTimePicker>(f, "dtpDate").Value = new DateTime(2026, 7, 6);
+            Click(f, "btnSearch");
+            Click(f, "btnPresent");
+            fx.Messages.Clear();
+            Click(f, "btnOK");
+            Assert.Contains(fx.Messages, m => m.Contains("3 Entries Saved"));
+            Assert.Equal("1 1", S("SELECT CONVERT(varchar, COUNT(*)) FROM studAttendanceMaster WHERE fdate='2026-07-02'") + " " +
+                S("SELECT CONVERT(varchar, COUNT(*)) FROM studAttendanceMaster WHERE fdate='2026-07-06'"));
             f.Close();
         }
 
