@@ -1278,10 +1278,10 @@ namespace School
                     cell1 = new PdfPCell(new Phrase(dc.Cells[0].Value.ToString(), contentFont)); //s#
                     cell1.HorizontalAlignment = 1;
                     table1.AddCell(cell1);
-                    // After the detail formatting, column 0 is S#, 1 is hidden, 8 is the product
+                    // After the detail formatting, column 0 is S#, 2 is the code, 8 is the product
                     // name, 3 is the quantity and 5 goes under Batch No. The positions are fixed
                     // to the procedures' column order.
-                    cell1 = new PdfPCell(new Phrase(dc.Cells[1].Value.ToString(), contentFont));
+                    cell1 = new PdfPCell(new Phrase(dc.Cells[2].Value.ToString(), contentFont));
                     cell1.HorizontalAlignment = 1;
                     table1.AddCell(cell1);
                     cell1 = new PdfPCell(new Phrase(dc.Cells[8].Value.ToString(), contentFont));

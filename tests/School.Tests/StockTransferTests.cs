@@ -436,11 +436,13 @@ namespace School.Tests
             Assert.Equal("STR9101", Cell(Get<DataGridView>(f, "g1"), 0, 2));
             CellClick(f, "g1", "g1_CellClick", 0, 2);
             Assert.Equal("7", Cell(Get<DataGridView>(f, "g3"), 0, 3));
+            Assert.Equal("CB3", Cell(Get<DataGridView>(f, "g3"), 0, 2));
             Click(f, "btnPdf");
             Click(f, "btnPrintSUb");
             Click(f, "btnExporttoExcel");
             Assert.Contains("STR9101", PdfText(Media + "TransferReport.pdf"));
             Assert.Contains("COPPER CABLE", PdfText(Media + "TransferReportSub.pdf"));
+            Assert.Contains("(CB3)", PdfText(Media + "TransferReportSub.pdf"));
             Assert.Contains("STR9101", XlsText(Media + "StockTransfer_Report.xls"));
         }
 
