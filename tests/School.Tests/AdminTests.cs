@@ -331,15 +331,10 @@ namespace School.Tests
             {
                 var f = OpenTrial();
                 Click(f, "btnPdfMain");
-                Assert.Contains("ADMT CASH BOX", System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(Dir + "TrialBalance.pdf").GetPageContent(1)));
+                Assert.Contains("ADMT CASH BOX", PdfText(Dir + "TrialBalance.pdf"));
                 File.Delete(xlsMedia + "Trial_Balances.xls");
                 Click(f, "btnExcel");
-                string text;
-                using (var s = File.OpenRead(xlsMedia + "Trial_Balances.xls"))
-                {
-                    var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
-                    text = string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
-                }
+                string text = XlsText(xlsMedia + "Trial_Balances.xls");
                 Assert.Contains("ADMT CASH BOX|1700.00|0.00|1700.00|0.00", text);
                 Assert.Contains("GRAND TOTAL|1700.00|1700.00|1700.00|1700.00", text);
                 f.Close();

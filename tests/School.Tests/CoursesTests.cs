@@ -561,12 +561,7 @@ namespace School.Tests
             System.IO.Directory.CreateDirectory(media);
             System.IO.File.Delete(media + "fee_Report.xls");
             Click(f, "btnToExcel3");
-            string text;
-            using (var s = System.IO.File.OpenRead(media + "fee_Report.xls"))
-            {
-                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
-                text = string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
-            }
+            string text = XlsText(media + "fee_Report.xls");
             Assert.Contains("IT951,IT ANN", text);
             Assert.Contains("GRAND TOTAL", text);
             f.Close();

@@ -325,7 +325,7 @@ namespace School.Tests
                 System.IO.Directory.CreateDirectory(media);
                 System.IO.File.Delete(media + "ExamReport.pdf");
                 Click(f, "btnPrintTimeTable");
-                string text = System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(media + "ExamReport.pdf").GetPageContent(1));
+                string text = PdfText(media + "ExamReport.pdf");
                 Assert.Contains("MATHS8X", text);
                 Assert.Contains("DUTY TEACHER", text);
 

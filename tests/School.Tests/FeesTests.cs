@@ -85,7 +85,7 @@ namespace School.Tests
                 fx.Messages.Clear();
                 Click(f, "btnExcel6");
                 Assert.True(File.Exists(xls), string.Join("\n", fx.Messages));
-                Assert.Contains("FP PUNCHER", ReadXls(xls));
+                Assert.Contains("FP PUNCHER", XlsText(xls));
                 f.Close();
             }
             finally { AppFixture.Query("UPDATE registryTable SET entryValue='" + flag + "' WHERE fentry='enablePunchingSms'"); }
@@ -217,7 +217,7 @@ namespace School.Tests
             var f = PendingList();
             File.Delete(Media + "Doc1.pdf");
             Click(f, "btnPrint");
-            string text = System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(Media + "Doc1.pdf").GetPageContent(1));
+            string text = PdfText(Media + "Doc1.pdf");
             Assert.Contains("(FP ANN)", text);
             Assert.Contains("(500.00)", text);
             f.Close();
@@ -268,7 +268,7 @@ namespace School.Tests
             Assert.Equal("500.00", Cell(g, 0, 3));
             File.Delete(Media + "feePending_Report.xls");
             Click(f, "btnExcel2");
-            var text = ReadXls(Media + "feePending_Report.xls");
+            var text = XlsText(Media + "feePending_Report.xls");
             Assert.True(text.Contains("FP961, FP ANN|500"), text);
             f.Close();
         }
@@ -333,7 +333,7 @@ namespace School.Tests
             var f = PendingList();
             File.Delete(Media + "feePending_Report.xls");
             Click(f, "btnExecel");
-            var text = ReadXls(Media + "feePending_Report.xls");
+            var text = XlsText(Media + "feePending_Report.xls");
             Assert.Contains("FP ANN|500.00|", text);
             Assert.Contains("GRAND TOTAL", text);
             f.Close();
@@ -364,7 +364,7 @@ namespace School.Tests
             Assert.Equal("500.00", Cell(g, 0, 21));
             File.Delete(Media + "feePending_Report.xls");
             Click(f, "btnExcel3");
-            var text = ReadXls(Media + "feePending_Report.xls");
+            var text = XlsText(Media + "feePending_Report.xls");
             Assert.True(text.Contains("FP961, FP ANN|500"), text);
             Assert.Contains("Pending Collection", text);
             f.Close();
@@ -391,21 +391,5 @@ namespace School.Tests
             f.Close();
         }
 
-        static string ReadXls(string path)
-        {
-            using (var s = File.OpenRead(path))
-            {
-                var wb = new NPOI.HSSF.UserModel.HSSFWorkbook(s);
-                var sh = wb.GetSheetAt(0);
-                var text = "";
-                for (int r = 0; r <= sh.LastRowNum; r++)
-                {
-                    var row = sh.GetRow(r);
-                    if (row == null) continue;
-                    foreach (var c in row.Cells) text += c.ToString() + "|";
-                }
-                return text;
-            }
-        }
     }
 }

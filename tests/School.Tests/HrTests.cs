@@ -211,7 +211,7 @@ namespace School.Tests
                 string pdf = Media + "PersonalLedger.pdf";
                 File.Delete(pdf);
                 Click(f, "btnPrint4");
-                string text = System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(pdf).GetPageContent(1));
+                string text = PdfText(pdf);
                 Assert.Contains("Hr Anna", text);
                 Assert.Contains("Taken by", text);
 

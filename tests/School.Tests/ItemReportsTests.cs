@@ -73,17 +73,6 @@ namespace School.Tests
             return f;
         }
 
-        static string XlsText(string path)
-        {
-            using (var x = File.OpenRead(path))
-            {
-                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(x).GetSheetAt(0);
-                return string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
-            }
-        }
-
-        static string PdfText(string path) => System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(path).GetPageContent(1));
-
         // ITR jobs 1 and 2: the stock report carries the opening stock to the From date (the
         // movements before it were joined and never used), and a click on the Sales column opens
         // the item-wise sales of the period (the click was tested against the other grid's columns).

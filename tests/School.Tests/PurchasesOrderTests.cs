@@ -105,25 +105,6 @@ namespace School.Tests
             return f;
         }
 
-        /// <summary>The text drawn on a PDF's pages, as their decompressed content streams.</summary>
-        static string PdfText(string path)
-        {
-            var r = new iTextSharp.text.pdf.PdfReader(path);
-            return string.Concat(Enumerable.Range(1, r.NumberOfPages).Select(p => System.Text.Encoding.ASCII.GetString(r.GetPageContent(p))));
-        }
-
-        static string ReadXls(string path)
-        {
-            using (var s = File.OpenRead(path))
-            {
-                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
-                var text = "";
-                for (int r = 0; r <= sh.LastRowNum; r++)
-                    if (sh.GetRow(r) != null) foreach (var c in sh.GetRow(r).Cells) text += c + "|";
-                return text;
-            }
-        }
-
         // Jobs 1 and 13: a supplier of the category lists the products at their reorder level, with its
         // e-mail; an employee number shows the employee's name.
         [Fact]
@@ -518,7 +499,7 @@ namespace School.Tests
 
                 File.Delete(Media + "Purchase_Report.xls");
                 Click(f, "btnExporttoExcel");
-                string xls = ReadXls(Media + "Purchase_Report.xls");
+                string xls = XlsText(Media + "Purchase_Report.xls");
                 Assert.Contains("PI951|", xls);
                 Assert.Contains("PO SUPPLIER|", xls);
                 File.Delete(Media + "PurchaseReport.pdf");

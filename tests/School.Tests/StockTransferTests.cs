@@ -62,17 +62,6 @@ namespace School.Tests
 
         static void Qty(Form f, int qty) => Get<DataGridView>(f, "g1").Rows[0].Cells[3].Value = qty.ToString();
 
-        static string PdfText(string file) => System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(File.ReadAllBytes(file)).GetPageContent(1));
-
-        static string XlsText(string file)
-        {
-            using (var s = File.OpenRead(file))
-            {
-                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
-                return string.Join("|", Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
-            }
-        }
-
         [Fact]
         public void ItemLineEnteredByCodeWithItsBatchRowsEditedAndSaved()
         {

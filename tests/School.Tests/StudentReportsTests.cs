@@ -104,9 +104,7 @@ namespace School.Tests
             fx.Messages.Clear();
             Click(f, "btnPdf");
             Assert.True(File.Exists(media + "StudentReport.pdf"), string.Join("|", fx.Messages));
-            var reader = new iTextSharp.text.pdf.PdfReader(media + "StudentReport.pdf");
-            var text = System.Text.Encoding.ASCII.GetString(reader.GetPageContent(1));
-            reader.Close();
+            var text = PdfText(media + "StudentReport.pdf");
             Assert.Contains("V - A - 2", text);
             f.Close();
         }
@@ -363,9 +361,7 @@ namespace School.Tests
             Directory.CreateDirectory(media);
             File.Delete(media + "PersonalLedger.pdf");
             Click(f, "btnPrintMain4");
-            var reader = new iTextSharp.text.pdf.PdfReader(media + "PersonalLedger.pdf");
-            var text = System.Text.Encoding.ASCII.GetString(reader.GetPageContent(1));
-            reader.Close();
+            var text = PdfText(media + "PersonalLedger.pdf");
             Assert.Contains("Rr Kumar", text);
 
             // Without a number, the designation picked from its list gives its employees.

@@ -53,10 +53,6 @@ namespace School.Tests
             Assert.True(File.Exists(Media + file), file);
         }
 
-        /// <summary>The text drawn on a PDF page, as its decompressed content stream.</summary>
-        static string PdfText(string file, int page = 1) =>
-            System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(Media + file).GetPageContent(page));
-
         static List<string> Column(DataGridView g, int col) => Enumerable.Range(0, g.RowCount).Select(i => Cell(g, i, col)).ToList();
 
         static double Sum(string sql) => Convert.ToDouble(AppFixture.Scalar(sql));
@@ -119,16 +115,11 @@ namespace School.Tests
             Assert.Equal("Balance Receivable", Get<DataGridView>(f, "g12").Columns[2].HeaderText);
 
             Written("PersonalLedger.pdf", () => Click(f, "btnPdf"));
-            Assert.Contains("125.00", PdfText("PersonalLedger.pdf"));
+            Assert.Contains("125.00", PdfText(Media + "PersonalLedger.pdf"));
             Written("payBill.xls", () => Click(f, "btnXLLedger"));
-            using (var s = File.OpenRead(Media + "payBill.xls"))
-            {
-                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
-                var cells = Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null)
-                    .SelectMany(r => r.Cells).Select(c => c.ToString()).ToList();
-                Assert.Contains(cells, c => c.Contains("SP LEDGER SUPPLIER"));
-                Assert.Contains(cells, c => c.Replace(",", "").StartsWith("125"));
-            }
+            var cells = XlsText(Media + "payBill.xls").Split('|');
+            Assert.Contains(cells, c => c.Contains("SP LEDGER SUPPLIER"));
+            Assert.Contains(cells, c => c.Replace(",", "").StartsWith("125"));
         }
 
         // Job 2: a cash payment voucher is added, found by its number, edited, printed (two copies) and removed.
@@ -156,10 +147,10 @@ namespace School.Tests
             Click(f, "btnVoucherSearch");
             Get<CheckBox>(f, "chkPrintVoucherReceipt2").Checked = false;
             Written("Voucher.pdf", () => Click(f, "btnPrintVoucher"));
-            Assert.Single(PdfText("Voucher.pdf").Split(new[] { "PAYMENT VOUCHER" }, StringSplitOptions.None).Skip(1));
+            Assert.Single(PdfText(Media + "Voucher.pdf").Split(new[] { "PAYMENT VOUCHER" }, StringSplitOptions.None).Skip(1));
             Get<CheckBox>(f, "chkPrintVoucherReceipt2").Checked = true;
             Written("Voucher.pdf", () => Click(f, "btnPrintVoucher"));
-            string pdf = PdfText("Voucher.pdf");
+            string pdf = PdfText(Media + "Voucher.pdf");
             Assert.Equal(2, pdf.Split(new[] { "PAYMENT VOUCHER" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("Voucher#    :" + entry.Substring(5), pdf);
             Assert.Contains("Rs. 300.00", pdf);
@@ -212,7 +203,7 @@ namespace School.Tests
             Text(f, "txtEntryNo", entry.Substring(5));
             Click(f, "btnReceiptSearch");
             Written("RVoucher.pdf", () => Click(f, "btnPrintReceipt"));
-            Assert.Contains("120.00", PdfText("RVoucher.pdf"));
+            Assert.Contains("120.00", PdfText(Media + "RVoucher.pdf"));
             Click(f, "btnReceiptRemove");
             Assert.Equal("0", S("SELECT COUNT(*) FROM sources WHERE entryNo='" + entry + "'"));
             Assert.Equal("0", S("SELECT COUNT(*) FROM journal WHERE srcId=" + src));
@@ -266,7 +257,7 @@ namespace School.Tests
             int row = Column(Get<DataGridView>(f, "g2"), 5).FindIndex(v => v.StartsWith("CHQ111"));
             Assert.True(row >= 0);
             Written("PersonalLedger.pdf", () => Click(f, "btnPrint2"));
-            Assert.Contains("CHQ111", PdfText("PersonalLedger.pdf"));
+            Assert.Contains("CHQ111", PdfText(Media + "PersonalLedger.pdf"));
 
             // the register's row opens the voucher on tab 1; edited to Cashed, the cheque posts
             CellClick(f, "g2", "g4_CellClick", row, 5);
@@ -339,7 +330,7 @@ namespace School.Tests
             Assert.Equal("1", S("SELECT COUNT(*) FROM sources WHERE entryNo='Vr#: " + no + "'"));
 
             Written("PersonalLedger.pdf", () => Click(f, "btnPrintSalaryVoucher"));
-            Assert.Contains("350", PdfText("PersonalLedger.pdf"));
+            Assert.Contains("350", PdfText(Media + "PersonalLedger.pdf"));
         }
 
         // A staff payment by cheque opens the cheque fields, credits the bank and keeps its cheque row.

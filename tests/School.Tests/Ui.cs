@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -62,6 +63,23 @@ namespace School.Tests
 
         /// <summary>The first row whose cell in column c reads v.</summary>
         public static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Cell(g, r, c) == v);
+
+        /// <summary>The text drawn on a PDF's pages, as their decompressed content streams (read from its bytes).</summary>
+        public static string PdfText(string path)
+        {
+            var r = new iTextSharp.text.pdf.PdfReader(File.ReadAllBytes(path));
+            return string.Concat(Enumerable.Range(1, r.NumberOfPages).Select(p => System.Text.Encoding.ASCII.GetString(r.GetPageContent(p))));
+        }
+
+        /// <summary>The cells of an .xls file's first sheet, row by row, each followed by '|'.</summary>
+        public static string XlsText(string path)
+        {
+            using (var x = File.OpenRead(path))
+            {
+                var sh = new NPOI.HSSF.UserModel.HSSFWorkbook(x).GetSheetAt(0);
+                return string.Concat(Enumerable.Range(0, sh.LastRowNum + 1).Select(sh.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c + "|"));
+            }
+        }
 
         public static string S(string sql) => Convert.ToString(AppFixture.Scalar(sql));
 
