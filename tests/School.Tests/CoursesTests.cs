@@ -58,7 +58,6 @@ namespace School.Tests
                 "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 951, 1000);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (952, 952, 200);");
         }
 
-        static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Convert.ToString(g.Rows[r].Cells[c].Value) == v);
         static string[] Items(Form f, string combo) => Get<ComboBox>(f, combo).Items.Cast<object>().Select(o => o.ToString()).ToArray();
         /// <summary>DivisionAllotment in fee mode on fee type IT FEETYPE and the class IT STD1 / 2030-2031 / IT COURSE.</summary>
         Form VanFee()

@@ -62,7 +62,6 @@ namespace School.Tests
                 "INSERT INTO itemsBatchStock (itemId, igId, locationId, batchNo, stockA) VALUES (1, 1401, 1, 'IRB2', 1);");
         }
 
-        static int RowOf(DataGridView g, int c, string v) => Enumerable.Range(0, g.RowCount).First(r => Cell(g, r, c) == v);
         static float Num(DataGridView g, int r, int c) => float.Parse(Cell(g, r, c));
 
         Form OpenStock()

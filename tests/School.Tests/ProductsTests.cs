@@ -274,17 +274,7 @@ namespace School.Tests
         public void NewUnitFromTheDialogIsOffered()
         {
             var f = Products();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (o, e) =>
-            {
-                var u = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is UnitManagement);
-                if (u == null) return;
-                t.Stop();
-                Get<TextBox>(u, "txtUnit").Text = "PTDOZ";
-                Click(u, "btnAdd");
-                u.Close();
-            };
-            t.Start();
+            OnDialog<UnitManagement>(u => { Get<TextBox>(u, "txtUnit").Text = "PTDOZ"; Click(u, "btnAdd"); });
             Click(f, "btnUnit");
             Assert.Contains("PTDOZ", Get<ComboBox>(f, "cmbUnitP").Items.Cast<object>().Select(x => x.ToString()));
             Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM units WHERE unit='PTDOZ'")));
