@@ -16,12 +16,15 @@ namespace School.Tests
     {
         readonly AppFixture fx;
         static bool seeded;
-        static readonly string Dir = Path.Combine(Path.GetTempPath(), "admin-tests-" + Guid.NewGuid().ToString("N")) + "/";
+        static readonly string Dir = AppFixture.NewTempDir("admin-tests") + "/";
 
         public AdminTests(AppFixture fx)
         {
             this.fx = fx;
             Directory.CreateDirectory(Dir);
+            // Mono's file dialog keeps the names picked before (~/.mono/mwf_config); once they name files of
+            // earlier runs, since removed, it no longer takes the typed path and the test would hang.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             if (seeded) return;
             seeded = true;
             // Heads 11 and 12 (real heads, each the other's dual) and three accounts of ours with one

@@ -18,6 +18,8 @@ namespace School.Tests
     {
         public const string User = "manager", Password = "manager";
         public static readonly string Root = FindRoot();
+        /// <summary>This run's folder for the stand-ins' data and the tests' files, removed at the end.</summary>
+        public static readonly string Temp = Path.Combine(Path.GetTempPath(), "school-tests-" + Guid.NewGuid().ToString("N"));
         readonly Process server;
         public readonly string ConnectResult;
         public readonly MainForm Main;
@@ -28,8 +30,7 @@ namespace School.Tests
 
         public AppFixture()
         {
-            string data = Path.Combine(Path.GetTempPath(), "school-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(data);
+            string data = NewTempDir("data");
             server = StartServer(data);
             boxes.Tick += AnswerBoxes;
             boxes.Start();
@@ -66,6 +67,14 @@ namespace School.Tests
                 (buttons.FirstOrDefault(b => b.DialogResult == Answer || b.Text.Replace("&", "") == Answer.ToString())
                     ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK") ?? buttons.First()).PerformClick();
             }
+        }
+
+        /// <summary>A new folder of this run's <see cref="Temp"/>.</summary>
+        public static string NewTempDir(string name)
+        {
+            string dir = Path.Combine(Temp, name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
         }
 
         static string FindRoot()
@@ -126,7 +135,8 @@ namespace School.Tests
         {
             boxes.Stop();
             try { Main.Close(); DbModule.con.Close(); } catch { }
-            try { if (!server.HasExited) server.Kill(); } catch { }
+            try { if (!server.HasExited) { server.Kill(); server.WaitForExit(5000); } } catch { }
+            try { Directory.Delete(Temp, true); } catch { }
         }
     }
 

@@ -229,7 +229,7 @@ namespace School.Tests
         [Fact]
         public void FeeSmsToMarkedStudent()
         {
-            string smsDir = Path.Combine(Path.GetTempPath(), "sms-tests-" + Guid.NewGuid().ToString("N"));
+            string smsDir = AppFixture.NewTempDir("sms-tests");
             var gateway = AppFixture.StartSms(18961, smsDir);
             AppFixture.Query("DELETE FROM companytablesms WHERE fentry='SMSGateway';INSERT INTO companytablesms (fentry, entryValue, n) VALUES ('SMSGateway', 'http://127.0.0.1:18961/sms/', 14)");
             try

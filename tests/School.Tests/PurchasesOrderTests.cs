@@ -347,7 +347,7 @@ namespace School.Tests
         [Fact]
         public void OrderIsMailedAndWrittenForTheDotMatrixPrinter()
         {
-            string mailDir = Path.Combine(Path.GetTempPath(), "smtp-tests-" + Guid.NewGuid().ToString("N"));
+            string mailDir = AppFixture.NewTempDir("smtp-tests");
             var smtp = AppFixture.StartSmtp(mailDir);
             var f = OpenOrder(approval: false);
             var old = ServicePointManager.ServerCertificateValidationCallback;

@@ -162,8 +162,7 @@ namespace School.Tests
             var f = fx.Main.ActiveMdiChild;
             Click(f, "btnAdd");
             Get<TextBox>(f, "txtEntryNo").Text = "INV-4";
-            string dir = Path.Combine(Path.GetTempPath(), "pm-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            string dir = AppFixture.NewTempDir("pm");
             File.WriteAllText(Path.Combine(dir, "list.pdf"), "%PDF-1.4 list");
             File.WriteAllText(dir + "\\list.pdf", "%PDF-1.4 list");   // the name as the page splits it, where '\' is no separator
             Page(f, "tabPage3");

@@ -28,8 +28,7 @@ namespace School.Tests
             fx.Messages.Clear();
             settings = Settings();
             registry = AppFixture.Query("SELECT fentry, entryValue FROM registryTable");
-            dir = Path.Combine(Path.GetTempPath(), "so-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            dir = AppFixture.NewTempDir("so");
             Environment.CurrentDirectory = dir;   // the .bat files are written here
         }
 

@@ -228,7 +228,7 @@ namespace School.Tests
         [Fact]
         public void ItemsSearchExportsMailsAndPrints()
         {
-            string mailDir = Path.Combine(Path.GetTempPath(), "smtp-tests-" + Guid.NewGuid().ToString("N"));
+            string mailDir = AppFixture.NewTempDir("smtp-tests");
             var smtp = AppFixture.StartSmtp(mailDir);
             var f = OpenItems("menu");
             var old = ServicePointManager.ServerCertificateValidationCallback;

@@ -172,8 +172,7 @@ namespace School.Tests
         [Fact]
         public void PrintApplicationForm()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "st-print-" + Guid.NewGuid().ToString("N")) + "/";
-            Directory.CreateDirectory(dir);
+            string dir = AppFixture.NewTempDir("st-print") + "/";
             AppFixture.Query("UPDATE registryTable SET entryValue='" + dir + "' WHERE fentry='printingMedia'");
             var f = Register("ST DAN", "SS964", out _);
             Click(f, "btnPrint");

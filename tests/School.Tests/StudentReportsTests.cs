@@ -19,7 +19,7 @@ namespace School.Tests
         readonly AppFixture fx;
         static bool seeded;
         static int smId;
-        readonly string smsDir = Path.Combine(Path.GetTempPath(), "sms-tests-" + Guid.NewGuid().ToString("N"));
+        readonly string smsDir = AppFixture.NewTempDir("sms-tests");
         readonly System.Diagnostics.Process gateway;
         /// <summary>The query of each request the gateway stand-in kept, in order, its pairs joined by '&amp;'.</summary>
         List<string> requests => Directory.GetFiles(smsDir, "sms-*.txt").OrderBy(p => int.Parse(Path.GetFileNameWithoutExtension(p).Substring(4)))
