@@ -18,7 +18,11 @@ namespace School
             : base(pageSize, marginLeft, marginRight, marginTop, marginBottom)
         {
             System.GC.Collect();
-            System.GC.WaitForPendingFinalizers();
+            // Waits for the finalizers on another thread, and 2 s at most: a finalizer that needs this
+            // (the UI) thread must not hold it up for good.
+            var wait = new System.Threading.Thread(System.GC.WaitForPendingFinalizers) { IsBackground = true };
+            wait.Start();
+            wait.Join(2000);
         }
     }
 
