@@ -21,7 +21,6 @@ namespace School.Tests
         public AdminTests(AppFixture fx)
         {
             this.fx = fx;
-            Directory.CreateDirectory(Dir);
             // Mono's file dialog keeps the names picked before (~/.mono/mwf_config); once they name files of
             // earlier runs, since removed, it no longer takes the typed path and the test would hang.
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
