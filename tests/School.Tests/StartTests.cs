@@ -49,5 +49,17 @@ namespace School.Tests
             child.Close();
             Assert.Null(fx.Main.openMenuForm("Nothing;NoSuchForm;1;menu"));
         }
+
+        // Issue 26 point 1: the menu strip wraps, so every top menu is placed at the designer's width.
+        [Fact]
+        public void Menu_shows_every_top_menu_at_1000_pixels()
+        {
+            var menu = fx.Main.MainMenuStrip;
+            fx.Main.WindowState = FormWindowState.Normal;
+            fx.Main.Width = 1000;
+            Application.DoEvents();
+            try { Assert.All(menu.Items.Cast<ToolStripItem>(), i => Assert.True(i.Placement == ToolStripItemPlacement.Main && i.Bounds.Bottom <= menu.Height, i.Text)); }
+            finally { fx.Main.WindowState = FormWindowState.Maximized; Application.DoEvents(); }
+        }
     }
 }
