@@ -10,8 +10,10 @@ dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 # Mono keeps HKCU under ~/.mono/registry; connect() opens this key for writing before it runs the
 # upgrade steps, and OpenSubKey returns null when it does not exist.
 csharp -e 'Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();'
-# printingMedia in School.exe.config: the folder the reports are written to.
+# printingMedia in School.exe.config: the folder the reports are written to, made for the user who
+# starts the program; App.config's value (root's folder) is replaced, a value saved in Settings is kept.
 mkdir -p "$HOME/School/printing"
+sed -i "s|key=\"printingMedia\" value=\"/root/School/printing/\"|key=\"printingMedia\" value=\"$HOME/School/printing/\"|" bin/Debug/net48/School.exe.config
 
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --data ./data --scripts ./db &
 server=$!
