@@ -36,10 +36,8 @@ CREATE PROCEDURE select_all_errorsAndSolutions AS
 SELECT errorId 'S#', error 'Errors', solution 'Solutions', remarks 'Remarks' FROM errorsAndSolutions ORDER BY errorId
 GO
 
--- Settings: the backup drive (BackupAndRestore keeps it apart from the reports' printingMedia),
--- and the trial balance's default category and its capital, stock-in-trade and adjustment
+-- Settings: the trial balance's default category and its capital, stock-in-trade and adjustment
 -- accounts (0: none chosen yet).
-IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'backupMedia') INSERT INTO registryTable (fentry, entryValue) VALUES ('backupMedia', '')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'dfA/cCatId') INSERT INTO registryTable (fentry, entryValue) VALUES ('dfA/cCatId', '1')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'capitalAccId') INSERT INTO registryTable (fentry, entryValue) VALUES ('capitalAccId', '0')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'stockInTradeAccId') INSERT INTO registryTable (fentry, entryValue) VALUES ('stockInTradeAccId', '0')

@@ -186,7 +186,7 @@ namespace School
                 this.cmdR.CommandText = "select_entryValue";
                 this.cmdR.Parameters.Clear();
                 this.cmdR.Parameters.Add("@pFEntry", SqlDbType.VarChar);
-                this.cmdR.Parameters[0].Value = "backupMedia";
+                this.cmdR.Parameters[0].Value = "printingMedia";
 
 
                 cmbBackupMedia.Text = cmdR.ExecuteScalar().ToString();
@@ -443,7 +443,7 @@ namespace School
                 this.cmdW.Parameters.Clear();
                 this.cmdW.Parameters.Add("@pFEntry", SqlDbType.VarChar);
                 this.cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar);
-                this.cmdW.Parameters[0].Value = "backupMedia";
+                this.cmdW.Parameters[0].Value = "printingMedia";
                 this.cmdW.Parameters[1].Value = cmbBackupMedia.Text;
                 this.cmdW.ExecuteNonQuery();
 

@@ -3390,6 +3390,8 @@ namespace School
                 tabControl1.TabPages.Remove(tabPage9);
                 tabControl1.TabPages.Remove(tabPage10);
                 tabControl1.TabPages.Remove(tabPage11);
+                // Under Mono the page that takes the removed selected page's place stays hidden.
+                tabControl1.SelectedTab.Show();
             }
             }
             catch (Exception) { }

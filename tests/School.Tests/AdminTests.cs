@@ -108,8 +108,8 @@ namespace School.Tests
             finally { SetServerName(old); }
         }
 
-        // BackupAndRestore job 3: the settings saved and loaded again; the backup drive no longer lands
-        // in the reports' printingMedia.
+        // BackupAndRestore job 3: the settings saved and loaded again; the backup drive is the registry's
+        // printingMedia, which the PDFs of FeePendancyList, TrialBalanceReport and StudentRegistration read.
         [Fact]
         public void SaveAutoBackupSettings()
         {
@@ -129,11 +129,10 @@ namespace School.Tests
                 fx.Messages.Clear();
                 Call(f, "linkLabel1_LinkClicked", null, null);
                 Assert.Equal(new[] { "OK.." }, fx.Messages);
-                Assert.Equal(drive, S("SELECT entryValue FROM registryTable WHERE fentry='backupMedia'"));
+                Assert.Equal(drive, S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'"));
                 Assert.Equal(auto, S("SELECT entryValue FROM registryTable WHERE fentry='autoBackupMedia'"));
                 Assert.Equal("700", S("SELECT entryValue FROM registryTable WHERE fentry='backupTimeOut'"));
                 Assert.Equal("Q", S("SELECT entryValue FROM registryTable WHERE fentry='autoBackup'"));
-                Assert.Equal(before, S("SELECT entryValue FROM registryTable WHERE fentry='printingMedia'"));
                 f.Close();
                 var g = OpenBackup();
                 Assert.True(Get<RadioButton>(g, "optAutoBackupQ").Checked);
@@ -145,7 +144,7 @@ namespace School.Tests
             finally
             {
                 SetServerName(old);
-                Exec("UPDATE registryTable SET entryValue='' WHERE fentry='backupMedia';UPDATE registryTable SET entryValue='500' WHERE fentry='backupTimeOut';UPDATE registryTable SET entryValue='A' WHERE fentry IN('autoBackup','autoBackupMedia')");
+                Exec("UPDATE registryTable SET entryValue='" + before + "' WHERE fentry='printingMedia';UPDATE registryTable SET entryValue='500' WHERE fentry='backupTimeOut';UPDATE registryTable SET entryValue='A' WHERE fentry IN('autoBackup','autoBackupMedia')");
             }
         }
 
@@ -412,6 +411,16 @@ namespace School.Tests
             Assert.True(Get<Label>(f, "lblError").Visible);
             Click(f, "btnClose1");
             Assert.True(f.IsDisposed);
+        }
+
+        // Issue 26 point 6: without the hospital module the help opens on its store page, guide shown.
+        [Fact]
+        public void HelpOpensOnTheStorePageWithItsGuideShown()
+        {
+            var f = OpenHelp();
+            Assert.Equal("tabPage4", Get<TabControl>(f, "tabControl1").SelectedTab.Name);
+            Assert.True(Get<GroupBox>(f, "gpb4").Visible);
+            f.Close();
         }
 
         // hospitalHelp job 3: a permitted user's links open their forms (closed here as the user would);
