@@ -336,7 +336,7 @@ namespace School
             string text4 = this.lblProduct0.Text;
             string text5 = "0";
             int num3 = 0;
-            iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A3, 50f, 50f, 50f, 35f);
+            iTextSharp.text.Document document = new Document(iTextSharp.text.PageSize.A3, 50f, 50f, 50f, 35f);
             iTextSharp.text.Font font1 = FontFactory.GetFont(DbModule.pdfFontName, 20f, 1);
             iTextSharp.text.Font font2 = FontFactory.GetFont(DbModule.pdfFontName, 15f, 1);
             iTextSharp.text.Font font3 = FontFactory.GetFont(DbModule.pdfFontName, 12f, 1);
@@ -557,7 +557,7 @@ namespace School
             int num4 = 0;
             // This report is A4 with five columns. The issue printout uses A3 because its table is
             // wider.
-            iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 50f, 50f, 50f, 35f);
+            iTextSharp.text.Document document = new Document(iTextSharp.text.PageSize.A4, 50f, 50f, 50f, 35f);
             iTextSharp.text.Font font1 = FontFactory.GetFont(DbModule.pdfFontName, 20f, 1);
             iTextSharp.text.Font font2 = FontFactory.GetFont(DbModule.pdfFontName, 15f, 1);
             iTextSharp.text.Font font3 = FontFactory.GetFont(DbModule.pdfFontName, 12f, 1);

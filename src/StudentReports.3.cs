@@ -34,7 +34,7 @@ namespace School
 
                 DataGridViewRow dgv = null;
                 #region FONT LIBRARIES
-                iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 50, 50, 50, 35);
+                iTextSharp.text.Document document = new Document(iTextSharp.text.PageSize.A4, 50, 50, 50, 35);
                 iTextSharp.text.Font headFont = iTextSharp.text.FontFactory.GetFont("Courier-Bold", 20, iTextSharp.text.Font.BOLD);
                 iTextSharp.text.Font headFont2 = iTextSharp.text.FontFactory.GetFont("Courier-Bold", 0);
 

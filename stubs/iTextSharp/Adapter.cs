@@ -6,23 +6,30 @@
 //                                    -> the picture saved in that format, then Image.GetInstance(byte[])
 //                                       (bytes: no SkiaSharp native library is needed at run time)
 // C# 14 static extension members (LangVersion latest), so the call sites stay as written.
-// Document: iTextSharp 5 closed the output stream when the document closed; this library leaves it
-// open until the garbage collector finalizes it, and the forms write each report to a fixed file name.
+// Document: iTextSharp 5 closed the output stream when the document closed; this library's writer
+// closes only its own counting wrapper (OutputStreamCounter) and leaves the stream it was given open.
 namespace School
 {
-    /// <summary>The forms' <c>new Document(...)</c>: first lets the collector release the files of the
-    /// documents closed before it, so that the same report can be written again.</summary>
+    /// <summary>The forms' <c>new Document(...)</c>: closing it closes the file stream that its PDF writer
+    /// was given, as iTextSharp 5 did, so that the same report can be written again.</summary>
     public class Document : iTextSharp.text.Document
     {
+        const System.Reflection.BindingFlags Hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
         public Document(iTextSharp.text.Rectangle pageSize, float marginLeft, float marginRight, float marginTop, float marginBottom)
             : base(pageSize, marginLeft, marginRight, marginTop, marginBottom)
         {
-            System.GC.Collect();
-            // Waits for the finalizers on another thread, and 2 s at most: a finalizer that needs this
-            // (the UI) thread must not hold it up for good.
-            var wait = new System.Threading.Thread(System.GC.WaitForPendingFinalizers) { IsBackground = true };
-            wait.Start();
-            wait.Join(2000);
+        }
+
+        public override void Close()
+        {
+            base.Close();
+            // Document._listeners holds the PdfDocument of PdfWriter.GetInstance, whose Writer's Os wraps the stream as Outc.
+            foreach (var pdf in System.Linq.Enumerable.OfType<iTextSharp.text.pdf.PdfDocument>((System.Collections.IEnumerable)typeof(iTextSharp.text.Document).GetField("_listeners", Hidden).GetValue(this)))
+            {
+                var writer = (iTextSharp.text.pdf.PdfWriter)typeof(iTextSharp.text.pdf.PdfDocument).GetField("Writer", Hidden).GetValue(pdf);
+                ((System.IO.Stream)typeof(iTextSharp.text.pdf.OutputStreamCounter).GetField("Outc", Hidden).GetValue(writer.Os)).Dispose();
+            }
         }
     }
 

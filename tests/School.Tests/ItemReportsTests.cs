@@ -289,6 +289,28 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
+        // Issue 26 point 5: the same report is written again from another window while the first stays open.
+        [Fact]
+        public void SameReportWrittenFromTwoOpenWindows()
+        {
+            var sales = fx.Open("ItemMultiWiseReport", "sales");
+            var purchases = fx.Open("ItemMultiWiseReport", "purchase");
+            try
+            {
+                File.Delete(Media + "PersonalLedger.pdf");
+                fx.Messages.Clear();
+                foreach (var f in new[] { sales, purchases })
+                {
+                    Pick(f, "cmbCommodity", "IRCOMM");
+                    Click(f, "btnSearch");
+                    Click(f, "btnPrint");
+                }
+                Assert.DoesNotContain(fx.Messages, m => m.Contains("Printing Media"));
+                Assert.Contains("IRPEN", PdfText(Media + "PersonalLedger.pdf"));
+            }
+            finally { sales.Close(); purchases.Close(); }
+        }
+
         // IMWR job 3: a click on the stock report's Issue column lists the item's group's issues per
         // voucher (team, and the work order's project, work and cabinet), which Issue Print prints.
         [Fact]
