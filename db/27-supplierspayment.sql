@@ -167,3 +167,16 @@ INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 2, 'CHEQUE' WHERE N
 INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 3, 'DD' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 3);
 INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 4, 'BANK TRANSFER' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 4);
 GO
+
+-- The receipts and payments of a period (ReceiptsPayments, also SuppliersPayment's Full Search): the
+-- lines on cash (account 1) of the payment (Vr#) and receipt (Rt#) vouchers that SuppliersPayment and
+-- ReceiptsPayments write. select_journal_entries_between_dates lists only the lines of a category's
+-- receipt/payment accounts, which the parties are not.
+CREATE PROCEDURE select_receipts_payments_between_dates @pFrom smalldatetime, @pTo smalldatetime AS
+SELECT CONVERT(varchar, s.fdate, 103) 'Date', s.entryNo 'Ref#', CASE WHEN j.debitAccId = 1 THEN ca.account ELSE da.account END 'Particulars',
+ s.entryNo2 'Narration', CASE WHEN j.debitAccId = 1 THEN j.amount ELSE 0 END 'Receipt', CASE WHEN j.creditAccId = 1 THEN j.amount ELSE 0 END 'Payment'
+FROM journal j JOIN sources s ON j.srcId = s.srcId
+ LEFT JOIN accounts da ON j.debitAccId = da.accId LEFT JOIN accounts ca ON j.creditAccId = ca.accId
+WHERE (s.entryNo LIKE 'Vr#%' OR s.entryNo LIKE 'Rt#%') AND s.fdate BETWEEN @pFrom AND @pTo AND (j.debitAccId = 1 OR j.creditAccId = 1)
+ORDER BY s.fdate, j.srcId, j.slNo
+GO

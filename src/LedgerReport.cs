@@ -7,7 +7,8 @@ namespace School
 {
     /// <summary>
     /// The ledger of one account. Callers set Tag to "category;account" (optionally ";from;to"):
-    /// SuppliersPayment opens it with "GENERAL;bankName" for a bank ledger.
+    /// SuppliersPayment opens it with "GENERAL;bankName" for a bank ledger. The menu (Tag "menu")
+    /// names no account: the user chooses the account and period, then clicks Show.
     /// </summary>
     public partial class LedgerReport : Form
     {
@@ -21,10 +22,27 @@ namespace School
             try
             {
                 string[] tag = Convert.ToString(this.Tag).Split(';');
-                string account = tag.Length > 1 ? tag[1] : "";
-                DateTime from = CModule.beginFinYear, to = CModule.systemDate, d;
-                if (tag.Length > 2 && DateTime.TryParse(tag[2], out d)) from = d;
-                if (tag.Length > 3 && DateTime.TryParse(tag[3], out d)) to = d;
+                DateTime d;
+                SqlDataReader dr = new SqlCommand("select account from accounts order by account", DbModule.con).ExecuteReader();
+                while (dr.Read()) cmbAccount.Items.Add(dr[0].ToString());
+                dr.Close();
+                cmbAccount.Text = tag.Length > 1 ? tag[1] : "";
+                dtpFrom.Value = tag.Length > 2 && DateTime.TryParse(tag[2], out d) ? d : CModule.beginFinYear;
+                dtpTo.Value = tag.Length > 3 && DateTime.TryParse(tag[3], out d) ? d : CModule.systemDate;
+                if (tag.Length > 1) btnShow_Click(sender, e);
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message);
+            }
+        }
+
+        private void btnShow_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string account = cmbAccount.Text;
+                DateTime from = dtpFrom.Value, to = dtpTo.Value;
                 this.Text = "Ledger: " + account;
                 SqlCommand cmd = new SqlCommand("select convert(varchar,s.fdate,3) 'Date', s.entryNo 'Ref#', " +
                     "case when j.debitAccId=a.accId then 'To '+c.account else 'By '+dd.account end 'Particulars', " +

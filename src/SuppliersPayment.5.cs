@@ -107,9 +107,9 @@ namespace School
 
 
         
-            // An empty party name or an empty entry number ends the method silently, with no
-            // message.
-            if (cmbParty.Text != "" && !((txtEntryNo.Text.Trim()).Equals("")))
+            // An empty party name (or the placeholder) or an empty entry number ends the method
+            // silently, with no message.
+            if (cmbParty.Text != "" && !cmbParty.Text.Equals("-Select One-") && !((txtEntryNo.Text.Trim()).Equals("")))
             {
                 try
                 {

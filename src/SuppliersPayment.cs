@@ -76,7 +76,7 @@ namespace School
             if (askB4SavingIm)
                 if (MessageBox.Show("Continue with Saving?", "Payment to Supplier", MessageBoxButtons.YesNo) == DialogResult.No) return;
 
-            if (cmbParty.Text == "" || txtEntryNo.Text.Trim().Equals("")) return;
+            if (cmbParty.Text == "" || cmbParty.Text.Equals("-Select One-") || txtEntryNo.Text.Trim().Equals("")) return;
             try
             {
                 if (!cmbPaymentMode.Text.Equals("CASH"))

@@ -180,6 +180,21 @@ namespace School.Tests
             Assert.False(Get<Button>(f, "btnEditPayment").Enabled);
         }
 
+        // Issue 29 point 7: with no party chosen ("-Select One-") neither a payment nor a receipt is saved.
+        [Fact]
+        public void NoPartyChosenSavesNothing()
+        {
+            string partyless = "SELECT COUNT(*) FROM journal WHERE (debitAccId=0 AND creditAccId=1) OR (debitAccId=1 AND creditAccId=0)";
+            var f = fx.Open("SuppliersPayment", "sup");
+            Pay(f, "10.00");
+            f.Close();
+            f = fx.Open("SuppliersPayment", "cust");
+            Text(f, "txtAmount", "10.00");
+            Click(f, "btnReceiptAdd");
+            Assert.DoesNotContain("OK..", fx.Messages);
+            Assert.Equal("0", S(partyless));
+        }
+
         // Job 3: a customer's receipt is added (shown in the ledger), found, edited, printed and removed.
         [Fact]
         public void ReceiptAddedFoundEditedPrintedAndRemoved()
