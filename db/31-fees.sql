@@ -93,3 +93,22 @@ IF @pAdd = 'Y' AND NOT EXISTS (SELECT 1 FROM smsFeePendingSub WHERE amId = @pAmI
 ELSE
     UPDATE smsFeePendingSub SET lmyDate = @pLmyDate WHERE amId = @pAmId
 GO
+
+-- Issue 33. InstallmentRates: the fee lines of an instalment. add_edit_semFeeMaster drops them on
+-- an edit, so the form writes each fee head's amount again after it.
+CREATE PROCEDURE add_semFeeSub(@pSfmId int, @pFeeId smallint, @pFeeAmount float) AS
+INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (@pSfmId, @pFeeId, @pFeeAmount)
+GO
+
+-- InstallmentRates: the amounts of an instalment's fee heads.
+CREATE PROCEDURE select_semFeeSub_on_sfmId(@pSfmId int) AS
+SELECT feeId, feeAmount FROM semFeeSub WHERE sfmId = @pSfmId
+GO
+
+-- FeeCollection: a receipt's fee lines, the amount of each fee head of each instalment it pays
+-- (feePaymentSub holds only srcId in 00-base.sql; no statement of the code reads more of it).
+ALTER TABLE feePaymentSub ADD instalment smallint, feeId smallint, feeAmount float
+GO
+CREATE PROCEDURE add_feePaymentSub(@pSrcId int, @pInstalment smallint, @pFeeId smallint, @pFeeAmount float) AS
+INSERT INTO feePaymentSub (srcId, instalment, feeId, feeAmount) VALUES (@pSrcId, @pInstalment, @pFeeId, @pFeeAmount)
+GO

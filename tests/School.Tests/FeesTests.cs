@@ -176,9 +176,9 @@ namespace School.Tests
         {
             var f = PendingList();
             string shown = null;
-            using (OnDialog<FeeCollection>(d => shown = Get<TextBox>(d, "txtUsrNo").Text + "|" + Get<TextBox>(d, "txtFeeType").Text))
+            using (OnDialog<FeeCollection>(d => shown = Get<TextBox>(d, "txtUsrNo").Text + "|" + Get<ComboBox>(d, "cmbFeeType").Text + "|" + Get<Label>(d, "lblStudent").Text + "|" + Cell(Get<DataGridView>(d, "g1"), 0, 2)))
                 CellClick(f, "g1", "g1_CellClick", 0, 3);
-            Assert.Equal("FP961|FP FEE", shown);
+            Assert.Equal("FP961|FP FEE|FP ANN, FP STD1 FPA|500.00", shown);
             fx.Messages.Clear();
             CellClick(f, "g1", "g1_CellClick", 0, 16);
             Assert.Contains("FP Fee:500.00/-", fx.Messages);
@@ -391,5 +391,128 @@ namespace School.Tests
             f.Close();
         }
 
+        // Issue 33: fee rates entered (InstallmentRates) and fees collected (FeeCollection).
+        static bool ratesSeeded;
+
+        // With the FP fee type and its fee FP TUITION: the class IR STD1 (IR COURSE, IR-2031) with an
+        // instalment 5 of 50 put in, and the class FC STD1 of the same year whose instalments 1-3
+        // (300 with fine 10, 200, 100; the last not due till 2099) the student FC961 has not paid.
+        static void SeedRates()
+        {
+            SeedFees();
+            if (ratesSeeded) return;
+            ratesSeeded = true;
+            AppFixture.Query(
+                "SET IDENTITY_INSERT studentCourses ON;INSERT INTO studentCourses (courseId, course, displayOrder) VALUES (9731, 'IR COURSE', 9);SET IDENTITY_INSERT studentCourses OFF;" +
+                "SET IDENTITY_INSERT batchMaster ON;INSERT INTO batchMaster (bmId, batchName, dateFrom, dateTo, displayOrder) VALUES (9731, 'IR-2031', '2030-06-01', '2031-03-31', 9);SET IDENTITY_INSERT batchMaster OFF;" +
+                "SET IDENTITY_INSERT semesterNames ON;INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (9731, 'IR STD1', 'IR1', 9, 9731, 9731, 9731);" +
+                "INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (9741, 'FC STD1', 'FC1', 9, 9741, 9731, 9731);SET IDENTITY_INSERT semesterNames OFF;" +
+                "SET IDENTITY_INSERT semesterMaster ON;INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (9731, 9731, 9731, 9731, '2030-06-01', '2031-03-31', 40, 0, 0);" +
+                "INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (9741, 9741, 9731, 9731, '2030-06-01', '2031-03-31', 40, 1, 0);SET IDENTITY_INSERT semesterMaster OFF;" +
+                "SET IDENTITY_INSERT divisions ON;INSERT INTO divisions (divisionId, division) VALUES (9741, 'FCA');SET IDENTITY_INSERT divisions OFF;" +
+                "INSERT INTO classdivisions (smId, divisionId, roomId, languageId, empId, strength, remarks) VALUES (9741, 9741, 0, 0, 0, 40, 'NA');" +
+                "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1, fine1) VALUES (9735, 9731, 5, 6, '2030-11-01', 5);" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1, fine1) VALUES (9741, 9741, 1, 6, '2020-01-01', 10);" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1, fine1) VALUES (9742, 9741, 2, 6, '2020-02-01', 0);" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1, fine1) VALUES (9743, 9741, 3, 6, '2099-01-01', 0);SET IDENTITY_INSERT semFeeMaster OFF;" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9735, 9701, 50);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9741, 9701, 300);" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9742, 9701, 200);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9743, 9701, 100);" +
+                "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) VALUES (9741, 'FC961', 'FC BEN', 'M', 9741, 9741, 9741, 1);SET IDENTITY_INSERT studentMaster OFF;" +
+                "INSERT INTO studentObSub (studId) VALUES (9741);" +
+                "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (9741, 9741, 9741, 9741, 1, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
+        }
+
+        /// <summary>InstallmentRates from the menu with the class IR STD1 and the fee type FP FEE picked.</summary>
+        Form RatesOfIrClass()
+        {
+            SeedRates();
+            var f = fx.Open("InstallmentRates", "menu");
+            Pick(f, "cmbCourse", "IR COURSE");
+            Pick(f, "cmbBatch", "IR-2031");
+            Pick(f, "cmbSemester", "IR STD1");
+            var ft = Get<ComboBox>(f, "cmbFeeType");
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            Application.DoEvents();
+            return f;
+        }
+
+        // Issue 33 point 2: Fee Rates enters a class's instalment (due date, fine) with the amount of
+        // each fee head, and lists it in the class's chart.
+        [Fact]
+        public void FeeRatesEnteredForAClass()
+        {
+            var f = RatesOfIrClass();
+            var g2 = Get<DataGridView>(f, "g2");
+            Text(f, "txtInstalment", "1");
+            Get<DateTimePicker>(f, "dtpDueDate").Value = new DateTime(2030, 7, 10);
+            Text(f, "txtFine", "25");
+            g2.Rows[RowOf(g2, 1, "FP TUITION")].Cells[2].Value = "700";
+            fx.Messages.Clear();
+            Click(f, "btnSave");
+            Assert.Contains("OK..", fx.Messages);
+            Assert.Equal("10-07-2030|25|700", S("SELECT CONVERT(varchar, dueDate1, 105) + '|' + CONVERT(varchar, fine1) + '|' + CONVERT(varchar, feeAmount) FROM semFeeMaster sm JOIN semFeeSub sb ON sm.sfmId=sb.sfmId WHERE smId=9731 AND instalment=1 AND typeId=6 AND feeId=9701"));
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal("700.00", Cell(g1, RowOf(g1, 0, "1"), 2));
+            f.Close();
+        }
+
+        // InstallmentRates: an instalment of the chart clicked is shown; saved again it keeps one fee
+        // line (the procedure drops the old lines), and it is deleted after the confirmation.
+        [Fact]
+        public void FeeRatesEditedAndDeleted()
+        {
+            var f = RatesOfIrClass();
+            var g1 = Get<DataGridView>(f, "g1");
+            CellClick(f, "g1", "g1_CellClick", RowOf(g1, 0, "5"), 0);
+            var g2 = Get<DataGridView>(f, "g2");
+            Assert.Equal("5|50", Get<TextBox>(f, "txtFine").Text + "|" + Cell(g2, RowOf(g2, 1, "FP TUITION"), 2));
+            g2.Rows[RowOf(g2, 1, "FP TUITION")].Cells[2].Value = "60";
+            Click(f, "btnSave");
+            Assert.Equal("60", S("SELECT CONVERT(varchar, SUM(feeAmount)) FROM semFeeSub WHERE sfmId=9735"));
+            Click(f, "btnDelete");
+            Assert.Equal("0", S("SELECT COUNT(*) FROM semFeeMaster WHERE sfmId=9735"));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM semFeeSub WHERE sfmId=9735"));
+            f.Close();
+        }
+
+        // Issue 33 point 3: Fee Collection shows the student's unpaid instalments, takes the fee due up
+        // to the one due today with its fine, less the discount, and saves the receipt; the pending
+        // list then counts it in its paid and balance columns.
+        [Fact]
+        public void FeeCollectedShowsInPendingList()
+        {
+            SeedRates();
+            var f = fx.Open("FeeCollection", "menu");
+            Text(f, "txtUsrNo", "FC961");
+            var ft = Get<ComboBox>(f, "cmbFeeType");
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            Click(f, "btnShow");
+            var g = Get<DataGridView>(f, "g1");
+            Assert.Equal("300.00|200.00|100.00", string.Join("|", Enumerable.Range(0, g.RowCount).Select(r => Cell(g, r, 2))));
+            Assert.Equal("2", Get<ComboBox>(f, "cmbUpto").Text);
+            Assert.Equal("500.00|10.00|510.00", Get<TextBox>(f, "txtPrincipal").Text + "|" + Get<TextBox>(f, "txtFine").Text + "|" + Get<TextBox>(f, "txtTotal").Text);
+            Text(f, "txtLess", "10");
+            Text(f, "txtPaid", "450");
+            Assert.Equal("50.00", Get<TextBox>(f, "txtBalance").Text);
+            fx.Messages.Clear();
+            Click(f, "btnSave");
+            Assert.Contains("OK..", fx.Messages);
+            Assert.Equal("1-2|500|10|10|450|50", S("SELECT CONVERT(varchar, instalmentFrom) + '-' + CONVERT(varchar, instalmentTo) + '|' + CONVERT(varchar, principalDue) + '|' + CONVERT(varchar, finePaid) + '|' + CONVERT(varchar, discount) + '|' + CONVERT(varchar, totalPaid) + '|' + CONVERT(varchar, suspense) FROM feePaymentMaster WHERE studId=9741"));
+            Assert.Equal("2|500", S("SELECT CONVERT(varchar, COUNT(*)) + '|' + CONVERT(varchar, SUM(feeAmount)) FROM feePaymentSub WHERE srcId=(SELECT srcId FROM feePaymentMaster WHERE studId=9741)"));
+            // Shown again: instalment 3 is left, with the 50 not paid as old balance.
+            Assert.Equal("1|50.00", g.RowCount + "|" + Get<TextBox>(f, "txtOldBalance").Text);
+            f.Close();
+
+            var p = fx.Open("FeePendancyList", "menu");
+            Pick(p, "cmbCourse", "IR COURSE");
+            Pick(p, "cmbBatch", "IR-2031");
+            Pick(p, "cmbSemester", "FC STD1");
+            var pt = Get<ComboBox>(p, "cmbFeeType");
+            pt.SelectedItem = pt.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            Click(p, "btnSearchAll");
+            var g1 = Get<DataGridView>(p, "g1");
+            Assert.Equal("FC BEN|510.00|450.00|10.00|50.00", string.Join("|", new[] { 4, 5, 6, 7, 8 }.Select(c => Cell(g1, 0, c))));
+            p.Close();
+        }
     }
 }
