@@ -156,7 +156,9 @@ GO
 CREATE PROCEDURE get_XtraName_on_IgId_ItemId @pIgId int, @pItemId int AS
 SELECT ISNULL((SELECT TOP 1 xtraName FROM itemsXtraNames WHERE igId = @pIgId AND itemId = @pItemId), '')
 GO
--- The fee demand that an internal (hospital) sale raised.
+-- The fee demand that an internal (hospital) sale raised (no page of the program writes one).
+CREATE TABLE demandCollection (crId int, typeId smallint, refId int)
+GO
 CREATE PROCEDURE get_crId_on_demand_typeId_refId @pTypeId smallint, @pRefId int AS
 SELECT ISNULL((SELECT TOP 1 crId FROM demandCollection WHERE typeId = @pTypeId AND refId = @pRefId), 0)
 GO
@@ -321,10 +323,29 @@ IF NOT EXISTS (SELECT 1 FROM miselanias WHERE entries = 'greetings') INSERT INTO
 IF NOT EXISTS (SELECT 1 FROM miselanias WHERE entries = 'newArrival') INSERT INTO miselanias (entries, entryValue) VALUES ('newArrival', 'NA')
 -- The cash account (accId 1) that bills are paid into unless another is chosen.
 IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'CASH') INSERT INTO accounts (account) VALUES ('CASH')
+-- The accounts a bill posts to (salesAccId: the sale; cashDiscountAllowedId: the cash discount,
+-- the DISCOUNT ALLOWED account 65 of 02-seed.sql).
+IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'SALES')
+INSERT INTO accounts (account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
+    VALUES ('SALES', 'Sales', 0, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00')
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'salesAccId') INSERT INTO registryTable (fentry, entryValue) SELECT 'salesAccId', CONVERT(varchar(10), accId) FROM accounts WHERE account = 'SALES'
+IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'cashDiscountAllowedId') INSERT INTO registryTable (fentry, entryValue) VALUES ('cashDiscountAllowedId', '65')
 -- Bill, estimate and return numbers at location 1 (the last number used).
 IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry = 'billNo' AND locationId = 1) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('billNo', 'B0', 1, 'Bill No', 0)
 IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry = 'BillNoWs' AND locationId = 1) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('BillNoWs', 'W0', 1, 'Bill No [W]', 0)
 IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry = 'EstimateNo' AND locationId = 1) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('EstimateNo', 'E0', 1, 'Estimate No', 0)
 IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry = 'creditNoteNo' AND locationId = 1) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('creditNoteNo', 'CN0', 1, 'Credit Note No', 0)
 IF NOT EXISTS (SELECT 1 FROM locations WHERE fentry = 'rtnEstimateNo' AND locationId = 1) INSERT INTO locations (fentry, entryValue, locationId, caption, n) VALUES ('rtnEstimateNo', 'RE0', 1, 'Return Estimate No', 0)
+GO
+
+-- The pharmacy bills' heading (hospital pages): the lines of the PHARMACY caption set
+-- (zeroLine 'NA' prints none).
+CREATE TABLE captionMaster (captionId int IDENTITY(1,1) NOT NULL PRIMARY KEY, caption varchar(50))
+CREATE TABLE captionsSub (captionId int, fentry varchar(50), entryValue varchar(200))
+GO
+INSERT INTO captionMaster (caption) VALUES ('PHARMACY')
+INSERT INTO captionsSub (captionId, fentry, entryValue) VALUES (1, 'companyName', 'PHARMACY')
+INSERT INTO captionsSub (captionId, fentry, entryValue) VALUES (1, 'secondLine', 'Address')
+INSERT INTO captionsSub (captionId, fentry, entryValue) VALUES (1, 'thirdLine', 'Phone')
+INSERT INTO captionsSub (captionId, fentry, entryValue) VALUES (1, 'zeroLine', 'NA')
 GO

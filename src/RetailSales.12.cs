@@ -59,6 +59,9 @@ namespace School
                         // down depends on that to tell a found return from a missing one.
                         srcId = int.Parse(dr["srcId"].ToString());  // searched bill record
                         accId = int.Parse(dr["accId"].ToString());
+                        // A registered patient is a buyer with an account; 0 (a typed name) and 1
+                        // (CASH) are walk-in buyers.
+                        patientId = accId > 1 ? accId : 0;
                         wSale = dr["wSale"].ToString();
                         account = dr["account"].ToString();
                     }

@@ -121,7 +121,7 @@ namespace School
                 // Printing option
                 psDpp = System.Configuration.ConfigurationManager.AppSettings["salesPrintInDwp"];
                 // Refresh Patient List in Pharmamints
-                astTemp = System.Configuration.ConfigurationManager.AppSettings["refreshPatientListPharmaMints"];
+                refreshPatientListPharmaMints = System.Configuration.ConfigurationManager.AppSettings["refreshPatientListPharmaMints"];
                 medicalStore = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='medicalStore'").Equals("1");
                 cmdR.CommandText = "select_entryValue";
                 cmdR.Parameters.Clear();
@@ -392,13 +392,14 @@ namespace School
                         tabTop.ColumnStyles[1].SizeType = SizeType.Absolute;
                         tabTop.ColumnStyles[0].Width = 0;
                         tabTop.ColumnStyles[1].Width = 0;
-                        txtEntryNo.Text = DbModule.getEntryNo("billNo", DbModule.loginLocationId);
+                        txtEntryNo.Text = DbModule.getEntryNo(this.Tag.ToString().Contains("Estimate") ? "EstimateNo" : (!this.Tag.ToString().Contains("Ws") || rSaleWSaleInSameRefNo) ? "billNo" : "BillNoWs", DbModule.loginLocationId);
                     }
                     else if (this.Tag.ToString().ToLower().Contains("returns"))
                     {
                         // On returns, the entry number and return-number controls swap positions.
                         // The entry number becomes the original sale's reference and the return
-                        // gets the next credit-note number. The discount boxes are made read-only.
+                        // gets the next number of its series (credit note, or estimate return). The
+                        // discount boxes are made read-only.
                         tabTop.Controls.Remove(txtRetEntryNo);
                         tabTop.Controls.Add(txtEntryNo, 0, 1);
                         tabBottom.Controls.Add(txtRetEntryNo, 0, 1);
@@ -421,7 +422,7 @@ namespace School
                         btnReturnAdd.Dock = DockStyle.Fill;
                         txtLessRate.ReadOnly = true;
                         txtLessRs.ReadOnly = true;
-                        txtRetEntryNo.Text = DbModule.getEntryNo("creditNoteNo", DbModule.loginLocationId);
+                        txtRetEntryNo.Text = DbModule.getEntryNo(this.Tag.ToString().Contains("Estimate") ? "rtnEstimateNo" : "creditNoteNo", DbModule.loginLocationId);
                         lblEntryNo.Text = "*Ref No";
                         lblRetEntryNo.Text = "Sale Bill No";
                         lblDate.Text = "Return Date";
@@ -429,9 +430,7 @@ namespace School
                     // The entry number as loaded is kept, so later code can tell whether the user
                     // changed it.
                     oldEntryNo = txtEntryNo.Text.Trim();
-                    // refreshPatientListPharmaMints is a field and is compared here, not the local
-                    // astTemp that read the same config key. The setting is in minutes, so for
-                    // example 5 becomes 300000 ms.
+                    // The setting is in minutes, so for example 5 becomes 300000 ms.
                     if (!refreshPatientListPharmaMints.Equals("0") && this.Tag.ToString().Equals("hosIntSales"))
                     {
                         timer1.Enabled = true;

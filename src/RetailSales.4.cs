@@ -664,9 +664,13 @@ namespace School
                         cmbFeeViaAc.Text = dr["pmode"].ToString();
                     }
                     dr.Close();
+                    // The bill's own marks: wSale "Y" for a wholesale bill, account "0" for an estimate.
+                    if (srcId > 0)
+                    {
+                        editToEnable = DbModule.getSingleFieldT("salesMaster", "wSale", "srcId=" + srcId);
+                        retailSale = DbModule.getSingleFieldT("salesMaster", "account", "srcId=" + srcId);
+                    }
 
-                    // editToEnable and retailSale are fixed at "N" and "1" in this method, so for
-                    // a Ws form only the retail sale bill alert can be reached.
                     if (this.Tag.ToString().Contains("Ws"))
                     {
                         if (editToEnable.Equals("N"))

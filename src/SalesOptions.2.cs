@@ -34,6 +34,7 @@ namespace School
                 chkShowKitFromStudent.Tag = chkShowKitFromStudent.Checked ? "1" : "0";
                 chkBundleSaleIndividualRate.Tag = chkBundleSaleIndividualRate.Checked ? "1" : "0";
                 chkContentBold3.Tag = chkContentBold3.Checked ? "1" : "0";
+                chkContentBold4.Tag = chkContentBold4.Checked ? "1" : "0";
 
                 // Each statement updates an existing row and never inserts one. If a fentry row is
                 // missing, that setting is silently not saved.
@@ -62,6 +63,8 @@ namespace School
                 "update registrytable set entryvalue=@dfCustomerLetter where fentry='dfCustomerLetter';" +
                 "update registrytable set entryvalue='" + chkBundleSaleIndividualRate.Tag.ToString() + "' where fentry='bundleSaleIndividualRate';" +
                 "update registrytable set entryvalue='" + chkContentBold3.Tag.ToString() + "' where fentry='wintContentBold';" +
+                "update registrytable set entryvalue=@reportContentSize where fentry='reportContentSize';" +
+                "update registrytable set entryvalue='" + chkContentBold4.Tag.ToString() + "' where fentry='reportContentBold';" +
                 "update registrytable set entryvalue='" + chkCashSalesRounded.Tag.ToString() + "' where fentry='cashSalesRounded';";
 
                 cmdT.CommandText = SqlCommandText;
@@ -73,6 +76,7 @@ namespace School
                 cmdT.Parameters.AddWithValue("@contentFontName", cmbFontName3.Text);
                 cmdT.Parameters.AddWithValue("@captionFontSize", txtFontSize2.Text);
                 cmdT.Parameters.AddWithValue("@dfCustomerLetter", cmbLetter3.Text);
+                cmdT.Parameters.AddWithValue("@reportContentSize", txtFontSize4.Text);
                 cmdT.ExecuteNonQuery();
                 tr.Commit();
             }

@@ -92,6 +92,18 @@ namespace School.Tests
             Assert.StartsWith("Net Use LPT2: \\\\", File.ReadAllText(Path.Combine(dir, "NetSet.bat")));
         }
 
+        // Issue 27.6: the report content size and bold reach the registry entries the reports read.
+        [Fact]
+        public void Ok_saves_report_content_size_and_bold_for_the_reports()
+        {
+            var f = fx.Open("SalesOptions", "menu");
+            Get<TextBox>(f, "txtFontSize4").Text = "14";
+            Get<CheckBox>(f, "chkContentBold4").Checked = true;
+            Get<Button>(f, "cmdOk").PerformClick();
+            Assert.Equal("14", Entry("reportContentSize"));
+            Assert.Equal("1", Entry("reportContentBold"));
+        }
+
         [Fact]
         public void Ok_with_media_and_port_unchanged_leaves_pbat_alone()
         {
