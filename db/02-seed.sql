@@ -67,30 +67,61 @@ INSERT INTO registryTable (fentry, entryValue) VALUES ('promoteeAdmnFeeId2', '0'
 INSERT INTO registryTable (fentry, entryValue) VALUES ('promoteeAdmnFeeId3', '0');
 GO
 
+-- The account heads. Main heads (headType 'M'): ids up to 50 are the real heads
+-- (get_real_mainHeads; isRealAc of TrialBalanceReport names 11-18, 26, 27 and 50); 1 and 2 hold the
+-- students' and suppliers' accounts (similarAccounts); above 50 the nominal heads
+-- (configureDatabase33 puts its expenses under 65 and interest received under 66; 64 is a credit
+-- head, 99 comes last). An account whose balance is on the other side than its balanceType goes to
+-- its head's dualHeadId (the trial balance, its year-end). Sub heads (headType 'U') sit under main
+-- heads through the upgrade step's headsVsMainSub rows (5 under 11, 51 under 12); a bank account is
+-- one under CASH AT BANK or BANK WITH OVERDRAFT. The trial balance lists accounts by main head, in
+-- slNo order.
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (1, 'SUNDRY DEBTORS', 'M', 2, 1);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (2, 'SUNDRY CREDITORS', 'M', 1, 2);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (11, 'CURRENT ASSETS', 'M', 12, 11);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (12, 'CURRENT LIABILITIES', 'M', 11, 12);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (13, 'FIXED ASSETS', 'M', 12, 13);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (15, 'LOANS & ADVANCES (ASSET)', 'M', 16, 15);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (16, 'LOANS (LIABILITY)', 'M', 15, 16);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (17, 'DEPOSITS (ASSET)', 'M', 18, 17);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (18, 'DEPOSITS (LIABILITY)', 'M', 17, 18);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (26, 'CAPITAL ACCOUNT', 'M', 26, 26);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (27, 'RESERVES & SURPLUS', 'M', 27, 27);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (50, 'SUSPENSE', 'M', 50, 50);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (63, 'PURCHASE ACCOUNTS', 'M', 64, 63);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (64, 'DIRECT INCOMES', 'M', 65, 64);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (65, 'DIRECT EXPENSES', 'M', 64, 65);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (66, 'INDIRECT INCOMES', 'M', 67, 66);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (67, 'INDIRECT EXPENSES', 'M', 66, 67);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (99, 'PROFIT & LOSS A/C', 'M', 99, 99);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (5, 'CASH AT BANK', 'U', 51, 5);
+INSERT INTO heads (headId, head, headType, dualHeadId, slNo) VALUES (51, 'BANK WITH OVERDRAFT', 'U', 5, 51);
+GO
+
 -- The system accounts (ids below 100) that the steps post to or name: 1 cash, 3 the school fee
 -- (mainIncAccId), 6 suspense, 7 purchases, 38 interest paid, 40 profit & loss, 49 fine
 -- collected, 65 discount allowed, 66 discount received. configureDatabase33 adds its accounts
 -- after the highest id below 100 (select max(accId) ... where accId<100; NULL on an empty table
--- makes that step fail).
+-- makes that step fail). Each sits under the main head of its kind.
 SET IDENTITY_INSERT accounts ON;
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (1, 'CASH', 'Cash', 0, 0, 1, 1, 1, 1, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (1, 'CASH', 'Cash', 11, 0, 1, 1, 1, 1, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (3, 'SCHOOL FEE', 'School Fee', 0, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (3, 'SCHOOL FEE', 'School Fee', 64, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (6, 'SUSPENSE A/C', 'Suspense A/c', 0, 0, 1, 1, 1, 1, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (6, 'SUSPENSE A/C', 'Suspense A/c', 50, 0, 1, 1, 1, 1, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (7, 'PURCHASES', 'Purchases', 0, 0, 2, 2, 1, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (7, 'PURCHASES', 'Purchases', 63, 0, 2, 2, 1, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (38, 'INTEREST PAID', 'Interest Paid', 0, 0, 2, 2, 1, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (38, 'INTEREST PAID', 'Interest Paid', 67, 0, 2, 2, 1, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (40, 'PROFIT & LOSS ACCOUNT', 'Profit & Loss Account', 0, 0, 1, 1, 1, 1, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (40, 'PROFIT & LOSS ACCOUNT', 'Profit & Loss Account', 99, 0, 1, 1, 1, 1, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (49, 'FINE COLLECTED', 'Fine Collected', 0, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (49, 'FINE COLLECTED', 'Fine Collected', 66, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (65, 'DISCOUNT ALLOWED', 'Discount Allowed', 0, 0, 2, 2, 1, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (65, 'DISCOUNT ALLOWED', 'Discount Allowed', 67, 0, 2, 2, 1, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
 INSERT INTO accounts (accId, account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES (66, 'DISCOUNT RECEIVED', 'Discount Received', 0, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
+    VALUES (66, 'DISCOUNT RECEIVED', 'Discount Received', 66, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00');
 SET IDENTITY_INSERT accounts OFF;
 GO
 

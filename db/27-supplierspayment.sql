@@ -167,3 +167,12 @@ INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 2, 'CHEQUE' WHERE N
 INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 3, 'DD' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 3);
 INSERT INTO paymentModes (paymentModeId, paymentMode) SELECT 4, 'BANK TRANSFER' WHERE NOT EXISTS (SELECT 1 FROM paymentModes WHERE paymentModeId = 4);
 GO
+
+-- The titles of the ledger grid's debit and credit columns (g1, g6): the sup* pair in the payment
+-- modes (what was paid to the party, what became payable to it), the cust* pair in the receipt
+-- modes (what became receivable from it, what was received).
+INSERT INTO registryTable (fentry, entryValue) VALUES ('supDebitName', 'Paid');
+INSERT INTO registryTable (fentry, entryValue) VALUES ('supCreditName', 'Payable');
+INSERT INTO registryTable (fentry, entryValue) VALUES ('custDebitName', 'Receivable');
+INSERT INTO registryTable (fentry, entryValue) VALUES ('custCreditName', 'Received');
+GO

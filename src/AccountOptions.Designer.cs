@@ -17,6 +17,8 @@ namespace School
         {
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.btnSave = new System.Windows.Forms.Button();
+            this.dtpCutoffDate = new DateTimePicker();
+            this.cmbFinYear = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
             // tableLayoutPanel1
@@ -35,11 +37,24 @@ namespace School
             this.btnSave.Text = "&Save";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
+            // dtpCutoffDate
+            // 
+            this.dtpCutoffDate.CustomFormat = "dd-MM-yyyy";
+            this.dtpCutoffDate.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dtpCutoffDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpCutoffDate.Name = "dtpCutoffDate";
+            // 
+            // cmbFinYear
+            // 
+            this.cmbFinYear.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmbFinYear.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFinYear.Name = "cmbFinYear";
+            // 
             // AccountOptions
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 360);
+            this.ClientSize = new System.Drawing.Size(520, 560);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.btnSave);
             this.Name = "AccountOptions";
@@ -50,5 +65,7 @@ namespace School
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Button btnSave;
+        private DateTimePicker dtpCutoffDate;
+        private System.Windows.Forms.ComboBox cmbFinYear;
     }
 }

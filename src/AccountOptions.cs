@@ -6,17 +6,21 @@ using System.Windows.Forms;
 namespace School
 {
     /// <summary>
-    /// The account settings that SuppliersPayment reads from registryTable (discount, bank charge,
-    /// salary, processing fee, interest and main income accounts): one account list per setting,
-    /// saved with update_entryValue as the account id. Callers set Tag to "NA" or "NA;".
+    /// Voucher Entries->A/c Settings: the accounts that Purchases and SuppliersPayment read from
+    /// registryTable (their "Select Correct A/c Name" messages send the user here), one account list
+    /// per setting, saved with update_entryValue as the account id; and the outstanding-balance cut-off
+    /// date and the financial year that DbModule.setCompanyInfo reads. Callers set Tag to "NA" or "NA;".
     /// </summary>
     public partial class AccountOptions : Form
     {
         private static readonly string[,] settings = {
-            { "discountRcvdId", "Cash Discount Received" }, { "discountAllowedId", "Cash Discount Allowed" },
-            { "bankChargesPaidId", "Bank Charges Paid" }, { "bankChargesCollectedId", "Bank Charges Collected" },
-            { "salaryAcId", "Salary A/c" }, { "processPaidId", "Processing Fee Paid" }, { "processChargedId", "Processing Fee Income" },
-            { "interestPaidAccId", "Interest Expense" }, { "interestReceivedAccId", "Interest Income" }, { "mainIncAccId", "Main Income A/c" } };
+            { "purchaseAccId", "Purchases A/c" }, { "freightPaidAcId", "Freight Paid A/c" }, { "loadUnloadPaidId", "Load/Unload A/c" },
+            { "purReturnAccId", "Purchase Return A/c" }, { "returnExpCollectedId", "Return Expenses Collected A/c" },
+            { "returnExpPaidId", "Return Expenses Paid A/c" },
+            { "discountRcvdId", "Discount Received A/c" }, { "discountAllowedId", "Discount Allowed A/c" },
+            { "bankChargesPaidId", "Bank Charges Paid A/c" }, { "bankChargesCollectedId", "Bank Charges Collected A/c" },
+            { "salaryAcId", "Salary A/c" }, { "processPaidId", "Bank Processing Fee Paid A/c" }, { "processChargedId", "Processing Fee Income A/c" },
+            { "interestPaidAccId", "Interest Paid A/c" }, { "interestReceivedAccId", "Interest Received A/c" }, { "mainIncAccId", "Main Income A/c" } };
         private ComboBox[] combos;
 
         public AccountOptions()
@@ -28,7 +32,8 @@ namespace School
         {
             int n = settings.GetLength(0);
             combos = new ComboBox[n];
-            tableLayoutPanel1.RowCount = n;
+            // The date and the year come after the accounts; a last, empty row takes the height left.
+            tableLayoutPanel1.RowCount = n + 3;
             DataTable accounts = new DataTable();
             new SqlDataAdapter(new SqlCommand("select accId, account from accounts order by account", DbModule.con)).Fill(accounts);
             for (int i = 0; i < n; i++)
@@ -41,6 +46,16 @@ namespace School
                 combos[i].SelectedValue = Convert.ToInt16(int.Parse(id));
                 if (combos[i].SelectedValue == null || !combos[i].SelectedValue.ToString().Equals(id)) combos[i].SelectedIndex = -1;
             }
+            // The cut-off date is kept as dd-MM-yyyy, the financial year as "2018-2019" (its first
+            // year begins on 1 April).
+            tableLayoutPanel1.Controls.Add(new Label { Text = "Outstanding Balance Cut-off Date", Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleRight }, 0, n);
+            tableLayoutPanel1.Controls.Add(dtpCutoffDate, 1, n);
+            tableLayoutPanel1.Controls.Add(new Label { Text = "Financial Year", Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleRight }, 0, n + 1);
+            tableLayoutPanel1.Controls.Add(cmbFinYear, 1, n + 1);
+            for (int i = 2015; i <= DateTime.Today.Year; i++)
+                cmbFinYear.Items.Add(i + "-" + (i + 1));
+            dtpCutoffDate.Text = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='osBalanceCutoffDate'");
+            cmbFinYear.Text = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='finYear'");
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -57,6 +72,14 @@ namespace School
                     cmd.Parameters[1].Value = c.SelectedValue.ToString();
                     cmd.ExecuteNonQuery();
                 }
+                cmd.Parameters[0].Value = "osBalanceCutoffDate";
+                cmd.Parameters[1].Value = dtpCutoffDate.Text;
+                cmd.ExecuteNonQuery();
+                cmd.Parameters[0].Value = "finYear";
+                cmd.Parameters[1].Value = cmbFinYear.Text;
+                cmd.ExecuteNonQuery();
+                // The year and the cut-off date take effect now, as they do at the login.
+                DbModule.setCompanyInfo();
                 MessageBox.Show("OK..");
                 this.Close();
             }

@@ -12,15 +12,19 @@ namespace School.Tests
 {
     /// <summary>Issue 22: BackupAndRestore, TrialBalanceReport and hospitalHelp.</summary>
     [Collection("app")]
-    public class AdminTests
+    public class AdminTests : IDisposable
     {
         readonly AppFixture fx;
         static bool seeded;
+        // The trial balance lists every voucher of its year, other classes' too: these tests keep to a
+        // financial year of their own.
+        readonly DateTime finYear = CModule.beginFinYear;
         static readonly string Dir = AppFixture.NewTempDir("admin-tests") + "/";
 
         public AdminTests(AppFixture fx)
         {
             this.fx = fx;
+            CModule.beginFinYear = new DateTime(2040, 4, 1);
             // Mono's file dialog keeps the names picked before (~/.mono/mwf_config); once they name files of
             // earlier runs, since removed, it no longer takes the typed path and the test would hang.
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
@@ -38,6 +42,8 @@ namespace School.Tests
             Voucher("ADMT CASH BOX", "ADMT FEES", 1500, May);
             Voucher("ADMT CASH BOX", "ADMT ADVANCE", 200, May);
         }
+
+        public void Dispose() { CModule.beginFinYear = finYear; }
 
         static DateTime May => CModule.beginFinYear.AddMonths(1).AddDays(9);
         static void Voucher(string dr, string cr, double amount, DateTime d)
