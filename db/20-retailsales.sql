@@ -327,7 +327,7 @@ IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'CASH') INSERT INTO accoun
 -- the DISCOUNT ALLOWED account 65 of 02-seed.sql).
 IF NOT EXISTS (SELECT 1 FROM accounts WHERE account = 'SALES')
 INSERT INTO accounts (account, formalName, mainHeadId, subHeadId, balancePeriod, balanceNature, balanceType, accountType, closingBalance, parentAccId, catId, akount, lmyUserId, lmyDate)
-    VALUES ('SALES', 'Sales', 0, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00')
+    VALUES ('SALES', 'Sales', 64, 0, 3, 2, 2, 2, 0, 0, 1, 1, 1, '01-04-17/00:00')
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'salesAccId') INSERT INTO registryTable (fentry, entryValue) SELECT 'salesAccId', CONVERT(varchar(10), accId) FROM accounts WHERE account = 'SALES'
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'cashDiscountAllowedId') INSERT INTO registryTable (fentry, entryValue) VALUES ('cashDiscountAllowedId', '65')
 -- Bill, estimate and return numbers at location 1 (the last number used).

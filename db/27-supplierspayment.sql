@@ -180,3 +180,12 @@ FROM journal j JOIN sources s ON j.srcId = s.srcId
 WHERE (s.entryNo LIKE 'Vr#%' OR s.entryNo LIKE 'Rt#%') AND s.fdate BETWEEN @pFrom AND @pTo AND (j.debitAccId = 1 OR j.creditAccId = 1)
 ORDER BY s.fdate, j.srcId, j.slNo
 GO
+
+-- The titles of the ledger grid's debit and credit columns (g1, g6): the sup* pair in the payment
+-- modes (what was paid to the party, what became payable to it), the cust* pair in the receipt
+-- modes (what became receivable from it, what was received).
+INSERT INTO registryTable (fentry, entryValue) VALUES ('supDebitName', 'Paid');
+INSERT INTO registryTable (fentry, entryValue) VALUES ('supCreditName', 'Payable');
+INSERT INTO registryTable (fentry, entryValue) VALUES ('custDebitName', 'Receivable');
+INSERT INTO registryTable (fentry, entryValue) VALUES ('custCreditName', 'Received');
+GO
