@@ -13,9 +13,10 @@
 -- cashnames, semFeeSub, studentAddresSub, permissionss, userpermissions).
 -- The three primary keys that configureDatabase3 drops by name carry those names here.
 
+-- An account name is unique: Suppliers reads "UQ" in the error of a second one as a duplicate name.
 CREATE TABLE accounts (
     accId smallint IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    account varchar(100),
+    account varchar(100) UNIQUE,
     formalName varchar(100),
     mainHeadId smallint,
     subHeadId smallint,
@@ -723,7 +724,8 @@ CREATE TABLE pobs (
 );
 GO
 
--- configureDatabase adds expenses2.
+-- configureDatabase adds expenses2. An invoice number is unique per supplier: Purchases reads
+-- "no_duplicate" in the error of a second one as a duplicate invoice.
 CREATE TABLE purchaseMaster (
     srcId int NOT NULL PRIMARY KEY,
     entryNo varchar(40),
@@ -746,7 +748,8 @@ CREATE TABLE purchaseMaster (
     receivedById int,
     usarId smallint,
     lmyUserId smallint,
-    lmyDateId int
+    lmyDateId int,
+    CONSTRAINT no_duplicate_invoice_of_supplier UNIQUE (entryNo, accId)
 );
 GO
 

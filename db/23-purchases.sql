@@ -203,7 +203,9 @@ CREATE PROCEDURE edit_account_name_on_accId @pAccount varchar(100), @pAccId smal
 UPDATE accounts SET account = @pAccount, formalName = @pAccount WHERE accId = @pAccId
 SELECT @pAccId
 GO
--- The supplier's details on its account (customers, csb 'S') and its type (category).
+-- The supplier's details on its account (customers, csb 'S') and its type (category). An edit
+-- takes away the supplier's opening balance ('Op. Balance' against account 0), which the page
+-- then writes again.
 CREATE PROCEDURE add_edit_suppliers @pAccId smallint, @pSupplier varchar(100), @pPlaceId smallint, @pStateId smallint, @pPhone varchar(15),
  @pMobile varchar(15), @pEmailId varchar(50), @pFax varchar(50), @pWebsite varchar(50), @pAdress varchar(200), @pCentralStNo varchar(50),
  @pLocalStNo varchar(50), @pCountry varchar(50), @pSupplierType varchar(40), @pContactName varchar(50), @pDesignation varchar(50), @pAdd varchar(1) AS
@@ -217,9 +219,15 @@ IF @pAdd = 'Y'
  VALUES (@pAccId, 'S' + CONVERT(varchar(10), @pAccId), @pSupplier, @pPlaceId, @pStateId, @pPhone, @pMobile, @pEmailId, @pFax, @pWebsite, @pAdress, 0, 'Y',
   @pContactName, 'NA', 0, @pCountryId, 'S', @pLocalStNo, @pDsgnId, @pCentralStNo)
 ELSE
+BEGIN
  UPDATE customers SET customer = @pSupplier, placeId = @pPlaceId, stateId = @pStateId, phone = @pPhone, mobile = @pMobile, emailId = @pEmailId,
   fax = @pFax, website = @pWebsite, adress = @pAdress, contactName = @pContactName, countryId = @pCountryId, tinNo = @pLocalStNo,
   ContactdsgnId = @pDsgnId, cstNo = @pCentralStNo WHERE accId = @pAccId
+ DELETE FROM sources WHERE entryNo = 'Op. Balance'
+  AND srcId IN (SELECT srcId FROM journal WHERE (debitAccId = @pAccId AND creditAccId = 0) OR (creditAccId = @pAccId AND debitAccId = 0))
+ DELETE FROM journal WHERE ((debitAccId = @pAccId AND creditAccId = 0) OR (creditAccId = @pAccId AND debitAccId = 0))
+  AND srcId NOT IN (SELECT srcId FROM sources)
+END
 DELETE FROM customerVsCategory WHERE accId = @pAccId
 IF @pCatId IS NOT NULL INSERT INTO customerVsCategory (accId, catId) VALUES (@pAccId, @pCatId)
 GO

@@ -99,9 +99,10 @@ namespace School
                     qty = r.Cells[qy].Value.ToString().Equals("") ? "0" : r.Cells[qy].Value.ToString();
                     prate = r.Cells[rt].Value.ToString().Equals("") ? "0" : r.Cells[rt].Value.ToString();
 
-                    // A zero rate is refused only when the form's Tag is "purchase". Other uses of
-                    // this form accept free items, but never a zero quantity.
-                    if ((float.Parse(qty) == 0) || ((float.Parse(prate) == 0) && (this.Tag.ToString().Equals("purchase"))))
+                    // A zero rate is refused only when the form's Tag is "purchase" (before the
+                    // ":ctId" of the menu's "purchase:1"). Other uses of this form accept free
+                    // items, but never a zero quantity.
+                    if ((float.Parse(qty) == 0) || ((float.Parse(prate) == 0) && (this.Tag.ToString().Split(':')[0].Equals("purchase"))))
                     {
                         MessageBox.Show("Invalid Quantity/Rate at S#" + (k + 1).ToString()); return;
                     }

@@ -181,11 +181,11 @@ namespace School
             cmdW.Transaction = trans6;
             try
             {
-                if (txtDesignFile.Text.Contains("\\"))
+                if (txtDesignFile.Text.Contains("\\") || txtDesignFile.Text.Contains("/"))
                 {
-                    Ayar2 = this.txtDesignFile.Text.Split('\\');
+                    Ayar2 = this.txtDesignFile.Text.Split('\\', '/');
                     // The last path segment becomes the stored file name. For example,
-                    // C:\docs\list.pdf gives list.pdf.
+                    // C:\docs\list.pdf and /home/docs/list.pdf give list.pdf.
                     fileName2 = Ayar2[Ayar2.Length - 1];
                 }
                 byte[] buffer2 = new byte[99];

@@ -644,6 +644,7 @@ namespace School
         private void btnClear_Click(object sender, EventArgs e)
         {
             clearControls(true, true);
+            oldEntryNo = "";
         }
         /// <summary>
         /// Columns from 1 onward are blanked, so serial numbers in column 0 survive a clear. The

@@ -858,13 +858,15 @@ namespace School
                     cmdW.Parameters.Add("@pAdd", SqlDbType.VarChar, 1).Value = (sender == btnAdd) ? "Y" : "N";
                     cmdW.ExecuteNonQuery();
 
-                    // A zero balance posts nothing. A non-zero balance creates a source dated at
-                    // the start of the financial year and one journal line against supId.
+                    // A zero balance posts nothing. A non-zero balance creates a source named
+                    // 'Op. Balance' (the name the trial balance keeps), dated at the start of the
+                    // financial year, and one journal line against supId. On an edit,
+                    // add_edit_suppliers has taken away the earlier one.
                     if (ob != 0) {
                         cmdW.CommandText = "add_edit_sources";
                         cmdW.Parameters.Clear();
                         cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = 0;
-                        cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar, 50).Value = "";
+                        cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar, 50).Value = "Op. Balance";
                         cmdW.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = CModule.beginFinYear.ToLongDateString();
                         cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;
                         srcId = int.Parse(cmdW.ExecuteScalar().ToString());

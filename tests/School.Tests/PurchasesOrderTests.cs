@@ -86,12 +86,12 @@ namespace School.Tests
         }
 
         /// <summary>The order page, with the approval fields shown or not (read at load only; the
-        /// setting is put back straight after), and supplier category POCAT.</summary>
+        /// seeded setting, not shown, is put back straight after), and supplier category POCAT.</summary>
         Form OpenOrder(bool approval = true)
         {
             Exec("UPDATE registryTable SET entryValue = '" + (approval ? "1" : "0") + "' WHERE fentry = 'showApproval'");
             var f = fx.Open("PurchasesOrder", "menu");
-            Exec("UPDATE registryTable SET entryValue = '1' WHERE fentry = 'showApproval'");
+            Exec("UPDATE registryTable SET entryValue = '0' WHERE fentry = 'showApproval'");
             Pick(f, "cmbCustomerType", "POCAT");
             return f;
         }
@@ -289,6 +289,55 @@ namespace School.Tests
                 Assert.Contains("Duplicate Order No", fx.Messages);
                 Assert.Equal("1", S("SELECT COUNT(*) FROM pOrderMaster WHERE entryNo = '" + no + "'"));
                 Exec("UPDATE locations SET entryValue = '" + no + "' WHERE fentry = 'purOrderNo' AND locationId = 1");   // for the next order
+            }
+            finally { f.Close(); }
+        }
+
+        // Issue 28.6: with the seeded settings an order is made, found and edited with no approval number.
+        [Fact]
+        public void OrderMadeFoundAndEditedWithNoApprovalNumber()
+        {
+            var f = fx.Open("PurchasesOrder", "menu");
+            try
+            {
+                Pick(f, "cmbCustomerType", "POCAT");
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
+                Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "1";
+                fx.Messages.Clear();
+                Click(f, "btnAdd");
+                Assert.Contains("OK..", fx.Messages);
+                string no = Get<ComboBox>(f, "cmbEntryNo").Text;
+                f.Close();
+                f = fx.Open("PurchasesOrder", "menu");
+                Pick(f, "cmbEntryNo", no);
+                Click(f, "btnEntryNoSearch");
+                Get<DataGridView>(f, "g1").Rows[0].Cells[4].Value = "3";
+                fx.Messages.Clear();
+                Click(f, "btnEdit");
+                Assert.Contains("OK..", fx.Messages);
+                Assert.Equal(30.0, Convert.ToDouble(S("SELECT ps.quantity FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = '" + no + "'")));
+            }
+            finally { f.Close(); }
+        }
+
+        // Issue 28.7: after Clear the same order number is found again.
+        [Fact]
+        public void OrderFoundAgainAfterClear()
+        {
+            var f = OpenOrder(approval: false);
+            try
+            {
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
+                var g1 = Get<DataGridView>(f, "g1");
+                g1.Rows[0].Cells[4].Value = "1";
+                Click(f, "btnAdd");
+                string no = Get<ComboBox>(f, "cmbEntryNo").Text;
+                Click(f, "btnEntryNoSearch");
+                Click(f, "btnClear");
+                Assert.Equal("", Cell(g1, 0, 2));
+                Pick(f, "cmbEntryNo", no);
+                Click(f, "btnEntryNoSearch");
+                Assert.Equal("POA1", Cell(g1, 0, 2));
             }
             finally { f.Close(); }
         }

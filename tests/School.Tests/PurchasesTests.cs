@@ -164,15 +164,88 @@ namespace School.Tests
             Get<TextBox>(f, "txtEntryNo").Text = "INV-4";
             string dir = AppFixture.NewTempDir("pm");
             File.WriteAllText(Path.Combine(dir, "list.pdf"), "%PDF-1.4 list");
-            File.WriteAllText(dir + "\\list.pdf", "%PDF-1.4 list");   // the name as the page splits it, where '\' is no separator
             Page(f, "tabPage3");
-            Get<TextBox>(f, "txtDesignFile").Text = dir + "\\list.pdf";
+            Get<TextBox>(f, "txtDesignFile").Text = Path.Combine(dir, "list.pdf");   // a Linux path (issue 28.4)
             Click(f, "btnDesignSubmit");
             Assert.Contains("OK..", fx.Messages);
             var r = AppFixture.Query("SELECT fFilename, imagefile FROM purchaseFile pf JOIN purchaseMaster pm ON pf.srcId=pm.srcId WHERE pm.entryNo='INV-4'").Rows[0];
             Assert.Equal("list.pdf", r[0]);
             Assert.Equal("%PDF-1.4 list", System.Text.Encoding.ASCII.GetString((byte[])r[1]));
             Assert.Equal("Material List: Attached", Get<TabControl>(f, "tabControl1").TabPages["tabPage3"].Text);
+        }
+
+        // Issue 28.2: a supplier's invoice number is taken once.
+        [Fact]
+        public void Invoice_number_taken_twice_for_the_supplier_is_refused()
+        {
+            Click(NewInvoice("INV-5", "1", "5"), "btnAdd");
+            var f = NewInvoice("INV-5", "1", "5");
+            fx.Messages.Clear();
+            Click(f, "btnAdd");
+            Assert.Contains("Duplicate Invoice No", fx.Messages);
+            Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM purchaseMaster WHERE entryNo='INV-5'")));
+        }
+
+        // Issue 28.5: the menu's purchase page ("purchase:1") refuses a zero rate.
+        [Fact]
+        public void Zero_rate_is_refused_on_the_purchase_page()
+        {
+            var f = NewInvoice("INV-6", "2", "0");
+            Click(f, "btnAdd");
+            Assert.Contains("Invalid Quantity/Rate at S#1", fx.Messages);
+            Assert.Equal(0, Convert.ToInt32(S("SELECT COUNT(*) FROM purchaseMaster WHERE entryNo='INV-6'")));
+        }
+
+        /// <summary>A supplier added through the Suppliers page with an opening balance; its account id.</summary>
+        int AddSupplier(string name, string balance)
+        {
+            var f = fx.Open("Suppliers", "menu");
+            Get<TextBox>(f, "txtSupplier").Text = name;
+            Get<TextBox>(f, "txtOpBalance").Text = balance;
+            Click(f, "btnAdd");
+            f.Close();
+            return Convert.ToInt32(S("SELECT accId FROM accounts WHERE account='" + name + "'"));
+        }
+        static string OpeningLines(int acc) => string.Join(";", AppFixture.Query("SELECT j.debitAccId, j.creditAccId, j.amount, s.entryNo FROM journal j JOIN sources s ON j.srcId=s.srcId " +
+            "WHERE (j.debitAccId=" + acc + " AND j.creditAccId=0) OR (j.creditAccId=" + acc + " AND j.debitAccId=0)").Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
+
+        // Issue 28.1: a supplier's name is taken once.
+        [Fact]
+        public void Supplier_name_taken_twice_is_refused()
+        {
+            var f = fx.Open("Suppliers", "menu");
+            Get<TextBox>(f, "txtSupplier").Text = "ACME TRADERS";
+            Click(f, "btnAdd");
+            Assert.Contains("Supplier name already exist ..", fx.Messages);
+            Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM accounts WHERE account='ACME TRADERS'")));
+        }
+
+        // Issue 28.3: an edit writes the opening balance again in place of the earlier one.
+        [Fact]
+        public void Supplier_edited_keeps_one_opening_balance()
+        {
+            int acc = AddSupplier("EPSILON MILLS", "-2500");
+            var f = fx.Open("Suppliers", "menu");
+            var g1 = Get<DataGridView>(f, "g1");
+            int row = Enumerable.Range(0, g1.RowCount - 1).First(i => g1.Rows[i].Cells[2].Value.ToString() == "EPSILON MILLS");
+            g1.CurrentCell = g1.Rows[row].Cells[2];
+            Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(2, row));
+            Assert.Equal("-2500.00", Get<TextBox>(f, "txtOpBalance").Text);
+            Get<TextBox>(f, "txtPhone").Text = "5550202";
+            Click(f, "btnEdit");
+            Assert.Equal("0," + acc + ",2500,Op. Balance", OpeningLines(acc));
+        }
+
+        // Issue 29.9: the trial balance keeps a supplier's opening balance (its registry dates are put back).
+        [Fact]
+        public void Supplier_opening_balance_outlives_the_trial_balance()
+        {
+            int acc = AddSupplier("ZETA PAPERS", "400");
+            var reg = AppFixture.Query("SELECT fentry, entryValue FROM registryTable WHERE fentry IN ('trialBalanceFrom', 'trialBalanceTo')").Rows.Cast<System.Data.DataRow>().ToList();
+            var f = fx.Open("TrialBalanceReport", "menu");
+            Click(f, "btnSearch");
+            foreach (var r in reg) AppFixture.Query("UPDATE registryTable SET entryValue='" + r[1] + "' WHERE fentry='" + r[0] + "'");
+            Assert.Equal(acc + ",0,400,Op. Balance", OpeningLines(acc));
         }
 
         [Fact]
