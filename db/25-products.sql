@@ -263,6 +263,34 @@ CREATE PROCEDURE delete_schedule_on_scheduleId @pScheduleId smallint AS
 DELETE FROM schedules WHERE scheduleId = @pScheduleId
 GO
 
+-- ---------------------------------------------------------------- group names (Commodities)
+-- Adds (@pCyId 0) or changes a commodity. Names are unique, as the pages find a commodity by its name
+-- ("UQ" in the message, as the form expects).
+CREATE PROCEDURE add_edit_commodities @pCyId smallint, @pCommodity varchar(50), @pCode varchar(10), @pInventory char(1) AS
+IF EXISTS (SELECT 1 FROM commodities WHERE commodity = @pCommodity AND cyId <> @pCyId)
+BEGIN
+    RAISERROR('Violation of UNIQUE KEY constraint UQ_commodities_commodity.', 16, 1)
+    RETURN
+END
+IF @pCyId = 0
+    INSERT INTO commodities (commodity, code, inventory) VALUES (@pCommodity, @pCode, @pInventory)
+ELSE
+    UPDATE commodities SET commodity = @pCommodity, code = @pCode, inventory = @pInventory WHERE cyId = @pCyId
+GO
+
+-- The groups that Stock > Products [Man Power] / [Equipment] / [Civil] and Man Power / Equipment Vs
+-- Location find by name, kept out of stock (inventory 'N'), with a category each (Product Groups lists
+-- the inventory groups only), and the time units those pages offer.
+INSERT INTO commodities (commodity, code, inventory) VALUES ('MAN POWER', 'MP', 'N')
+INSERT INTO commodities (commodity, code, inventory) VALUES ('EQUIPMENTS', 'EQ', 'N')
+INSERT INTO commodities (commodity, code, inventory) VALUES ('CIVIL ACTIVITY', 'CA', 'N')
+INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) SELECT 'MAN POWER', 'MP', cyId, 0, 0, 'N' FROM commodities WHERE commodity = 'MAN POWER'
+INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) SELECT 'EQUIPMENTS', 'EQ', cyId, 0, 0, 'N' FROM commodities WHERE commodity = 'EQUIPMENTS'
+INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) SELECT 'CIVIL ACTIVITY', 'CA', cyId, 0, 0, 'N' FROM commodities WHERE commodity = 'CIVIL ACTIVITY'
+INSERT INTO units (unit, upn) VALUES ('DAYS', '1')
+INSERT INTO units (unit, upn) VALUES ('HOURS', '1')
+GO
+
 -- ---------------------------------------------------------------- products of a location (ItemsVsLocation)
 -- S#, itemId, igId, Code, Product Name, Catalogue, Y/N (held at the location), category, code for search.
 CREATE PROCEDURE get_Items_list_on_location_itemGroup @pItemGroup varchar(60), @pLocation varchar(50) AS

@@ -979,7 +979,7 @@ namespace School
         {
             try
             {
-                ItemsManagementLocation frm = new ItemsManagementLocation();
+                ItemsManagement frm = new ItemsManagement(); frm.Tag = "inventory";
                 frm.ShowDialog();
             }
             catch (System.Exception excep)

@@ -121,7 +121,7 @@ namespace School
 
                     string js = DbModule.getSingleFieldT("commodities", "commodity", "cyId=" + iy);
                     
-                    // formLoaded is raised only around this assignment, so setting
+                    // formLoaded is raised only around this assignment (and the fixed one below), so setting
                     // cmbCommodity.Text runs cmbCategory_SelectedIndexChanged once and fills
                     // cmbItemGroup for the default commodity. At all other times during load the
                     // flag stays false, so the location and commodity handlers do nothing.
@@ -134,6 +134,7 @@ namespace School
                 }
                 else if (this.Tag.ToString()=="manpower" || this.Tag.ToString()=="equipment")
                 {
+                   formLoaded = true;
                    if (this.Tag.ToString() == "manpower")
                    {
                        cmbCommodity.Items.Add("MAN POWER"); 
@@ -144,6 +145,7 @@ namespace School
                        cmbCommodity.Items.Add("EQUIPMENTS");
                        cmbCommodity.Text = "EQUIPMENTS"; 
                    }
+                   formLoaded = false;
                 }
                
             }

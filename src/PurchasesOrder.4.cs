@@ -792,7 +792,7 @@ namespace School
         {
             try
             {
-                ItemsManagementLocation im = new ItemsManagementLocation();
+                ItemsManagement im = new ItemsManagement(); im.Tag = "inventory";
                 im.ShowDialog();
             }
             catch (Exception)

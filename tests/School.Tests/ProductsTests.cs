@@ -280,6 +280,61 @@ namespace School.Tests
             Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM units WHERE unit='PTDOZ'")));
         }
 
+        // Issue 31: the help page's Group Names adds and changes a commodity, which Product Groups then offers;
+        // a name twice is refused.
+        [Fact]
+        public void GroupNameIsAddedAndChangedFromTheHelpPage()
+        {
+            Login.logOn(user, 1);
+            var help = fx.Open("hospitalHelp", "menu");
+            using (OnDialog<Commodities>(d =>
+            {
+                Get<TextBox>(d, "txtCommodity").Text = "PT STATIONERY";
+                Get<TextBox>(d, "txtCode").Text = "PS";
+                Get<CheckBox>(d, "chkInventory").Checked = true;
+                Click(d, "btAdd");
+                var g1 = Get<DataGridView>(d, "g1");
+                CellClick(d, "g1", RowOf(g1, 1, "PT STATIONERY"));
+                Get<TextBox>(d, "txtCode").Text = "PX";
+                Click(d, "btChange");
+                Get<TextBox>(d, "txtCommodity").Text = "PT STATIONERY";
+                Get<TextBox>(d, "txtCode").Text = "PY";
+                Click(d, "btAdd");
+            }))
+                Call(help, "lnk_Click", Get<LinkLabel>(help, "lnkGroupNames"), EventArgs.Empty);
+            help.Close();
+            Assert.Contains("Group Name already exists PT STATIONERY", fx.Messages);
+            Assert.Equal("PX", S("SELECT code FROM commodities WHERE commodity='PT STATIONERY' AND inventory='Y'"));
+            Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM commodities WHERE commodity='PT STATIONERY'")));
+            var f = fx.Open("ItemGroupManagement", "NA");
+            Assert.Contains("PT STATIONERY", Get<ComboBox>(f, "cmbCommodity").Items.Cast<object>().Select(x => x.ToString()));
+        }
+
+        // Issue 31: Products [Man Power] finds its group and category and stores the product in DAYS.
+        [Fact]
+        public void ManPowerProductIsAddedInDays()
+        {
+            var f = fx.Open("ItemsManagement", "manpower");
+            Assert.Equal("MAN POWER", Get<ComboBox>(f, "cmbItemGroup").Text);
+            Get<TextBox>(f, "txtItemName").Text = "PT MASON";
+            Get<TextBox>(f, "txtSp1").Text = "800";
+            Click(f, "btnAdd");
+            Assert.Contains("OK..", fx.Messages);
+            Assert.Equal("DAYS", S("SELECT u.unit FROM itemsMaster im JOIN units u ON im.unitId=u.unitId JOIN itemsGroup ig ON im.igId=ig.igId WHERE im.item='PT MASON' AND ig.itemGroup='MAN POWER'"));
+        }
+
+        // Issue 31: Man Power / Equipment Vs Location list the categories of their group.
+        [Fact]
+        public void ManPowerAndEquipmentVsLocationListTheirCategories()
+        {
+            foreach (var mode in new[] { "manpower", "equipment" })
+            {
+                var f = fx.Open("ItemsVsLocation", mode);
+                Assert.Contains(mode == "manpower" ? "MAN POWER" : "EQUIPMENTS", Get<ComboBox>(f, "cmbItemGroup").Items.Cast<object>().Select(x => x.ToString()));
+                f.Close();
+            }
+        }
+
         [Fact]
         public void EntryNumberOfALocationIsEdited()
         {

@@ -429,10 +429,10 @@ namespace School.Tests
                 Assert.Equal("DOZEN", S("SELECT fdata FROM tempMasters WHERE tableName = 'units'"));
                 Assert.NotEqual("", S("SELECT unitId FROM units WHERE unit = 'DOZEN'"));
 
-                bool opened = false;
-                using (OnDialog<ItemsManagementLocation>(d => opened = true))
+                string mode = null;
+                using (OnDialog<ItemsManagement>(d => mode = Convert.ToString(d.Tag)))
                     Click(f, "btnNewItem");
-                Assert.True(opened);
+                Assert.Equal("inventory", mode);
             }
             finally { f.Close(); }
         }
