@@ -812,10 +812,12 @@ FROM materialReturnMaster mm LEFT JOIN teams t ON mm.teamId = t.accId LEFT JOIN 
 WHERE mm.entryNo = @pEntryNo
 GO
 CREATE PROCEDURE select_consumptionMasterDetails_on_entryNo @pEntryNo varchar(50) AS
-SELECT amount 'total', fdate, srcId, remarks, locationId FROM consumptionMaster WHERE entryNo = @pEntryNo
+SELECT m.amount 'total', m.fdate, m.srcId, l.location, m.remarks, m.locationId
+FROM consumptionMaster m LEFT JOIN locationMaster l ON m.locationId = l.locationId WHERE m.entryNo = @pEntryNo
 GO
 CREATE PROCEDURE select_finishedProductsDetails_on_entryNo @pEntryNo varchar(50) AS
-SELECT amount 'total', fdate, srcId, remarks, locationId FROM finishedProductsMaster WHERE entryNo = @pEntryNo
+SELECT m.amount 'total', m.fdate, m.srcId, l.location, m.remarks, m.locationId
+FROM finishedProductsMaster m LEFT JOIN locationMaster l ON m.locationId = l.locationId WHERE m.entryNo = @pEntryNo
 GO
 
 -- ---------------------------------------------------------------- lists

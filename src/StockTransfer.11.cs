@@ -266,9 +266,8 @@ namespace School
                         if (gdr.Cells[bhm].Value.ToString().Equals("Y") && 
                                 batchId.Equals("NA"))
                         { MessageBox.Show("Batch# Compulsory for the Item at S#:" + (row + 1).ToString()); return; }
-                        // The batch id cell must hold a non-empty, non-zero value on every counted
-                        // row.
-                        if ((gdr.Cells[bih].Value.Equals("") || gdr.Cells[bih].Value.Equals("0")))
+                        // Items flagged "Y" in bhm also need a non-empty, non-zero batch id.
+                        if (gdr.Cells[bhm].Value.Equals("Y") && (gdr.Cells[bih].Value.Equals("") || gdr.Cells[bih].Value.Equals("0")))
                         { MessageBox.Show("Invalid Batch# at S#:" + (row + 1).ToString()); return; }
                     }
                     row++;
@@ -460,6 +459,7 @@ namespace School
                         txtTotal.Text = string.Format(fmtStr, dr["total"]);
                         this.dtpDate.Text = dr["fdate"].ToString();
                         srcId = dr["srcId"].ToString();
+                        this.cmbLocationOrTeam.Tag = dr["location"].ToString();
                         this.txtRemarks.Text = (dr["remarks"].ToString().Equals("NA")) ? "" : dr["remarks"].ToString();
                     }
                     dr.Close();

@@ -383,6 +383,7 @@ namespace School
                         txtTotal.Text = string.Format(fmtStr, sdr["total"]);
                         dtpDate.Text = sdr["fdate"].ToString();
                         srcId = sdr["srcId"].ToString();
+                        cmbLocationOrTeam.Tag = sdr["location"].ToString();
                         txtRemarks.Text = sdr["remarks"].ToString().Equals("NA") ? "" : sdr["remarks"].ToString();
                     }
                     sdr.Close();

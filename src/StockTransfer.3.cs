@@ -297,7 +297,7 @@ namespace School
                         {
                             MessageBox.Show("Batch# Compulsory for the Item at S#:" + (i + 1).ToString());
                             return;
-                        }if ((gdrj.Cells[bih].Value.Equals("")) || (gdrj.Cells[bih].Value.Equals("0"))) {
+                        }if (gdrj.Cells[bhm].Value.Equals("Y") && ((gdrj.Cells[bih].Value.Equals("")) || (gdrj.Cells[bih].Value.Equals("0")))) {
                             MessageBox.Show("Invalid Batch# at S#:" + (i + 1).ToString());
                             return;
                         }

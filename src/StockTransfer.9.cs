@@ -98,7 +98,7 @@ namespace School
                             MessageBox.Show("Batch# Compulsory for the Item at S#:" + (itemsCounted + 1).ToString());
                             return;
                         }
-                        if (gdr.Cells[bih].Value.Equals("") || gdr.Cells[bih].Value.Equals("0"))
+                        if (gdr.Cells[23].Value.Equals("Y") && (gdr.Cells[bih].Value.Equals("") || gdr.Cells[bih].Value.Equals("0")))
                         {
                             MessageBox.Show("Invalid Batch# at S#:" + (itemsCounted + 1).ToString());
                             return;

@@ -435,6 +435,71 @@ namespace School.Tests
             Assert.Contains("STR9101", XlsText(Media + "StockTransfer_Report.xls"));
         }
 
+        /// <summary>Picks the cable into the first row by its code and the list, as a user does where the
+        /// batch box is hidden (medicalStore 0), so no batch is picked.</summary>
+        static void PickLine(Form f, int qty)
+        {
+            CellClick(f, "g1", "g1_CellClick", 0, 2);
+            Text(f, "txtIc", "CB3");
+            Call(f, "txtIc_KeyUp", Get<TextBox>(f, "txtIc"), new KeyEventArgs(Keys.D3));
+            Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+            var lvw = Get<ListView>(f, "lvwDetails");
+            lvw.Items[0].Selected = true;
+            Call(f, "lvwDetails_KeyPress", lvw, new KeyPressEventArgs('\r'));
+            Text(f, "txtQy", qty.ToString());
+            Call(f, "txtQy_Leave", Get<TextBox>(f, "txtQy"), EventArgs.Empty);
+        }
+
+        /// <summary>Issue 30.1: with no batch picked for an item that needs none, a second transfer in the
+        /// same window, the edit of a found one and a daily usage are saved.</summary>
+        [Fact]
+        public void VouchersWithoutABatchSavedAgainInTheWindowAndEdited()
+        {
+            Exec("INSERT INTO workOrders (entryNo, fdate, ctId, locationId, work) VALUES ('WO9202', '" + Today + "', 1, 1, 'WIRING')");
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "transfer");
+            Pick(f, "cmbLocationOrTeam", "BRANCH ST");
+            Text(f, "txtEntryNo", "STI9203");
+            PickLine(f, 1);
+            Click(f, "btnAddTransfer");
+            Text(f, "txtEntryNo", "STI9204");
+            PickLine(f, 2);
+            Click(f, "btnAddTransfer");
+            Text(f, "txtEntryNo", "STI9204");
+            Click(f, "btnSearchTransfer");
+            Qty(f, 3);
+            Click(f, "btnEditTransfer");
+            f.Close();
+            f = fx.Open("StockTransfer", "dailyusage:1");
+            Text(f, "txtWoEntryNo", "WO9202");
+            Click(f, "btnSearch");
+            Pick(f, "cmbSupervisor", "SUPERVISOR A");
+            PickLine(f, 4);
+            Click(f, "btnAddDaily");
+            Assert.DoesNotContain(fx.Messages, m => m.StartsWith("Invalid Batch#"));
+            Assert.Equal(before.item - 8, Stock().item);
+        }
+
+        /// <summary>Issue 30.2: Print on a found consumption or finished products voucher writes its PDF.</summary>
+        [Fact]
+        public void FoundConsumptionAndFinishedProductsPrint()
+        {
+            Exec("INSERT INTO consumptionMaster (srcId, entryNo, fdate, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9203, 'RM9203', '" + Today + "', 2, 1, 1, 1, 0, 'NA')");
+            Exec("INSERT INTO consumptionSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9203, 1, 3, " + group + ", 1, 2, 1, " + batch + ", 0)");
+            Exec("INSERT INTO finishedProductsMaster (srcId, entryNo, fdate, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9203, 'FP9203', '" + Today + "', 2, 1, 1, 1, 0, 'NA')");
+            Exec("INSERT INTO finishedProductsSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9203, 1, 3, " + group + ", 1, 2, 1, " + batch + ", 0)");
+            foreach (var (tag, no, search) in new[] { ("consumption", "RM9203", "btnConsumptionSearch"), ("finished", "FP9203", "btnFinishedProductSearch") })
+            {
+                File.Delete(Media + tag + ".pdf");
+                var f = fx.Open("StockTransfer", tag);
+                Text(f, "txtEntryNo", no);
+                Click(f, search);
+                Click(f, "btnPrint");
+                Assert.Contains("COPPER CABLE", PdfText(Media + tag + ".pdf"));
+                f.Close();
+            }
+        }
+
         [Fact]
         public void SavesRefusedForAMissingPartyAnEmptyCartOrTooLittleStock()
         {
