@@ -344,6 +344,7 @@ namespace School
 
                 tempStr = DbModule.getSingleFieldT("admissionMode", "fmode", "modeId=" + cmbAdmnMode.Tag.ToString());
                 cmbAdmnMode.Text = tempStr.Equals("0") ? "-Select One-" : tempStr;
+                cmbAdmnMode.Tag = cmbAdmnMode.Text;
 
                 #endregion
 

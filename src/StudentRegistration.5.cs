@@ -29,7 +29,7 @@ namespace School {
                     txtUsrNo.Tag="0";txtStudentName.Text="";
                     lblNowIn.Text="Now in ";
                     cmbReligion.Text=cmbCaste.Text=cmbCategory.Text="-Select One-";txtGuardian.Text="";
-                    cmbRelation.Text="-Select One-";
+                    cmbRelation.Text="FATHER";
                     // Batch goes back to the default held in its Tag, not to "-Select One-".
                     cmbBatch.Text=cmbBatch.Tag.ToString();
 

@@ -42,9 +42,9 @@ namespace School.Tests
 
 
         /// <summary>Opens the page and registers a student with an auto number; gives the form and the number.</summary>
-        Form Register(string name, string ssId, out string usrNo)
+        Form Register(string name, string ssId, out string usrNo, Form f = null)
         {
-            var f = fx.Open("StudentRegistration", "normal");
+            f = f ?? fx.Open("StudentRegistration", "normal");
             Assert.NotNull(f);
             Get<CheckBox>(f, "chkAuto").Checked = true;
             Text(f, "txtStudentName", name);
@@ -91,6 +91,22 @@ namespace School.Tests
             Click(f, "btnSearchAll7");
             var g = Get<DataGridView>(f, "g7");
             Assert.Contains(Enumerable.Range(0, g.RowCount), r => Convert.ToString(g.Rows[r].Cells[2].Value) == usrNo);
+            f.Close();
+        }
+
+        // Issue 32.1: a student registered after Clear is saved with the page's default admission mode
+        // and relation, and so is found again by number.
+        [Fact]
+        public void RegisteredAfterClearIsFound()
+        {
+            var f = Register("ST GUS", "SS967", out _);
+            Click(f, "btnClear");
+            Register("ST HAL", "SS968", out string usrNo, f);
+            Click(f, "btnClear");
+            Text(f, "txtUsrNo", usrNo);
+            Click(f, "btnSearch");
+            Assert.Equal("ST HAL", Get<TextBox>(f, "txtStudentName").Text);
+            Assert.Equal("FATHER", Get<ComboBox>(f, "cmbRelation").Text);
             f.Close();
         }
 
