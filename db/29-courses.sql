@@ -26,6 +26,12 @@ IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'classNo') INSERT INTO
 IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry = 'prevBatchId') INSERT INTO registryTable (fentry, entryValue) VALUES ('prevBatchId', '0')
 GO
 
+-- The default division (id 1) that Courses gives each standard it activates.
+SET IDENTITY_INSERT divisions ON
+INSERT INTO divisions (divisionId, division) VALUES (1, 'A')
+SET IDENTITY_INSERT divisions OFF
+GO
+
 -- What blocks a removal (DbModule.check4Deletion): column in the foreign table, the table, the name shown.
 IF NOT EXISTS (SELECT 1 FROM deletions WHERE tableName = 'studentCourses')
 INSERT INTO deletions (tableName, ids, foreignTable, msgs) VALUES ('studentCourses', 'courseId;relatedCourseId', 'semesterMaster;semesterNames', 'Standard Activation;Standard Name')

@@ -227,6 +227,11 @@ namespace School.Tests
             string smId = S("SELECT sm.smId FROM semesterMaster sm JOIN semesterNames sn ON sm.semNameId=sn.semNameId WHERE sn.semesterName='IT STD9'");
             Assert.Equal("45", S("SELECT totalSeats FROM semesterMaster WHERE smId=" + smId));
             Assert.Equal("1", S("SELECT COUNT(*) FROM classdivisions WHERE smId=" + smId));
+            // Issue 32.2: the default division shows its name in the class's division list.
+            Pick(f, "cmbBatch5", "2030-2031");
+            Pick(f, "cmbCourse5", "IT COURSE");
+            Pick(f, "cmbSemester5", "IT STD9");
+            Assert.Equal("A", Cell(Get<DataGridView>(f, "g5"), 0, 2));
             var g4 = Get<DataGridView>(f, "g4");
             CellClick(f, "g4", "g4_CellClick", RowOf(g4, 2, "IT STD9"), 1);
             Assert.Equal("3", Get<TextBox>(f, "txtSeatFilled").Text);
