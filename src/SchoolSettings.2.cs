@@ -493,6 +493,156 @@ namespace School {
 		}
 
 		/// <summary>
+		/// Saves the General tab to the entries Load reads it from: the captions, numbering, defaults
+		/// and display flags through update_entryValue, and the exam defaults to the app settings.
+		/// </summary>
+		private void btnSubmit_Click(object sender, EventArgs e) {
+			try {
+				if (saveEntries(new string[,] {
+					{ "courseName", txtCourse.Text }, { "semester", txtSemester.Text }, { "batchName", txtBatch.Text },
+					{ "division", txtDivision.Text }, { "gCurrency", txtCurrency.Text }, { "regNo", txtRegNo.Text },
+					{ "usrNo", txtUsrNo.Text }, { "usrNoPrefix", txtUsrNoPrefix.Text }, { "rollNo", txtRollNo.Text },
+					{ "classNo", txtClassNo.Text }, { "classTeacher", txtClassTeacher.Text },
+					{ "dfMediumId", idOf("subjects", "subjectId", "fsubject", cmbDfMedium.Text) }, { "finYear", cmbFinYear.Text },
+					{ "defaultAdmissionTo", cmbDfSemester.Text }, { "entryAdmissionTo", cmbEntrySemester.Text },
+					{ "institutionType", cmbInstitutionType.Text },
+					{ "regNoEnabled", chkRegNoEnabled.Checked ? "Y" : "N" }, { "rollNoEnabled", chkRollNoEnabled.Checked ? "Y" : "N" },
+					{ "showRegnNo", chkShowRegnNo.Checked ? "1" : "0" }, { "showAdmnNo", chkShowAdmnNo.Checked ? "1" : "0" },
+					{ "showStudentDoJ", chkStudentDoJ.Checked ? "1" : "0" }, { "usrNoAuto", chkUsrNoAuto.Checked ? "1" : "0" },
+					{ "direct2AdmissionRr", chkDirect2AdmissionRr.Checked ? "1" : "0" },
+					{ "allCompLabUser", chkAllCompLabUser.Checked ? "Y" : "N" } }, null)) {
+					DbModule.UpdateAppSettings("dfExamType", idOf("examTypes", "etId", "examType", cmbExamType.Text));
+					DbModule.UpdateAppSettings("dfExamSession", idOf("fSessions", "sessionId", "fSession", cmbSession.Text));
+					DbModule.UpdateAppSettings("dfMaxMark", txtMaxMark.Text);
+				}
+			}
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Saves the Fees and Batches tab: the batches, fee heads, fee type, fee account and flags through
+		/// update_entryValue, and the maximum balance of each fee type shown.
+		/// </summary>
+		private void btnSubmit2_Click(object sender, EventArgs e) {
+			try {
+				saveEntries(new string[,] {
+					{ "prevBatchId", idOf("batchMaster", "bmId", "batchName", cmbPrevBatch.Text) },
+					{ "dfBatchId", idOf("batchMaster", "bmId", "batchName", cmbDfBatch.Text) },
+					{ "nextBatchId", idOf("batchMaster", "bmId", "batchName", cmbNextBatch.Text) },
+					{ "smsMinAmount", txtSmsMinAmount.Text },
+					{ "promoteeAdmnFeeId1", idOf("fees", "feeId", "fee", cmbPromoteeAdmnFee1.Text) },
+					{ "promoteeAdmnFeeId2", idOf("fees", "feeId", "fee", cmbPromoteeAdmnFee2.Text) },
+					{ "promoteeAdmnFeeId3", idOf("fees", "feeId", "fee", cmbPromoteeAdmnFee3.Text) },
+					{ "oldBalanceFeeId", idOf("fees", "feeId", "fee", cmbOldBalanceFee.Text) },
+					{ "compLabFeeId", idOf("fees", "feeId", "fee", cmbLabFee.Text) },
+					{ "vanFeeId", idOf("fees", "feeId", "fee", cmbVanFee.Text) },
+					{ "hostelFeeId", idOf("fees", "feeId", "fee", cmbHostelFee.Text) },
+					{ "tuitionFeeId", idOf("fees", "feeId", "fee", cmbTuitionFee.Text) },
+					// Load selects the fee type by position (the entry minus one), so the position is saved.
+					{ "dfFeeTypeId", cmbFeeType.SelectedIndex < 0 ? null : (cmbFeeType.SelectedIndex + 1).ToString() },
+					{ "feeViaAccId", idOf("accounts", "accId", "account", cmbFeeViaAc.Text) },
+					{ "salesMaxBalance", txtSaleMaxBalance.Text },
+					{ "sameDueDate", chkSameDueDate.Checked ? "Y" : "N" }, { "showHostelFee", chkShowHostelFee.Checked ? "1" : "0" },
+					{ "prevYearCollections", chkPrevYearCollections.Checked ? "Y" : "N" } },
+					new string[,] { { lblBalance1.Text, txtBalance1.Text }, { lblBalance2.Text, txtBalance2.Text },
+						{ lblBalance3.Text, txtBalance3.Text }, { lblBalance4.Text, txtBalance4.Text }, { lblBalance5.Text, txtBalance5.Text } });
+			}
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// Saves the Defaults and Punching tab: the place defaults, the expanded main menu, the customer
+		/// letter and the punching and SMS settings through update_entryValue, the printing flags to the
+		/// app settings.
+		/// </summary>
+		private void cmdOk_Click(object sender, EventArgs e) {
+			try {
+				if (saveEntries(new string[,] {
+					{ "dfNationalityId", idOf("countries", "countryId", "country", cmbNationality.Text) },
+					{ "dfStateId", idOf("states", "stateId", "fstate", cmbState.Text) },
+					{ "dfCityId", idOf("cities", "cityId", "city", cmbCity.Text) },
+					{ "dfPlaceId", idOf("places", "placeId", "place", cmbPlace.Text) },
+					{ "dfTalukId", idOf("taluks", "talukId", "taluk", cmbTaluk.Text) },
+					// Load leaves these lists empty when its block stops earlier (e.g. at a fee type
+					// list with no rows); an unfilled list keeps its entry.
+					{ "menuExpansionNdx", cmbMainMenu3.SelectedIndex < 0 ? null : cmbMainMenu3.SelectedIndex.ToString() },
+					{ "dfCustomerLetter", cmbLetter3.Items.Count == 0 ? null : cmbLetter3.Text },
+					// Load ticks the box for a stored "0".
+					{ "punchingAndSms", chkPunchingAndSms.Checked ? "0" : "1" },
+					{ "sendInSms", chkSendInSms.Checked ? "1" : "0" }, { "sendOutSms", chkSendOutSms.Checked ? "1" : "0" },
+					{ "empPunchingSms", chkEmpPunchingSms.Checked ? "1" : "0" },
+					{ "punchingTimerDelay", txtPunchingDelay.Text }, { "smsTimerDelay", txtSmsDelay.Text } }, null)) {
+					DbModule.UpdateAppSettings("cashDeptPrintContinously", chkCashDeptPrintContinously.Checked ? "1" : "0");
+					DbModule.UpdateAppSettings("cashDeptWinPrintBill", chkCashDeptWinPrintBill.Checked ? "1" : "0");
+				}
+			}
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		/// <summary>
+		/// The id of the row of table whose name column holds name, or "0" when none does (as for
+		/// "-Select One-"), which Load shows as no choice.
+		/// </summary>
+		private string idOf(string table, string id, string nameField, string name) {
+			cmdT.CommandText = "SELECT " + id + " FROM " + table + " WHERE " + nameField + "=@pName";
+			cmdT.Parameters.Clear();
+			cmdT.Parameters.Add("@pName", SqlDbType.VarChar).Value = name;
+			object o = cmdT.ExecuteScalar();
+			return o == null ? "0" : o.ToString();
+		}
+
+		/// <summary>
+		/// Writes each {entry, value} through update_entryValue (a null value leaves its entry) and each {fee type, balance} to the fee
+		/// type's maximum balance, all in one transaction, then reads the company information again, so
+		/// that the financial year read at start (DbModule.setCompanyInfo) follows a saved one. Gives
+		/// false when the save failed and was rolled back.
+		/// </summary>
+		private bool saveEntries(string[,] entries, string[,] balances) {
+			bool saved = false;
+			SqlTransaction tr = DbModule.con.BeginTransaction();
+			cmdW.Transaction = tr;
+			cmdT.Transaction = tr;
+			try {
+				cmdW.CommandText = "update_entryValue";
+				cmdW.Parameters.Clear();
+				cmdW.Parameters.Add("@pFEntry", SqlDbType.VarChar, 50);
+				cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar, 200);
+				for (int i = 0; i < entries.GetLength(0); i++) {
+					if (entries[i, 1] == null) continue;
+					cmdW.Parameters[0].Value = entries[i, 0];
+					cmdW.Parameters[1].Value = entries[i, 1];
+					cmdW.ExecuteNonQuery();
+				}
+				cmdT.CommandText = "UPDATE feeTypes SET maxbalance=@pMaxBalance WHERE feeType=@pFeeType";
+				cmdT.Parameters.Clear();
+				cmdT.Parameters.Add("@pMaxBalance", SqlDbType.Float);
+				cmdT.Parameters.Add("@pFeeType", SqlDbType.VarChar);
+				for (int i = 0; balances != null && i < balances.GetLength(0); i++) {
+					cmdT.Parameters[0].Value = balances[i, 1].Equals("") ? "0" : balances[i, 1];
+					cmdT.Parameters[1].Value = balances[i, 0];
+					cmdT.ExecuteNonQuery();
+				}
+				tr.Commit();
+				saved = true;
+				DbModule.setCompanyInfo();
+				MessageBox.Show("OK..");
+			}
+			catch (Exception ex) {
+				tr.Rollback();
+				MessageBox.Show(ex.Message);
+			}
+			cmdW.Transaction = null;
+			cmdT.Transaction = null;
+			return saved;
+		}
+
+		/// <summary>
 		/// Fills the states of the chosen nationality, and the cities, places and taluks of the
 		/// state shown, selecting the saved defaults (dfStateId, dfCityId, dfPlaceId, dfTalukId).
 		/// </summary>

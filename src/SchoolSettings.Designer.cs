@@ -1529,6 +1529,9 @@ namespace School
             this.Text = "School Settings";
             this.Load += new System.EventHandler(this.SchoolSettings_Load);
             this.btnExcel6.Click += new System.EventHandler(this.btnExcel6_Click);
+            this.btnSubmit.Click += new System.EventHandler(this.btnSubmit_Click);
+            this.btnSubmit2.Click += new System.EventHandler(this.btnSubmit2_Click);
+            this.cmdOk.Click += new System.EventHandler(this.cmdOk_Click);
             this.cmbNationality.SelectedIndexChanged += new System.EventHandler(this.cmbNationality_SelectedIndexChanged);
             ((System.ComponentModel.ISupportInitialize)(this.g6)).EndInit();
             this.tableLayoutPanel20.ResumeLayout(false);

@@ -391,5 +391,40 @@ namespace School.Tests
             f.Close();
         }
 
+        // Issue 33.1: each tab's settings saved to the entries Load reads them from, and a saved
+        // financial year taking effect at once where the code keeps it from the start.
+        [Fact]
+        public void SettingsSavedAndFinancialYearTakesEffect()
+        {
+            var before = AppFixture.Query("SELECT fentry, entryValue FROM registryTable").Rows.Cast<System.Data.DataRow>().ToLookup(r => r[0].ToString(), r => r[1].ToString());
+            string Entry(string e) => S("SELECT entryValue FROM registryTable WHERE fentry='" + e + "'");
+            try
+            {
+                fx.Messages.Clear();
+                var f = fx.Open("SchoolSettings", "menu");
+                Pick(f, "cmbFinYear", "2027-2028");
+                Text(f, "txtClassTeacher", "FP TUTOR");
+                Click(f, "btnSubmit");
+                Assert.Equal(new[] { "2027-2028", "FP TUTOR" }, new[] { Entry("finYear"), Entry("classTeacher") });
+                Assert.Equal(new DateTime(2027, 4, 1), CModule.beginFinYear);
+                Text(f, "txtSmsMinAmount", "250");
+                Click(f, "btnSubmit2");
+                Assert.Equal("250", Entry("smsMinAmount"));
+                Pick(f, "cmbCity", "-Select One-");
+                Click(f, "cmdOk");
+                Assert.Equal("0", Entry("dfCityId"));
+                Assert.Equal(new[] { "OK..", "OK..", "OK.." }, fx.Messages);
+                f.Close();
+            }
+            finally
+            {
+                foreach (System.Data.DataRow r in AppFixture.Query("SELECT fentry, entryValue FROM registryTable").Rows)
+                    if (!before.Contains(r[0].ToString()))
+                        Exec("DELETE FROM registryTable WHERE fentry='" + r[0] + "'");
+                    else if (!before[r[0].ToString()].Contains(r[1].ToString()))
+                        Exec("UPDATE registryTable SET entryValue='" + before[r[0].ToString()].First().Replace("'", "''") + "' WHERE fentry='" + r[0] + "'");
+                DbModule.setCompanyInfo();
+            }
+        }
     }
 }
