@@ -2867,10 +2867,10 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                         totalMarks += float.Parse(mark) * exmWeights[exm];
                         totalWeights += exmWeights[exm];
                     }
-                    // If every exam in the term has weight 0, this divides 0 by 0. For float that
-                    // gives NaN and does not throw.
+                    // If every exam in the term has weight 0 (none held yet), this divides 0 by 0,
+                    // which gives NaN for float: the cell is then left empty.
                     totalMarks = totalMarks / totalWeights;
-                    dgwSemSubjectRow.Cells[c6].Value = string.Format("{0:0.00}", totalMarks);
+                    dgwSemSubjectRow.Cells[c6].Value = totalWeights == 0 ? "" : string.Format("{0:0.00}", totalMarks);
 
                     totalMarks = 0;
                     totalWeights = 0;
@@ -2882,10 +2882,7 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                         totalWeights += exmWeights[exm];
                     }
                     totalMarks = totalMarks / totalWeights;
-                    dgwSemSubjectRow.Cells[c10].Value = string.Format("{0:0.00}", totalMarks);
-
-                    totalMarks = float.Parse(dgwSemSubjectRow.Cells[c6].Value.ToString());
-                    totalMarks += float.Parse(dgwSemSubjectRow.Cells[c10].Value.ToString());
+                    dgwSemSubjectRow.Cells[c10].Value = totalWeights == 0 ? "" : string.Format("{0:0.00}", totalMarks);
                 }
             }
         }

@@ -221,6 +221,9 @@ namespace School.Tests
             Click(r, "btnShowReport");
             Assert.Equal("90", g4.Rows[0].Cells[3].Value.ToString());
             Assert.Equal("Average", g4.Rows[2].Cells[2].Value.ToString());
+            // Issue 33.4: the second half-year has no exam yet, so its total is left empty.
+            Assert.Equal("90.00", Cell(g4, 0, 6));
+            Assert.Equal("", Cell(g4, 0, 10));
             r.GetType().GetMethod("lblExamWeight_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(r, new object[] { null, EventArgs.Empty });
             Assert.Contains("FA1:   10\n", fx.Messages.Last());
             Assert.EndsWith("TOTAL: 10", fx.Messages.Last());
