@@ -67,6 +67,16 @@ namespace School.Tests
         }
         static string Msg(AppFixture fx) => fx.Messages.Count == 0 ? "" : fx.Messages.Last();
 
+        // Issue 33.5: the HR menu offers no Employee Report (the first commit's form has no code to show).
+        [Fact]
+        public void MenuOffersNoEmptyEmployeeReport()
+        {
+            var menu = fx.Main.MainMenuStrip ?? fx.Main.Controls.OfType<MenuStrip>().First();
+            var items = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+            Assert.Contains(items, i => i.Tag.ToString().Split(';')[1] == "SalaryHeads");
+            Assert.DoesNotContain(items, i => i.Tag.ToString().Split(';')[1] == "EmployeeReport");
+        }
+
         [Fact]
         public void HeadsAreAddedEditedAndRemoved()
         {
