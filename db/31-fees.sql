@@ -112,3 +112,26 @@ GO
 CREATE PROCEDURE add_feePaymentSub(@pSrcId int, @pInstalment smallint, @pFeeId smallint, @pFeeAmount float) AS
 INSERT INTO feePaymentSub (srcId, instalment, feeId, feeAmount) VALUES (@pSrcId, @pInstalment, @pFeeId, @pFeeAmount)
 GO
+
+-- The fee types the code names (enum feeTypes; configureDatabase3 maps the letters A/T/E/V/O to
+-- 1, 2, 3, 4, 6 and renames this table to feeTypes) and one fee head for each, since no page of
+-- the program makes them. The Van and Tuition heads take the ids the vanFeeId (1) and
+-- tuitionFeeId (3) settings of the upgrade steps name; cfns/cfos and feeprint are filled by the steps.
+INSERT INTO feeType (feeTypeId, feeType, caption) VALUES (1, 'Admission', 'Admission')
+INSERT INTO feeType (feeTypeId, feeType, caption) VALUES (2, 'Tuition', 'Tuition')
+INSERT INTO feeType (feeTypeId, feeType, caption) VALUES (3, 'Exam', 'Exam')
+INSERT INTO feeType (feeTypeId, feeType, caption) VALUES (4, 'Van', 'Van')
+INSERT INTO feeType (feeTypeId, feeType, caption) VALUES (6, 'Others', 'Others')
+SET IDENTITY_INSERT fees ON
+INSERT INTO fees (feeId, fee, amount, displayOrder) VALUES (1, 'Van Fee', 0, 4)
+INSERT INTO fees (feeId, fee, amount, displayOrder) VALUES (3, 'Tuition Fee', 0, 2)
+INSERT INTO fees (feeId, fee, amount, displayOrder) VALUES (4, 'Admission Fee', 0, 1)
+INSERT INTO fees (feeId, fee, amount, displayOrder) VALUES (5, 'Exam Fee', 0, 3)
+INSERT INTO fees (feeId, fee, amount, displayOrder) VALUES (6, 'Other Fee', 0, 6)
+SET IDENTITY_INSERT fees OFF
+INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (1, 4)
+INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (3, 2)
+INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (4, 1)
+INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (5, 3)
+INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (6, 6)
+GO

@@ -93,7 +93,7 @@ namespace School.Tests
 
         static bool feeSeeded;
 
-        // The class FP STD1 / FP-2031 / FP COURSE with division FPA, a fee type (6, caption FP Fee)
+        // The class FP STD1 / FP-2031 / FP COURSE with division FPA, the seeded fee type 6 (Others)
         // whose fee FP TUITION is due 500 in instalment 1 (already due), and a student on roll with
         // a phone number and nothing paid.
         static void SeedFees()
@@ -108,7 +108,6 @@ namespace School.Tests
                 "SET IDENTITY_INSERT semesterMaster ON;INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (9701, 9701, 9701, 9701, '2030-06-01', '2031-03-31', 40, 1, 0);SET IDENTITY_INSERT semesterMaster OFF;" +
                 "SET IDENTITY_INSERT divisions ON;INSERT INTO divisions (divisionId, division) VALUES (9701, 'FPA');SET IDENTITY_INSERT divisions OFF;" +
                 "INSERT INTO classdivisions (smId, divisionId, roomId, languageId, empId, strength, remarks) VALUES (9701, 9701, 0, 0, 0, 40, 'NA');" +
-                "IF NOT EXISTS (SELECT 1 FROM feeTypes WHERE feeTypeId=6) INSERT INTO feeTypes (feeTypeId, feeType, caption) VALUES (6, 'FP FEE', 'FP Fee');" +
                 "SET IDENTITY_INSERT fees ON;INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (9701, 'FP TUITION', 500, 9, 'Y', 'Y');SET IDENTITY_INSERT fees OFF;" +
                 "INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (9701, 6);" +
                 "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9701, 9701, 1, 6, '2020-01-01');SET IDENTITY_INSERT semFeeMaster OFF;" +
@@ -121,12 +120,12 @@ namespace School.Tests
                 "IF NOT EXISTS (SELECT 1 FROM registryTable WHERE fentry='printingMedia') INSERT INTO registryTable (fentry, entryValue) VALUES ('printingMedia', '" + Media + "');");
         }
 
-        /// <summary>FeePendancyList opened on the FP class and fee type FP FEE, its pending list searched.</summary>
+        /// <summary>FeePendancyList opened on the FP class and fee type Others, its pending list searched.</summary>
         Form PendingList()
         {
             var f = ClassOnTab1();
             var ft = Get<ComboBox>(f, "cmbFeeType");
-            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "Others");
             Click(f, "btnSearchAll");
             return f;
         }
@@ -153,7 +152,7 @@ namespace School.Tests
             Assert.Equal("FP ANN", Cell(g, 0, 4));
             Assert.Equal("500.00", Cell(g, 0, 5));
             Assert.Equal("500.00", Cell(g, 0, 8));
-            Assert.Equal("FP Fee:500.00/-", Cell(g, 0, 16));
+            Assert.Equal("Others:500.00/-", Cell(g, 0, 16));
             f.Close();
         }
 
@@ -178,10 +177,10 @@ namespace School.Tests
             string shown = null;
             using (OnDialog<FeeCollection>(d => shown = Get<TextBox>(d, "txtUsrNo").Text + "|" + Get<ComboBox>(d, "cmbFeeType").Text + "|" + Get<Label>(d, "lblStudent").Text + "|" + Cell(Get<DataGridView>(d, "g1"), 0, 2)))
                 CellClick(f, "g1", "g1_CellClick", 0, 3);
-            Assert.Equal("FP961|FP FEE|FP ANN, FP STD1 FPA|500.00", shown);
+            Assert.Equal("FP961|Others|FP ANN, FP STD1 FPA|500.00", shown);
             fx.Messages.Clear();
             CellClick(f, "g1", "g1_CellClick", 0, 16);
-            Assert.Contains("FP Fee:500.00/-", fx.Messages);
+            Assert.Contains("Others:500.00/-", fx.Messages);
             f.Close();
         }
 
@@ -204,7 +203,7 @@ namespace School.Tests
                 fx.Messages.Clear();
                 Click(f, "btnTransfer");
                 Assert.Contains(fx.Messages, m => m.Contains("[1 O/s Balance Entries Transferred to Next Year]"));
-                Assert.Equal("In Previous Year FP Fee:500.00/-|500.00|N", S("SELECT particulars2 + '|' + CONVERT(varchar, CAST(amount2 AS DECIMAL(9,2))) + '|' + paid FROM studentObSub WHERE studId=9701"));
+                Assert.Equal("In Previous Year Others:500.00/-|500.00|N", S("SELECT particulars2 + '|' + CONVERT(varchar, CAST(amount2 AS DECIMAL(9,2))) + '|' + paid FROM studentObSub WHERE studId=9701"));
                 f.Close();
             }
             finally { DbModule.loginUserId = user; }
@@ -322,7 +321,7 @@ namespace School.Tests
             Pick(f, "cmbCourse" + n, "FP COURSE");
             Pick(f, "cmbBatch" + n, "FP-2031");
             Pick(f, "cmbSemester" + n, "FP STD1");
-            if (n != "5") { var c = Get<ComboBox>(f, "cmbFeeType" + n); c.SelectedItem = c.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE"); }
+            if (n != "5") { var c = Get<ComboBox>(f, "cmbFeeType" + n); c.SelectedItem = c.Items.Cast<DataItem>().First(d => d.dataField == "Others"); }
             return f;
         }
 
@@ -347,7 +346,7 @@ namespace School.Tests
             string rows = null;
             using (OnDialog<InstallmentRates>(d => rows = string.Join("|", Get<DataGridView>(d, "g1").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)))))
                 Click(f, "btnShowChart");
-            Assert.Contains("1|FP FEE|FP TUITION|01-01-2020|500", rows);
+            Assert.Contains("1|Others|FP TUITION|01-01-2020|500", rows);
             f.Close();
         }
 
@@ -394,7 +393,7 @@ namespace School.Tests
         // Issue 33: fee rates entered (InstallmentRates) and fees collected (FeeCollection).
         static bool ratesSeeded;
 
-        // With the FP fee type and its fee FP TUITION: the class IR STD1 (IR COURSE, IR-2031) with an
+        // With the fee type Others and its fee FP TUITION: the class IR STD1 (IR COURSE, IR-2031) with an
         // instalment 5 of 50 put in, and the class FC STD1 of the same year whose instalments 1-3
         // (300 with fine 10, 200, 100; the last not due till 2099) the student FC961 has not paid.
         static void SeedRates()
@@ -422,7 +421,7 @@ namespace School.Tests
                 "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (9741, 9741, 9741, 9741, 1, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
         }
 
-        /// <summary>InstallmentRates from the menu with the class IR STD1 and the fee type FP FEE picked.</summary>
+        /// <summary>InstallmentRates from the menu with the class IR STD1 and the fee type Others picked.</summary>
         Form RatesOfIrClass()
         {
             SeedRates();
@@ -431,7 +430,7 @@ namespace School.Tests
             Pick(f, "cmbBatch", "IR-2031");
             Pick(f, "cmbSemester", "IR STD1");
             var ft = Get<ComboBox>(f, "cmbFeeType");
-            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "Others");
             Application.DoEvents();
             return f;
         }
@@ -475,6 +474,17 @@ namespace School.Tests
             f.Close();
         }
 
+        // A new database's fee types (the first five) each offer their seeded fee head on Fee Rates.
+        [Fact]
+        public void SeededFeeTypesOfferTheirHeads()
+        {
+            var f = RatesOfIrClass();
+            var ft = Get<ComboBox>(f, "cmbFeeType");
+            var heads = ft.Items.Cast<DataItem>().Take(5).ToList().Select(d => { ft.SelectedItem = d; return d.dataField + ":" + Cell(Get<DataGridView>(f, "g2"), 0, 1); });
+            Assert.Equal("Admission:Admission Fee|Tuition:Tuition Fee|Exam:Exam Fee|Van:Van Fee|Others:Other Fee", string.Join("|", heads));
+            f.Close();
+        }
+
         // Issue 33 point 3: Fee Collection shows the student's unpaid instalments, takes the fee due up
         // to the one due today with its fine, less the discount, and saves the receipt; the pending
         // list then counts it in its paid and balance columns.
@@ -485,7 +495,7 @@ namespace School.Tests
             var f = fx.Open("FeeCollection", "menu");
             Text(f, "txtUsrNo", "FC961");
             var ft = Get<ComboBox>(f, "cmbFeeType");
-            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "Others");
             Click(f, "btnShow");
             var g = Get<DataGridView>(f, "g1");
             Assert.Equal("300.00|200.00|100.00", string.Join("|", Enumerable.Range(0, g.RowCount).Select(r => Cell(g, r, 2))));
@@ -508,7 +518,7 @@ namespace School.Tests
             Pick(p, "cmbBatch", "IR-2031");
             Pick(p, "cmbSemester", "FC STD1");
             var pt = Get<ComboBox>(p, "cmbFeeType");
-            pt.SelectedItem = pt.Items.Cast<DataItem>().First(d => d.dataField == "FP FEE");
+            pt.SelectedItem = pt.Items.Cast<DataItem>().First(d => d.dataField == "Others");
             Click(p, "btnSearchAll");
             var g1 = Get<DataGridView>(p, "g1");
             Assert.Equal("FC BEN|510.00|450.00|10.00|50.00", string.Join("|", new[] { 4, 5, 6, 7, 8 }.Select(c => Cell(g1, 0, c))));
