@@ -23,7 +23,9 @@ for i in $(seq 1 100); do
   sleep 0.2
 done
 
-export LANG=en_GB.UTF-8 MONO_IOMAP=all
+# A large nursery makes garbage collections rare: Mono frees fonts on its finalizer thread, which
+# libgdiplus can race with the UI thread's text layout (see README, Known limits under Mono).
+export LANG=en_GB.UTF-8 MONO_IOMAP=all MONO_GC_PARAMS=nursery-size=512m
 if [ -n "${DISPLAY:-}" ]; then
   mono bin/Debug/net48/School.exe
 else
