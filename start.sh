@@ -11,9 +11,10 @@ dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 # upgrade steps, and OpenSubKey returns null when it does not exist.
 csharp -e 'Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();'
 # printingMedia in School.exe.config: the folder the reports are written to, made for the user who
-# starts the program; App.config's value (root's folder) is replaced, a value saved in Settings is kept.
+# starts the program; App.config's value (root's folder), or one that start.sh wrote for another user,
+# is replaced, another value saved in Settings is kept.
 mkdir -p "$HOME/School/printing"
-sed -i "s|key=\"printingMedia\" value=\"/root/School/printing/\"|key=\"printingMedia\" value=\"$HOME/School/printing/\"|" bin/Debug/net48/School.exe.config
+sed -i "s|key=\"printingMedia\" value=\"/[^\"]*/School/printing/\"|key=\"printingMedia\" value=\"$HOME/School/printing/\"|" bin/Debug/net48/School.exe.config
 
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --data ./data --scripts ./db &
 server=$!
