@@ -340,6 +340,20 @@ GO
 IF NOT EXISTS (SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'woDailyConsumptionSub' AND COLUMN_NAME = 'duration') ALTER TABLE woDailyConsumptionSub ADD duration float
 GO
 
+-- A Ref# is unique in each voucher master whose save handler reads "UQ" in the error of a second one as a duplicate Ref#.
+ALTER TABLE transferMaster ADD CONSTRAINT UQ_transferMaster_entryNo UNIQUE (entryNo)
+GO
+ALTER TABLE receiptMaster ADD CONSTRAINT UQ_receiptMaster_entryNo UNIQUE (entryNo)
+GO
+ALTER TABLE materialIssueMaster ADD CONSTRAINT UQ_materialIssueMaster_entryNo UNIQUE (entryNo)
+GO
+ALTER TABLE materialReturnMaster ADD CONSTRAINT UQ_materialReturnMaster_entryNo UNIQUE (entryNo)
+GO
+ALTER TABLE consumptionMaster ADD CONSTRAINT UQ_consumptionMaster_entryNo UNIQUE (entryNo)
+GO
+ALTER TABLE finishedProductsMaster ADD CONSTRAINT UQ_finishedProductsMaster_entryNo UNIQUE (entryNo)
+GO
+
 -- ---------------------------------------------------------------- lines, with their stock movement
 
 CREATE PROCEDURE add_transferSub_edit_itemsBatchStock_edit_itemstock @pSrcId int, @pItemId int, @pIgId int, @pQuantity float, @pRate float, @pSlNo int,

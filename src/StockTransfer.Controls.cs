@@ -450,6 +450,7 @@ namespace School
             this.chkAuto.Location = new Point(295, 16);
             this.chkAuto.Size = new Size(60, 20);
             this.chkAuto.Text = "Auto";
+            this.chkAuto.Checked = true;
             // btnReturnAdd
             this.btnReturnAdd.Name = "btnReturnAdd";
             this.btnReturnAdd.Location = new Point(10, 20);

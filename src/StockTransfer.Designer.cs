@@ -542,6 +542,8 @@ namespace School
 
                     btnSearch.Top = txtWoEntryNo.Top; btnSearch.Left = txtWoEntryNo.Left + txtWoEntryNo.Width + 5;
                     lblRefNo.Visible = false; txtEntryNo.Visible = false; chkAuto.Visible = false;
+                    // The Ref# here is Workorder#/n, drawn by no counter: the hidden Auto box advances none.
+                    chkAuto.Checked = false;
                     lblLocationOrTeam.Visible = false; lblDate.Visible = false; dtpDate.Visible = false;
                     label1.Visible = false; txtRemarks.Visible = false; lblNameInPrint.Visible = false;
                     txtHeading.Visible = false; cmbLocationOrTeam.Visible = false;

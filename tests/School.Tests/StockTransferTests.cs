@@ -60,13 +60,21 @@ namespace School.Tests
             Get<TextBox>(f, "txtTotal").Text = (qty * 2).ToString();
         }
 
+        /// <summary>Opens the page with its Auto box unticked, as a user does before typing a Ref#.</summary>
+        Form Typed(string tag)
+        {
+            var f = fx.Open("StockTransfer", tag);
+            Get<CheckBox>(f, "chkAuto").Checked = false;
+            return f;
+        }
+
         static void Qty(Form f, int qty) => Get<DataGridView>(f, "g1").Rows[0].Cells[3].Value = qty.ToString();
 
         [Fact]
         public void ItemLineEnteredByCodeWithItsBatchRowsEditedAndSaved()
         {
             var before = Stock();
-            var f = fx.Open("StockTransfer", "transfer");
+            var f = Typed("transfer");
             var g1 = Get<DataGridView>(f, "g1");
             Pick(f, "cmbLocationOrTeam", "BRANCH ST");
             Text(f, "txtEntryNo", "STI9201");
@@ -159,6 +167,35 @@ namespace School.Tests
             Assert.Equal("0", S("SELECT COUNT(*) FROM transferMaster WHERE srcId=" + src));
         }
 
+        /// <summary>Issue 36: transfers saved in turn in one window take the next Ref# each; a typed Ref# that
+        /// is used is refused as a duplicate.</summary>
+        [Fact]
+        public void TransfersSavedInTurnTakeTheNextRefAndAUsedTypedRefIsRefused()
+        {
+            var before = Stock();
+            var f = fx.Open("StockTransfer", "transfer");
+            var no = Get<TextBox>(f, "txtEntryNo");
+            string first = no.Text;
+            Pick(f, "cmbLocationOrTeam", "BRANCH ST");
+            Line(f, 1);
+            Click(f, "btnAddTransfer");
+            string second = no.Text;
+            Assert.Equal("T" + (int.Parse(first.Substring(1)) + 1), second);
+            Line(f, 1);
+            Click(f, "btnAddTransfer");
+            Assert.Equal("2", S("SELECT COUNT(*) FROM transferMaster WHERE entryNo IN ('" + first + "', '" + second + "')"));
+            Moved(before, -2);
+
+            Get<CheckBox>(f, "chkAuto").Checked = false;
+            Text(f, "txtEntryNo", first);
+            Line(f, 1);
+            fx.Messages.Clear();
+            Click(f, "btnAddTransfer");
+            Assert.Contains("[SOLUTION!] in Settings Page, Change Ref# Sequence.. ", fx.Messages);
+            Assert.Equal("1", S("SELECT COUNT(*) FROM transferMaster WHERE entryNo='" + first + "'"));
+            Moved(before, -2);
+        }
+
         [Fact]
         public void TransferRemovedWithAutoReceiptTickedButNoReceiptTellsItAndStillGoes()
         {
@@ -180,7 +217,7 @@ namespace School.Tests
         public void ReceiptOnItsOwnSavedLoadedEditedAndRemoved()
         {
             var before = Stock();
-            var f = fx.Open("StockTransfer", "receipt");
+            var f = Typed("receipt");
             Pick(f, "cmbLocationOrTeam", "BRANCH ST");
             Text(f, "txtEntryNo", "SRC9201");
             Line(f, 4);
@@ -211,7 +248,7 @@ namespace School.Tests
             Exec("INSERT INTO transferSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9102, 1, 3, " + group + ", 4, 2, 1, " + batch + ", 0)");
             var before = Stock(2);
             Login.logOn(1, 2);
-            var f = fx.Open("StockTransfer", "receipt:1");
+            var f = Typed("receipt:1");
             Pick(f, "cmbLocationOrTeam", S("SELECT location FROM locationMaster WHERE locationId=1"));
             Assert.Contains("STR9102", Get<ComboBox>(f, "cmbTransferEntryNo4Receipt").Items.Cast<string>());
             Pick(f, "cmbTransferEntryNo4Receipt", "STR9102");
@@ -229,7 +266,7 @@ namespace School.Tests
         public void IssueToTeamSavedLoadedEditedAndRemoved()
         {
             var before = Stock();
-            var f = fx.Open("StockTransfer", "issue");
+            var f = Typed("issue");
             Pick(f, "cmbLocationOrTeam", "ST TEAM A");
             Pick(f, "cmbMrEntryNo", "MI9201");
             Line(f, 2);
@@ -255,7 +292,7 @@ namespace School.Tests
         public void ReturnFromTeamSavedLoadedEditedAndRemoved()
         {
             var before = Stock();
-            var f = fx.Open("StockTransfer", "return");
+            var f = Typed("return");
             Pick(f, "cmbLocationOrTeam", "ST TEAM A");
             Pick(f, "cmbMrEntryNo", "RT9201");
             Line(f, 2);
@@ -280,7 +317,7 @@ namespace School.Tests
         public void ConsumptionSavedLoadedEditedAndRemoved()
         {
             var before = Stock();
-            var f = fx.Open("StockTransfer", "consumption");
+            var f = Typed("consumption");
             Text(f, "txtEntryNo", "RM9201");
             Line(f, 4);
             Click(f, "btnAddConsumption");
@@ -302,7 +339,7 @@ namespace School.Tests
         public void FinishedProductsSavedLoadedEditedAndRemoved()
         {
             var before = Stock();
-            var f = fx.Open("StockTransfer", "finished");
+            var f = Typed("finished");
             Text(f, "txtEntryNo", "FP9201");
             Line(f, 3);
             Click(f, "btnAddFinishedProduct");
@@ -368,7 +405,7 @@ namespace School.Tests
                 string req = S("SELECT srcId FROM woMaterialRequestMaster WHERE entryNo='MQ9201'");
                 Exec("INSERT INTO woMaterialRequestSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (" + req + ", 1, 3, " + group + ", 2, 2, 1, " + batch + ", 0)");
                 var before = Stock();
-                var f = fx.Open("StockTransfer", "issue:1");
+                var f = Typed("issue:1");
                 Pick(f, "cmbMrEntryNo", "MQ9201");
                 Click(f, "btnIssueSearch");
                 Assert.Equal("ST TEAM A", Get<ComboBox>(f, "cmbLocationOrTeam").Text);
@@ -457,7 +494,7 @@ namespace School.Tests
         {
             Exec("INSERT INTO workOrders (entryNo, fdate, ctId, locationId, work) VALUES ('WO9202', '" + Today + "', 1, 1, 'WIRING')");
             var before = Stock();
-            var f = fx.Open("StockTransfer", "transfer");
+            var f = Typed("transfer");
             Pick(f, "cmbLocationOrTeam", "BRANCH ST");
             Text(f, "txtEntryNo", "STI9203");
             PickLine(f, 1);
