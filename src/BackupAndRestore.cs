@@ -583,6 +583,7 @@ namespace School
             SqlConnection conn = new SqlConnection();
             string dbname = "";
             string tmpconn = "";
+            bool singleUser = false;
             try
             {
 
@@ -628,6 +629,7 @@ namespace School
                 // needs because it cannot replace a database in use.
                 cmd.CommandText = "ALTER DATABASE " + QuoteName(dbname) + " SET Single_User WITH Rollback Immediate";
                 cmd.ExecuteNonQuery();
+                singleUser = true;
 
                 // The timeout is set after the ALTER, so only RESTORE and the later statements get
                 // the user's value.
@@ -638,8 +640,8 @@ namespace School
                 cmd.ExecuteNonQuery();
                 cmd.Parameters.Clear();
 
-                // Returns the database to normal multi-user access. It is skipped if RESTORE
-                // throws.
+                // Returns the database to normal multi-user access. If RESTORE throws, the catch
+                // below does this instead.
                 cmd.CommandText = "ALTER DATABASE " + QuoteName(dbname) + " SET Multi_User";
                 cmd.ExecuteNonQuery();
 
@@ -652,6 +654,18 @@ namespace School
             }
             catch (System.Exception ex)
             {
+                if (singleUser)
+                {
+                    try
+                    {
+                        cmd.Parameters.Clear();
+                        cmd.CommandText = "ALTER DATABASE " + QuoteName(dbname) + " SET Multi_User";
+                        cmd.ExecuteNonQuery();
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                }
                 try { if (DbModule.con.State != ConnectionState.Open) DbModule.con.Open(); } catch (System.Exception) { }
                 MessageBox.Show(ex.Message.ToString() + "\n\n[Solution: Increase Backup Time]", "ERROR! [BACKUP]", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -674,6 +688,14 @@ namespace School
                     MainForm f3 = (MainForm)Application.OpenForms["MainForm"];
                     CModule.updating = true;
                     f3.Close();
+                }
+                else
+                {
+                    timer1.Enabled = false;
+                    mainPgbar.Visible = false;
+                    mainStatus.Items[4].Text = CModule.softwareBy;
+                    mainStatus.Items[4].ForeColor = Color.Black;
+                    btnRestore.Enabled = btnclose.Enabled = true;
                 }
             }
             catch (System.Exception ex)
