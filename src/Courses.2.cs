@@ -313,6 +313,7 @@ namespace School
             catch ( System.Exception error )
             {
                 MessageBox.Show(error.Message.ToString());
+                return;
             }
             // The confirmation is asked only when askB4SavingIm is set. Anything but No goes
             // ahead.
