@@ -146,12 +146,10 @@ namespace School
                     {
                         cmbPrmoSem3.Text = g3.CurrentRow.Cells[pm3].Value.ToString();
                     }
+                    btnAddStandard.Enabled = false;
+                    btnEditStandard.Enabled = true;
+                    btnRemoveStandard.Enabled = true;
                 }
-                // The buttons switch to edit mode even when the click was on the header or the
-                // new-row, leaving clickedSemnameId as it was.
-                btnAddStandard.Enabled = false;
-                btnEditStandard.Enabled = true;
-                btnRemoveStandard.Enabled = true;
             }
             catch (Exception err)
             {
@@ -424,10 +422,10 @@ namespace School
                     {
                         txtRemarks.Text = g5.CurrentRow.Cells[8].Value.ToString();
                     }
+                    btnAddDiv.Enabled = false;
+                    btnEditDiv.Enabled = true;
+                    btnRemoveDiv.Enabled = true;
                 }
-                btnAddDiv.Enabled = false;
-                btnEditDiv.Enabled = true;
-                btnRemoveDiv.Enabled = true;
             }
             catch (Exception)
             {
@@ -602,7 +600,8 @@ namespace School
                 cmdT.CommandText = sQry;
                 cmdT.Parameters.Clear();
                 cmdT.Parameters.Add("@batchName", SqlDbType.VarChar).Value = cmbBatch4.Text;
-                SqlDataReader rsRes = cmdT.ExecuteReader();
+                using (SqlDataReader rsRes = cmdT.ExecuteReader())
+                {
                 // If several batches share a name, the last row read wins.
                 while (rsRes.Read())
                 {
@@ -610,6 +609,7 @@ namespace School
                     dtpTo4.Text = rsRes["dateto"].ToString();
                 }
                 rsRes.Close();
+                }
             }
             catch (Exception err)
             {
