@@ -234,7 +234,7 @@ namespace School
         {
             SqlDataAdapter da = new SqlDataAdapter();
             DataSet ds = new DataSet(); SqlDataReader dr = null; DataRow dr1 = null; string msg = "";
-            string[] smIdsInBatch = null; int batchlen = 0; string prevBatch = "0"; string semNameId = "0";
+            string[] smIdsInBatch = new string[0]; int batchlen = 0; string prevBatch = "0"; string semNameId = "0";
             string newSemId = "0"; string relatedCourseId = "0"; string newPans = "0"; string newBmId = "0";
             bool semCreated = false; bool divCreated = false;
             string[] arr1;
@@ -280,6 +280,8 @@ namespace School
             }
             catch (Exception)
             {
+                MessageBox.Show("Invalid Batch Name " + txtBatch.Text + ", See Example Given..", "Error!!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
             }
 
             // Reads the model batch's semester rows before the write transaction opens, so these
@@ -318,8 +320,8 @@ namespace School
             // not when this handler is invoked for another sender.
             if (chkCreateSemester.Checked == true && sender == btnAddBatch)
             {
-                // smIdsInBatch stays null when the read above failed or returned no row, so this
-                // length check depends on that read having produced a value.
+                // smIdsInBatch stays empty when the read above failed or returned no row, so this
+                // length check then takes the "not found" branch.
                 if (smIdsInBatch.Length > 0)
                 {
                     msg = smIdsInBatch.Length + " " + lblSemester4.Text.Replace("*", "") + "[s]  will also be created for " + txtBatch.Text + ", Continue?";
@@ -471,8 +473,8 @@ namespace School
                         dtpDateTo2.Text = g2.CurrentRow.Cells[4].Value.ToString();
                     if (g2.CurrentRow.Cells[5].Value.ToString() != "")
                         txtDisplayOrder.Text = g2.CurrentRow.Cells[5].Value.ToString();
+                    btnAddBatch.Enabled = false; btnEditBatch.Enabled = true; btnRemoveBatch.Enabled = true;
                 }
-                btnAddBatch.Enabled = false; btnEditBatch.Enabled = true; btnRemoveBatch.Enabled = true;
             }
             catch (Exception mye)
             {
