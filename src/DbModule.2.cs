@@ -549,7 +549,7 @@ namespace School
                                                     "AS " +
                                                     " SELECT  e.employeeId,0 'S#',e.employeeNo,e.employee,a.phone " +
                                                     " FROM employees e left join employeeAddressSub a on e.employeeId=a.employeeId " +
-                                                    " WHERE e.designationId=(select designationId from designations where designation in (@pDesignation,@pDsgn2,@pDsgn3,@pDsgn4,@pDsgn5)) ORDER BY employee";
+                                                    " WHERE e.designationId in (select designationId from designations where designation in (@pDesignation,@pDsgn2,@pDsgn3,@pDsgn4,@pDsgn5)) ORDER BY employee";
                     cmdT.CommandText = sqlQuery; cmdT.ExecuteNonQuery();
 
 
@@ -1114,8 +1114,6 @@ namespace School
                 "on a.accId=j.debitAccId OR a.accId=j.creditAccId where accId in(select accId from accountVsCategory where catId=@pCatId) " +
                 " and a.subHeadId in (select headId from heads where headtype='U' and head in ('CASH AT BANK','BANK WITH OVERDRAFT'))";
 
-                    sqlQuery += " group by catId";
-
                     cmdT.CommandText = sqlQuery;
                     cmdT.ExecuteNonQuery();
 
@@ -1154,9 +1152,8 @@ namespace School
                     cmdT.CommandText = sqlQuery;
                     cmdT.ExecuteNonQuery();
 
-                    // Here the default user range starts at 1, not 0. Users are matched with IN on
-                    // the two bounds, so with 'NA' only user ids 1 and 9999 count, not the whole
-                    // range.
+                    // Here the default user range starts at 1, not 0. Users are matched with
+                    // BETWEEN on the two bounds, so with 'NA' every user id from 1 to 9999 counts.
                     sqlQuery = "ALTER PROC select_count_journal_entries_between_dates_on_accId(@pAccId smallint,@pFrom smalldatetime, " +
                         " @pTo smalldatetime,@pSubFirmId smallint=0,@pUsar varchar(40)='NA') as " +
                         " declare @pEntries smallint, @pUsarId1 smallint,@pUsarId2 smallint;" +
@@ -1168,7 +1165,7 @@ namespace School
                         "       left join accounts ca on j.creditAccId =ca.accId " +
                         " join sources s on j.srcId=s.srcId left join users u on j.usarId=u.userId " +
                         " where ((j.debitAccId=@pAccId and j.creditAccId=1) OR  (j.debitAccId=1 and j.creditAccId=@pAccId)) AND   " +
-                        " s.fdate between @pFrom and @pTo and j.usarId in(@pUsarId1,@pUsarId2)) end  " +
+                        " s.fdate between @pFrom and @pTo and j.usarId between @pUsarId1 and @pUsarId2) end  " +
                         " else  " +
                         " begin set @pEntries=(select count(*) from journal j " +
                         " left join accounts da on j.debitAccId =da.accId   " +
@@ -1176,7 +1173,7 @@ namespace School
                         " join sources s on j.srcId=s.srcId " +
                         " left join users u on j.usarId=u.userId where ((j.debitAccId=@pAccId and j.creditAccId=1) OR  " +
                         " (j.debitAccId=1  and j.creditAccId=@pAccId)) AND s.fdate between @pFrom and @pTo and j.subFirmId=@pSubFirmId  " +
-                        " and j.usarId in(@pUsarId1,@pUsarId2)) end  " +
+                        " and j.usarId between @pUsarId1 and @pUsarId2) end  " +
                         " if @pEntries is null set @pEntries=0 select @pEntries";
                     cmdT.CommandText = sqlQuery;
                     cmdT.ExecuteNonQuery();
@@ -1198,7 +1195,7 @@ namespace School
                         " left join sources s on j.srcId=s.srcId  " +
                         " left join users u on j.usarId=u.userId " +
                         " where ((j.debitAccId=@pAccId and j.creditAccId=1) OR (j.debitAccId=1 and j.creditAccId=@pAccId))   " +
-                        " AND s.fdate between @pFrom and @pTo and j.usarId in(@pUsarId1,@pUsarId2)" +
+                        " AND s.fdate between @pFrom and @pTo and j.usarId between @pUsarId1 and @pUsarId2" +
                         " ORDER BY fdate,j.slNo" +
                         " else   " +
                         " select j.srcId,entryNo +'/'+     " +
@@ -1212,8 +1209,8 @@ namespace School
                         " join sources s on j.srcId=s.srcId" +
                         "  left join users u on j.usarId=u.userId " +
                         "  where ((j.debitAccId=@pAccId and j.creditAccId=1) OR (j.debitAccId=1 and j.creditAccId=@pAccId))   " +
-                        "	AND s.fdate between @pFrom and @pTo and j.subFirmId=@pSubFirmId and j.usarId in(@pUsarId1," +
-                        "	@pUsarId2)    ORDER BY fdate,j.slNo";
+                        "	AND s.fdate between @pFrom and @pTo and j.subFirmId=@pSubFirmId and j.usarId between @pUsarId1 and " +
+                        "	@pUsarId2    ORDER BY fdate,j.slNo";
                     cmdT.CommandText = sqlQuery;
                     cmdT.ExecuteNonQuery();
 
