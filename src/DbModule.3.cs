@@ -300,14 +300,14 @@ namespace School
                               " IF @pAmId=0 " +
                               "	BEGIN" +
                               "	    set @pLabUser=(select entryValue from registrytable where fentry='allCompLabUser')" +
-                              "    INSERT INTO admissionMaster(admissionNo,studId,smId,divisionId,statusId,statusDate, " +
+                              "    INSERT INTO admissionMaster(admissionNo,studId,smId,divisionId,statusId,statusDate,joinDate, " +
                               "  lmyUserId,regnNo,admissionDate,remarks,newAdmn,vanFee,classNo,vanUser,cLabUser,tfExempted,lmyDateId)" +
-                              "	VALUES(@pAdmissionNo,@pStudId,@pSmId,@pDivisionId,@pStatusId,@pAdmissionDate, " +
+                              "	VALUES(@pAdmissionNo,@pStudId,@pSmId,@pDivisionId,@pStatusId,@pStatusDate,@pJoiningDate, " +
                               "	@pLmyUserId,@pRegnNo,@pAdmissionDate,@pRemarks,@pNewAdmn,@pVanFee,@pClassNo,'N',@pLabUser,'N',@pLmyDateId)" +
                               " IF @@ROWCOUNT=1 SELECT @@IDENTITY ELSE SELECT -1" +
                               " END ELSE" +
                               "	 begin" +
-                              "	UPDATE admissionMaster SET admissionNo=@pAdmissionNo,statusId=@pStatusId,statusDate=@pAdmissionDate,  " +
+                              "	UPDATE admissionMaster SET admissionNo=@pAdmissionNo,statusId=@pStatusId,statusDate=@pStatusDate,joinDate=@pJoiningDate,  " +
                               "  lmyUserId=@pLmyUserId,regnNo=@pRegnNo,admissionDate=@pAdmissionDate,remarks=@pRemarks, newAdmn=@pNewAdmn,classNo=@pClassNo,lmyDateId=@pLmyDateId" +
                               " WHERE amId=@pAmId SELECT @pAmId END" +
                               " if @pUpdateStudentMaster='Y' " +
@@ -653,11 +653,11 @@ namespace School
                 cmdT.ExecuteNonQuery();
             }
 
-            // Adds the suffix " KIT" to every bundle name. The check for 'I STD KIT' stops the
-            // suffix from being appended again once it has been applied.
+            // Adds the suffix " KIT" to every bundle name that does not already end with it, so
+            // the suffix is never appended twice.
             if (getSingleFieldT("bundleMaster", "COUNT(*) 'entries'", "bundle='I STD KIT'") == "0")
             {
-                cmdText = "update bundleMaster set bundle=bundle+' KIT'";
+                cmdText = "update bundleMaster set bundle=bundle+' KIT' where bundle not like '% KIT'";
                 cmdT.CommandText = cmdText;
                 cmdT.ExecuteNonQuery();
             }
