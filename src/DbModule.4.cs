@@ -308,12 +308,12 @@ namespace School
                               "		IF @pOrderByClassNo='Y'   \t select '' 'sl', sm.studId,amId,0 'divisionId',usrNo,student+' '+case gender when 'M' then 'S/o ' else 'D/o ' end + father 'student', " +
                               "		gender,convert(varchar,dob,103) 'DoB',admissionNo,regnNo,division,ps.mobile, " +
                               "		case classNo when 0 then '' else classNo end 'classNo',tfRate,ss.statuse'Status',b.busNo,am.vanFee  from admissionMaster am join studentMaster sm on am.studId=sm.studId  " +
-                              "  left join studentParentSub ps on am.studId=ps.studId left join divisions d on am.divisionId=d.divisionId left join marksub ms on am.studId=ms.studId  left join studentStatus ss on am.statusId=ss.statusId left join buses b on sm.busId=b.busId where am.smId=@pSmId and am.divisionId=0 and sm.statusId=@pRollStatusId and am.statusId in(2,4,5,11,13) ORDER BY classNo" +
+                              "  left join studentParentSub ps on am.studId=ps.studId left join divisions d on am.divisionId=d.divisionId left join (select distinct studId from marksub) ms on am.studId=ms.studId  left join studentStatus ss on am.statusId=ss.statusId left join buses b on sm.busId=b.busId where am.smId=@pSmId and am.divisionId=0 and sm.statusId=@pRollStatusId and am.statusId in(2,4,5,11,13) ORDER BY classNo" +
                               " else   select '' 'sl',sm.studId,amId,0 'divisionId',usrNo,student+' '+case gender when 'M' then 'S/o ' else 'D/o ' end + father 'student', " +
                               "		gender,convert(varchar,dob,103) 'DoB',admissionNo,regnNo,division,ps.mobile, " +
                               "		case classNo when 0 then '' else classNo end 'classNo',tfRate,ss.statuse'Status',b.busNo,am.vanFee from admissionMaster am join studentMaster sm on am.studId=sm.studId" +
                               "  left join studentParentSub ps on am.studId=ps.studId left join divisions d on am.divisionId=d.divisionId " +
-                              "  left join marksub ms on am.studId=ms.studId  left join studentStatus ss on am.statusId=ss.statusId left join buses b on sm.busId=b.busId" +
+                              "  left join (select distinct studId from marksub) ms on am.studId=ms.studId  left join studentStatus ss on am.statusId=ss.statusId left join buses b on sm.busId=b.busId" +
                               "  where am.smId=@pSmId and am.divisionId=0 and sm.statusId=@pRollStatusId and am.statusId in(2,4,5,11,13) ORDER BY sm.student end END";
                     cmdT.CommandText = myDbQry;
                     cmdT.ExecuteNonQuery();
