@@ -69,14 +69,14 @@ namespace School {
     + fieldValue + " WHERE " + condition;
     cmdW.ExecuteNonQuery();
    }
-   catch (Exception) {}
+   catch (Exception) { throw; }
   }
   public static void deleteFromTable(string tableName, string condition) {
    try {
     cmdW.CommandText = "DELETE FROM " + tableName + " WHERE " + condition;
     cmdW.ExecuteNonQuery();
    }
-   catch (Exception) { }
+   catch (Exception) { throw; }
   }
 
   public static int getItemId(string itemCode) {
@@ -213,6 +213,7 @@ namespace School {
       if (nao > 0) returnValue = 2;
       else {
        cmdR.CommandText = "check_batchNoExists_on_itemId_IgId_batchNo";
+       cmdR.Parameters["@pBatchNo"].Value = batchNo;
        int nce = int.Parse(cmdR.ExecuteScalar().ToString());
        returnValue = nce == 0 ? 1 : 3;
       }
@@ -635,6 +636,7 @@ namespace School {
     dr.Close();
    }
    catch (Exception) { }
+   finally { if (dr != null) dr.Close(); }
    return obdecimal;
   }
   public static string getNetRefNoWithYear(string entryNo) {
