@@ -537,7 +537,7 @@ namespace School
                                 "select 0 'S#',sm.entryNo+'-'+convert(varchar,s.fdate,3) 'ref#',s.entryNo2, " +
                                 "case when @pDc=2 then convert(varchar,CAST(received AS DECIMAL(12,2))) else convert(varchar,CAST(received AS DECIMAL(12,3))) end 'receipt', " +
                                 "case when @pDc=2 then convert(varchar,CAST(0 AS DECIMAL(12,2))) else convert(varchar,CAST(0 AS DECIMAL(12,3))) end 'payment', " +
-                                "case when @pDc=2 then convert(varchar,CAST(amount-expenses+expenses2+expfromParty AS DECIMAL(12,2))) else convert(varchar,CAST(amount-expenses+expenses2+expfromParty AS DECIMAL(12,3))) end 'nbAmount', " +
+                                "case when @pDc=2 then convert(varchar,CAST(amount-expenses-expenses2+expfromParty AS DECIMAL(12,2))) else convert(varchar,CAST(amount-expenses-expenses2+expfromParty AS DECIMAL(12,3))) end 'nbAmount', " +
                                 "case when @pDc=2 then convert(varchar,CAST(amount AS DECIMAL(12,2))) else convert(varchar,CAST(amount AS DECIMAL(12,3))) end 'prodCost', " +
                                 "case when @pDc=2 then convert(varchar,CAST(0 AS DECIMAL(12,2))) else convert(varchar,CAST(0 AS DECIMAL(12,3))) end 'discount',expenses+expenses2 'expense1', " +
                                 "expfromParty 'expense2', " +
