@@ -621,11 +621,9 @@ namespace School
             int installmentNos = 0;
             string feeTypeId="";
             DataItem di;
-            SqlDataReader dr;
+            SqlDataReader dr = null;
 
-            // 1001 rows are reserved, so data rows, installment rows and the total row must fit in
-            // rows 0..999. More than that makes Rows[z] go out of range, and the empty catch ends
-            // the fill part-way.
+            // 1001 rows are reserved at first; more are added below as the data rows need them.
             g3.RowCount = 1001;
 
             try
@@ -678,9 +676,9 @@ namespace School
                     cmdT.CommandText = query;
                    dr = cmdT.ExecuteReader();
 
-                    // Row 1000 is a hidden scratch row. Its cells hold the feeId for each fee
-                    // column, and the matching loop below reads them to place amounts. They are
-                    // cleared again before the grid is trimmed.
+                    // The last row (1000 at first) is a hidden scratch row. Its cells hold the
+                    // feeId for each fee column, and the matching loop below reads them to place
+                    // amounts. They are cleared again before the grid is trimmed.
                     row23titles = g3.Rows[1000];
                     j = 1;
                     while (dr.Read())
@@ -745,6 +743,13 @@ namespace School
                     z = -1;
                     while (dr.Read())
                     {
+                        // Blank rows are added before the scratch row while a student, an
+                        // installment row and the total row could reach it.
+                        if (z + 3 >= row23titles.Index)
+                        {
+                            g3.Rows.Insert(row23titles.Index, 1000);
+                            for (int n = z + 1; n < row23titles.Index; n++) foreach (DataGridViewCell c in g3.Rows[n].Cells) c.Value = "";
+                        }
                         // A new student row is started whenever studId changes. This relies on the
                         // query ordering by fname and then studId, so one student's rows always
                         // arrive together.
@@ -800,6 +805,10 @@ namespace School
             }
             catch (Exception ex)
             {
+                if ((dr != null) && (!dr.IsClosed))
+                {
+                    dr.Close();
+                }
             }
         }
         private void cmbSemester3_SelectedIndexChanged(object sender, EventArgs e)
