@@ -573,7 +573,7 @@ namespace School
                         // Parameters are named by grid row index (@pInst0, @pInst1 ...) so one
                         // command can carry every row's inserts at once.
                         cmdT.Parameters.AddWithValue("@pInst" + i, instalment);
-                        fee = row.Cells[f1].Value.ToString().Equals("") ? "0" : row.Cells[f1].Value.ToString();
+                        fee = Convert.ToString(row.Cells[f1].Value).Equals("") ? "0" : row.Cells[f1].Value.ToString();
                         // A fee is only stored when its label has a real fee id (Tag not "0"); an
                         // empty cell becomes 0, so zero amounts are still written, while a
                         // negative amount is skipped.
@@ -582,37 +582,37 @@ namespace School
                             qt = qt + addInstalmentFee(i, 1, fee);
                         }
 
-                        fee = row.Cells[f2].Value.ToString().Equals("") ? "0" : row.Cells[f2].Value.ToString();
+                        fee = Convert.ToString(row.Cells[f2].Value).Equals("") ? "0" : row.Cells[f2].Value.ToString();
                         if (!lblFee2.Tag.ToString().Equals("0") && float.Parse(fee) > -1)
                         {
                             qt = qt + addInstalmentFee(i, 2, fee);
                         }
 
-                        fee = row.Cells[f3].Value.ToString().Equals("") ? "0" : row.Cells[f3].Value.ToString();
+                        fee = Convert.ToString(row.Cells[f3].Value).Equals("") ? "0" : row.Cells[f3].Value.ToString();
                         if (!lblFee3.Tag.ToString().Equals("0") && float.Parse(fee) > -1)
                         {
                             qt = qt + addInstalmentFee(i, 3, fee);
                         }
 
-                        fee = row.Cells[f4].Value.ToString().Equals("") ? "0" : row.Cells[f4].Value.ToString();
+                        fee = Convert.ToString(row.Cells[f4].Value).Equals("") ? "0" : row.Cells[f4].Value.ToString();
                         if (!lblFee4.Tag.ToString().Equals("0") && float.Parse(fee) > -1)
                         {
                             qt = qt + addInstalmentFee(i, 4, fee);
                         }
 
-                        fee = row.Cells[f5].Value.ToString().Equals("") ? "0" : row.Cells[f5].Value.ToString();
+                        fee = Convert.ToString(row.Cells[f5].Value).Equals("") ? "0" : row.Cells[f5].Value.ToString();
                         if (!lblFee5.Tag.ToString().Equals("0") && float.Parse(fee) > -1)
                         {
                             qt = qt + addInstalmentFee(i, 5, fee);
                         }
 
-                        fee = row.Cells[f6].Value.ToString().Equals("") ? "0" : row.Cells[f6].Value.ToString();
+                        fee = Convert.ToString(row.Cells[f6].Value).Equals("") ? "0" : row.Cells[f6].Value.ToString();
                         if (!lblFee6.Tag.ToString().Equals("0") && float.Parse(fee) > -1)
                         {
                             qt = qt + addInstalmentFee(i, 6, fee);
                         }
 
-                        fee = row.Cells[f7].Value.ToString().Equals("") ? "0" : row.Cells[f7].Value.ToString();
+                        fee = Convert.ToString(row.Cells[f7].Value).Equals("") ? "0" : row.Cells[f7].Value.ToString();
                         if (!lblFee7.Tag.ToString().Equals("0") && float.Parse(fee) > -1)
                         {
                             qt = qt + addInstalmentFee(i, 7, fee);
@@ -674,31 +674,31 @@ namespace School
                         txtInstallment2.Text = g22.CurrentRow.Cells[im].Value.ToString();
                     }
 
-                    if (g22.CurrentRow.Cells[f1].Value.ToString() != "")
+                    if (Convert.ToString(g22.CurrentRow.Cells[f1].Value) != "")
                     {
                         txtFee.Text = g22.CurrentRow.Cells[f1].Value.ToString();
                     }
-                    if (g22.CurrentRow.Cells[f2].Value.ToString() != "")
+                    if (Convert.ToString(g22.CurrentRow.Cells[f2].Value) != "")
                     {
                         txtFee2.Text = g22.CurrentRow.Cells[f2].Value.ToString();
                     }
-                    if (g22.CurrentRow.Cells[f3].Value.ToString() != "")
+                    if (Convert.ToString(g22.CurrentRow.Cells[f3].Value) != "")
                     {
                         txtFee3.Text = g22.CurrentRow.Cells[f3].Value.ToString();
                     }
-                    if (g22.CurrentRow.Cells[f4].Value.ToString() != "")
+                    if (Convert.ToString(g22.CurrentRow.Cells[f4].Value) != "")
                     {
                         txtFee4.Text = g22.CurrentRow.Cells[f4].Value.ToString();
                     }
-                    if (g22.CurrentRow.Cells[f5].Value.ToString() != "")
+                    if (Convert.ToString(g22.CurrentRow.Cells[f5].Value) != "")
                     {
                         txtFee5.Text = g22.CurrentRow.Cells[f5].Value.ToString();
                     }
-                    if (g22.CurrentRow.Cells[f6].Value.ToString() != "")
+                    if (Convert.ToString(g22.CurrentRow.Cells[f6].Value) != "")
                     {
                         txtFee6.Text = g22.CurrentRow.Cells[f6].Value.ToString();
                     }
-                    if (g22.CurrentRow.Cells[f7].Value.ToString() != "")
+                    if (Convert.ToString(g22.CurrentRow.Cells[f7].Value) != "")
                     {
                         txtFee7.Text = g22.CurrentRow.Cells[f7].Value.ToString();
                     }
