@@ -286,22 +286,26 @@ namespace School
 
                     cmdR.CommandText = "select_feeType_all";
                     dr = cmdR.ExecuteReader();
+                    int dfFeeIdx = -1;
                     while (dr.Read())
                     {
+                        if (int.Parse(dr["feeTypeId"].ToString()) == int.Parse(lblFeeType.Tag.ToString())) dfFeeIdx = cmbFeeType.Items.Count;
                         cmbFeeType.Items.Add(new DataItem(int.Parse(dr["feeTypeId"].ToString()), dr["feeType"].ToString()));
                         cmbFeeType3.Items.Add(new DataItem(int.Parse(dr["feeTypeId"].ToString()), dr["feeType"].ToString()));
                     }
                     dr.Close();
-                    // SelectedIndex is a position, not an id, so dfFeeTypeId matches the default
-                    // fee type only when ids start at 1 and follow the reader's order. An id of 0
-                    // or beyond the item count throws, and the outer catch hides it.
-                    cmbFeeType.SelectedIndex = int.Parse(lblFeeType.Tag.ToString()) - 1;
-                    cmbFeeType3.SelectedIndex = int.Parse(lblFeeType.Tag.ToString()) - 1;
+                    // SelectedIndex is a position, not an id, so the position of the item whose id
+                    // is dfFeeTypeId is recorded while reading. If no item has that id, nothing is
+                    // selected.
+                    cmbFeeType.SelectedIndex = dfFeeIdx;
+                    cmbFeeType3.SelectedIndex = dfFeeIdx;
                 }
 				
 			}
 			catch(Exception ex)
 			{
+                if (dr != null && !dr.IsClosed) dr.Close();
+                MessageBox.Show(ex.Message);
 			}
             
             // In van-fee mode the allotment radio buttons are taken out of the layout. The fee
@@ -593,10 +597,7 @@ namespace School
                 // update is in progress.
                 if (!cmbSemester.Text.Equals("-Select One-") && !searchActive)
                 {
-                    cmdR.CommandText = "select_bmId_on_batchName";
-                    cmdR.Parameters.Clear();
-                    cmdR.Parameters.Add("@pBatchName", SqlDbType.VarChar).Value = cmbBatch.Text;
-                    ab = cmdR.ExecuteScalar().ToString();
+
 
                     // With the one-to-one setting on, choosing a semester decides its course and
                     // current batch. The smId comes straight from that row, and the batch/course
@@ -637,6 +638,11 @@ namespace School
                         smId = int.Parse(cmdR.ExecuteScalar().ToString());
 
                     }
+
+                    cmdR.CommandText = "select_bmId_on_batchName";
+                    cmdR.Parameters.Clear();
+                    cmdR.Parameters.Add("@pBatchName", SqlDbType.VarChar).Value = cmbBatch.Text;
+                    ab = Convert.ToString(cmdR.ExecuteScalar());
 
                     // A search started by btnSearch keeps the division lists, so the division
                     // already chosen still filters the student query.
@@ -733,6 +739,7 @@ namespace School
                         while (dr.Read())
                         {
                             i++;
+                            if (i >= g1.RowCount - 1) g1.RowCount = i + 2;
                             r = g1.Rows[i];
 
                             // A null bus number is shown as an empty cell.
@@ -772,7 +779,11 @@ namespace School
                         }
                         }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex)
+                    {
+                        if (dr != null && !dr.IsClosed) dr.Close();
+                        MessageBox.Show(ex.Message);
+                    }
                 }
 
             }
