@@ -215,13 +215,13 @@ namespace School
                     string[] str1 = this.Tag.ToString().Split(';');
                     cmbMainPart.Text = str1[0];
                     txtGrade.Text = str1[3];
-                    if (!str1[1].Equals("-Select One-"))
-                    {
-                        cmbParticulars.Text = str1[1];
-                    }
                     if (!str1[2].Equals("-Select One-"))
                     {
                         cmbSubPart.Text = str1[2];
+                    }
+                    if (!str1[1].Equals("-Select One-"))
+                    {
+                        cmbParticulars.Text = str1[1];
                     }
                 }
 
@@ -403,8 +403,8 @@ namespace School
                 cmdR.CommandText = "get_cpId_on_captionParticulars";
                 cmdR.Parameters.Clear();
                 cmdR.Parameters.Add("@pCaption", SqlDbType.VarChar).Value = cmbParticulars.Text;
-                // A particular with no matching cpId returns null. ToString then throws and
-                // nothing is saved, and the catch is silent.
+                // A particular with no matching cpId returns null. ToString then throws, nothing
+                // is saved, and the catch shows the error.
                 cpId = cmdR.ExecuteScalar().ToString();
 
                 cmdW.CommandText = "add_edit_particularsGrade";
@@ -421,6 +421,7 @@ namespace School
             }
             catch (Exception msg)
             {
+                MessageBox.Show(msg.Message);
             }
         }
 
@@ -486,8 +487,8 @@ namespace School
                                     break;
                                 }
 
-                                // The count is parsed as an int. An error here is swallowed and
-                                // the delete still goes ahead.
+                                // The count is parsed as an int. An error here is shown and
+                                // nothing is deleted.
                                 rowCount = int.Parse(DbModule.getSingleFieldT(fore[i],
                                     "COUNT(*)",
                                     keyField + "=" + clickedId)
@@ -503,7 +504,11 @@ namespace School
                             }
                         }
                     }
-                    catch (Exception ms) { }
+                    catch (Exception ms)
+                    {
+                        MessageBox.Show(ms.Message, cmbMainPart.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
 
                     try
                     {
