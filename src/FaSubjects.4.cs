@@ -231,8 +231,8 @@ namespace School
             //fetch div id//
             try
             {
-                // The division name is turned into its id; if this fails, divisionId stays "0" and
-                // the save still goes on with that value.
+                // The division name is turned into its id; if this fails, the error is shown and
+                // nothing is saved.
                 cmdR.CommandText = "select_divisionId_on_division";
                 cmdR.Parameters.Clear();
                 cmdR.Parameters.Add("@pDivision", SqlDbType.VarChar).Value = cmbDivision4.Text;
@@ -242,6 +242,7 @@ namespace School
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message.ToString());
+                return;
             }
 
             if (askB4SavingSchool)
@@ -274,9 +275,8 @@ namespace School
 
                 cmdW.CommandText = "add_aspectMarkSub";
                 cmdW.Parameters.Clear();
-                // markId comes back from an Int parameter but is sent here as SmallInt, so an id
-                // above 32767 fails the save and rolls it back.
-                cmdW.Parameters.Add("@pMmId", SqlDbType.SmallInt).Value = markId;
+                // markId comes back from an Int parameter and is sent here as Int as well.
+                cmdW.Parameters.Add("@pMmId", SqlDbType.Int).Value = markId;
                 cmdW.Parameters.Add("@pStudId", SqlDbType.Int);
                 cmdW.Parameters.Add("@pAspectId", SqlDbType.SmallInt);
                 cmdW.Parameters.Add("@pMark", SqlDbType.Float);
@@ -340,7 +340,7 @@ namespace School
                 {
                     cmdW.CommandText = "add_markSub";
                     cmdW.Parameters.Clear();
-                    cmdW.Parameters.Add("@pMmId", SqlDbType.SmallInt).Value = markId;
+                    cmdW.Parameters.Add("@pMmId", SqlDbType.Int).Value = markId;
                     cmdW.Parameters.Add("@pStudId", SqlDbType.Int);
                     cmdW.Parameters.Add("@pMark", SqlDbType.Float);
 
