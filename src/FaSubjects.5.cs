@@ -13,9 +13,8 @@ namespace School
         {
             try
             {
-                // The last grid row is the uncommitted new row, so it is excluded. Blank cells do
-                // not overwrite the box, which means a box can still show the previous student's
-                // value.
+                // The last grid row is the uncommitted new row, so it is excluded. Blank class-number
+                // and name cells do not overwrite their boxes, while blank aspect cells clear theirs.
                 if (e.RowIndex >= 0 && e.RowIndex < g42.RowCount - 1)
                 {
                     if (!g42.CurrentRow.Cells[1].Value.ToString().Equals(""))
@@ -26,27 +25,27 @@ namespace School
                     {
                         txtStudent42.Text = g42.CurrentRow.Cells[2].Value.ToString();
                     }
-                    if (!g42.CurrentRow.Cells[3].Value.ToString().Equals(""))
+                    if (g42.CurrentRow.Cells[3].Value != null)
                     {
                         txtAspect1.Text = g42.CurrentRow.Cells[3].Value.ToString();
                     }
-                    if (!g42.CurrentRow.Cells[4].Value.ToString().Equals(""))
+                    if (g42.CurrentRow.Cells[4].Value != null)
                     {
                         txtAspect2.Text = g42.CurrentRow.Cells[4].Value.ToString();
                     }
-                    if (!g42.CurrentRow.Cells[5].Value.ToString().Equals(""))
+                    if (g42.CurrentRow.Cells[5].Value != null)
                     {
                         txtAspect3.Text = g42.CurrentRow.Cells[5].Value.ToString();
                     }
-                    if (!g42.CurrentRow.Cells[6].Value.ToString().Equals(""))
+                    if (g42.CurrentRow.Cells[6].Value != null)
                     {
                         txtAspect4.Text = g42.CurrentRow.Cells[6].Value.ToString();
                     }
-                    if (!g42.CurrentRow.Cells[7].Value.ToString().Equals(""))
+                    if (g42.CurrentRow.Cells[7].Value != null)
                     {
                         txtAspect5.Text = g42.CurrentRow.Cells[7].Value.ToString();
                     }
-                    if (!g42.CurrentRow.Cells[8].Value.ToString().Equals(""))
+                    if (g42.CurrentRow.Cells[8].Value != null)
                     {
                         txtAspect6.Text = g42.CurrentRow.Cells[8].Value.ToString();
                     }
@@ -170,12 +169,12 @@ namespace School
                     lblAspect4.Text = "Asp#4";
                     lblAspect5.Text = "Asp#5";
                     lblAspect6.Text = "Asp#6";
-                    // This clears the aspect cells of every row except the trailing new row, so
+                    // This clears the aspect and total cells of every row except the trailing new row, so
                     // marks from the previous subject don't show against this one.
                     for (i = 0; i < g42.RowCount - 1; i++)
                     {
                         row = g42.Rows[i];
-                        for (j = 3; j < 9; j++)
+                        for (j = 3; j < 10; j++)
                         {
                             row.Cells[j].Value = "";
                         }
@@ -382,6 +381,10 @@ namespace School
             }
             catch (Exception)
             {
+                if (dr != null && !dr.IsClosed)
+                {
+                    dr.Close();
+                }
             }
         }
 
@@ -658,6 +661,10 @@ namespace School
             }
             catch (Exception)
             {
+                if (dr != null && !dr.IsClosed)
+                {
+                    dr.Close();
+                }
             }
         }
 
@@ -715,7 +722,7 @@ namespace School
                 cmdW.Parameters.Clear();
                 // The parameter objects are created once and only their values change for each
                 // row. Their order is fixed: index 1 is the student and index 2 is the mark.
-                cmdW.Parameters.Add("@pMmId", SqlDbType.SmallInt, 0).Value = id;
+                cmdW.Parameters.Add("@pMmId", SqlDbType.Int, 0).Value = id;
                 cmdW.Parameters.Add("@pStudId", SqlDbType.Int, 0);
                 cmdW.Parameters.Add("@pMark", SqlDbType.Float, 0);
                 for (i = 0; i < g52.RowCount - 1; i++)
@@ -900,8 +907,9 @@ namespace School
                 int i = 0;
                 DataGridViewRow row = null;
 
-                // The aspect sum is taken from the grid cells before this box's new value is
-                // written back. So the current row's old value is counted and its new one is not.
+                // The aspect sum is taken from the grid cells after this box's new value is
+                // written back. So the current row's new value is counted and its old one is not.
+                g32.CurrentRow.Cells[4].Value = txtMaxMark32.Text;
                 for (i = 0; i < g32.RowCount - 1; i++)
                 {
                     row = g32.Rows[i];
@@ -911,10 +919,12 @@ namespace School
                     }
                 }
                 // The subject mark is parsed as an integer and compared with the aspect sum. If
-                // the sum is over it, this box is reset to "0" before it is copied into the grid.
+                // the sum is over it, this box's value is taken off the sum and the box is reset to
+                // "0" before it is copied into the grid.
                 if (int.Parse(g31.CurrentRow.Cells[5].Value.ToString()) < total)
                 {
                     MessageBox.Show("Aspect Sum Exceeds Subject Mark");
+                    total -= txtMaxMark32.Text.Equals("") ? 0 : float.Parse(txtMaxMark32.Text);
                     txtMaxMark32.Text = "0";
                 }
                 g32.CurrentRow.Cells[4].Value = txtMaxMark32.Text;
