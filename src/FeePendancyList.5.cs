@@ -569,7 +569,7 @@ namespace School
                     g2.Visible = false; this.tabMain2.Controls.Remove(g2); this.tabMain2.Controls.Add(g23, 0, 1);
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
     }
 }
