@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -13,6 +14,7 @@ namespace School
 
         TextBox txtAccountName;
         ToolStripProgressBar mainPgbar;
+        private bool settingsLoadFailed;
 
         public HrUserSettings()
         {
@@ -63,7 +65,7 @@ namespace School
             dtpOsBalanceCutOffDate.Text = CModule.systemDate.ToLongDateString();
 
             // Every list and setting is loaded in one try block, so the first failure leaves the
-            // rest of the form unfilled and is shown to no one.
+            // rest of the form unfilled; the failure is reported and saving is blocked.
             try
             {
                 cmdR.CommandText = "select_departments_all";
@@ -160,7 +162,7 @@ namespace School
                 txtEmployeeDfAge.Text = cmdR.ExecuteScalar().ToString();
 
                 cmdR.Parameters[0].Value = "osBalanceCutOffDate";
-                dtpOsBalanceCutOffDate.Text = cmdR.ExecuteScalar().ToString();
+                dtpOsBalanceCutOffDate.Value = DateTime.ParseExact(cmdR.ExecuteScalar().ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
                 cmdR.Parameters[0].Value = "Salary4sameMonthbyDF";
                 // A flag counts as on only when it is stored as exactly "1". Any other value
@@ -222,7 +224,12 @@ namespace School
                 toolTip1.SetToolTip(txtEmployeeDfAge, "Recommended Value:1");
                 toolTip1.SetToolTip(txtDependentDfAge, "Recommended Value:50");
             }
-            catch (Exception ex) {  }
+            catch (Exception ex)
+            {
+                if (dr != null && !dr.IsClosed) dr.Close();
+                settingsLoadFailed = true;
+                MessageBox.Show("Settings could not be loaded: " + ex.Message);
+            }
 
             // A missing image file is ignored and leaves the designer's background colour.
             try
@@ -245,6 +252,12 @@ namespace School
 
         private void cmdOk_Click(object sender, EventArgs e)
         {
+            if (settingsLoadFailed)
+            {
+                MessageBox.Show("Settings were not loaded completely, so they cannot be saved.");
+                return;
+            }
+
             // Values stay under Maximum 200, so setting 120 and then 100 only moves the bar and
             // never throws.
             mainPgbar.Maximum = 200;
