@@ -187,6 +187,7 @@ namespace School
             float fTotal = 0;
 
             SqlDataReader dr = null;
+            FileStream fs = null;
             string PdfLoc = "", cName = "", cPhone = "", cAddress = "",
                    msg = "", gTitle = "", loginName = "";
             string bold = "0"; int size = 0;
@@ -236,7 +237,8 @@ namespace School
                 {
                     // If the file cannot be created or opened, the method returns before anything
                     // is written, leaving the progress bar visible.
-                    writer = PdfWriter.GetInstance(doc, new FileStream(PdfLoc + "SalesReport.pdf", FileMode.Create));
+                    fs = new FileStream(PdfLoc + "SalesReport.pdf", FileMode.Create);
+                    writer = PdfWriter.GetInstance(doc, fs);
                     Footer = new TwoColumnHeaderFooter();
                     writer.PageEvent = Footer;
                     doc.Open();
@@ -393,6 +395,9 @@ namespace School
             }
             catch (Exception ex)
             {
+                try { if (doc.IsOpen()) doc.Close(); }
+                catch (Exception) { }
+                if (fs != null) fs.Close();
                 // A file still open in a viewer shows up as "used by another process" and gets its
                 // own message.
                 if (ex.ToString().Contains("used by another process"))
