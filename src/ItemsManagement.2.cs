@@ -33,9 +33,10 @@ namespace School
                 return;
             }
 
+            float ratioVal;
             if (cmbCommodity.Text.Equals("-Select One-") || cmbItemGroup.Text.Equals("-Select One-") ||
                 txtCode.Text.Equals("") || txtItemName.Text.Equals("") ||
-                cmbUnitR.Text.Equals("-Select One-") || float.Parse(txtUnitRatio.Text) == 0 || cmbUnitP.Text.Equals("-Select One-"))
+                cmbUnitR.Text.Equals("-Select One-") || !float.TryParse(txtUnitRatio.Text, out ratioVal) || ratioVal == 0 || cmbUnitP.Text.Equals("-Select One-"))
             {
                 MessageBox.Show("Check * Entries..");
                 return;
@@ -79,7 +80,7 @@ namespace School
                     batchId = int.Parse(cmdW.ExecuteScalar().ToString());
                 }
             }
-            catch (Exception er) { MessageBox.Show(er.Message.ToString()); }
+            catch (Exception er) { MessageBox.Show(er.Message.ToString()); return; }
 
             // Every write from here to the commit shares this one transaction. If any procedure
             // fails, the catch rolls back all of them, so master, sub, stock, batch and code rows
