@@ -344,9 +344,8 @@ namespace School
                 dr = cmdR.ExecuteReader();
                 while (dr.Read())
                 {
-                    // Size rows go into the warranty combo, not the size combo; the warranty combo
-                    // is the one hidden when warranty details are off.
-                    cmbWarranty.Items.Add(dr["sise"].ToString());
+                    // Size rows go into the size combo.
+                    cmbSize.Items.Add(dr["sise"].ToString());
                 }
                 dr.Close();
 
@@ -593,6 +592,8 @@ namespace School
             {
                 // Any failure above ends setup at that point; the form still opens with whatever
                 // was loaded before the error.
+                if (dr != null && !dr.IsClosed)
+                    dr.Close();
                 MessageBox.Show(ex.Message.ToString());
             }
             g1.ColumnHeadersDefaultCellStyle.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
