@@ -300,6 +300,8 @@ namespace School
                     cmbCommodity.Text = txt[1];
                     cmbItemGroup.Items.Add(txt[2]);
                     cmbItemGroup.Text = txt[2];
+                    dtpFrom.Format = DateTimePickerFormat.Custom; dtpFrom.CustomFormat = "dd-MM-yyyy"; dtpFrom.Text = CModule.beginFinYear.ToLongDateString();
+                    dtpTo.Format = DateTimePickerFormat.Custom; dtpTo.CustomFormat = "dd-MM-yyyy"; dtpTo.Text = CModule.systemDate.ToLongDateString();
                     btnSearch_Click(sender, e);
                 }
             }
