@@ -246,6 +246,7 @@ namespace School
             SqlDataAdapter myDataAdapter = new SqlDataAdapter();
             DataSet myDataSet = new DataSet();
             g1.DataSource = null;
+            if (lnk != null) { foreach (LinkLabel l in lnk) if (l != null) { g1.Controls.Remove(l); if (l.Image != null) l.Image.Dispose(); l.Dispose(); } lnk = null; }
             Boolean f = false;
             if (formLoaded)
             {
@@ -331,6 +332,7 @@ namespace School
                 }
                 catch (Exception e1)
                 {
+                    MessageBox.Show(e1.Message.ToString());
                 }
             }
         }
@@ -385,7 +387,7 @@ namespace School
             string tt = "";
             try
             {
-                tt = g1.CurrentRow.Cells[7].Value.ToString();
+                tt = g1.Rows[Convert.ToInt32(((LinkLabel)sender).Tag)].Cells[7].Value.ToString();
                 if(tt!="")
                 {
                     // tc keeps the leading non-digit characters of hidden column 7, which are
