@@ -189,6 +189,9 @@ namespace School
                 {                    
                 }
 
+                if (dr != null && !dr.IsClosed)
+                    dr.Close();
+
                 if (!foreignKeyTable.Equals("NA"))
                 {
                     try
@@ -219,7 +222,7 @@ namespace School
             String foreignKeyId = "";
             string query = "";
 
-            if (txtMainField1.Text.Length < 3 || txtMainField2.Text.Length < int.Parse( codeMinSize))
+            if (txtMainField1.Text.Length < 3 || txtMainField2.Text.Length < (codeMinSize.Length == 0 ? 0 : int.Parse( codeMinSize)))
             {
                 MessageBox.Show(lblCaption1.Text.Replace("* ", "") + " Min 3 Chars.    " + lblCaption2.Text.Replace("* ", "") + " Min "+codeMinSize+" Chars" );
                 return;
@@ -322,7 +325,11 @@ namespace School
                             }
                         }
                     }
-                    catch (Exception qr) { }
+                    catch (Exception qr)
+                    {
+                        MessageBox.Show(qr.Message, cmbDescription.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     
                         try
                         {
