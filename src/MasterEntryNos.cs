@@ -38,9 +38,8 @@ namespace School
                     cmdR.Parameters.Add("@pFEntry", SqlDbType.VarChar);
                     cmdR.Parameters[0].Value = "slNoFollowsYear";
                     // The "slNoFollowsYear" entry is read as a flag: only the text "1" ticks the
-                    // box, and any other value leaves it clear. A null result throws here and
-                    // skips the location list below.
-                    chkSlNoFollowsYear.Checked = (cmdR.ExecuteScalar().ToString() == "1");
+                    // box, and any other value, or a missing entry, leaves it clear.
+                    chkSlNoFollowsYear.Checked = (Convert.ToString(cmdR.ExecuteScalar()) == "1");
 
                     cmdR.CommandText = "select_locationMaster_all";
                     cmdR.Parameters.Clear();
