@@ -86,7 +86,7 @@ namespace School
             for (; k < g1.Rows.Count; ++k)
             {
                 r = g1.Rows[k];
-                if ((r.Cells[ic].Value.ToString().Equals("")) || (r.Cells[it].Value.ToString().Length <= 3)) { break; }
+                if ((r.Cells[ic].Value == null) || (r.Cells[ic].Value.ToString().Equals("")) || (r.Cells[it].Value.ToString().Length <= 3)) { break; }
                 rowCount++;
             }
 
@@ -220,7 +220,7 @@ namespace School
                 }
                 mainPgbar.Value = 100;
             }
-            catch (Exception) { }
+            catch (Exception ex0) { mainPgbar.Visible = false; MessageBox.Show(ex0.Message); return; }
             // Everything from here to the commit runs on cmdW in one transaction. Any exception
             // rolls back the stock, purchase and journal rows together.
             SqlTransaction trans = DbModule.con.BeginTransaction();
