@@ -88,7 +88,7 @@ namespace School
 					if(newDnNo){
 						// A fresh debit note number is drawn only in return mode and only when
 						// newDnNo is set, for example after a return is deleted.
-						txtRetEntryNo.Text = DbModule.getEntryNo("debitNoteNo",1);
+						txtRetEntryNo.Text = DbModule.getEntryNo("debitNoteNo",DbModule.loginLocationId);
 					}
 				}
 				((MainForm)this.ParentForm).statusStrip.Items[4].Text = "";
@@ -133,7 +133,7 @@ namespace School
 							}
 						}
 						catch(Exception ex){}
-						finally{dr.Close();}
+						finally{if(dr!=null) dr.Close();}
 
 						// srcId stays 0 when the entry number is not found or the lookup throws,
 						// so nothing is deleted in those cases.
@@ -388,12 +388,15 @@ namespace School
 					else
 					{
 						MessageBox.Show("Type a Valid Return/Ref No & Try again..","[Invalid Reference No]",MessageBoxButtons.OK,MessageBoxIcon.Stop);
+						formLoaded = true;
+						mainPgbar.Visible = false;
 						return;
 					}	
 				}
 				catch(Exception ex)
 				{
 					
+					if(dr!=null && !dr.IsClosed) dr.Close();
 				}
 				findTotals(true, true);
 				mainPgbar.Visible = false;
@@ -440,7 +443,7 @@ namespace School
 							}
 						}
 						catch(Exception ex){}
-						finally{dr.Close();}
+						finally{if(dr!=null) dr.Close();}
 
 						if(srcId > 0)
 						{
