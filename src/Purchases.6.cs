@@ -132,6 +132,13 @@ namespace School
                     {
 
                     }
+                    finally
+                    {
+                        if (dr6 != null && !dr6.IsClosed)
+                        {
+                            dr6.Close();
+                        }
+                    }
                 }
             }
         }
