@@ -118,7 +118,7 @@ namespace School
 						//Exceed Quantity Check
 						if ( !ie.Cells[ruh].Value.ToString().Equals("1"))
 						{
-							float f =float.Parse(sqty)*float.Parse(ie.Cells[ruh].Value.ToString());smsg=f.ToString();
+							float f =float.Parse(sqty);smsg=f.ToString();
 							// For a pack size other than 1, the scaled quantity must be a whole
 							// number; any decimal point in the result rejects the row.
 							if(smsg.Contains("."))
@@ -156,7 +156,7 @@ namespace School
 						}
 					}
 				}//For loop Ends
-			}catch (Exception ) {}//checking blankrows, qty, rate etc through TryEnds
+			}catch (Exception ex) {MessageBox.Show(ex.Message, "[Invalid Data Entry!]", MessageBoxButtons.OK, MessageBoxIcon.Stop); mainPgbar.Visible = false; return;}//checking blankrows, qty, rate etc through TryEnds
 			//.....LOOP 1 END
 			
 			try{
@@ -262,7 +262,7 @@ namespace School
 					SlNo = int.Parse(cmdR.ExecuteScalar().ToString())+1;
 					mainPgbar.Value = 150;
 				}
-			}catch (Exception ){}
+			}catch (Exception ex){MessageBox.Show(ex.Message, "[DATA ENTRY ERROR!]", MessageBoxButtons.OK, MessageBoxIcon.Stop); mainPgbar.Visible = false; return;}
 			
 			if(askB4SavingIm && MessageBox.Show("Continue with Saving?", "[Purchase Returns]", MessageBoxButtons.YesNo, MessageBoxIcon.Question)==DialogResult.No) return;
 			
