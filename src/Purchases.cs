@@ -511,7 +511,7 @@ namespace School
                 catch (Exception) { }
                 if (returnz)
                 {
-                    txtRetEntryNo.Text = DbModule.getEntryNo("debitNoteNo", 1);
+                    txtRetEntryNo.Text = DbModule.getEntryNo("debitNoteNo", DbModule.loginLocationId);
                     oldReturnEntryNo = txtRetEntryNo.Text;
                 }
                 else
