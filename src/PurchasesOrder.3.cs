@@ -635,7 +635,7 @@ namespace School
 						num2 = 0f;
 						num5 = 0f;
 						num6 = 0f;
-						if (!(dataGridViewRow.Cells[2].Value.ToString() != "") || !(dataGridViewRow.Cells[it].Value.ToString() != ""))
+						if (dataGridViewRow.Cells[2].Value == null || !(dataGridViewRow.Cells[2].Value.ToString() != "") || !(dataGridViewRow.Cells[it].Value.ToString() != ""))
 						{
 							break;
 						}
@@ -748,7 +748,7 @@ namespace School
 					while (num5 < this.g1.Rows.Count)
 					{
 						DataGridViewRow dataGridViewRow = this.g1.Rows[num5];
-						if (!(dataGridViewRow.Cells[2].Value.ToString() != ""))
+						if (dataGridViewRow.Cells[2].Value == null || !(dataGridViewRow.Cells[2].Value.ToString() != ""))
 						{
 							break;
 						}
@@ -802,8 +802,11 @@ namespace School
 						text = School.DbModule.getSingleFieldT("pOrderMaster", "srcId", "entryNo='" + this.cmbEntryNo.Text.Replace("'", "''") + "'");
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message.ToString());
+					this.mainPgbar.Visible = false;
+					return;
 				}
 				// The master row, every line and the counter update commit together or roll back
 				// together. A failure therefore leaves no partial order and no used-up number.
