@@ -100,7 +100,7 @@ namespace School
                             ri++;
                             // Rows are written by index without adding any, so the grid must
                             // already hold at least as many rows as the order has lines; a longer
-                            // order throws here and the catch below swallows the rest of the load.
+                            // order throws here and the catch below reports it and stops the load.
                             newRw = g1.Rows[ri];
                             newRw.Cells[0].Value = (ri + 1).ToString();
                             newRw.Cells[1].Value = rdr["Com Code"].ToString();
@@ -133,7 +133,7 @@ namespace School
                         // Only the first noOfOldItems rows are reformatted to fmtStr; rows beyond
                         // that keep the raw Amount text from the reader. A blank amount in those
                         // rows makes float.Parse throw, which ends the method early through the
-                        // empty catch.
+                        // catch.
                         for (int r = 0; r < noOfOldItems; r++)
                         {
                             newRw = g1.Rows[r];
@@ -153,15 +153,15 @@ namespace School
                     btnPDF.Enabled = true;
                     btnEmail.Enabled = true;
                 }
-                catch (Exception)
+                catch (Exception er)
                 {
+                    MessageBox.Show(er.Message.ToString());
                 }
                 finally
                 {
-                    // rdr starts as null, so if ExecuteReader throws before any reader is
-                    // assigned, this Close throws from the finally block and escapes the handler.
+                    // rdr starts as null, so Close runs only when a reader was assigned.
                     // The same pattern appears in btnRemove_Click.
-                    rdr.Close();
+                    if (rdr != null) { rdr.Close(); }
                 }
                 // Totals are recomputed even when the load failed part-way, so the total box
                 // reflects whatever rows were filled in before the failure.
@@ -222,6 +222,7 @@ namespace School
             {
                 itemId = DbModule.getItemId(row.Cells[2].Value.ToString());
                 igId = int.Parse(row.Cells[igh].Value.ToString());
+                batchNo = row.Cells[5].Value.ToString();
                 status = int.Parse(DbModule.getBatchStockStatus(row.Cells[5].Value.ToString(), itemId,
                     igId).ToString());
                 /* 0 == Batch with different ExpiryDate; New Batch: No-Mfg, Params
@@ -235,10 +236,9 @@ namespace School
                     case 1:
                         // Statuses 0 and 1 start a new batch numbered one above the current
                         // maximum for the item and group. For example, a maximum of 7 gives 8.
-                        // This branch filters on the raw value of cell 2 parsed as an int, while
-                        // the other branches use the looked-up itemId.
+                        // Like the other branches, this uses the looked-up itemId.
                         batchId = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "MAX(batchId)",
-                            "itemId=" + int.Parse(row.Cells[2].Value.ToString()) + " AND igId=" + igId).ToString()) + 1;
+                            "itemId=" + itemId + " AND igId=" + igId).ToString()) + 1;
                         break;
                     case 2:
                         // Status 2 reuses the existing batch stored under batch number '0'; when
@@ -351,10 +351,9 @@ namespace School
                 }
                 else if (medicalStore)
                 {
-                    // A medical store without duration places the tax box after expiry. Expiry
-                    // sits before rate in this layout, so the tax box lands where the rate box
-                    // already is.
-                    txtTx.Left = txtEy.Left + txtEy.Width;
+                    // A medical store without duration places the tax box after rate, since
+                    // rate is the last box before it in this layout.
+                    txtTx.Left = txtRt.Left + txtRt.Width;
                 }
                 else
                 {
@@ -578,7 +577,7 @@ namespace School
                 for (int r = 0; r < g1.Rows.Count; r++)
                 {
                     DataGridViewRow currentrw = g1.Rows[r];
-                    if (currentrw.Cells[2].Value.ToString().Equals("")) { break; }
+                    if (currentrw.Cells[2].Value == null || currentrw.Cells[2].Value.ToString().Equals("")) { break; }
                     if (!currentrw.Cells[am].Value.ToString().Equals(""))
                     {
                         total = total + float.Parse(currentrw.Cells[am].Value.ToString());
@@ -738,7 +737,7 @@ namespace School
                         }
                         finally
                         {
-                            rdr.Close();
+                            if (rdr != null) { rdr.Close(); }
                         }
                         mainPgbar.Value = 100;
                         if (srcId > 0)
