@@ -247,6 +247,7 @@ namespace School
                 catch (Exception e1)
                 {
                     String s = e1.ToString();
+                    if (dr != null && !dr.IsClosed) dr.Close();
                 }
 
             }
@@ -378,9 +379,11 @@ namespace School
             ((MainForm)this.ParentForm).pgBar.Value = 25;
             String printingMedia = ConfigurationManager.AppSettings["printingMedia"];
 
+            System.Net.Mail.MailMessage email_ = null;
+            System.Net.Mail.SmtpClient smtp_ = null;
             try
             {
-                System.Net.Mail.MailMessage email_ = new System.Net.Mail.MailMessage();
+                email_ = new System.Net.Mail.MailMessage();
                 // "NA" means the supplier has no address. The bar is hidden before returning,
                 // because it was already shown above.
                 if (lblEmail.Text.Equals("NA")) {
@@ -403,7 +406,7 @@ namespace School
                 email_.Attachments.Add(filenme_);
                 ((MainForm)this.ParentForm).pgBar.Value = 50;
                 // Port 587 with EnableSsl uses STARTTLS, which this server requires.
-                System.Net.Mail.SmtpClient smtp_ = new System.Net.Mail.SmtpClient("smtp.gmail.com", 587);
+                smtp_ = new System.Net.Mail.SmtpClient("smtp.gmail.com", 587);
                 
                 smtp_.Host = "smtp.gmail.com";
                 smtp_.Port = 587;
@@ -425,6 +428,12 @@ namespace School
                 // or a bad address.
                 MessageBox.Show(ed.Message.ToString() + " Check your Net Connection..");
                 ((MainForm)this.ParentForm).pgBar.Visible = false;
+            }
+            finally
+            {
+                // Disposing the message also disposes its attachment, releasing the PDF file.
+                if (email_ != null) email_.Dispose();
+                if (smtp_ != null) smtp_.Dispose();
             }
 
 
