@@ -623,8 +623,8 @@ namespace School
 
                     topMargin += 20;
 
-                    // The printed total is the sum of the line amounts in the grid. It does not
-                    // subtract the discount printed below it.
+                    // The printed subtotal is the sum of the line amounts in the grid. The TOTAL
+                    // AMOUNT below it is the bill's grand total, after expenses and discount.
                     grandTotal += float.Parse(dr.Cells[am].Value.ToString());
                 }
 
@@ -665,7 +665,7 @@ namespace School
                 e.Graphics.DrawString("TOTAL AMOUNT ", printFont, Brushes.Black, leftX, topMargin);
 
                 leftX += 175;
-                ss = string.Format("{0:0.00}", float.Parse(grandTotal.ToString() == "" ? "0" : grandTotal.ToString()));
+                ss = lblGrandTotal.Text;
                 e.Graphics.DrawString(ss, printFont, Brushes.Black, leftX, topMargin);
 
                 if (!greetings.Equals("NA"))
