@@ -215,11 +215,20 @@ namespace School
                         btnReturnAdd.Enabled = true;
                     }
                 }
-                catch (Exception) { }
-                finally { dr.Close(); }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message.ToString());
+                    // A half-loaded return is neither saved over the stored one nor printed.
+                    // Remove acts on the stored return by its number, so it stays.
+                    btnReturnAdd.Enabled = btnDosPrint.Enabled = btnWinPrint.Enabled = btnPdfPrint.Enabled = false;
+                    searchActive = false;
+                    mainPgbar.Visible = false;
+                    return;
+                }
+                finally { if (dr != null) dr.Close(); }
                 btnReturnAdd.Text = "Change";
-                btnRemove.Enabled = true;
-                btnPdfPrint.Enabled = true;
+                btnRemove.Enabled = msg.Equals("");
+                btnPdfPrint.Enabled = msg.Equals("");
                 findTotals(true, true);
             }
             #endregion
@@ -280,11 +289,22 @@ namespace School
                         if (dr.Read())
                             srcId = int.Parse(dr["srcId"].ToString());
                     }
-                    catch (Exception et) { }
+                    catch (Exception et)
+                    {
+                        MessageBox.Show(et.Message.ToString());
+                        mainPgbar.Visible = false;
+                        return;
+                    }
                     finally
                     {
-                        dr.Close();
+                        if (dr != null) dr.Close();
                         mainPgbar.Value = 120;
+                    }
+                    if (srcId == 0)
+                    {
+                        MessageBox.Show("Invalid Ref No");
+                        mainPgbar.Visible = false;
+                        return;
                     }
                     // The stock update and the deletes share one transaction, so a failure in any
                     // of them rolls back the stock change as well.
@@ -459,6 +479,7 @@ namespace School
                 }
                 catch (Exception et)
                 {
+                    if (dr != null) dr.Close();
                     MessageBox.Show(et.Message.ToString());
                 }
             }
@@ -510,10 +531,21 @@ namespace School
                         if (dr.Read())
                             srcId = int.Parse(dr["srcId"].ToString());
                     }
-                    catch (Exception et) { }
+                    catch (Exception et)
+                    {
+                        MessageBox.Show(et.Message.ToString());
+                        mainPgbar.Visible = false;
+                        return;
+                    }
                     finally
                     {
-                        dr.Close();
+                        if (dr != null) dr.Close();
+                    }
+                    if (srcId == 0)
+                    {
+                        MessageBox.Show("Invalid Ref No");
+                        mainPgbar.Visible = false;
+                        return;
                     }
                     mainPgbar.Value = 100;
                     SqlTransaction tr = DbModule.con.BeginTransaction();
