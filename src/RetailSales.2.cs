@@ -101,7 +101,7 @@ namespace School
             }
             catch (System.Exception sMsg) { MessageBox.Show(sMsg.Message.ToString()); }
             // In this block each setting is read with ExecuteScalar().ToString(). A missing entry
-            // returns null and throws, and the outer catch below swallows it silently, so every
+            // returns null and throws, and the outer catch below only shows a message, so every
             // setting after the failing one keeps its default value.
             try
             {
@@ -444,6 +444,7 @@ namespace School
             }
             catch (Exception e2)
             {
+                MessageBox.Show(e2.Message.ToString());
             }
             // Code related to options
             try
@@ -505,7 +506,7 @@ namespace School
                 lvwDetails.Columns.Add(lblIt.Text, 180, HorizontalAlignment.Left);
                 lvwDetails.Columns.Add("Pack", 0, HorizontalAlignment.Center);
                 // Each optional column shows only when its *InSp key equals "1". A missing key
-                // throws, the catch below is silent, and the rest of this setup is then skipped.
+                // throws, the catch below only shows a message, and the rest of this setup is then skipped.
                 lvwDetails.Columns.Add("Mfg Co", showMfgCoIn.Equals("1") ? 70 : 0, HorizontalAlignment.Left);
                 lvwDetails.Columns.Add("Rate", 70, HorizontalAlignment.Right);
                 lvwDetails.Columns.Add("Unit[P]", 90, HorizontalAlignment.Left);
@@ -636,8 +637,9 @@ namespace School
                 lvwBatchNos.GridLines = true;
                 lvwBatchNos.Visible = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString());
             }
             // Images
             try
