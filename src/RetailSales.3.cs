@@ -127,6 +127,10 @@ namespace School
 			}
 			catch (Exception ex)
 			{
+				if (sqlDataReader != null && !sqlDataReader.IsClosed)
+				{
+					sqlDataReader.Close();
+				}
 				MessageBox.Show(ex.Message.ToString());
 			}
 		}
@@ -237,6 +241,10 @@ namespace School
 			}
 			catch (Exception ex)
 			{
+				if (sqlDataReader != null && !sqlDataReader.IsClosed)
+				{
+					sqlDataReader.Close();
+				}
 				// A numeric code parameter fed a text value fails with this message; it is matched
 				// to report that the code and the selected search mode do not agree.
 				if (ex.ToString().Contains("Failed to convert parameter value from a String to a Int32"))
@@ -445,6 +453,10 @@ namespace School
 				}
 				catch (Exception ex3)
 				{
+					if (sqlDataReader != null && !sqlDataReader.IsClosed)
+					{
+						sqlDataReader.Close();
+					}
 					MessageBox.Show(ex3.Message.ToString());
 				}
 			}
@@ -903,7 +915,7 @@ namespace School
 						" AND igId=",
 						row.Cells[this.igh].Value.ToString(),
 						" AND batchNo='",
-						text,
+						row.Cells[this.bh].Value.ToString().Replace("'", "''"),
 						"'"
 					});
 					if (DbModule.getSingleFieldT("itemsBatchStock", "batchId", text2).ToString() != "")
