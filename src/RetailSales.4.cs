@@ -741,7 +741,7 @@ namespace School
                         {
                             // Lines fill the grid from row 0; kk ends at the last row filled, or
                             // -1 when there are no lines. More lines than grid rows throws, and
-                            // that exception is swallowed.
+                            // that exception is reported and the load stops.
                             kk++;
                             DataGridViewRow gR = g1.Rows[kk];
                             gR.Cells[sl].Value = dr["S#"].ToString();
@@ -804,7 +804,16 @@ namespace School
                         return;
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    if (dr != null && !dr.IsClosed) dr.Close();
+                    MessageBox.Show(ex.Message.ToString());
+                    // A half-loaded bill is neither saved over the stored one nor printed. Remove
+                    // and Cancel act on the stored bill by its number, so they stay.
+                    btnAdd.Enabled = btnDosPrint.Enabled = btnWinPrint.Enabled = btnPdfPrint.Enabled = false;
+                    searchActive = false;
+                    return;
+                }
                 // srcId is an int, so comparing it with the string "0" is always unequal. In
                 // practice only a non-empty sales date decides whether the financial-year check
                 // runs.
