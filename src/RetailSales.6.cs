@@ -17,8 +17,8 @@ namespace School
             this.mainPgbar.Maximum = 200;
             this.mainPgbar.Visible = true;
             this.mainPgbar.Value = 0x19;
-            // srcId stays 0 when the lookup finds no row or fails. In that case nothing is
-            // deleted, yet the empty transaction still commits and reports success.
+            // srcId stays 0 when the lookup finds no row. In that case nothing is deleted and the
+            // user is told the bill was not found.
             int srcId = 0;
             SqlDataReader reader = null;
             string ftype = "S";
@@ -29,8 +29,7 @@ namespace School
             }
             else if ((MessageBox.Show("Delete Sales Details?", "Bill#: " + this.txtEntryNo.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) && (MessageBox.Show("When Bill Removed, Bill Details fully removed from Sales Register & Cash Book, so Bill# is Free and Reusable, and Stock Increases & Cash Balance Decreases.   Are you sure to Remove?", "Bill#: " + this.txtEntryNo.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
             {
-                // Any lookup error is swallowed, so a failed read looks the same as an unknown
-                // bill number.
+                // A lookup error is shown and stops the removal.
                 try
                 {
                     this.cmdR.CommandText = "select_salesMasterDetails_on_entryNo";
@@ -43,8 +42,11 @@ namespace School
                         cancel = reader["cancel"].ToString();
                     }
                 }
-                catch (Exception)
+                catch (Exception exception)
                 {
+                    MessageBox.Show(exception.Message.ToString());
+                    this.mainPgbar.Visible = false;
+                    return;
                 }
                 finally
                 {
@@ -54,6 +56,12 @@ namespace School
                     {
                         reader.Close();
                     }
+                }
+                if (srcId <= 0)
+                {
+                    MessageBox.Show("Bill#/Invoice# Not Found..", "Bill#: " + this.txtEntryNo.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    this.mainPgbar.Visible = false;
+                    return;
                 }
                 this.mainPgbar.Value = 100;
                 // Stock return, demand delete and detail delete share one transaction, so a
