@@ -417,9 +417,9 @@ namespace School
                         }
                         else if (paperSize.Equals("4Inch"))
                         {
-                           // The MRP column on 4Inch paper repeats the amount cell.
+                           // The MRP column on 4Inch paper shows the item's MRP.
                            buffer = CModule.rjj((i + 1).ToString(), 2) + new string(' ', 1) + CModule.Ljj(lineBuffer, m) + (showTaxRate ? CModule.rjj(tax, 7) : "") + CModule.rjj(lineBufferS, rateWidth) +
-                               new string(' ', 1) + CModule.Ljj(lineBufferIII.Replace(" ", ""), qtyWidth) + new string(' ', 1) + (showMrpInRetailBill ? CModule.rjj(row.Cells[am].Value.ToString(), rateWidth) : "") + CModule.rjj(row.Cells[am].Value.ToString(), totalWidth);
+                               new string(' ', 1) + CModule.Ljj(lineBufferIII.Replace(" ", ""), qtyWidth) + new string(' ', 1) + (showMrpInRetailBill ? CModule.rjj(tot, rateWidth) : "") + CModule.rjj(row.Cells[am].Value.ToString(), totalWidth);
                         }
                         else if (paperSize.Equals("7Inch"))
                         {
