@@ -467,15 +467,25 @@ namespace School
                     r = g1.Rows[i];
                     if (!r.Cells[pa].Value.ToString().Equals("") && !r.Cells[pam].Value.ToString().Equals(""))
                     {
+                        if (r.Cells[pah].Value.ToString().Equals(basicPayId))
+                            basic = float.Parse(r.Cells[pam].Value.ToString());
+                        if (r.Cells[pah].Value.ToString().Equals(hraId))
+                            hra = float.Parse(r.Cells[pam].Value.ToString());
+                    }
+                }
+                for (int i = 0; i < g1.RowCount - 1; i++)
+                {
+                    r = g1.Rows[i];
+                    if (!r.Cells[pa].Value.ToString().Equals("") && !r.Cells[pam].Value.ToString().Equals(""))
+                    {
                         paySum += float.Parse(r.Cells[pam].Value.ToString());
                         if (r.Cells[pah].Value.ToString().Equals(basicPayId))
                             basic = float.Parse(r.Cells[pam].Value.ToString());
                         if (r.Cells[pah].Value.ToString().Equals(hraId))
                             hra = float.Parse(r.Cells[pam].Value.ToString());
                     }
-                    // basic and hra are gathered while the loop moves down the rows. A Gosi row
-                    // that comes before the basic or HRA row is computed from the values found so
-                    // far.
+                    // basic and hra are gathered from all rows before this loop, so a Gosi row
+                    // uses the full values wherever it sits.
                     if (chkGosi.Checked && r.Cells[ddh].Value.ToString().Equals(gosiId))
                     {
                         r.Cells[dam].Value = String.Format(fmtStr, (basic + hra) * 9 / 100);
