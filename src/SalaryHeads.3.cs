@@ -23,8 +23,8 @@ namespace School
  
 				try
 				{ 
-					// The bound is taken from g2's row count although the rows are read from g1.
-					if((e.RowIndex >= 0) && (e.RowIndex < g2.RowCount - 1))
+					// The bound is taken from g1's row count, the grid the rows are read from.
+					if((e.RowIndex >= 0) && (e.RowIndex < g1.RowCount - 1))
 					{
 						txtSl.Text = g1.CurrentRow.Cells[this.sl].Value.ToString(); 
 						txtSalary.Text= g1.CurrentRow.Cells[this.pa].Value.ToString(); 
