@@ -493,7 +493,11 @@ namespace School
                     mainPgbar.Value = 190;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            finally
+            {
+                if (r != null && !r.IsClosed) r.Close();
+            }
 
             // This layout work runs after the try block, so it still happens when loading fails
             // part way.
