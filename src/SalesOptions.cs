@@ -176,7 +176,7 @@ namespace School
             }
             // "C" picks item code and "N" picks name. Any other value leaves both options as the
             // designer set them.
-            data = optItemCode2Product.Tag.ToString();
+            data = Convert.ToString(optItemCode2Product.Tag);
             if (data.Equals("C"))
             {
                 optItemCode2Product.Checked = true;
