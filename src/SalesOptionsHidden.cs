@@ -494,9 +494,9 @@ namespace School
 				
 				cmdR.Parameters[0].Value ="showElecode";	
 				// ExecuteScalar returns null when the procedure yields no row, and ToString then
-				// throws. The empty catch below ends the whole load there, so this box and all
-				// later boxes keep their designer default of unticked. Pressing OK afterwards
-				// writes "0" for each of them.
+				// throws. The catch below ends the whole load there, so this box and all
+				// later boxes keep their designer default of unticked. OK is then disabled so
+				// those unread values are not saved.
 				chkShowElecode.Checked= cmdR.ExecuteScalar().ToString()=="1"?true:false;
 
 				cmdR.Parameters[0].Value ="showInArabic";	
@@ -575,8 +575,10 @@ namespace School
 				chkMedicalStore.Checked= cmdR.ExecuteScalar().ToString()=="1"?true:false;
 				
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				cmdOk.Enabled = false;
+				MessageBox.Show(ex.Message.ToString());
 			}
 
 			// A second Click handler is attached at load time, on top of cmdClose_Click_1 from the
