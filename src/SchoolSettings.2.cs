@@ -435,6 +435,8 @@ namespace School {
 				cmbLetter3.Text = cmbLetter3.Tag.ToString();
 			}
 			catch (Exception err) {
+				if (sdr != null && !sdr.IsClosed)
+					sdr.Close();
 			}
 
 			try {
