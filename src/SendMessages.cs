@@ -321,13 +321,13 @@ namespace School
                     dtpFromDate.Text = g1.CurrentRow.Cells[fd].Value.ToString(); 
                     dtpToDate.Text = g1.CurrentRow.Cells[td].Value.ToString();
                     nudFromTime.Text = g1.CurrentRow.Cells[ft].Value.ToString();
+                    nudToTime.Text = g1.CurrentRow.Cells[tt].Value.ToString();
                     txtMessage.Text = g1.CurrentRow.Cells[me].Value.ToString();
                     cmbReceipient.Text  = g1.CurrentRow.Cells[ri].Value.ToString();
                     // The recipient-name column holds a comma-separated value and only the part
-                    // after the first comma is shown; a value with no comma makes a[1] throw,
-                    // which the catch below swallows.
+                    // after the first comma is shown; a value with no comma shows an empty name.
                     String[] a = (g1.CurrentRow.Cells[rn].Value.ToString()).Split(',');
-                    lblReceipientName.Text = a[1];
+                    lblReceipientName.Text = a.Length > 1 ? a[1] : "";
                     clickedId = g1.CurrentRow.Cells[mi].Value.ToString();
 
                     cmdR.CommandText = "select_msg_destination_designation_on_msgId";
