@@ -33,8 +33,7 @@ namespace School
             string projectId = "", issuedTo = "0", locationLable2 = "", issueType = "", createdBy = "", mrDate = "", status = "";
             string workOrderId = "", tMaterialType = "";
             string exchangeId = "", Cabinet = "";
-            // Any exception in this first block is swallowed, so a failed lookup leaves the
-            // defaults ("" or "0") in place and the PDF is still printed with blank fields.
+            // Any exception in this first block is shown and the PDF is not printed.
             try
             {
                 // Copper adds no leading comma, so ticking only Fibre or Other gives ",Fibre" or
@@ -107,9 +106,8 @@ namespace School
                 {
                     cmdW.CommandText = "add_edit_MaterialRecieptDetails";
                     cmdW.Parameters.Clear();
-                    // projectId and issuedTo are strings; an empty value cannot become
-                    // Int/SmallInt, the insert throws, and the outer catch hides it, which also
-                    // skips the work order lookup below.
+                    // projectId and issuedTo are strings. With no project id (status Received, or
+                    // issuing not tied to a request) there is no record to key, so none is written.
                     cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = projectId;
                     cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = issuedTo;
                     // Empty receiver fields are stored as "NA", but the PDF prints the raw text
@@ -119,7 +117,7 @@ namespace School
                     cmdW.Parameters.Add("@pIqama", SqlDbType.VarChar).Value = txtIquama.Text.Equals("") ? "NA" : txtIquama.Text;
                     cmdW.Parameters.Add("@pPageType", SqlDbType.VarChar).Value = issueType;
                     cmdW.Parameters.Add("@pMaterialType", SqlDbType.VarChar).Value = tMaterialType;
-                    cmdW.ExecuteNonQuery();
+                    if (!projectId.Equals("")) cmdW.ExecuteNonQuery();
 
                     cmdR.CommandText = "get_workorder_details_on_entryNo";
                     cmdR.Parameters.Clear();
@@ -135,7 +133,11 @@ namespace School
                 }
                 #endregion
             }
-            catch (Exception) { }
+            catch (Exception exDb)
+            {
+                MessageBox.Show(exDb.Message.ToString());
+                return;
+            }
 
             // locationLable2 is never set above, so the test is true and it stays empty; a
             // non-empty value would be repeated, e.g. "X" becomes "X [X]".
@@ -143,6 +145,7 @@ namespace School
 
             // A4 with 50pt left, right and top margins and 35pt bottom margin.
             Document document = new Document(PageSize.A4, 50, 50, 50, 35);
+            FileStream fs = null;
             iTextSharp.text.Font fontHeader = FontFactory.GetFont("Courier-Bold", 20, iTextSharp.text.Font.BOLD);
             FontFactory.GetFont("Courier-Bold", 0);
             iTextSharp.text.Font fontTitle = FontFactory.GetFont("Courier-Bold", 15, iTextSharp.text.Font.BOLD);
@@ -172,7 +175,8 @@ namespace School
                 {
                     // FileMode.Create overwrites last run's MaterialIssue.pdf; the folder path is
                     // joined with no separator, so printingMedia must end with one.
-                    writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(Outputfile + "MaterialIssue.pdf", FileMode.Create));
+                    fs = new FileStream(Outputfile + "MaterialIssue.pdf", FileMode.Create);
+                    writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, fs);
                     var ev = new TwoColumnHeaderFooter();
                     writer.PageEvent = ev;
                     document.Open();
@@ -484,6 +488,11 @@ namespace School
             }
             catch (Exception ex)
             {
+                if (document.IsOpen())
+                {
+                    try { document.Close(); } catch (Exception) { }
+                }
+                if (fs != null) fs.Close();
                 // Errors are told apart by message text: a file lock usually means the previous
                 // PDF is still open in a viewer.
                 if (ex.ToString().Contains("used by another process"))
