@@ -141,7 +141,7 @@ namespace School
                 }
                 catch (Exception)
                 {
-
+                    if (dr != null && !dr.IsClosed) dr.Close();
                 }
                 // Rows after the loaded items have their hidden cells 14 to 24 reset to 0. The
                 // last grid row is skipped because the loop stops at RowCount - 1.
@@ -411,6 +411,7 @@ namespace School
                     {
                         loopEntry = false;
                         tranSql.Rollback();
+                        if (sender != btnEditConsumption) srcId = 0;
                         sai++;
                         if (sai == 3)
                         {
@@ -523,7 +524,7 @@ namespace School
                 }
                 catch (Exception)
                 {
-
+                    if (dr != null && !dr.IsClosed) dr.Close();
                 }
                 // Rows after the loaded items get cells igh to xth reset to 0. The last grid row
                 // is not touched.
@@ -564,13 +565,12 @@ namespace School
                         if (dr.Read())
                         {
                             srcId = int.Parse(dr["srcId"].ToString());
-                            // If no matching row is found, or srcId is 0, srcId stays 0 and the
-                            // transaction below commits with no changes.
-                            if (srcId == 0) MessageBox.Show("Invalid Consumption Ref No");
                         }
                     }
                     catch (System.Exception) { }
-                    finally { dr.Close(); }
+                    finally { if (dr != null) dr.Close(); }
+                    // If no matching row is found, or srcId is 0, nothing is removed.
+                    if (srcId == 0) { MessageBox.Show("Invalid Consumption Ref No"); return; }
 
                     // Stock is restored and the rows are deleted in one transaction, so either
                     // both happen or neither does.
