@@ -257,8 +257,8 @@ namespace School
                 {
                     row = g1.Rows[cx]; 
                     // Rows with an empty cell 1 are left out, and the serial number counts only
-                    // printed rows. A null in cell 1, 3, 8, 9 or am throws through ToString().
-                    if (!row.Cells[1].Value.ToString().Equals(""))
+                    // printed rows. A null in cell 1, 3, 8, 9 or am is read as an empty string.
+                    if (!Convert.ToString(row.Cells[1].Value).Equals(""))
                     {
                         compCell = new PdfPCell(new Phrase(oColumn.ToString(), ft8));
                         compCell.HorizontalAlignment = 1;
@@ -266,19 +266,19 @@ namespace School
 
                         // Grid cells are mapped in print order: 9 goes to the item column, 3 to
                         // Qty, 8 to Rate, am to Amount.
-                        compCell = new PdfPCell(new Phrase(row.Cells[9].Value.ToString(), ft8));
+                        compCell = new PdfPCell(new Phrase(Convert.ToString(row.Cells[9].Value), ft8));
                         compCell.HorizontalAlignment = 0;
                         jsonDoc.AddCell(compCell);
 
-                        compCell = new PdfPCell(new Phrase(row.Cells[3].Value.ToString(), ft8));
+                        compCell = new PdfPCell(new Phrase(Convert.ToString(row.Cells[3].Value), ft8));
                         compCell.HorizontalAlignment = 1;
                         jsonDoc.AddCell(compCell);
 
-                        compCell = new PdfPCell(new Phrase(row.Cells[8].Value.ToString(), ft8));
+                        compCell = new PdfPCell(new Phrase(Convert.ToString(row.Cells[8].Value), ft8));
                         compCell.HorizontalAlignment = 2;
                         jsonDoc.AddCell(compCell);
 
-                        compCell = new PdfPCell(new Phrase(row.Cells[am].Value.ToString(), ft8));
+                        compCell = new PdfPCell(new Phrase(Convert.ToString(row.Cells[am].Value), ft8));
                         compCell.HorizontalAlignment = 2;
                         jsonDoc.AddCell(compCell);
                         
@@ -476,7 +476,7 @@ namespace School
                 oColumn = 0;
                 // Every pass of this loop writes the same row 8. The titles end up written once in
                 // effect, however many passes run.
-                for (; oColumn < outerRows - 1; oColumn++)
+                for (; oColumn < outerRows; oColumn++)
                 {
                     if (g1.Columns[1].ToString().Equals("") != false) continue;
 
@@ -545,8 +545,8 @@ namespace School
                         workbook[oRow, 3].Alignment = ExcelLibrary.Alignment.MiddleLeft; 
                         workbook[oRow, 4].Alignment = ExcelLibrary.Alignment.MiddleRight; 
 
-                        // A null cell 9 throws here, even though null was handled just above.
-                        if (row.Cells[9].Value.Equals("") == false) iRowIndex++;
+                        // A null cell 9 is treated as empty here, as it is just above.
+                        if (Convert.ToString(row.Cells[9].Value).Equals("") == false) iRowIndex++;
 
                         
                     }
