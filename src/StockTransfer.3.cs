@@ -111,7 +111,6 @@ namespace School
                 if (g1.RowCount - ai < 3 && g1.RowCount <= 50)
                 {
                     g1.Rows.Add();
-                    g1.RowCount = g1.RowCount + 1;
                     gdrj = g1.Rows[g1.RowCount - 1];
                     j = 0;
                     for (; j < g1.ColumnCount; j++)
@@ -448,6 +447,7 @@ namespace School
                         {
                             sub = false;
                             tran.Rollback();
+                            if (sender == btnAddTransfer) tid = 0;
                             c++;
                             if (c == 3)
                             {
@@ -464,7 +464,11 @@ namespace School
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                mainPgbar.Visible = false;
+                MessageBox.Show(ex.Message.ToString());
+            }
         }
         /// <summary>
         /// Asks for confirmation twice. It then reverses the stock movement and deletes the
@@ -491,22 +495,20 @@ namespace School
                             cmdR.Parameters.Clear();
                             cmdR.Parameters.Add("@pEntryNo", System.Data.SqlDbType.VarChar).Value = txtEntryNo.Text.Trim();
                             dr = cmdR.ExecuteReader();
-                            // tid stays 0 when the Ref# is not found. The transaction then commits
-                            // with no work done.
+                            // tid stays 0 when the Ref# is not found, and nothing is removed.
                             if (dr.Read())
                             {
                                 tid = int.Parse(dr["srcId"].ToString());
-                                if (tid == 0) { MessageBox.Show("Invalid Transfer No"); }
                             }
                         }
                         catch (Exception) { }
                     }
                     finally
                     {
-                        // dr is null if ExecuteReader throws. The Close call then throws out of
-                        // this handler.
-                        dr.Close();
+                        // dr is null if ExecuteReader throws, so Close is called only on a reader.
+                        if (dr != null) { dr.Close(); }
                     }
+                    if (tid == 0) { MessageBox.Show("Invalid Transfer No"); return; }
                     // The receipt is found through the transfer's row, so it goes first.
                     if (chkAutoReceipt.Checked && tid > 0) btnRemoveReceipt_Click(sender, e);
                     SqlTransaction tran = DbModule.con.BeginTransaction();
@@ -643,7 +645,7 @@ namespace School
                     }
                     else { MessageBox.Show("Invalid Ref No"); return; }
                 }
-                catch (Exception) { }
+                catch (Exception) { if (dr != null && !dr.IsClosed) { dr.Close(); } }
                 // Rows after the loaded items get their numeric hidden columns reset to 0.
                 i = noOfOldItems;
                 for (; i < g1.RowCount - 1; i++)
