@@ -39,6 +39,7 @@ namespace School
             string reportBold = "0";
             int reportSize = 0;
             Document doc = new Document(PageSize.A4, 50f, 50f, 50f, 35f);
+            FileStream fs = null;
             Font font0 = FontFactory.GetFont("Courier-Bold", 20, iTextSharp.text.Font.BOLD);
             Font font1 = FontFactory.GetFont("Courier-Bold", 15, iTextSharp.text.Font.BOLD);
             Font font3 = FontFactory.GetFont("Courier-Bold", 10, iTextSharp.text.Font.BOLD);
@@ -67,7 +68,7 @@ namespace School
                     ss = this.Tag.ToString().Split(':');
                     // FileMode.Create overwrites the file. If the PDF is still open in a viewer,
                     // this fails with "used by another process", and the inner catch reports it.
-                    writer = PdfWriter.GetInstance(doc, new FileStream(PrintingMedia + ss[0] + ".pdf", FileMode.Create));
+                    writer = PdfWriter.GetInstance(doc, fs = new FileStream(PrintingMedia + ss[0] + ".pdf", FileMode.Create));
                     PageEventHandler = new TwoColumnHeaderFooter();
                     writer.PageEvent = PageEventHandler;
                     doc.Open();
@@ -197,6 +198,7 @@ namespace School
             }
             catch (Exception ex)
             {
+                if (fs != null) fs.Close();
                 // Exceptions are told apart by their text because both the privilege and the
                 // file-in-use cases come through as general exceptions.
                 if (ex.ToString().Contains("used by another process")) MessageBox.Show("Close Open Document..", "Print Screen Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -218,10 +220,11 @@ namespace School
             int i, j = 0;
             // Column 0 holds the 1-based serial number, so k is the 0-based row index of the
             // current row. A row whose serial is "5" gives k = 4. An empty or non-numeric serial
-            // throws here, outside the try.
-            int k = int.Parse(g1.CurrentRow.Cells[0].Value.ToString()) - 1;
+            // throws here, and the catch below reports it.
+            int k;
             try
             {
+                k = int.Parse(g1.CurrentRow.Cells[0].Value.ToString()) - 1;
                 // This walks from the last data row (RowCount - 2, above the new-row placeholder)
                 // down to k, copying each filled row one row lower so row k can be blanked. Going
                 // bottom-up keeps each row from being overwritten before it is copied.
@@ -237,7 +240,7 @@ namespace School
                         {
                             // This writes into row i + 1. When i is the last data row, that is the
                             // new-row placeholder, so one more row must exist there or the copy
-                            // fails and the catch below swallows it.
+                            // fails and the catch below reports it.
                             g1.Rows[i + 1].Cells[j].Value = dr.Cells[j].Value;
                             // Serial numbers are recomputed from position instead of being copied,
                             // so after the shift they stay consecutive: row i shows i + 2.
@@ -253,7 +256,7 @@ namespace School
                 // "0.00" rather than empty, keeping them parseable.
                 txtCy.Text = ""; txtIc.Text = ""; txtQy.Text = "0.00"; txtRt.Text = "0.00"; txtBh.Text = ""; txtUt.Text = ""; txtAm.Text = "0.00"; txtIt.Text = "";
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
         }
     }
 }
