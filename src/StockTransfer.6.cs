@@ -333,6 +333,10 @@ namespace School
                         checkCh = false;
                         transaction.Rollback();
                         trCount++;
+                        if (sender == btnIssueAdd)
+                        {
+                            srcId = 0;
+                        }
 
                         // The error is shown only when the third failure happens. An exception
                         // text containing "UQ" is reported as a duplicate Ref#.
@@ -352,6 +356,7 @@ namespace School
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             // Whatever the outcome, the form is left ready for a new Add.
@@ -438,17 +443,22 @@ namespace School
                         }
                         rdr.Close();
                     }
+                    btnPrint.Enabled = true;
                 }
                 catch (Exception ex)
                 {                    
+                    btnPrint.Enabled = false;
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
                     // This also runs when the reader was already closed above or when the load
                     // failed.
-                    rdr.Close();
+                    if (rdr != null)
+                    {
+                        rdr.Close();
+                    }
                 }
-                btnPrint.Enabled = true;
                 
                 // The rows after the loaded items, except the last grid row, get 0 in every column
                 // from igh to xth, so old values do not stay behind.
