@@ -275,6 +275,7 @@ namespace School
                     else
                     {
                         trans.Rollback();
+                        if (sender == btnAddDaily) srcId = 0;
                         loopCnt += 1;
                         // The message shows when the counter reaches 3 after the second failure;
                         // the third attempt still runs and a failure there is followed only by its
@@ -285,6 +286,7 @@ namespace School
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString());
             }
             #endregion AddDaily
         }
@@ -596,6 +598,7 @@ namespace School
             }
             catch (Exception ex)
             {
+                if (rdr != null && !rdr.IsClosed) rdr.Close();
             }
             #endregion SelIndexChanged
         }
@@ -664,13 +667,14 @@ namespace School
                     }
                     catch (Exception ex) { }
 
+                    if (srcId == 0) { MessageBox.Show("Ref#:" + cmbEntryNo.Text + " not found", cmbEntryNo.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                     SqlTransaction trans = DbModule.con.BeginTransaction();
                     cmdW.Transaction = trans;
                     try
                     {
 
-                        // When the entry key is not found srcId stays 0, so nothing is changed but
-                        // the empty transaction is still committed.
+                        // When the entry key is not found the removal stops before the transaction
+                        // starts, so srcId is above 0 here.
                         if (srcId > 0)
                         {
                             // Stock is restored before the entry is deleted, using the same
