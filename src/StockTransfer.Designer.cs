@@ -249,7 +249,7 @@ namespace School
 
                 cmdBn.CommandText = "select_batchId_on_itemId_IgId_batchNo";
                 cmdBn.Parameters.Clear(); cmdBn.Parameters.Add("@pItemId", SqlDbType.Int); cmdBn.Parameters.Add("@pIgId", SqlDbType.Int);
-                cmdBn.Parameters.Add("@pLocationId", SqlDbType.Int).Value = 1;  cmdBn.Parameters.Add("@pBatchNo", SqlDbType.Int);
+                cmdBn.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;  cmdBn.Parameters.Add("@pBatchNo", SqlDbType.VarChar);
 
                 cmdTx.CommandText = "get_taxRate_on_igId_tranDate";
                 cmdTx.Parameters.Clear(); cmdTx.Parameters.Add("@pIgId", SqlDbType.Int); cmdTx.Parameters.Add("@pItemId", SqlDbType.Int); 
@@ -419,7 +419,8 @@ namespace School
                     cmdR.Parameters[0].Value = "materialIssueOnStatus";
                     string pms = cmdR.ExecuteScalar().ToString();
 
-                    cmbMrEntryNo.Text = DbModule.getEntryNoWithYear("MaterialIssueNo", DbModule.loginLocationId);
+                    string newIssueNo = DbModule.getEntryNoWithYear("MaterialIssueNo", DbModule.loginLocationId);
+                    cmbMrEntryNo.Text = newIssueNo;
                     txtHeading.Text = "MATERIAL ISSUE TO TEAM";
                     lblDate.Text = "* Issue Date"; gpbReceivedBy.Visible = true; gpbReceivedBy2.Visible = true;
                     btnPrintWithApvl.Visible = false; btnPrintWithApvl.Text = "Print Only [I]";
@@ -447,8 +448,8 @@ namespace School
                         }
                         else
                         {
-                            cmbMrEntryNo.Items.Add(txtEntryNo.Text);
-                            cmbMrEntryNo.Text = txtEntryNo.Text.Trim();
+                            cmbMrEntryNo.Items.Add(newIssueNo);
+                            cmbMrEntryNo.Text = newIssueNo.Trim();
                             cmbMrEntryNo.DropDownStyle = ComboBoxStyle.DropDown;
                         }
                     }
@@ -476,7 +477,8 @@ namespace School
                     string pmr = cmdR.ExecuteScalar().ToString();   cmdR.Parameters[0].Value = "materialFromTeamOnStatus";
                     string pmrs = cmdR.ExecuteScalar().ToString();
 
-                    cmbMrEntryNo.Text = DbModule.getEntryNoWithYear("MaterialReturnNo", DbModule.loginLocationId);
+                    string newReturnNo = DbModule.getEntryNoWithYear("MaterialReturnNo", DbModule.loginLocationId);
+                    cmbMrEntryNo.Text = newReturnNo;
                     txtHeading.Text = "MATERIAL RETURN FROM TEAM";
                     btnPrintWithApvl.Text = "Print Only [U]";
                     btnPrintPdf2.Text = btnPrintWithApvl.Text;
@@ -500,8 +502,8 @@ namespace School
                         }
                         else
                         {
-                            cmbMrEntryNo.Items.Add(txtEntryNo.Text);
-                            cmbMrEntryNo.Text = txtEntryNo.Text.Trim();
+                            cmbMrEntryNo.Items.Add(newReturnNo);
+                            cmbMrEntryNo.Text = newReturnNo.Trim();
                             cmbMrEntryNo.DropDownStyle = ComboBoxStyle.DropDown;
                         }
                     }
