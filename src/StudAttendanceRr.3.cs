@@ -444,9 +444,8 @@ namespace School
             int rowIdx = -1;
             DataGridViewRow r = null;
             SqlDataReader dr = null;
-            // The grid is pre-sized to 100 rows for filling by index; a class with more than 100
-            // matching students throws when reading the row at index 100, and the empty catch
-            // hides it.
+            // The grid is pre-sized to 100 rows for filling by index; it grows while reading when
+            // more students match.
             g1.RowCount = 100;
             g1.Tag = "0";
             btnOK.Enabled = false;
@@ -502,6 +501,8 @@ namespace School
                 while (dr.Read())
                 {
                     rowIdx++;
+                    if (rowIdx >= g1.RowCount - 1)
+                        g1.RowCount = rowIdx + 2;
                     r = g1.Rows[rowIdx];
                     r.Cells[sl].Value = (rowIdx + 1).ToString();
                     r.Cells[sth].Value = dr["studId"].ToString();
@@ -517,7 +518,11 @@ namespace School
                 btnOK.Enabled = true;
                 btnSaveNsms.Enabled = true;
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                if (dr != null && !dr.IsClosed)
+                    dr.Close();
+            }
         }
 
         private void cmbSemester2_SelectedIndexChanged(object sender, EventArgs e)
