@@ -121,13 +121,14 @@ namespace School
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
-
+                return;
             }
 
             // One transaction covers every write below, so the account, customer, student and
             // photo rows are either all saved or all rolled back together.
             SqlTransaction trans = DbModule.con.BeginTransaction();
             cmdW.Transaction = trans;
+            object prevTag = txtUsrNo.Tag;
 
             try
             {
@@ -302,6 +303,7 @@ namespace School
                 // Rolls back every write in this attempt, including the entry-number update, so a
                 // failed save does not use up a number.
                 trans.Rollback();
+                txtUsrNo.Tag = prevTag;
                 // A message containing "duplicate_name" is matched before "UQ", so a
                 // duplicate-name error is reported as a name clash even if the text also holds
                 // "UQ".
@@ -404,9 +406,9 @@ namespace School
                 cmdW.ExecuteNonQuery();
                 MessageBox.Show("OK", "[Parent Details!]", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message.ToString(), "[Parent Details!]", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
     }
