@@ -246,12 +246,13 @@ namespace School {
                                 MessageBox.Show(msg,"[Student Registration Entry Removal!]",MessageBoxButtons.OK,MessageBoxIcon.Information);
                                 // After a removal the whole form is reset as if Clear had been
                                 // pressed.
-                                btnClear_Click(sender,e);
+                                btnClear_Click(btnClear,e);
                             }else {
                                 msg="One/more "+yak+" entries exist[s], Cannot be removed..";
                                 MessageBox.Show(msg,txtStudentName.Text,MessageBoxButtons.OK,MessageBoxIcon.Stop);
                             }
                         }catch(Exception ex) {
+                            MessageBox.Show(ex.Message.ToString(),"[Student Registration Entry Removal!]",MessageBoxButtons.OK,MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -404,6 +405,7 @@ namespace School {
                 MessageBox.Show("OK","[Institution Details!]",MessageBoxButtons.OK,MessageBoxIcon.Information);
                 btnAddPrev.Enabled=false;btnEditPrev.Enabled=true;btnRemovePrev.Enabled=true;
             }catch(Exception ex) {
+                MessageBox.Show(ex.Message.ToString(),"[Institution Details!]",MessageBoxButtons.OK,MessageBoxIcon.Error);
             }
         }
         /// <summary>
