@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Diagnostics;
+using System.Globalization;
 namespace School
 {
 	public partial class StudentRegistration : Form
@@ -218,24 +219,24 @@ namespace School
 				}
 				// Before the import, every student, admission, student account and customer row is
 				// deleted, along with places above id 7 and cities above id 6. This runs on cmdT,
-				// outside the transaction started below, so a later rollback does not bring these
+				// inside the transaction started below, so a later rollback brings these
 				// rows back.
 				cmdStr = "delete from customers where accId in(select accId from accounts where formalName='School Student');" +
 				"delete from accounts where formalName='School Student';delete from studentMaster;delete from studentSubExtra;delete from" +
 				" studentParentSub;delete from studentAddresSub;delete from admissionMaster;delete from places where placeId>7;delete cities where " +
 				"cityId>6";
-				cmdT.CommandText = cmdStr; cmdT.ExecuteNonQuery();
 			}
 			catch (Exception)
 			{
 				sTitle = "[sheet1$]"; isSht = false;
 			}
-			// Only commands run through cmdW belong to this transaction. The Excel reads and the
-			// cmdT statements are not part of it.
+			// Commands run through cmdW and the cmdT delete belong to this transaction. The Excel
+			// reads and the later cmdT update are not part of it.
 			SqlTransaction mTransaction = DbModule.con.BeginTransaction();
 			cmdW.Transaction = mTransaction; 
 			try
 			{
+				cmdT.Transaction = mTransaction; cmdT.CommandText = cmdStr; cmdT.ExecuteNonQuery(); cmdT.Transaction = null;
 				// The sheet must have a column named SNo, because rows are read in SNo order.
 				cmdStr = "select * from  " + sTitle + " order by SNo";
 				fCount = 0;
@@ -243,7 +244,7 @@ namespace School
 				while (dr.Read())
 				{
 					// Only rows with a non-null first column are counted and imported.
-					if (dr[0] != null)
+					if (!dr.IsDBNull(0))
 					{
 						fCount++;
 						// The column positions are fixed, so the sheet layout must match them.
@@ -267,7 +268,7 @@ namespace School
 						division = dr[7].ToString().Trim();
 						// Semester names not listed here keep the previous row's nauCourse value,
 						// or "" on the first row. That value then feeds the smId lookup.
-						if (nauSemester.Equals("LKG") || nauSemester.Equals("LKG"))
+						if (nauSemester.Equals("LKG") || nauSemester.Equals("UKG"))
 						{
 							nauCourse = "KINDER GARTERN";
 						}
@@ -339,10 +340,10 @@ namespace School
 						cmdW.CommandText = "add_edit_studentMaster"; cmdW.Parameters.Clear();
 						cmdW.Parameters.Add("@pStudId", SqlDbType.Int).Value = accId;
 						cmdW.Parameters.Add("@pUsrNo", SqlDbType.VarChar).Value = nauUsrNo;
-						// defaultDt and the sheet's date of birth are parsed with the current
-						// culture. The day and month order of "01-04-2021" therefore follows the
+						// defaultDt is parsed as day-month-year. The sheet's date of birth is parsed
+						// with the current culture, so its day and month order follows the
 						// machine's regional settings.
-						cmdW.Parameters.Add("@pRegDate", SqlDbType.SmallDateTime).Value = DateTime.Parse(defaultDt).ToLongDateString();
+						cmdW.Parameters.Add("@pRegDate", SqlDbType.SmallDateTime).Value = DateTime.ParseExact(defaultDt, "dd-MM-yyyy", CultureInfo.InvariantCulture).ToLongDateString();
 						cmdW.Parameters.Add("@pStudent", SqlDbType.VarChar).Value = nauStudent;
 						cmdW.Parameters.Add("@pGender", SqlDbType.Char).Value = nauGender;
 						// An empty or unparsable date of birth throws here, and the whole import
@@ -353,7 +354,7 @@ namespace School
 						cmdW.Parameters.Add("@pCategoryId", SqlDbType.SmallInt).Value = categoryNo;
 						cmdW.Parameters.Add("@pAdressType", SqlDbType.Char).Value = "P";
 						cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;
-						cmdW.Parameters.Add("@pLmyDate", SqlDbType.SmallDateTime).Value = DateTime.Parse(defaultDt).ToLongDateString();
+						cmdW.Parameters.Add("@pLmyDate", SqlDbType.SmallDateTime).Value = DateTime.ParseExact(defaultDt, "dd-MM-yyyy", CultureInfo.InvariantCulture).ToLongDateString();
 						cmdW.Parameters.Add("@pSsId", SqlDbType.VarChar).Value = nauUsrNo;
 						cmdW.Parameters.Add("@pSemNameId", SqlDbType.SmallInt).Value = semNameId;
 						cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = dTimeId;
@@ -415,7 +416,7 @@ namespace School
 						cmdW.Parameters.Add("@pStatusId", SqlDbType.SmallInt).Value = 2;
 						cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;
 						cmdW.Parameters.Add("@pRegnNo", SqlDbType.VarChar).Value = nauUsrNo;
-						cmdW.Parameters.Add("@pAdmissionDate", SqlDbType.SmallDateTime).Value = DateTime.Parse(defaultDt).ToLongDateString();
+						cmdW.Parameters.Add("@pAdmissionDate", SqlDbType.SmallDateTime).Value = DateTime.ParseExact(defaultDt, "dd-MM-yyyy", CultureInfo.InvariantCulture).ToLongDateString();
 						cmdW.Parameters.Add("@pRemarks", SqlDbType.VarChar).Value = "NA";
 						cmdW.Parameters.Add("@pNewAdmn", SqlDbType.Char).Value = "Y";
 						cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = dTimeId;
@@ -427,7 +428,7 @@ namespace School
 						cmdW.Parameters.Add("@pUsrNo", SqlDbType.VarChar).Value = nauUsrNo;
 						cmdW.Parameters.Add("@pStatusId", SqlDbType.SmallInt).Value = 1;
 						cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;
-						cmdW.Parameters.Add("@pStatusDate", SqlDbType.SmallDateTime).Value = DateTime.Parse(defaultDt).ToLongDateString();
+						cmdW.Parameters.Add("@pStatusDate", SqlDbType.SmallDateTime).Value = DateTime.ParseExact(defaultDt, "dd-MM-yyyy", CultureInfo.InvariantCulture).ToLongDateString();
 						cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = dTimeId;
 						cmdW.Parameters.Add("@pRemarks", SqlDbType.VarChar).Value = "NA";
 						cmdW.ExecuteNonQuery();
