@@ -567,7 +567,10 @@ namespace School
                 }
 
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
             mainPgbar.Visible = false;
         }
     }
