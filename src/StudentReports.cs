@@ -283,9 +283,9 @@ namespace School
                     cmdT.Parameters.Add("@pRegFrom", SqlDbType.DateTime).Value = regFrom;
                     cmdT.Parameters.Add("@pRegTo", SqlDbType.DateTime).Value = regTo;
                 }
-                // If no branch set a sort column, orderBy is empty here and the statement ends
-                // with a bare ORDER BY.
-                orderBy = " ORDER BY " + orderBy;
+                // If no branch set a sort column, orderBy is empty here and no ORDER BY is
+                // added.
+                orderBy = orderBy.Equals("") ? "" : " ORDER BY " + orderBy;
                 cmdT.CommandText = selectString + whereString + orderBy;
                 MessageBox.Show(cmdT.CommandText);
                 da.SelectCommand = cmdT;
@@ -541,8 +541,8 @@ namespace School
                                     j = 0;
                                     mobiles = "";
                                     // A gateway response of "0" counts as failure. In that case
-                                    // queryString is not reset, so those inserts carry over into
-                                    // the next batch string.
+                                    // queryString is reset, so those inserts are dropped and do
+                                    // not carry over into the next batch string.
                                     if (!response.Equals("0"))
                                     {
                                         try
@@ -555,7 +555,10 @@ namespace School
                                         catch (Exception) { }
                                     }
                                     else
+                                    {
+                                        queryString = "";
                                         success = false;
+                                    }
                                 }
                             }
                             mainPgbar.Value = 175;
