@@ -164,7 +164,14 @@ namespace School {
 							txtEntryNo.Enabled = true;
 							txtEntryNo.Text = lblEntryNo.Tag.ToString();
 						}
-					} catch(Exception) { }
+					} catch(Exception exc) {
+						g1.Rows.Clear();
+						g12.Columns[2].HeaderText = "Balance Receivable";
+						g12.Columns[3].HeaderText = "0.00";
+						g12.Columns[4].HeaderText = "0.00";
+						g12.Columns[5].HeaderText = "0.00";
+						MessageBox.Show(exc.Message, "Ledger Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 
 					if (lblApproved.Tag.ToString().Equals("1")) {
 						try {
@@ -507,13 +514,13 @@ namespace School {
 					if(txtAmount.Text.Equals("")) {
 						txtAmount.Text = String.Format(fmtStr, 0);
 					} else {
-						txtAmount.Text = String.Format(fmtStr, float.Parse(txtAmount.Text));
+						txtAmount.Text = String.Format(fmtStr, decimal.Parse(txtAmount.Text));
 					}
 				} else if(sender == txtAmount3) {
 					if(txtAmount3.Text.Equals("")) {
 						txtAmount3.Text = String.Format(fmtStr, 0);
 					} else {
-						txtAmount3.Text = String.Format(fmtStr, float.Parse(txtAmount3.Text));
+						txtAmount3.Text = String.Format(fmtStr, decimal.Parse(txtAmount3.Text));
 					}
 					// txtAmount3 also updates its own totals before the shared findTotals call
 					// below.
