@@ -257,7 +257,7 @@ namespace School
             int i, j, k;
             string pdfPath = "", comName = "", line2 = "", line1 = "";
             string compId = "0", paidAcId = "Team Payment";
-            float grandT = 0;
+            decimal grandT = 0;
             TextInfo enCon = new CultureInfo("en-us", false).TextInfo;
             // The registry entry servicePaidId holds an account id. Its account name becomes the
             // "Expenses Head" on the voucher, replacing the default "Team Payment".
@@ -507,6 +507,7 @@ namespace School
                     cell3 = new PdfPCell(new Phrase(txtEntryNo.Text, pdfBodyFont));
                     cell3.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table3.AddCell(cell3);
+                    grandT += decimal.Parse(txtAmount.Text.ToString());
                     cell3 = new PdfPCell(new Phrase(txtAmount.Text, pdfBodyFont));
                     cell3.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
                     table3.AddCell(cell3);
