@@ -8,6 +8,7 @@ using System.Configuration;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Drawing.Imaging;
+using System.Globalization;
 
 namespace School
 {
@@ -68,9 +69,9 @@ namespace School
                     cmbChequeStatus.Text = dR["fstatus"].ToString();
                     // Amounts are re-rendered through fmtStr so every money box shows the same
                     // format, whatever the stored precision.
-                    txtAmount.Text = String.Format(fmtStr, float.Parse(dR["insAmount"].ToString()));
-                    txtLessRs.Text = String.Format(fmtStr, float.Parse(dR["cashDiscount"].ToString()));
-                    txtBankCharges.Text = String.Format(fmtStr, float.Parse(dR["charges"].ToString()));
+                    txtAmount.Text = String.Format(fmtStr, decimal.Parse(dR["insAmount"].ToString(), NumberStyles.Float | NumberStyles.AllowThousands));
+                    txtLessRs.Text = String.Format(fmtStr, decimal.Parse(dR["cashDiscount"].ToString(), NumberStyles.Float | NumberStyles.AllowThousands));
+                    txtBankCharges.Text = String.Format(fmtStr, decimal.Parse(dR["charges"].ToString(), NumberStyles.Float | NumberStyles.AllowThousands));
                     // Only an exact "Y" ticks the box; any other stored value leaves it unticked.
                     chkDebitCustomer.Checked = dR["debitCustomer"].ToString().Equals("Y") ? true : false;
                     dtpDate.Text = dR["tranDate"].ToString();
@@ -174,7 +175,7 @@ namespace School
                 }
 
             }
-            catch (Exception e1) { }
+            catch (Exception e1) { MessageBox.Show(e1.Message, "[Receipt Search Error]", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             mainPgbar.Visible = false;
         }
         private void btnReceiptRemove_Click(object sender, System.EventArgs e)
@@ -214,7 +215,7 @@ namespace School
                             btnSearch_Click(sender, e);
                         }
                     }
-                    catch (Exception e1) { }
+                    catch (Exception e1) { MessageBox.Show(e1.Message, "[Receipt Removal Error]", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 }
             }
             mainPgbar.Visible = false;
@@ -233,6 +234,7 @@ namespace School
             string reportBold = "0"; int reportContentSize = 0;
             // A4 with 50pt left, right and top margins and a 35pt bottom margin.
             Document doc = new Document(PageSize.A4, 50f, 50f, 50f, 35f);
+            FileStream fs = null;
             try
             {
                 BaseColor clr = CModule.getForeColor(int.Parse(ConfigurationManager.AppSettings["pdfReportContentColor"]));
@@ -277,7 +279,8 @@ namespace School
 
                     // FileMode.Create overwrites the previous Voucher.pdf in the printing-media
                     // folder each time. xPath must end with a path separator.
-                    writer = PdfWriter.GetInstance(doc, new FileStream(xPath + "Voucher.pdf", FileMode.Create));
+                    fs = new FileStream(xPath + "Voucher.pdf", FileMode.Create);
+                    writer = PdfWriter.GetInstance(doc, fs);
                     Footer = new TwoColumnHeaderFooter();
                     writer.PageEvent = Footer;
                     doc.Open();
@@ -680,6 +683,7 @@ namespace School
             }
             catch (Exception exep)
             {
+                if (fs != null) fs.Close();
                 // Errors are told apart by their message text. An open viewer holding Voucher.pdf
                 // gives the "used by another process" case.
                 if (exep.ToString().Contains("used by another process"))
