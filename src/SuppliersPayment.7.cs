@@ -535,11 +535,10 @@ namespace School
             string[] empName = null;
             try
             {
-                // The date string is built as day-month-year and parsed with the current culture.
-                // A culture that reads month first would produce a different date. The last day is
+                // The first day is built from the year and month of the system date. The last day is
                 // the first of the next month minus one day, for example February 2024 gives 29
                 // February.
-                firstDayOfMonth = DateTime.Parse("01-" + CModule.systemDate.Month.ToString() + "-" + CModule.systemDate.Year.ToString());
+                firstDayOfMonth = new DateTime(CModule.systemDate.Year, CModule.systemDate.Month, 1);
                 lastDayOfMonth = firstDayOfMonth.AddMonths(1).AddDays(-1);
                 // Passing btnClear3 as the sender makes the clear routine also fetch a new voucher
                 // number.
