@@ -274,8 +274,11 @@ namespace School
                         // recalculated.
                         this.btnSearch6_Click(sender, e);
                     }
-                    catch (Exception)
+                    catch (Exception exception)
                     {
+                        this.cmdT.Parameters.Clear();
+                        MessageBox.Show("Error: " + exception.Message, "Error");
+                        this.btnSearch6_Click(sender, e);
                     }
                 }
             }
@@ -436,8 +439,13 @@ namespace School
                         this.g62.Columns[4].HeaderText = totalCredit.ToString("#,##0.00");
                         this.g62.Columns[5].HeaderText = Math.Abs(balance).ToString("#,##0.00");
                     }
-                    catch (Exception)
+                    catch (Exception exception)
                     {
+                        this.g6.Rows.Clear();
+                        this.g62.Columns[3].HeaderText = "";
+                        this.g62.Columns[4].HeaderText = "";
+                        this.g62.Columns[5].HeaderText = "";
+                        MessageBox.Show("Error: " + exception.Message, "Error");
                     }
                 }
                 this.mainPgbar.Visible = false;
