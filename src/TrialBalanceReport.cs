@@ -590,20 +590,20 @@ public TrialBalanceReport(){
    int i=0;
    string debTotal="0";
    string credTotal="0";
-   float dd=0;
-   float t=0;
+   decimal dd=0;
+   decimal t=0;
    bool minusFound=false;
    string s1="";
    SqlDataReader dr=null;
-   float debT=0;
-   float credT=0;
+   decimal debT=0;
+   decimal credT=0;
    string prevHead="NA";
    string head="";
    string accId="0";
-   float pdeb=0;
-   float pcred=0;
-   float pdebSum=0;
-   float pcredSum=0;
+   decimal pdeb=0;
+   decimal pcred=0;
+   decimal pdebSum=0;
+   decimal pcredSum=0;
    string startDateStr;
    string endDateStr;
    // Dates go to SQL as unpadded year-month-day, for example year 2024, month 4, day 1 becomes
@@ -681,12 +681,12 @@ public TrialBalanceReport(){
 
       // Amounts are rounded through fmtStr and parsed back, so every total adds up the displayed
       // precision rather than the raw sums.
-      debTotal=string.Format(fmtStr,float.Parse(dr["debitTotal"].ToString()));
-      credTotal=string.Format(fmtStr,float.Parse(dr["creditTotal"].ToString()));
-      debT+=float.Parse(debTotal);pdeb+=float.Parse(debTotal);
-      credT+=float.Parse(credTotal);pcred+=float.Parse(credTotal);
-      dd=float.Parse(debTotal);
-      dd-=float.Parse(credTotal);
+      debTotal=string.Format(fmtStr,decimal.Parse(dr["debitTotal"].ToString()));
+      credTotal=string.Format(fmtStr,decimal.Parse(dr["creditTotal"].ToString()));
+      debT+=decimal.Parse(debTotal);pdeb+=decimal.Parse(debTotal);
+      credT+=decimal.Parse(credTotal);pcred+=decimal.Parse(credTotal);
+      dd=decimal.Parse(debTotal);
+      dd-=decimal.Parse(credTotal);
       i++;
       // The head name is shown only on the first row of its group.
       head=prevHead.Equals(dr["head"].ToString())?"":dr["head"].ToString();
@@ -698,8 +698,8 @@ public TrialBalanceReport(){
       dgr.Cells[4].Value=string.Format(fmtStr,0);
       dgr.Cells[1].Value=dr["account"].ToString();
       dgr.Cells[5].Value=string.Format(fmtStr,0);
-      dgr.Cells[2].Value=float.Parse(debTotal).ToString("#,##0.00");
-      dgr.Cells[3].Value=float.Parse(credTotal).ToString("#,##0.00");
+      dgr.Cells[2].Value=decimal.Parse(debTotal).ToString("#,##0.00");
+      dgr.Cells[3].Value=decimal.Parse(credTotal).ToString("#,##0.00");
       if(dd>=0)
       {
         dgr.Cells[4].Value=dd.ToString("#,##0.00");
@@ -779,11 +779,11 @@ public TrialBalanceReport(){
               // its default style allows thousands.
               if(float.Parse(dgr.Cells[4].Value.ToString())!=0)
               {
-                s1+="update accounts set closingBalance="+float.Parse(dgr.Cells[4].Value.ToString())+" where accId="+accId+";";
+                s1+="update accounts set closingBalance="+decimal.Parse(dgr.Cells[4].Value.ToString())+" where accId="+accId+";";
               }
               else if(float.Parse(dgr.Cells[5].Value.ToString())!=0)
               {
-                  s1+="update accounts set closingBalance="+float.Parse(dgr.Cells[5].Value.ToString())+" where accId="+accId+";";
+                  s1+="update accounts set closingBalance="+decimal.Parse(dgr.Cells[5].Value.ToString())+" where accId="+accId+";";
              }
          }
      }
@@ -803,7 +803,7 @@ public TrialBalanceReport(){
             btnUpdateOpBalance.Enabled = (minusFound || chkShowSubTotal.Checked)?false:true;
         }
     }
-   }catch(Exception er){}
+   }catch(Exception er){if(dr!=null)dr.Close();g1.Rows.Clear();btnUpdateOpBalance.Enabled=false;MessageBox.Show(er.Message);}
    mainPgbar.Visible=false;
  }
  private bool isRealAc(string mainHeadId)
@@ -1038,6 +1038,7 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
    string refId=CModule.dateTimeId();
    int i=0;
    string accId="";
+   SqlTransaction tr=null;
  try
      {
     // t1 is the first day of the next financial year, and the opening entries are dated on it.
@@ -1050,6 +1051,7 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
     s1="delete from tempSrcIds;INSERT INTO tempSrcIds select srcId from journal where (debitAccId=0 OR creditAccId=0) and debitAccId<>"+
         "@pStockAccId and  creditAccId<>@pCapitalAccId and srcId in(select srcId from sources where " +
         "fdate=@pOpDate)";
+    tr=DbModule.con.BeginTransaction();cmdT.Transaction=tr;
     cmdT.CommandText=s1;
     cmdT.Parameters.Clear();
     cmdT.Parameters.AddWithValue("@pStockAccId",btnUpdateOpBalance.Tag.ToString());
@@ -1065,7 +1067,7 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
     {
         gridrow=g1.Rows[i];
         accId=gridrow.Cells[7].Value.ToString();
-        if(float.Parse(gridrow.Cells[4].Value.ToString())!=0)
+        if(decimal.Parse(gridrow.Cells[4].Value.ToString())!=0)
         {
             // Opening debits are written only for accounts under heads in isRealAc, and never for
             // the stock-in-trade account. The journal row uses account 0 as the credit side and
@@ -1073,23 +1075,23 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
             if(!accId.Equals(btnUpdateOpBalance.Tag.ToString()) && isRealAc(gridrow.Cells[8].Value.ToString())){
                s1+="INSERT INTO sources(entryNo,fdate,locationId,entryNo2,tt) values('Op. Balance','"+dtStr+"',"+DbModule.loginLocationId+",'NA','A');"+
                "set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo,usarId,locationId,otherAccId,lmyDateId,firmId" +
-                   ",subFirmId) values("+accId+",0,@pSrcId,"+float.Parse(gridrow.Cells[4].Value.ToString())+",-1,"+
+                   ",subFirmId) values("+accId+",0,@pSrcId,"+decimal.Parse(gridrow.Cells[4].Value.ToString())+",-1,"+
                 DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+refId+","+accountType+",0);";
           }
             // Accounts under heads 12, 16 or 18 move to the head's dualHeadId, and their subhead
             // moves to its dual or 0. They become balance type 1.
             s1+="update a set a.mainHeadId=m.dualHeadId,a.subHeadId=case when s.dualHeadId is null then 0 else s.dualHeadId end,a.balancetype=1 from accounts a join heads m on a.mainHeadId=m.headId and m.headtype='M' left join " +
                 "heads s on a.subHeadId=s.headId and s.headtype='U' where a.mainHeadId in(12,16,18) and accId="+accId+";update accounts set closingBalance="
-                +float.Parse(gridrow.Cells[4].Value.ToString())+" where accId="+accId+";";
+                +decimal.Parse(gridrow.Cells[4].Value.ToString())+" where accId="+accId+";";
         }
-        else if(float.Parse(gridrow.Cells[5].Value.ToString())!=0)
+        else if(decimal.Parse(gridrow.Cells[5].Value.ToString())!=0)
         {
             // Opening credits skip the capital account and non-real heads, and use account 0 as
             // the debit side with slNo 0.
             if(!accId.Equals(btnSearch.Tag.ToString()) && isRealAc(gridrow.Cells[8].Value.ToString())){
                 s1+="INSERT INTO sources(entryNo,fdate,locationId,entryNo2,tt) values('Op. Balance','"+dtStr+"',"+
                 DbModule.loginLocationId+",'NA','A');"+"set @pSrcId=@pSrcId+1;INSERT INTO journal(debitAccId,creditAccId,srcId,amount,slNo" +
-                ",usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(0,"+accId+",@pSrcId,"+float.Parse(gridrow.Cells[5].Value.ToString())+","+
+                ",usarId,locationId,otherAccId,lmyDateId,firmId,subFirmId) values(0,"+accId+",@pSrcId,"+decimal.Parse(gridrow.Cells[5].Value.ToString())+","+
                 "0,"+DbModule.loginUserId+","+DbModule.loginLocationId+",1,"+refId+","+accountType+",0);";
             }  
             // Accounts under heads 11, 13, 15 or 17 move to their dual heads and become balance
@@ -1097,14 +1099,14 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
             s1+="update a set a.mainHeadId=m.dualHeadId,a.subHeadId=case when s.dualHeadId is null then 0 else s.dualHeadId end,a.balancetype=2 from " +
                     "accounts a join heads m on a.mainHeadId=m.headId and m.headtype='M' left join " +
                     "heads s on a.subHeadId=s.headId and s.headtype='U' where a.mainHeadId in(11,13,15,17) and accId="+accId+";update accounts set closingBalance="
-                    +float.Parse(gridrow.Cells[5].Value.ToString())+" where accId="+accId+";";
+                    +decimal.Parse(gridrow.Cells[5].Value.ToString())+" where accId="+accId+";";
         }
     }    
    // The whole year-end batch runs as one command after a fresh zeroing of all closing balances.
-   cmdT.CommandText= "update accounts set closingBalance=0;"+s1;cmdT.ExecuteNonQuery();mainPgbar.Value=195;
+   cmdT.CommandText= "update accounts set closingBalance=0;"+s1;cmdT.ExecuteNonQuery();tr.Commit();cmdT.Transaction=null;mainPgbar.Value=195;
        s1="[Now Change Financial Year for the Next Year.  See Voucher Entries->A/c Settings Page]";
  MessageBox.Show("OK, Finished.."+"\n"+s1,"[Year End Processing!]",MessageBoxButtons.OK,MessageBoxIcon.Information);
-      }catch(Exception err){}
+      }catch(Exception err){if(tr!=null&&tr.Connection!=null)tr.Rollback();cmdT.Transaction=null;MessageBox.Show(err.Message);}
       mainPgbar.Visible=false;
       btnUpdateOpBalance.Enabled=false;
  }
@@ -1261,7 +1263,7 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
                      workbook[j, k].Alignment = ExcelLibrary.Alignment.MiddleRight;
                      // Numeric cells are parsed back from their "#,##0.00" text so the sheet
                      // stores numbers with a 0.00 format.
-                     workbook[j, k].Value = float.Parse(workbook[j, k].Value.ToString());
+                     workbook[j, k].Value = double.Parse(workbook[j, k].Value.ToString());
                      workbook[j, k].Format = "0.00";
                  }
              }
