@@ -84,10 +84,10 @@ namespace School
                     }
                     else { MessageBox.Show("Invalid Ref No"); return; }
                 }
-                catch (Exception) { }
+                catch (Exception ex) { mainPgbar.Visible = false; MessageBox.Show(ex.Message); return; }
                 finally
                 {
-                    _rdr.Close();
+                    if (_rdr != null) _rdr.Close();
                 }
                 btnAddReceipt.Enabled = false; btnEditReceipt.Enabled = true; btnRemoveReceipt.Enabled = true; btnPrint.Enabled = true;
                 btnExcel.Enabled = true; btnPrint.Enabled = true;
@@ -178,9 +178,9 @@ namespace School
                                 return;
                             }
                         }
-                        catch (Exception xe) { }
+                        catch (Exception xe) { MessageBox.Show(xe.Message); return; }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); return; }
                     // The extra confirmation applies only to receipt saves, not to transfers.
                     if (askB4SavingIm)
                         if (MessageBox.Show("Continue with Saving?", "Material Receipt", MessageBoxButtons.YesNo, MessageBoxIcon.Question) !=
@@ -435,6 +435,7 @@ namespace School
                     {
                         ok = false;
                         trans.Rollback();
+                        if (sender == btnAddReceipt || sender == btnAddTransfer) receiptFinanceYr = "0";
                         ++tries;
                         if (tries == 3)
                         {
@@ -477,15 +478,15 @@ namespace School
                     catch (Exception m) { }
                     finally
                     {
-                        _rdr.Close();
+                        if (_rdr != null) _rdr.Close();
                     }
+                    if (srcId == 0) { MessageBox.Show("Invalid Ref No"); return; }
 
                     SqlTransaction trans = DbModule.con.BeginTransaction();
                     cmdW.Transaction = trans;
                     try
                     {
-                        // An unmatched reference leaves srcId at 0, so only an empty transaction
-                        // is committed.
+                        // An unmatched reference stops the removal above, so srcId is above 0.
                         if (srcId > 0)
                         {
                             // Stock is reversed before the receipt rows are deleted, in one
