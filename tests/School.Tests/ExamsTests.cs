@@ -148,6 +148,10 @@ namespace School.Tests
             CellClick(f, "g3", g3.Rows.Cast<DataGridViewRow>().First(x => !x.IsNewRow && x.Cells[1].Value.ToString() == examId.ToString()).Index, 2);
             CellClick(f, "g31", 0, 2);
             Assert.Equal("RD8", Get<DataGridView>(f, "g32").Rows[0].Cells[2].Value);
+            // a maximum over the subject's 40 is refused as soon as it is typed
+            Get<TextBox>(f, "txtMaxMark32").Text = "50";
+            Call(f, "txtMaxMark32_Leave", f, EventArgs.Empty);
+            Assert.Contains("Aspect Sum Exceeds Subject Mark", fx.Messages);
             Get<DataGridView>(f, "g32").Rows[0].Cells[4].Value = "15";
             Click(f, "btnAdd3");
             Assert.Equal(15, Convert.ToInt32(AppFixture.Scalar("SELECT f2.maxMark FROM faSub2 f2 JOIN faSub1 f1 ON f1.fasId=f2.fasId WHERE f1.examId=" + examId)));
@@ -203,6 +207,10 @@ namespace School.Tests
                 CellClick(f, "g41", 0, 2);
                 Assert.Equal("3", g42.Rows[2].Cells[1].Value);
                 Assert.Equal("Aspect MAXIMUM", g42.Rows[3].Cells[2].Value);
+                // a pupil with no score, clicked after one with a score, shows a blank box, not the other's score
+                CellClick(f, "g42", 0, 3);
+                CellClick(f, "g42", 1, 3);
+                Assert.Equal("", Get<TextBox>(f, "txtAspect1").Text);
             }
             finally { Exec("DELETE FROM admissionMaster WHERE studId=" + studId + " AND classNo>1"); }
             f.Close();

@@ -181,6 +181,7 @@ namespace School.Tests
             Assert.Equal("0", S("SELECT COUNT(*) FROM studentMaster WHERE studId=" + id));
             Assert.Equal("0", S("SELECT COUNT(*) FROM studentObSub WHERE studId=" + id));
             Assert.Contains("OK, Removed Permanently..", fx.Messages);
+            Assert.Equal("", Get<TextBox>(f, "txtStudentName").Text); // the removed student's details are cleared
             f.Close();
         }
 

@@ -214,6 +214,27 @@ namespace School.Tests
         }
 
         [Fact]
+        public void A_class_of_more_than_a_hundred_is_listed_whole()
+        {
+            string course = S("SELECT courseId FROM studentCourses WHERE course='PRIMARY'"), bm = S("SELECT bmId FROM batchMaster WHERE batchName='2026-27'");
+            Exec("INSERT INTO semesterNames(semesterName,acronym,displayOrder,relatedCourseId,currentBmId) VALUES('STD 6','VI',6," + course + "," + bm + ")");
+            Exec("INSERT INTO semesterMaster(semNameId,bmId,courseId) SELECT semNameId," + bm + "," + course + " FROM semesterNames WHERE semesterName='STD 6'");
+            string sm = S("SELECT smId FROM semesterMaster s JOIN semesterNames n ON s.semNameId=n.semNameId WHERE n.semesterName='STD 6'");
+            Exec("DECLARE @i int SET @i=1 WHILE @i<=101 BEGIN INSERT INTO studentMaster(usrNo,regDate,student,gender,dob,smId,statusId,statusDate) VALUES('R6'+CONVERT(varchar,@i),'2026-06-01','SIXTH','M','2016-01-01'," + sm +
+                ",2,'2026-06-01') INSERT INTO admissionMaster(studId,smId,divisionId,classNo,statusId,statusDate) VALUES(@@IDENTITY," + sm + ",0,@i,2,'2026-06-01') SET @i=@i+1 END");
+            try
+            {
+                var f = fx.Open("StudAttendanceRr", "NA");
+                Pick(f, "cmbSemester", "STD 6");
+                Click(f, "btnSearch");
+                Assert.Equal("R6101", Get<DataGridView>(f, "g1").Rows[100].Cells[3].Value);
+                Assert.True(Get<Button>(f, "btnOK").Enabled);
+                f.Close();
+            }
+            finally { Exec("DELETE FROM admissionMaster WHERE smId=" + sm + ";DELETE FROM studentMaster WHERE smId=" + sm + ";DELETE FROM semesterMaster WHERE smId=" + sm + ";DELETE FROM semesterNames WHERE semesterName='STD 6'"); }
+        }
+
+        [Fact]
         public void A_register_is_saved_once_and_a_second_for_the_same_day_is_refused()
         {
             // Saving turns OK off, so a second click adds nothing; the same class and day searched again is refused.
