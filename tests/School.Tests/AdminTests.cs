@@ -326,6 +326,23 @@ namespace School.Tests
             f.Close();
         }
 
+        // TrialBalanceReport job 1 with totals past a lakh, in a year of their own: the paise shown and stored.
+        [Fact]
+        public void TrialBalanceKeepsThePaiseOfLargeTotals()
+        {
+            CModule.beginFinYear = new DateTime(2042, 4, 1);
+            Voucher("ADMT CASH BOX", "ADMT FEES", 1234567.89, May);
+            try
+            {
+                var f = OpenTrial();
+                Assert.Equal("1,234,567.89", Row(f, "ADMT CASH BOX").Cells[4].Value);
+                Assert.Equal("1,234,567.89", Row(f, "ADMT FEES").Cells[5].Value);
+                Assert.Equal("1234567.89", S("SELECT closingBalance FROM accounts WHERE account='ADMT CASH BOX'"));
+                f.Close();
+            }
+            finally { Exec("DELETE FROM journal WHERE srcId IN(SELECT srcId FROM sources WHERE entryNo='ADMT' AND fdate>'2042-04-01');DELETE FROM sources WHERE entryNo='ADMT' AND fdate>'2042-04-01'"); }
+        }
+
         // TrialBalanceReport jobs 2-3: the PDF into the registry's printingMedia, the sheet into App.config's.
         [Fact]
         public void TrialBalancePdfAndExcel()

@@ -175,6 +175,24 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
+        // The GOSI deduction (first deduction row) is 9% of basic and HRA, the HRA on the row below it.
+        [Fact]
+        public void GosiTakesHraOfALaterRow()
+        {
+            var f = fx.Open("SalaryHeads", "menu");
+            try
+            {
+                Get<TextBox>(f, "txtEmpNo").Text = "HR-E2";
+                Click(f, "btnSearch");
+                Get<CheckBox>(f, "chkGosi").Checked = true;
+                Amount(f, "HR BASIC", "5000");
+                Amount(f, "HR HRA", "1250");
+                Assert.Equal("562.50", Get<DataGridView>(f, "g1").Rows.Cast<DataGridViewRow>().First(r => (r.Cells[5].Value ?? "").ToString() == "HR GOSI").Cells[6].Value);
+                Assert.Equal("5687.50", Get<Label>(f, "lblNetSalary").Text);
+            }
+            finally { f.Close(); }
+        }
+
         [Fact]
         public void ZeroNetSalaryIsRefused()
         {
