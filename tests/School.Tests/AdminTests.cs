@@ -255,7 +255,8 @@ namespace School.Tests
             finally { DbModule.loginUserId = user; }
         }
 
-        // A failed restore (the picked file gone) leaves the program its connection and MainForm.
+        // A failed restore (the picked file gone) leaves the program its connection and MainForm, and
+        // its buttons on again.
         [Fact]
         public void FailedRestoreKeepsTheConnection()
         {
@@ -267,6 +268,7 @@ namespace School.Tests
                 File.WriteAllText(Dir + "gone.bak", "");
                 var f = StartRestore(Dir + "gone.bak", () => File.Delete(Dir + "gone.bak"));
                 Assert.Contains(fx.Messages, m => m.Contains("Cannot open backup device"));
+                Assert.True(Get<Button>(f, "btnRestore").Enabled && Get<Button>(f, "btnclose").Enabled);
                 Assert.False(CModule.updating);
                 Assert.Equal(System.Data.ConnectionState.Open, DbModule.con.State);
                 Assert.Equal("1", Convert.ToString(new SqlCommand("SELECT 1", DbModule.con).ExecuteScalar()));

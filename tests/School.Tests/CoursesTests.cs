@@ -157,6 +157,21 @@ namespace School.Tests
             f.Close();
         }
 
+        // A batch name of the right shape whose years are not numbers is refused, not saved.
+        [Fact]
+        public void BatchNameWithNonDigitYearRefused()
+        {
+            var f = fx.Open("Courses", "normal");
+            Get<CheckBox>(f, "chkNew2").Checked = true;
+            Get<CheckBox>(f, "chkCreateSemester").Checked = false;
+            fx.Messages.Clear();
+            Text(f, "txtBatch", "2O60-2061");
+            Click(f, "btnAddBatch");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Invalid Batch Name 2O60-2061"));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM batchMaster WHERE batchName='2O60-2061'"));
+            f.Close();
+        }
+
         // Courses jobs 6-7: a standard name's short form and promotion edited and shown again, then
         // the name removed; a name in use by an activation is refused.
         [Fact]
@@ -545,6 +560,31 @@ namespace School.Tests
             Call(f, "linkLabel1_Click", null, EventArgs.Empty);
             Assert.Equal("200", g22.Rows[1].Cells[2].Value);
             f.Close();
+        }
+
+        // Instalment rows beyond those of the student shown before, one lacking a fee head (IT951's
+        // own instalments 3 and 4 have IT VAN alone): the row shows the fee it has, and it saves
+        // with 0 for the missing head.
+        [Fact]
+        public void VanFeeInstalmentMissingAFeeHeadSaves()
+        {
+            const string clear = "DELETE FROM semFeeStudentSub WHERE amId=951;DELETE FROM semFeeStudentSub2 WHERE amId=951;";
+            Exec(clear + "INSERT INTO semFeeStudentSub (amId, instalment, typeId, feeId, feeamount, rms) VALUES (951, 3, 951, 952, 120, 'S');" +
+                "INSERT INTO semFeeStudentSub (amId, instalment, typeId, feeId, feeamount, rms) VALUES (951, 4, 951, 952, 120, 'S')");
+            try
+            {
+                var f = VanFee();
+                var g2 = Get<DataGridView>(f, "g2");
+                CellClick(f, "g2", "g2_CellClick", RowOf(g2, 1, "IT952"), 1);
+                CellClick(f, "g2", "g2_CellClick", RowOf(g2, 1, "IT951"), 1);
+                CellClick(f, "g22", "g22_CellClick", 3, 2);
+                Assert.Equal("120", Get<TextBox>(f, "txtFee2").Text);
+                Click(f, "btnSubmit");
+                const string fee = "SELECT feeamount FROM semFeeStudentSub WHERE amId=951 AND typeId=951 AND instalment=4 AND feeId=";
+                Assert.Equal(new[] { "0", "120" }, new[] { S(fee + "951"), S(fee + "952") });
+                f.Close();
+            }
+            finally { Exec(clear); }
         }
 
         // DivisionAllotment jobs 7-8 (fee mode): the instalment-wise rates of a class with its grand
