@@ -99,6 +99,24 @@ namespace School.Tests
             Assert.Equal(0, Convert.ToInt32(S("SELECT COUNT(*) FROM itemsStock WHERE itemId=" + id + " AND igId=" + group)));
         }
 
+        /// <summary>Issue 39: the sizes fill the size list, not the warranty list; a product with its pack box
+        /// emptied is refused with the entries message rather than failing in the click.</summary>
+        [Fact]
+        public void SizesAreListedAndAnEmptyPackIsRefused()
+        {
+            Q("INSERT INTO sizes (sise) VALUES ('PT XL')");
+            var f = Products();
+            Assert.Contains("PT XL", Get<ComboBox>(f, "cmbSize").Items.Cast<string>());
+            Assert.DoesNotContain("PT XL", Get<ComboBox>(f, "cmbWarranty").Items.Cast<string>());
+            Get<TextBox>(f, "txtItemName").Text = "PT SONA";
+            Pick(f, "cmbUnitP", "PTPCS");
+            Pick(f, "cmbUnitR", "PTPCS");
+            Get<TextBox>(f, "txtUnitRatio").Text = "";
+            Click(f, "btnAdd");
+            Assert.Contains("Check * Entries..", fx.Messages);
+            Assert.Equal(0, Convert.ToInt32(S("SELECT COUNT(*) FROM itemsMaster WHERE item='PT SONA'")));
+        }
+
         [Fact]
         public void OpeningStockChangeMovesTheStockByTheDifference()
         {
