@@ -420,6 +420,26 @@ namespace School.Tests
             finally { Exec("UPDATE registryTable SET entryValue='0' WHERE fentry='materialIssueOnRequestOnly'"); }
         }
 
+        /// <summary>Issue 39: where issuing goes by request and unapproved requests may be issued, a new issue or
+        /// return page shows its new Ref#.</summary>
+        [Fact]
+        public void IssueAndReturnByRequestShowTheirNewRef()
+        {
+            Exec("UPDATE registryTable SET entryValue='1' WHERE fentry='materialIssueOnRequestOnly'");
+            try
+            {
+                foreach (var (tag, sequence) in new[] { ("issue", "MaterialIssueNo"), ("return", "MaterialReturnNo") })
+                {
+                    var f = fx.Open("StockTransfer", tag);
+                    string no = DbModule.getEntryNoWithYear(sequence, 1);
+                    Assert.NotEqual("", no);
+                    Assert.Equal(no, Get<ComboBox>(f, "cmbMrEntryNo").Text);
+                    f.Close();
+                }
+            }
+            finally { Exec("UPDATE registryTable SET entryValue='0' WHERE fentry='materialIssueOnRequestOnly'"); }
+        }
+
         [Fact]
         public void VoucherPdfsAndExcelHoldTheLines()
         {
