@@ -177,6 +177,33 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
+        // Job 3 with every line of the grid filled (all but its blank last row): the total counts them
+        // all and the order keeps its supplier.
+        [Fact]
+        public void OrderWithEveryLineFilledIsTotalledAndSaved()
+        {
+            var f = OpenOrder(approval: false);
+            try
+            {
+                Pick(f, "cmbSupplier", "PO SUPPLIER");
+                var g1 = Get<DataGridView>(f, "g1");
+                CellClick(f, "g1", "g1_CellClick", 0, 4);
+                Type(f, "txtQy", "2");
+                int lines = g1.RowCount - 1;
+                for (int r = 1; r < lines; r++)
+                    for (int c = 0; c < g1.ColumnCount; c++) g1.Rows[r].Cells[c].Value = c == 0 ? (r + 1).ToString() : g1.Rows[0].Cells[c].Value;
+                Type(f, "txtQy", "2");
+                Assert.Equal(string.Format("{0:0.00}", lines * 50), Get<TextBox>(f, "txtTotal").Text);
+                fx.Messages.Clear();
+                Click(f, "btnAdd");
+                Assert.Contains("OK..", fx.Messages);
+                string no = Get<ComboBox>(f, "cmbEntryNo").Text;
+                Assert.Equal("PO SUPPLIER", S("SELECT a.account FROM pOrderMaster po JOIN accounts a ON a.accId = po.accId WHERE po.entryNo = '" + no + "'"));
+                Assert.Equal(lines.ToString(), S("SELECT COUNT(*) FROM pOrderSub ps JOIN pOrderMaster po ON po.srcId = ps.srcId WHERE po.entryNo = '" + no + "'"));
+            }
+            finally { f.Close(); }
+        }
+
         // Jobs 2, 4-8: an approved request's lines become an order that is saved (packs x ruRatio),
         // printed to PDF with its lines, loaded, edited, kept when the user answers No and deleted.
         [Fact]

@@ -160,6 +160,20 @@ namespace School.Tests
             Assert.Equal("0", S("SELECT COUNT(*) FROM sources WHERE entryNo='" + entry + "'"));
         }
 
+        // A payment in the millions keeps its paise when the amount box is left and when it is saved.
+        [Fact]
+        public void PaymentInTheMillionsKeepsItsPaise()
+        {
+            int party = Party("SP BIG SUPPLIER", "S");
+            var f = Ledger("sup", "SP BIG SUPPLIER");
+            var amount = Get<TextBox>(f, "txtAmount");
+            amount.Text = "1234567.89";
+            Call(f, "txtAmount_Leave", amount, EventArgs.Empty);
+            Assert.Equal("1234567.89", amount.Text);
+            Click(f, "btnAddPayment");
+            Assert.Equal(1234567.89, Sum("SELECT SUM(amount) FROM journal WHERE debitAccId=" + party));
+        }
+
         // The mistakes a voucher checks for are told, and nothing is written.
         [Fact]
         public void VoucherMistakesAreTold()
