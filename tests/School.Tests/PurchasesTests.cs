@@ -61,7 +61,7 @@ namespace School.Tests
         static void Page(Form f, string page) { var t = Get<TabControl>(f, "tabControl1"); t.SelectedTab = t.TabPages[page]; Application.DoEvents(); }
 
         /// <summary>A purchase page with one line of the test item typed in through the code box and its pick list.</summary>
-        Form NewInvoice(string entryNo, string qty, string rate)
+        Form NewInvoice(string entryNo, string qty, string rate, string code = null)
         {
             var f = fx.Open("Purchases", "purchase:1");
             Get<ComboBox>(f, "cmbSupplier").Text = "ACME TRADERS";
@@ -69,7 +69,7 @@ namespace School.Tests
             Get<TextBox>(f, "txtEntryNo").Text = entryNo;
             Get<RadioButton>(f, "optItemCode2Product").Checked = true;
             var ic = Get<TextBox>(f, "txtIc");
-            ic.Text = "PN" + item;
+            ic.Text = code ?? "PN" + item;
             Raise(ic, "OnKeyPress", new KeyPressEventArgs('\r'));
             var lvw = Get<ListView>(f, "lvwDetails");
             lvw.Items[0].Selected = true;
@@ -153,6 +153,25 @@ namespace School.Tests
             Click(f, "btnRetRemove");
             Assert.Contains("Purchase Return No:" + refNo + " Deleted", fx.Messages);
             Assert.Equal(bought, Stock());   // the returned quantity goes back
+        }
+
+        // A return of a box of 10 must come to whole pieces: 0.55 box (5.5 pieces) is refused.
+        [Fact]
+        public void Return_of_part_of_a_piece_is_refused()
+        {
+            Q("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, makerId) VALUES (8, " + group + ", 'PEN BOX', (SELECT MAX(unitId) FROM units), 10, 0)");
+            NewInvoice("INV-8", "20", "5", "PN8");
+            Click(fx.Main.ActiveMdiChild, "btnAdd");
+            var f = fx.Open("Purchases", "Returns:1");
+            Get<TextBox>(f, "txtEntryNo").Text = "INV-8";
+            Click(f, "btnSearch");
+            var g1 = Get<DataGridView>(f, "g1");
+            g1.CurrentCell = g1.Rows[0].Cells[4];
+            Raise(g1, "OnCellClick", new DataGridViewCellEventArgs(4, 0));
+            Type(Get<TextBox>(f, "txtQy"), "0.55");
+            Click(f, "btnRetAdd");
+            Assert.Contains(fx.Messages, m => m.StartsWith("For Pack 10, Qty 5.5 is incorrect"));
+            Assert.Equal("0", S("SELECT COUNT(*) FROM purReturnSub WHERE itemId=8").ToString());
         }
 
         [Fact]
