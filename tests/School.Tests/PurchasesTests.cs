@@ -174,6 +174,19 @@ namespace School.Tests
             Assert.Equal("0", S("SELECT COUNT(*) FROM purReturnSub WHERE itemId=8").ToString());
         }
 
+        // Every line of the grid filled (all but its blank last row): the invoice is saved with all of them.
+        [Fact]
+        public void Invoice_with_every_line_filled_is_saved()
+        {
+            var f = NewInvoice("INV-ALL", "1", "5");
+            var g1 = Get<DataGridView>(f, "g1");
+            for (int r = 1; r < g1.RowCount - 1; r++)
+                for (int c = 0; c < g1.ColumnCount; c++) g1.Rows[r].Cells[c].Value = c == 0 ? (r + 1).ToString() : g1.Rows[0].Cells[c].Value;
+            Click(f, "btnAdd");
+            Assert.Contains("OK", fx.Messages);
+            Assert.Equal(g1.RowCount - 1, Convert.ToInt32(S("SELECT COUNT(*) FROM purchaseSub ps JOIN purchaseMaster pm ON ps.srcId=pm.srcId WHERE pm.entryNo='INV-ALL'")));
+        }
+
         [Fact]
         public void Material_list_attached_to_a_saved_invoice()
         {
