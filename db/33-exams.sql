@@ -347,11 +347,11 @@ BEGIN
 END
 SELECT studId, aspectMarksub FROM aspectMarkText WHERE mmId = @pMmId ORDER BY studId
 GO
-CREATE PROCEDURE add_aspectMarkSub(@pMmId smallint, @pStudId int, @pAspectId smallint, @pMark float) AS
+CREATE PROCEDURE add_aspectMarkSub(@pMmId int, @pStudId int, @pAspectId smallint, @pMark float) AS
 DELETE FROM aspectMarkSub WHERE mmId = @pMmId AND studId = @pStudId AND aspectId = @pAspectId
 INSERT INTO aspectMarkSub (mmId, studId, aspectId, mark) VALUES (@pMmId, @pStudId, @pAspectId, @pMark)
 GO
-CREATE PROCEDURE add_markSub(@pMmId smallint, @pStudId int, @pMark float) AS
+CREATE PROCEDURE add_markSub(@pMmId int, @pStudId int, @pMark float) AS
 DELETE FROM marksub WHERE mmId = @pMmId AND studId = @pStudId
 INSERT INTO marksub (mmId, studId, mark) VALUES (@pMmId, @pStudId, @pMark)
 GO
