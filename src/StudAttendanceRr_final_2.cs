@@ -476,8 +476,8 @@ namespace School
             SqlDataReader dr = null;
             DataGridViewRow r = null;
             int i = -1;
-            // 100 rows are made ready before filling, so a register with more than 100 students
-            // throws and the load stops. The count is then cut to the rows read plus the new-row
+            // 100 rows are made ready before filling; the grid grows while reading when the
+            // register has more students. The count is then cut to the rows read plus the new-row
             // line.
             g1.RowCount = 100;
 
@@ -506,6 +506,8 @@ namespace School
                     while (dr.Read())
                     {
                         i += 1;
+                        if (i >= g1.RowCount - 1)
+                            g1.RowCount = i + 2;
                         r = g1.Rows[i];
                         r.Cells[sl].Value = (i + 1).ToString();
                         r.Cells[sth].Value = dr["studId"].ToString();
@@ -533,6 +535,8 @@ namespace School
 
             catch (Exception eee)
             {
+                if (dr != null && !dr.IsClosed)
+                    dr.Close();
             }
 
             formLoaded = true;
