@@ -268,6 +268,7 @@ namespace School
                 {
                     transOk = false;
                     Tx.Rollback();
+                    if (sender == btnReturnAdd) srcId = 0;
                     attempt = attempt + 1;
                     if (attempt == 3)
                     {
@@ -613,11 +614,11 @@ namespace School
                 {
                     try
                     {
-                        // If the lookup fails, srcId stays 0. The transaction then commits without
-                        // any change but still reports the return as deleted.
+                        // If the lookup fails, srcId stays 0 and the removal stops below.
                         srcId = int.Parse(DbModule.getSingleFieldT("materialReturnMaster", "srcId", "entryNo='" + cmbMrEntryNo.Text.Replace("'", "''") + "'"));
                     }
                     catch (Exception) { }
+                    if (srcId == 0) { MessageBox.Show("Invalid Ref No"); return; }
                     SqlTransaction Tx = DbModule.con.BeginTransaction();
                     cmdW.Transaction = Tx;
                     try
@@ -671,6 +672,7 @@ namespace School
                         srcId = int.Parse(DbModule.getSingleFieldT("materialIssueMaster", "srcId", "entryNo='" + cmbMrEntryNo.Text.Replace("'", "''") + "'"));
                     }
                     catch (Exception) { }
+                    if (srcId == 0) { MessageBox.Show("Invalid Ref No"); return; }
                     //BEGIN TRANS
                     SqlTransaction Tx = DbModule.con.BeginTransaction();
                     cmdW.Transaction = Tx;
