@@ -290,6 +290,7 @@ namespace School
                 {
                     done = false;
                     sqlt.Rollback();
+                    if (sender == btnAddFinishedProduct) srcId = 0;
                     // The error text is shown only when the counter reaches 3, which happens after
                     // the second failed attempt; a failure on the third attempt ends the loop
                     // without any message.
