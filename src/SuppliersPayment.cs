@@ -309,7 +309,7 @@ namespace School
         {
             try
             {
-                float net = float.Parse(txtAmount.Text) - float.Parse(txtLessRs.Text) + float.Parse(txtBankCharges.Text) + float.Parse(txtBankCharges2.Text);
+                decimal net = decimal.Parse(txtAmount.Text) - decimal.Parse(txtLessRs.Text) + decimal.Parse(txtBankCharges.Text) + decimal.Parse(txtBankCharges2.Text);
                 lblHelp.Text = "Net: " + string.Format(fmtStr, net);
             }
             catch (Exception) { }
@@ -366,9 +366,9 @@ namespace School
         private void btnAdd3_Click(object sender, EventArgs e)
         {
             string smytimeId = CModule.dateTimeId(), srcId = "0", bankId = "1";
-            float total = 0, am;
+            decimal total = 0, am;
             for (int i = 0; i < g3.RowCount; i++)
-                if (float.TryParse(Convert.ToString(g3.Rows[i].Cells[am3].Value), out am) && am > 0 && !Convert.ToString(g3.Rows[i].Cells[ach3].Value).Equals("")) total += am;
+                if (decimal.TryParse(Convert.ToString(g3.Rows[i].Cells[am3].Value), out am) && am > 0 && !Convert.ToString(g3.Rows[i].Cells[ach3].Value).Equals("")) total += am;
             if (total == 0)
             {
                 MessageBox.Show("Amount Missing..", "[Invalid Data Entry]", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -454,7 +454,7 @@ namespace School
                 for (int i = 0; i < g3.RowCount; i++)
                 {
                     DataGridViewRow r = g3.Rows[i];
-                    if (!float.TryParse(Convert.ToString(r.Cells[am3].Value), out am) || am <= 0 || Convert.ToString(r.Cells[ach3].Value).Equals("")) continue;
+                    if (!decimal.TryParse(Convert.ToString(r.Cells[am3].Value), out am) || am <= 0 || Convert.ToString(r.Cells[ach3].Value).Equals("")) continue;
                     cmdW.Parameters[4].Value = am;
                     cmdW.Parameters[5].Value = slNo++;
                     cmdW.Parameters[8].Value = r.Cells[ach3].Value.ToString();
@@ -538,7 +538,7 @@ namespace School
                     r.Cells[cu3].Value = "[" + n[0] + "] " + ti.ToTitleCase(ti.ToLower(n[1])) + "," + ti.ToTitleCase(ti.ToLower(n[2]));
                     r.Cells[pd3].Value = d["fdate"].ToString();
                     r.Cells[du3].Value = string.Format(fmtStr, 0);
-                    r.Cells[am3].Value = string.Format(fmtStr, float.Parse(d["amount"].ToString()));
+                    r.Cells[am3].Value = string.Format(fmtStr, decimal.Parse(d["amount"].ToString()));
                     r.Cells[yn3].Value = "N";
                     r.Cells[pp3].Value = string.Format(fmtStr, 0);
                 }
