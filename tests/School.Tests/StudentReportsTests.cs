@@ -226,12 +226,24 @@ namespace School.Tests
             {
                 var f = fx.Open("StudAttendanceRr", "NA");
                 Pick(f, "cmbSemester", "STD 6");
+                Get<DateTimePicker>(f, "dtpDate").Value = new DateTime(2026, 7, 9);
                 Click(f, "btnSearch");
+                Assert.Equal("R6101", Get<DataGridView>(f, "g1").Rows[100].Cells[3].Value);
+                Assert.True(Get<Button>(f, "btnOK").Enabled);
+                // Saved and reopened from the list, the register is listed whole again.
+                Click(f, "btnPresent");
+                Click(f, "btnOK");
+                Tab(f, "tabPage2");
+                Pick(f, "cmbSemester2", "STD 6");
+                Get<DateTimePicker>(f, "dtpFrom2").Value = Get<DateTimePicker>(f, "dtpTo2").Value = new DateTime(2026, 7, 9);
+                Click(f, "btnSearch2");
+                CellClick(f, "g2", "g2_CellClick", 0, 0);
                 Assert.Equal("R6101", Get<DataGridView>(f, "g1").Rows[100].Cells[3].Value);
                 Assert.True(Get<Button>(f, "btnOK").Enabled);
                 f.Close();
             }
-            finally { Exec("DELETE FROM admissionMaster WHERE smId=" + sm + ";DELETE FROM studentMaster WHERE smId=" + sm + ";DELETE FROM semesterMaster WHERE smId=" + sm + ";DELETE FROM semesterNames WHERE semesterName='STD 6'"); }
+            finally { Exec("DELETE FROM studAttendanceSub WHERE amId IN (SELECT amId FROM studAttendanceMaster WHERE smId=" + sm + ");DELETE FROM studAttendanceMaster WHERE smId=" + sm + ";" +
+                "DELETE FROM admissionMaster WHERE smId=" + sm + ";DELETE FROM studentMaster WHERE smId=" + sm + ";DELETE FROM semesterMaster WHERE smId=" + sm + ";DELETE FROM semesterNames WHERE semesterName='STD 6'"); }
         }
 
         [Fact]
