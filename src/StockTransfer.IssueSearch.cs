@@ -21,8 +21,8 @@ namespace School
         /// </summary>
         private void btnRemoveReceipt_Click(object sender, EventArgs e)
         {
-            String str1 = "0", str2 = "0", tLocationId = "0";
-            String str3 = "N";
+            String receiptSrcId = "0", transferSrcId = "0", tLocationId = "0";
+            String confirmed = "N";
             if (txtEntryNo.Text.Equals(""))
             {
                 MessageBox.Show("Invalid Stock Receipt Ref#: " + txtEntryNo.Text, "Invalid Entry!", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -37,13 +37,13 @@ namespace School
                     return;
                 dlr = MessageBox.Show("Are you sure?", txtEntryNo.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dlr == DialogResult.Yes)
-                    str3 = "y";
+                    confirmed = "y";
             }
             else
             {
-                str3 = "y";
+                confirmed = "y";
             }
-            if (str3.Equals("y"))
+            if (confirmed.Equals("y"))
             {
                 try
                 {
@@ -51,7 +51,7 @@ namespace School
                     {
                         // The entry number is trimmed and its single quotes are doubled before it
                         // goes into the filter text.
-                        str1 = DbModule.getSingleFieldT("receiptMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
+                        receiptSrcId = DbModule.getSingleFieldT("receiptMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
                         tLocationId = DbModule.loginLocationId.ToString();
                     }
                     else
@@ -60,10 +60,10 @@ namespace School
                         // cmbLocationOrTeam. The transfer srcId comes from the entry number, and
                         // the receipt is found through its transferSrcId.
                         tLocationId = DbModule.getSingleFieldT("locationMaster", "locationId", "location='" + cmbLocationOrTeam.Text.Replace("'", "''") + "'");
-                        str2 = DbModule.getSingleFieldT("transferMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
-                        str1 = DbModule.getSingleFieldT("receiptMaster", "srcId", "transferSrcId=" + str2);
+                        transferSrcId = DbModule.getSingleFieldT("transferMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
+                        receiptSrcId = DbModule.getSingleFieldT("receiptMaster", "srcId", "transferSrcId=" + transferSrcId);
                     }
-                    if (str1.Equals("0"))
+                    if (receiptSrcId.Equals("0"))
                     {
                         MessageBox.Show("Invalid Receipt Ref#");
                         return;
@@ -79,13 +79,13 @@ namespace School
                 cmdW.Transaction = sqlt;
                 try
                 {
-                    if (!(str1.Equals("0")))
+                    if (!(receiptSrcId.Equals("0")))
                     {
                         // The stock update runs before the detail rows are deleted, and both calls
                         // use the same srcId and location.
                         cmdW.CommandText = "update_stock_on_receipt_remove";
                         cmdW.Parameters.Clear();
-                        cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = str1;
+                        cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = receiptSrcId;
                         cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = tLocationId;
                         cmdW.ExecuteNonQuery();
 
@@ -215,26 +215,26 @@ namespace School
         {
             int i = 0;
             int j = 0;
-            int rc = 0;
-            int cc = 0;
-            int c2 = 0;
-            string tmpNm = "";
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
+            int rowCount = 0;
+            int colCount = 0;
+            int gridCol = 0;
+            string printingMedia = "";
+            string companyName = "";
+            string secondLine = "";
+            string thirdLine = "";
             string errMsg = "";
             ExcelDocument xl = new ExcelDocument();
             try
             {
 
-                str1 = DbModule.getSingleFieldT("companyTable", "entryValue", "fentry='companyName'");
-                str2 = DbModule.getSingleFieldT("companyTable", "entryValue", "fentry='secondLine'");
-                str3 = DbModule.getSingleFieldT("companyTable", "entryValue", "fentry='thirdLine'");
-                tmpNm = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
+                companyName = DbModule.getSingleFieldT("companyTable", "entryValue", "fentry='companyName'");
+                secondLine = DbModule.getSingleFieldT("companyTable", "entryValue", "fentry='secondLine'");
+                thirdLine = DbModule.getSingleFieldT("companyTable", "entryValue", "fentry='thirdLine'");
+                printingMedia = System.Configuration.ConfigurationManager.AppSettings["printingMedia"];
 
                 // The last grid row is left out of the export.
-                rc = g1.RowCount - 1;
-                cc = g1.ColumnCount;
+                rowCount = g1.RowCount - 1;
+                colCount = g1.ColumnCount;
                 xl.UserName = ((MainForm)(this.ParentForm)).statusStrip.Items[0].Text;
                 xl.CodePage = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage;
                
@@ -261,7 +261,7 @@ namespace School
                 // starts at row 8. For example, grid row 0 goes to sheet row 8.
                 for (i = 1; i <= 5; i++)
                 {
-                    for (j = 0; j < cc; j++)
+                    for (j = 0; j < colCount; j++)
                     {
                         if (i == 1 || i == 5 )
                             xl[i, j].Font = ft;
@@ -272,9 +272,9 @@ namespace School
                     }
                 }
                 // The three company lines are written to sheet column 2 of rows 1 to 3.
-                xl[1, 2].Value = str1;
-                xl[2, 2].Value = str2;
-                xl[3, 2].Value = str3;
+                xl[1, 2].Value = companyName;
+                xl[2, 2].Value = secondLine;
+                xl[3, 2].Value = thirdLine;
                 xl.WriteCell(4, 2, "");
                 xl[5, 2].Font = ft1;
                 xl.WriteCell(5, 2, txtHeading.Text);
@@ -284,7 +284,7 @@ namespace School
                 // The last three grid columns are never exported. Hidden columns are skipped, and
                 // j counts only visible ones, so sheet columns are packed to the left. For
                 // example, with grid column 1 hidden, grid column 2 lands in sheet column 1.
-                for (i = 0; i < cc - 3; i++)
+                for (i = 0; i < colCount - 3; i++)
                 {
                     if (g1.Columns[i].Visible)
                     {
@@ -294,19 +294,19 @@ namespace School
                         xl[7, j].Alignment = Alignment.TopCenter;
                     }
                 }
-                for (i = 0; i < rc; i++)
+                for (i = 0; i < rowCount; i++)
                 {
                     gdr = g1.Rows[i];
                     j = -1;
                     // This must use the same column bounds and visibility test as the heading
                     // loop, so that values line up under their headings.
-                    for (c2 = 0; c2 < cc - 3; c2++)
+                    for (gridCol = 0; gridCol < colCount - 3; gridCol++)
                     {
-                        if (g1.Columns[c2].Visible)
+                        if (g1.Columns[gridCol].Visible)
                         {
                             j++;
                             // An empty cell is written as an empty string.
-                            xl[8 + i, j].Value = gdr.Cells[c2].Value!=null? gdr.Cells[c2].Value.ToString():"";
+                            xl[8 + i, j].Value = gdr.Cells[gridCol].Value!=null? gdr.Cells[gridCol].Value.ToString():"";
                             // Alignment follows the sheet column index j, not the grid column.
                             // Hiding a column therefore shifts which data gets centred or
                             // right-aligned.
@@ -321,19 +321,19 @@ namespace School
 
                 // The file name is the part of the form's Tag before the first ':'. For example, a
                 // Tag of "ab:cd" gives "ab.xls".
-                string[] strx = this.Tag.ToString().Split(':');
+                string[] tagParts = this.Tag.ToString().Split(':');
                 try
                 {
                     // The printingMedia setting is joined directly to the name with no separator
                     // added, so it must end with one. FileMode.Create overwrites an earlier export
                     // of the same name.
-                    FileStream filestream = new FileStream(tmpNm + strx[0] + ".xls", FileMode.Create);
+                    FileStream filestream = new FileStream(printingMedia + tagParts[0] + ".xls", FileMode.Create);
                     xl.Save(filestream);
                     filestream.Close();
                     Process process = new Process();
                     // Starting the .xls path opens it with whatever program is associated with
                     // that file type.
-                    ProcessStartInfo startInfo = new ProcessStartInfo(tmpNm + strx[0] + ".xls");
+                    ProcessStartInfo startInfo = new ProcessStartInfo(printingMedia + tagParts[0] + ".xls");
                     process.StartInfo = startInfo;
                     process.Start();
                 }
@@ -343,19 +343,19 @@ namespace School
                     errMsg = @"Avoid C Drive as Printing Media..[See Printer Settings->Printing Media]";
                     // An error whose text contains "privilege" gets the drive hint. Any other
                     // error shows its message together with the configured path.
-                    MessageBox.Show(ecp.ToString().Contains("privilege")? errMsg : ecp.Message.ToString() + " " + tmpNm + " [To Change this, See Printer Settings->Printing Media]", "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ecp.ToString().Contains("privilege")? errMsg : ecp.Message.ToString() + " " + printingMedia + " [To Change this, See Printer Settings->Printing Media]", "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
             }
-            catch (Exception line)
+            catch (Exception ex)
             {
-                string str;
-                str = "Error: ";
-                str += line.Message;
-                str += " Line: ";
-                str += line.Source;
-                MessageBox.Show(str, "Error");
+                string msg;
+                msg = "Error: ";
+                msg += ex.Message;
+                msg += " Line: ";
+                msg += ex.Source;
+                MessageBox.Show(msg, "Error");
             }
         }
         #endregion
