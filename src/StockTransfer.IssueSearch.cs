@@ -370,10 +370,10 @@ namespace School
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true;
             mainPgbar.Value = 25;
-            string str = "Issued";
-            string str2 = "0";
-            string str3 = "0";
-            int ic = -1;
+            string status = "Issued";
+            string srcId = "0";
+            string duration = "0";
+            int rowIndex = -1;
             SqlDataReader sqldr = null;
 
             chkCopper.Checked = false;
@@ -396,7 +396,7 @@ namespace School
                 clearControls(true, false);
                 #region read request status
                 // When issues may only be made against requests, the request status is read first.
-                // Otherwise str keeps "Issued", and the issue master path is always taken.
+                // Otherwise status keeps "Issued", and the issue master path is always taken.
                 if (materialIssueOnRequestOnly)
                 {
                     cmdR.CommandText = "select_woMaterialRequestMaster_on_entryNo";
@@ -405,14 +405,14 @@ namespace School
                     sqldr = cmdR.ExecuteReader();
                     if (sqldr.Read())
                     {
-                        str = sqldr["fstatus"].ToString();
+                        status = sqldr["fstatus"].ToString();
                         employee = sqldr["Employee"].ToString();
                     }
                     sqldr.Close();
                 }
                 #endregion
                 // Any status containing "Issued" loads the issue record instead of the request.
-                if (str.Contains("Issued"))
+                if (status.Contains("Issued"))
                 {
                     #region on Issue Master
                     cmdR.CommandText = "select_materialIssueMasterDetails_on_entryNo";
@@ -423,7 +423,7 @@ namespace School
                     {
                         txtTotal.Text = String.Format(fmtStr, sqldr["total"]);
                         dtpDate.Text = sqldr["fdate"].ToString();
-                        str2 = sqldr["srcId"].ToString();
+                        srcId = sqldr["srcId"].ToString();
                         // searchActive is true only while the combo is filled from the record.
                         searchActive = true;
                         cmbLocationOrTeam.Text = sqldr["teamName"].ToString();
@@ -435,7 +435,7 @@ namespace School
                     {
                         cmdR.CommandText = "select_MaterialRecieptDetails_on_srcId_locationId";
                         cmdR.Parameters.Clear();
-                        cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = str2;
+                        cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                         // Issue recipient details are looked up for the login location with page
                         // type "MI".
                         cmdR.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
@@ -449,14 +449,14 @@ namespace School
                             // materialType is a comma list compared exactly against the checkbox
                             // captions. Entries matching no caption are ignored. The checkboxes
                             // were cleared at the start, so only the listed types end up checked.
-                            string[] strx = sqldr["materialType"].ToString().Split(',');
-                            for (int i = 0; i < strx.Length; i++)
+                            string[] materialTypes = sqldr["materialType"].ToString().Split(',');
+                            for (int i = 0; i < materialTypes.Length; i++)
                             {
-                                if (strx[i].Equals(chkCopper.Text))
+                                if (materialTypes[i].Equals(chkCopper.Text))
                                     chkCopper.Checked = true;
-                                else if (strx[i].Equals(chkFibre.Text))
+                                else if (materialTypes[i].Equals(chkFibre.Text))
                                     chkFibre.Checked = true;
-                                else if (strx[i].Equals(chkOther.Text))
+                                else if (materialTypes[i].Equals(chkOther.Text))
                                     chkOther.Checked = true;
 
                             }
@@ -467,24 +467,24 @@ namespace School
                     #endregion
                     mainPgbar.Value = 100;
                     // A srcId of "0" means no issue record was read for this entry.
-                    if (!str2.Equals("0"))
+                    if (!srcId.Equals("0"))
                     {
                         #region on Issue Sub Details
                         noOfOldItems = 0;
                         cmdR.CommandText = "select_materialIssueSubDetails_on_srcId_locationId";
                         cmdR.Parameters.Clear();
-                        cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = str2;
+                        cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                         cmdR.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = DbModule.loginLocationId;
                         // Asks for 2 decimals when fmtStr is "{0:0.00}", otherwise 3.
                         cmdR.Parameters.Add("@pDc", SqlDbType.TinyInt).Value = fmtStr == "{0:0.00}" ? 2 : 3;
                         sqldr = cmdR.ExecuteReader();
                         while (sqldr.Read())
                         {
-                            ic++;
+                            rowIndex++;
                             // Rows are indexed directly, so the grid must already hold enough
                             // rows. An overflow is caught by the outer catch, leaving the lines
                             // loaded so far.
-                            gdr = g1.Rows[ic];
+                            gdr = g1.Rows[rowIndex];
                             noOfOldItems++;
                             gdr.Cells[0].Value = sqldr[0].ToString();
                             gdr.Cells[1].Value = sqldr["Code"].ToString();
@@ -493,8 +493,8 @@ namespace School
                             gdr.Cells[8].Value = sqldr["Rate"].ToString();
                             gdr.Cells[6].Value = sqldr[5].ToString();
                             gdr.Cells[7].Value = sqldr[6].ToString();
-                            str3 = sqldr["duration"].ToString();
-                            gdr.Cells[duh].Value = str3;
+                            duration = sqldr["duration"].ToString();
+                            gdr.Cells[duh].Value = duration;
                             gdr.Cells[9].Value = sqldr["item"].ToString();
                             gdr.Cells[ut].Value = sqldr["unit"].ToString();
                             gdr.Cells[am].Value = sqldr["amount"].ToString();
@@ -522,8 +522,8 @@ namespace School
                     }
                     else
                     {
-                        str = "Material Issue permitted to the Users, who are Logged onto Issuing [Branch/Warehouse/Dept] only.\nPrinting permitted to the Users, who are Logged onto Issuing [Branch/Warehouse/Dept]/Admin only.";
-                        MessageBox.Show(str, "Invalid Ref#/Permission Denied!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        status = "Material Issue permitted to the Users, who are Logged onto Issuing [Branch/Warehouse/Dept] only.\nPrinting permitted to the Users, who are Logged onto Issuing [Branch/Warehouse/Dept]/Admin only.";
+                        MessageBox.Show(status, "Invalid Ref#/Permission Denied!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                 }
@@ -542,20 +542,20 @@ namespace School
                         {
                             txtTotal.Text = String.Format(fmtStr, sqldr["total"]);
                             dtpDate.Text = sqldr["fdate"].ToString();
-                            str2 = sqldr["srcId"].ToString();
+                            srcId = sqldr["srcId"].ToString();
                             cmbLocationOrTeam.Text = sqldr["teamName"].ToString();
                             cmbLocationOrTeam.Tag = sqldr["location"].ToString();
                             tLocationId = int.Parse(sqldr["locationId"].ToString());
                         }
                         sqldr.Close();
                     }
-                    if (!str2.Equals("0"))
+                    if (!srcId.Equals("0"))
                     {
                         if (materialReceivedByEmployee)
                         {
                             cmdR.CommandText = "select_MaterialRecieptDetails_on_srcId_locationId";
                             cmdR.Parameters.Clear();
-                            cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = str2;
+                            cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                             cmdR.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = tLocationId;
                             // Request recipient details use the request's own location with page
                             // type "MQ".
@@ -566,14 +566,14 @@ namespace School
                                 txtIquama.Text = sqldr["Iqama"].ToString();
                                 txtRecievedName.Text = sqldr["RecievedBy"].ToString();
                                 txtRep.Text = sqldr["Reprecentative"].ToString();
-                                string[] strx = sqldr["materialType"].ToString().Split(',');
-                                for (int i = 0; i < strx.Length; i++)
+                                string[] materialTypes = sqldr["materialType"].ToString().Split(',');
+                                for (int i = 0; i < materialTypes.Length; i++)
                                 {
-                                    if (strx[i].Equals(chkCopper.Text))
+                                    if (materialTypes[i].Equals(chkCopper.Text))
                                         chkCopper.Checked = true;
-                                    else if (strx[i].Equals(chkFibre.Text))
+                                    else if (materialTypes[i].Equals(chkFibre.Text))
                                         chkFibre.Checked = true;
-                                    else if (strx[i].Equals(chkOther.Text))
+                                    else if (materialTypes[i].Equals(chkOther.Text))
                                         chkOther.Checked = true;
 
                                 }
@@ -585,7 +585,7 @@ namespace School
                         {
                             cmdR.CommandText = "select_woMaterialRequestSub_on_srcId_locationId";
                             cmdR.Parameters.Clear();
-                            cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = str2;
+                            cmdR.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                             cmdR.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = tLocationId;
                             // Request lines are filtered by both the requesting location and the
                             // login warehouse.
@@ -594,8 +594,8 @@ namespace School
                             sqldr = cmdR.ExecuteReader();
                             while (sqldr.Read())
                             {
-                                ic++;
-                                gdr = g1.Rows[ic];
+                                rowIndex++;
+                                gdr = g1.Rows[rowIndex];
                                 noOfOldItems++;
                                 gdr.Cells[0].Value = sqldr[0].ToString();
                                 gdr.Cells[1].Value = sqldr["Code"].ToString();
@@ -604,8 +604,8 @@ namespace School
                                 gdr.Cells[8].Value = sqldr["Rate"].ToString();
                                 gdr.Cells[6].Value = sqldr[5].ToString();
                                 gdr.Cells[7].Value = sqldr[6].ToString();
-                                str3 = sqldr["duration"].ToString();
-                                gdr.Cells[duh].Value = str3;
+                                duration = sqldr["duration"].ToString();
+                                gdr.Cells[duh].Value = duration;
                                 gdr.Cells[9].Value = sqldr["item"].ToString();
                                 gdr.Cells[ut].Value = sqldr["unit"].ToString();
                                 gdr.Cells[am].Value = sqldr["amount"].ToString();
@@ -631,8 +631,8 @@ namespace School
                     }
                     else
                     {
-                        str = "Material Issue permitted to the Users, who are Logged onto Issuing [Branch/Location/Dept] only.\nPrinting permitted to the Users, who are Logged onto Issuing [Branch/Location/Dept]/Admin only.";
-                        MessageBox.Show(str, "Invalid Ref#/Permission Denied!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        status = "Material Issue permitted to the Users, who are Logged onto Issuing [Branch/Location/Dept] only.\nPrinting permitted to the Users, who are Logged onto Issuing [Branch/Location/Dept]/Admin only.";
+                        MessageBox.Show(status, "Invalid Ref#/Permission Denied!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     mainPgbar.Visible = false; 
@@ -646,10 +646,10 @@ namespace School
 
             // Runs even after a caught error. Every row after the loaded lines, except the last,
             // gets 0 in columns igh through xth, so those columns must form one contiguous range.
-            ic = noOfOldItems;
-            for (; ic < g1.RowCount - 1; ic++)
+            rowIndex = noOfOldItems;
+            for (; rowIndex < g1.RowCount - 1; rowIndex++)
             {
-                gdr = g1.Rows[ic];
+                gdr = g1.Rows[rowIndex];
                 for (int col = igh; col <= xth; col++)
                 {
                     gdr.Cells[col].Value = 0;
