@@ -486,16 +486,16 @@ namespace School
                             // loaded so far.
                             gdr = g1.Rows[rowIndex];
                             noOfOldItems++;
-                            gdr.Cells[0].Value = sqldr[0].ToString();
-                            gdr.Cells[1].Value = sqldr["Code"].ToString();
-                            gdr.Cells[2].Value = sqldr[2].ToString();
-                            gdr.Cells[3].Value = sqldr["quantity"].ToString();
-                            gdr.Cells[8].Value = sqldr["Rate"].ToString();
-                            gdr.Cells[6].Value = sqldr[5].ToString();
-                            gdr.Cells[7].Value = sqldr[6].ToString();
+                            gdr.Cells[sl].Value = sqldr[0].ToString();
+                            gdr.Cells[cy].Value = sqldr["Code"].ToString();
+                            gdr.Cells[ic].Value = sqldr[2].ToString();
+                            gdr.Cells[qy].Value = sqldr["quantity"].ToString();
+                            gdr.Cells[rt].Value = sqldr["Rate"].ToString();
+                            gdr.Cells[bh].Value = sqldr[5].ToString();
+                            gdr.Cells[ey].Value = sqldr[6].ToString();
                             duration = sqldr["duration"].ToString();
                             gdr.Cells[duh].Value = duration;
-                            gdr.Cells[9].Value = sqldr["item"].ToString();
+                            gdr.Cells[it].Value = sqldr["item"].ToString();
                             gdr.Cells[ut].Value = sqldr["unit"].ToString();
                             gdr.Cells[am].Value = sqldr["amount"].ToString();
                             gdr.Cells[skh].Value = sqldr["stock"].ToString();
@@ -504,7 +504,7 @@ namespace School
                             gdr.Cells[ith].Value = sqldr["itemId"].ToString();
                             gdr.Cells[ruh].Value = sqldr["ruRatio"].ToString();
                             gdr.Cells[upn].Value = sqldr["upn"].ToString();
-                            gdr.Cells[5].Value = sqldr["catelogCode"].ToString();
+                            gdr.Cells[cc].Value = sqldr["catelogCode"].ToString();
                             gdr.Cells[bhm].Value = sqldr["bhMust"].ToString();
                             // Loaded lines get 1 in rth and xth. The rows after them are zeroed
                             // below.
@@ -597,16 +597,16 @@ namespace School
                                 rowIndex++;
                                 gdr = g1.Rows[rowIndex];
                                 noOfOldItems++;
-                                gdr.Cells[0].Value = sqldr[0].ToString();
-                                gdr.Cells[1].Value = sqldr["Code"].ToString();
-                                gdr.Cells[2].Value = sqldr[2].ToString();
-                                gdr.Cells[3].Value = sqldr["quantity"].ToString();
-                                gdr.Cells[8].Value = sqldr["Rate"].ToString();
-                                gdr.Cells[6].Value = sqldr[5].ToString();
-                                gdr.Cells[7].Value = sqldr[6].ToString();
+                                gdr.Cells[sl].Value = sqldr[0].ToString();
+                                gdr.Cells[cy].Value = sqldr["Code"].ToString();
+                                gdr.Cells[ic].Value = sqldr[2].ToString();
+                                gdr.Cells[qy].Value = sqldr["quantity"].ToString();
+                                gdr.Cells[rt].Value = sqldr["Rate"].ToString();
+                                gdr.Cells[bh].Value = sqldr[5].ToString();
+                                gdr.Cells[ey].Value = sqldr[6].ToString();
                                 duration = sqldr["duration"].ToString();
                                 gdr.Cells[duh].Value = duration;
-                                gdr.Cells[9].Value = sqldr["item"].ToString();
+                                gdr.Cells[it].Value = sqldr["item"].ToString();
                                 gdr.Cells[ut].Value = sqldr["unit"].ToString();
                                 gdr.Cells[am].Value = sqldr["amount"].ToString();
                                 gdr.Cells[skh].Value = sqldr["stock"].ToString();
@@ -615,7 +615,7 @@ namespace School
                                 gdr.Cells[ith].Value = sqldr["itemId"].ToString();
                                 gdr.Cells[ruh].Value = sqldr["ruRatio"].ToString();
                                 gdr.Cells[upn].Value = sqldr["upn"].ToString();
-                                gdr.Cells[5].Value = sqldr["catelogCode"].ToString();
+                                gdr.Cells[cc].Value = sqldr["catelogCode"].ToString();
                                 gdr.Cells[bhm].Value = sqldr["bhMust"].ToString();
                                 gdr.Cells[rth].Value = 1;
                                 gdr.Cells[xth].Value = 1;
