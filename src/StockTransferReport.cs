@@ -231,12 +231,12 @@ namespace School
         /// </summary>
         private void btnSearchTransfer_Click(object sender, EventArgs e)
         {
-            string str1 = "";
+            string query = "";
             SqlDataAdapter myCommand = new SqlDataAdapter();
             DataSet dtst = new DataSet();
             // This is the digit count for CAST(amount AS DECIMAL(9, n)). With 2 decimals the
             // largest total is 9999999.99; with 3 decimals it is 999999.999.
-            string str2 = (fmtStr == "{0:0.00}") ? "2" : "3";
+            string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
             float totalAmt = 0;
             // Builds the date in year-month-day order with no zero padding, for example 2024-3-5.
@@ -260,9 +260,9 @@ namespace School
             try
             {
                 //---------------------------------
-                str1 = "SELECT srcId,0 'S#',entryNo 'Ref #',convert(varchar,fdate,103) ' Date', " +
+                query = "SELECT srcId,0 'S#',entryNo 'Ref #',convert(varchar,fdate,103) ' Date', " +
                         "tl.location 'Transfer To'," +
-                        "CAST(amount AS DECIMAL(9," + str2 + "))  'Total'," +
+                        "CAST(amount AS DECIMAL(9," + decimalPlaces + "))  'Total'," +
                         "remarks 'Remarks',usar 'Taken By' " +
                         "FROM transferMaster tm " +
                         "LEFT JOIN locationMaster fl ON tm.locationId=fl.locationId " +
@@ -274,29 +274,29 @@ namespace School
                 // branch, and the trimmed value becomes an empty parameter.
                 if (!txtEntryNo.Text.Equals(""))
                 {
-                    str1 += " and tm.entryNo=@pEntryNo";
+                    query += " and tm.entryNo=@pEntryNo";
                     cmdT.Parameters.AddWithValue("@pEntryNo", txtEntryNo.Text.Trim());
                 }
                 else
                 {
                     // The date range and the party and user filters apply only when no reference
                     // number is entered. An entered Ref # searches across all dates.
-                    str1 += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
+                    query += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
                     // "-Select One-" is the sentinel added in Load. Any other combo text is sent
                     // as a parameter, so a party name that matched the sentinel exactly could not
                     // be filtered on.
                     if ((!cmbTransferTo.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND tl.location=@pLocation";
+                        query += " AND tl.location=@pLocation";
                         cmdT.Parameters.AddWithValue("@pLocation", cmbTransferTo.Text);
                     }
                     if ((!cmbUser.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND ur.usar=@pUser";
+                        query += " AND ur.usar=@pUser";
                         cmdT.Parameters.AddWithValue("@pUser", cmbUser.Text);
                     }
                 }
-                cmdT.CommandText = str1 + " ORDER BY fdate,entryNo";
+                cmdT.CommandText = query + " ORDER BY fdate,entryNo";
                 myCommand.SelectCommand = cmdT;
                 myCommand.Fill(dtst);
                 g1.DataSource = dtst.Tables[0];
@@ -595,10 +595,10 @@ namespace School
         {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true; mainPgbar.Value = 25;
-            string str1 = "";
+            string query = "";
             SqlDataAdapter myCommand = new SqlDataAdapter();
             DataSet dtst = new DataSet();
-            string str2 = (fmtStr == "{0:0.00}") ? "2" : "3";
+            string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
             float totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
@@ -606,8 +606,8 @@ namespace School
             try
             {
                 //---------------------------------
-                str1 = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) ' Date',  lm2.location 'Receipt From', " +
-                        "CAST(amount AS DECIMAL(9," + str2 + "))  'Total'," +
+                query = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) ' Date',  lm2.location 'Receipt From', " +
+                        "CAST(amount AS DECIMAL(9," + decimalPlaces + "))  'Total'," +
                         "remarks 'Remarks', usar 'Taken By' " +
                         " FROM receiptMaster rm " +
                         " left join locationMaster lm on rm.locationId=lm.locationId " +
@@ -617,24 +617,24 @@ namespace School
                 cmdT.Parameters.Clear();
                 if (!txtEntryNo.Text.Equals(""))
                 {
-                    str1 += " and rm.entryNo=@pEntryNo";
+                    query += " and rm.entryNo=@pEntryNo";
                     cmdT.Parameters.AddWithValue("@pEntryNo", txtEntryNo.Text.Trim());
                 }
                 else
                 {
-                    str1 += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
+                    query += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
                     if ((!cmbTransferTo.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND lm2.location=@pLocation";
+                        query += " AND lm2.location=@pLocation";
                         cmdT.Parameters.AddWithValue("@pLocation", cmbTransferTo.Text);
                     }
                     if ((!cmbUser.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND ur.usar=@pUser";
+                        query += " AND ur.usar=@pUser";
                         cmdT.Parameters.AddWithValue("@pUser", cmbUser.Text);
                     }
                 }
-                cmdT.CommandText = str1 + " ORDER BY fdate,entryNo";
+                cmdT.CommandText = query + " ORDER BY fdate,entryNo";
                 // The bar is hidden before the query runs, so it shows only while the SQL text is
                 // being built.
                 mainPgbar.Visible = false;
@@ -681,10 +681,10 @@ namespace School
         {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true; mainPgbar.Value = 25;
-            string str1 = "";
+            string query = "";
             SqlDataAdapter myCommand = new SqlDataAdapter();
             DataSet dtst = new DataSet();
-            string str2 = (fmtStr == "{0:0.00}") ? "2" : "3";
+            string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
             float totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
@@ -692,8 +692,8 @@ namespace School
             try
             {
                 //---------------------------------
-                str1 = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) ' Date', t.teamName 'Return From', " +
-                        "CAST(amount AS DECIMAL(9," + str2 + " ))  'Total'," +
+                query = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) ' Date', t.teamName 'Return From', " +
+                        "CAST(amount AS DECIMAL(9," + decimalPlaces + " ))  'Total'," +
                         "remarks 'Remarks',usar 'Taken By' " +
                         " FROM materialreturnmaster mm " +
                         " left join locationMaster lm on mm.locationId=lm.locationId " +
@@ -703,24 +703,24 @@ namespace School
                 cmdT.Parameters.Clear();
                 if (!txtEntryNo.Text.Equals(""))
                 {
-                    str1 += " and  mm.entryNo=@pEntryNo";
+                    query += " and  mm.entryNo=@pEntryNo";
                     cmdT.Parameters.AddWithValue("@pEntryNo", txtEntryNo.Text.Trim());
                 }
                 else
                 {
-                    str1 += " and  fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
+                    query += " and  fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
                     if ((!cmbTransferTo.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND t.teamName=@pTeam";
+                        query += " AND t.teamName=@pTeam";
                         cmdT.Parameters.AddWithValue("@pTeam", cmbTransferTo.Text);
                     }
                     if ((!cmbUser.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND ur.usar=@pUser";
+                        query += " AND ur.usar=@pUser";
                         cmdT.Parameters.AddWithValue("@pUser", cmbUser.Text);
                     }
                 }
-                cmdT.CommandText = str1 + " ORDER BY fdate,entryNo";
+                cmdT.CommandText = query + " ORDER BY fdate,entryNo";
                 mainPgbar.Visible = false;
                 myCommand.SelectCommand = cmdT;
                 myCommand.Fill(dtst);
@@ -764,10 +764,10 @@ namespace School
         {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true; mainPgbar.Value = 25;
-            string str1 = "";
+            string query = "";
             SqlDataAdapter myCommand = new SqlDataAdapter();
             DataSet dtst = new DataSet();
-            string str2 = (fmtStr == "{0:0.00}") ? "2" : "3";
+            string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
             float totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
@@ -775,8 +775,8 @@ namespace School
             try
             {
                 //---------------------------------
-                str1 = "SELECT srcId,0 'S#',entryNo 'Ref #',convert(varchar,fdate,103) ' Date', t.teamName 'Issued To', " +
-                        "CAST(amount AS DECIMAL(9, " + str2 + "))  'Total'," +
+                query = "SELECT srcId,0 'S#',entryNo 'Ref #',convert(varchar,fdate,103) ' Date', t.teamName 'Issued To', " +
+                        "CAST(amount AS DECIMAL(9, " + decimalPlaces + "))  'Total'," +
                         "mm.remarks 'Remarks', usar 'Taken By' " +
                         " FROM materialissuemaster mm " +
                         " left join locationMaster lm on mm.locationId=lm.locationId " +
@@ -786,24 +786,24 @@ namespace School
                 cmdT.Parameters.Clear();
                 if (!txtEntryNo.Text.Equals(""))
                 {
-                    str1 += " and  mm.entryNo=@pEntryNo";
+                    query += " and  mm.entryNo=@pEntryNo";
                     cmdT.Parameters.AddWithValue("@pEntryNo", txtEntryNo.Text.Trim());
                 }
                 else
                 {
-                    str1 += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
+                    query += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
                     if ((!cmbTransferTo.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND t.teamName=@pTeam";
+                        query += " AND t.teamName=@pTeam";
                         cmdT.Parameters.AddWithValue("@pTeam", cmbTransferTo.Text);
                     }
                     if ((!cmbUser.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND ur.usar=@pUser";
+                        query += " AND ur.usar=@pUser";
                         cmdT.Parameters.AddWithValue("@pUser", cmbUser.Text);
                     }
                 }
-                cmdT.CommandText = str1 + " ORDER BY fdate,entryNo";
+                cmdT.CommandText = query + " ORDER BY fdate,entryNo";
                 mainPgbar.Visible = false;
                 myCommand.SelectCommand = cmdT;
                 myCommand.Fill(dtst);
@@ -1323,10 +1323,10 @@ namespace School
         /// </summary>
         private void btnSearchConsumption_Click(object sender, EventArgs e)
         {
-            string str1 = "";
+            string query = "";
             SqlDataAdapter myCommand = new SqlDataAdapter();
             DataSet dtst = new DataSet();
-            string str2 = (fmtStr == "{0:0.00}") ? "2" : "3";
+            string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
             float totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
@@ -1345,8 +1345,8 @@ namespace School
             try
             {
                 //---------------------------------
-                str1 = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) ' Date'," +
-                        "CAST(amount AS DECIMAL(9," + str2 + "))  'Total'," +
+                query = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) ' Date'," +
+                        "CAST(amount AS DECIMAL(9," + decimalPlaces + "))  'Total'," +
                         "remarks 'Remarks',usar 'Taken By' " +
                         "FROM consumptionMaster tm " +
                         "LEFT JOIN locationMaster fl ON tm.locationId=fl.locationId " +
@@ -1355,19 +1355,19 @@ namespace School
                 cmdT.Parameters.Clear();
                 if (!txtEntryNo.Text.Equals(""))
                 {
-                    str1 += " and tm.entryNo=@pEntryNo";
+                    query += " and tm.entryNo=@pEntryNo";
                     cmdT.Parameters.AddWithValue("@pEntryNo", txtEntryNo.Text.Trim());
                 }
                 else
                 {
-                    str1 += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
+                    query += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
                     if ((!cmbUser.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND ur.usar=@pUser";
+                        query += " AND ur.usar=@pUser";
                         cmdT.Parameters.AddWithValue("@pUser", cmbUser.Text);
                     }
                 }
-                cmdT.CommandText = str1 + " ORDER BY fdate,entryNo";
+                cmdT.CommandText = query + " ORDER BY fdate,entryNo";
                 myCommand.SelectCommand = cmdT;
                 myCommand.Fill(dtst);
                 g1.DataSource = dtst.Tables[0];
@@ -1413,10 +1413,10 @@ namespace School
         {
             mainPgbar.Maximum = 200;
             mainPgbar.Visible = true; mainPgbar.Value = 25;
-            string str1 = "";
+            string query = "";
             SqlDataAdapter myCommand = new SqlDataAdapter();
             DataSet dtst = new DataSet();
-            string str2 = (fmtStr == "{0:0.00}") ? "2" : "3";
+            string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
             // This search totals in decimal, unlike the float sums elsewhere, so its total does
             // not lose precision.
@@ -1426,8 +1426,8 @@ namespace School
             try
             {
                 //---------------------------------
-                str1 = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) 'Date', " +
-                        "CAST(amount AS DECIMAL(9," + str2 + "))  'Total'," +
+                query = "SELECT srcId,0 'S#',entryNo 'Ref#',convert(varchar,fdate,103) 'Date', " +
+                        "CAST(amount AS DECIMAL(9," + decimalPlaces + "))  'Total'," +
                         "remarks 'Remarks', usar 'Taken By' " +
                         " FROM finishedProductsMaster rm " +
                         " left join locationMaster lm on rm.locationId=lm.locationId " +
@@ -1436,19 +1436,19 @@ namespace School
                 cmdT.Parameters.Clear();
                 if (!txtEntryNo.Text.Equals(""))
                 {
-                    str1 += " and rm.entryNo=@pEntryNo";
+                    query += " and rm.entryNo=@pEntryNo";
                     cmdT.Parameters.AddWithValue("@pEntryNo", txtEntryNo.Text.Trim());
                 }
                 else
                 {
-                    str1 += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
+                    query += " and fdate BETWEEN '" + frmDtStr + "' AND '" + toDtStr + "'";
                     if ((!cmbUser.Text.Equals("-Select One-")))
                     {
-                        str1 += " AND ur.usar=@pUser";
+                        query += " AND ur.usar=@pUser";
                         cmdT.Parameters.AddWithValue("@pUser", cmbUser.Text);
                     }
                 }
-                cmdT.CommandText = str1 + " ORDER BY fdate,entryNo";
+                cmdT.CommandText = query + " ORDER BY fdate,entryNo";
 
                 myCommand.SelectCommand = cmdT;
                 myCommand.Fill(dtst);
