@@ -146,11 +146,11 @@ namespace School
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            string str1 = "";
+            string errMsg = "";
             SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
             DataSet dataSet = new DataSet();
-            string str2 = "0";
-            string str3 = "";
+            string locationId = "0";
+            string nameColumnHeader = "";
             DataGridViewRow dataGridViewRow = null;
             // The progress bar runs over 0 to 200, and it is moved by hand at fixed points during
             // the search.
@@ -159,12 +159,12 @@ namespace School
             this.mainPgbar.Value = 25;
             // The grid is unbound first so a failed search does not leave the old results on
             // screen.
-            this.g1.DataSource = (object)null;
+            this.g1.DataSource = null;
             try
             {
                 // If the lookup throws, the location id stays "0" and the search still runs with
                 // that id.
-                str2 = DbModule.getSingleFieldT("locationMaster", "locationId", "location='" + this.cmbLocation.Text.Replace("'", "''") + "'");
+                locationId = DbModule.getSingleFieldT("locationMaster", "locationId", "location='" + this.cmbLocation.Text.Replace("'", "''") + "'");
             }
             catch (Exception ex)
             {
@@ -212,16 +212,16 @@ namespace School
                 {
                     // Only the heading changes between Purchase and Supply. Both words run the
                     // same stored procedures.
-                    string str4 = this.cmbType.Text.Contains("Purchase") ? "Purchase" : "Supply";
+                    string purchaseWord = this.cmbType.Text.Contains("Purchase") ? "Purchase" : "Supply";
                     if (this.cmbType.Text.Contains("Return"))
                     {
                         this.cmdR.CommandText = "get_stock_purReturn_itemwise_search";
-                        this.txtHeading.Text = "Itemwise " + str4 + " Return Report";
+                        this.txtHeading.Text = "Itemwise " + purchaseWord + " Return Report";
                     }
                     else
                     {
                         this.cmdR.CommandText = "get_stock_purchase_multi_itemwise_search";
-                        this.txtHeading.Text = "Itemwise " + str4 + "  Report";
+                        this.txtHeading.Text = "Itemwise " + purchaseWord + "  Report";
                     }
                 }
                 else if (this.cmbType.Text.Contains("Sales"))
@@ -241,30 +241,30 @@ namespace School
                 // Parameters are cleared because cmdR is reused on every search. Without this, a
                 // second search would add duplicate names.
                 this.cmdR.Parameters.Clear();
-                this.cmdR.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = (object)this.cmbCommodity.Text;
-                this.cmdR.Parameters.Add("@pItemGroup", SqlDbType.VarChar).Value = (object)this.cmbItemGroup.Text;
+                this.cmdR.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = this.cmbCommodity.Text;
+                this.cmdR.Parameters.Add("@pItemGroup", SqlDbType.VarChar).Value = this.cmbItemGroup.Text;
                 // Both dates are sent as long-date text, and ADO.NET converts them to
                 // SmallDateTime when the command runs. The conversion follows the current culture.
-                this.cmdR.Parameters.Add("@pDateFrom", SqlDbType.SmallDateTime).Value = (object)this.dtpFrom.Value.ToLongDateString();
-                this.cmdR.Parameters.Add("@pDateTo", SqlDbType.SmallDateTime).Value = (object)this.dtpTo.Value.ToLongDateString();
-                this.cmdR.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = (object)str2;
+                this.cmdR.Parameters.Add("@pDateFrom", SqlDbType.SmallDateTime).Value = this.dtpFrom.Value.ToLongDateString();
+                this.cmdR.Parameters.Add("@pDateTo", SqlDbType.SmallDateTime).Value = this.dtpTo.Value.ToLongDateString();
+                this.cmdR.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = locationId;
                 // The placeholder entry is sent as "NA" so the procedure gets a fixed marker when
                 // no customer is chosen.
-                this.cmdR.Parameters.Add("@pCustomer", SqlDbType.VarChar).Value = (object)(this.cmbCustomer.Text.Equals("-Select One-") ? "NA" : this.cmbCustomer.Text);
+                this.cmdR.Parameters.Add("@pCustomer", SqlDbType.VarChar).Value = this.cmbCustomer.Text.Equals("-Select One-") ? "NA" : this.cmbCustomer.Text;
                 sqlDataAdapter.SelectCommand = this.cmdR;
                 sqlDataAdapter.Fill(dataSet);
                 int index = 0;
-                float num1 = 0.0f;
-                float num2 = 0.0f;
+                float qtyTotal = 0.0f;
+                float amountTotal = 0.0f;
                 string[] items = new string[dataSet.Tables[0].Columns.Count];
                 // The totals row is added to the DataTable before binding, so it always sits last
                 // in the grid. The indexes 2, 3 and 5 assume the stored procedure returns at least
                 // six columns.
                 items[2] = "T O T A L";
-                items[3] = string.Format(this.fmtStr, (object)num1);
-                items[5] = string.Format(this.fmtStr, (object)num2);
+                items[3] = string.Format(this.fmtStr, qtyTotal);
+                items[5] = string.Format(this.fmtStr, amountTotal);
                 dataSet.Tables[0].Rows.Add(items);
-                this.g1.DataSource = (object)dataSet.Tables[0];
+                this.g1.DataSource = dataSet.Tables[0];
                 this.mainPgbar.Value = 175;
                 // The bound table now ends with the appended totals row, and the grid may add its
                 // own new-row placeholder after it. Stopping at RowCount - 2 keeps both out of the
@@ -273,20 +273,20 @@ namespace School
                 for (index = 0; index < this.g1.RowCount - 2; ++index)
                 {
                     dataGridViewRow = this.g1.Rows[index];
-                    dataGridViewRow.Cells[0].Value = (object)(index + 1).ToString();
+                    dataGridViewRow.Cells[0].Value = (index + 1).ToString();
                     // Column 3 is rewritten to two decimals first, and the sum on the next line
                     // reads that rounded text back. So the quantity total is the sum of the
                     // displayed values, not of the raw ones. For example, 1.005 and 2.004 become
                     // 1.00 and 2.00, and the total is 3.
-                    dataGridViewRow.Cells[3].Value = (object)string.Format("{0:0.00}", (float.Parse(dataGridViewRow.Cells[3].Value.ToString())));
-                    num1 += float.Parse(dataGridViewRow.Cells[3].Value.ToString());
-                    num2 += float.Parse(dataGridViewRow.Cells[5].Value.ToString());
+                    dataGridViewRow.Cells[3].Value = string.Format("{0:0.00}", (float.Parse(dataGridViewRow.Cells[3].Value.ToString())));
+                    qtyTotal += float.Parse(dataGridViewRow.Cells[3].Value.ToString());
+                    amountTotal += float.Parse(dataGridViewRow.Cells[5].Value.ToString());
                 }
                 this.g1.Columns[0].Width = 50;
                 this.g1.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 this.g1.Columns[1].Width = 80;
                 this.g1.Columns[2].Width = 280;
-                this.g1.Columns[2].HeaderText = str3;
+                this.g1.Columns[2].HeaderText = nameColumnHeader;
                 this.g1.Columns[3].Width = 80;
                 this.g1.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 this.g1.Columns[4].Width = 100;
@@ -298,8 +298,8 @@ namespace School
                 this.g1.Rows[index].MinimumHeight = 30;
                 // The quantity total is printed with the default float format, while the amount
                 // total on the next line uses thousands separators and two decimals.
-                this.g1.Rows[index].Cells[3].Value = (object)num1.ToString();
-                this.g1.Rows[index].Cells[5].Value = (object)num2.ToString("#,##0.00");
+                this.g1.Rows[index].Cells[3].Value = qtyTotal.ToString();
+                this.g1.Rows[index].Cells[5].Value = amountTotal.ToString("#,##0.00");
                 this.g1.Rows[index].DefaultCellStyle.ForeColor = Color.Red;
                 this.g1.Rows[index].DefaultCellStyle.Font = new System.Drawing.Font("Arial", 10f, FontStyle.Bold);
                 this.mainPgbar.Visible = false;
@@ -311,81 +311,81 @@ namespace School
                 // message.
                 if (ex.ToString().Contains("Failed to convert parameter value from a String to a Int32"))
                 {
-                    str1 = "Incorrect Item Code/Code Selected, but Catalogue/Mic No given..";
-                    int num = (int)MessageBox.Show(str1, "Code Vs Catalogue/Mic No Selection Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    errMsg = "Incorrect Item Code/Code Selected, but Catalogue/Mic No given..";
+                    MessageBox.Show(errMsg, "Code Vs Catalogue/Mic No Selection Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
-                    int num = (int)MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message.ToString());
                 }
             }
         }
         
         private void btnIssuePrint_Click(object sender, EventArgs e)
         {
-            int index1 = 0;
-            int num1 = 0;
-            int num2 = 0;
-            string str1 = "";
-            string text1 = "";
-            string text2 = "";
-            string text3 = "";
+            int rowIndex = 0;
+            int headerIndex = 0;
+            int blankRow = 0;
+            string printFolder = "";
+            string companyName = "";
+            string secondLine = "";
+            string blankLine = "";
             // The heading from the last search is reused here, so printing before any search gives
             // an empty title followed by the date range.
-            string str2 = this.txtHeading.Text + "[" + (object)this.dtpFrom.Text + " to " + (object)this.dtpTo.Text + "]";
-            string text4 = this.lblProduct0.Text;
-            string text5 = "0";
-            int num3 = 0;
+            string heading = this.txtHeading.Text + "[" + this.dtpFrom.Text + " to " + this.dtpTo.Text + "]";
+            string productLine = this.lblProduct0.Text;
+            string contentBold = "0";
+            int contentSize = 0;
             iTextSharp.text.Document document = new Document(iTextSharp.text.PageSize.A3, 50f, 50f, 50f, 35f);
             iTextSharp.text.Font font1 = FontFactory.GetFont(DbModule.pdfFontName, 20f, 1);
             iTextSharp.text.Font font2 = FontFactory.GetFont(DbModule.pdfFontName, 15f, 1);
             iTextSharp.text.Font font3 = FontFactory.GetFont(DbModule.pdfFontName, 12f, 1);
             try
             {
-                string str3 = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine') UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize','showBorderInLogoPdf')";
-                this.cmdT.CommandText = str3;
+                string query = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine') UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize','showBorderInLogoPdf')";
+                this.cmdT.CommandText = query;
                 // The reader must be closed before cmdT is used again. The connection allows only
                 // one open reader at a time.
                 SqlDataReader sqlDataReader = this.cmdT.ExecuteReader();
                 while (sqlDataReader.Read())
                 {
                     if (sqlDataReader[0].ToString().Equals("companyName"))
-                        text1 = sqlDataReader[1].ToString();
+                        companyName = sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("secondLine"))
-                        text2 = sqlDataReader[1].ToString();
+                        secondLine = sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("thirdLine"))
                         sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("reportContentBold"))
-                        text5 = sqlDataReader[1].ToString();
+                        contentBold = sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("reportContentSize"))
-                        num3 = int.Parse(sqlDataReader[1].ToString());
+                        contentSize = int.Parse(sqlDataReader[1].ToString());
                     else if (sqlDataReader[0].ToString().Equals("showBorderInLogoPdf"))
                         sqlDataReader[1].ToString();
                 }
                 sqlDataReader.Close();
                 iTextSharp.text.Font font4 = FontFactory.GetFont(DbModule.pdfFontName, 10f, 1);
                 iTextSharp.text.Font font5 = FontFactory.GetFont(DbModule.pdfFontName, 9f, 0);
-                str1 = ConfigurationManager.AppSettings["printingMedia"];
+                printFolder = ConfigurationManager.AppSettings["printingMedia"];
                 string singleFieldT = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='coExperienceLabel'");
                 // The body font comes from the registry values read above. With no
                 // reportContentSize entry, the size is 0.
-                iTextSharp.text.Font font6 = FontFactory.GetFont(DbModule.pdfFontName, (float)num3, text5.Equals("1") ? 1 : 0);
+                iTextSharp.text.Font font6 = FontFactory.GetFont(DbModule.pdfFontName, (float)contentSize, contentBold.Equals("1") ? 1 : 0);
                 // Each run overwrites ItemsTransactionReport.pdf in the folder set by the
                 // printingMedia app setting. That setting is used as a plain prefix, so it needs
                 // its trailing separator.
-                PdfWriter instance = PdfWriter.GetInstance(document, (Stream)new FileStream(str1 + "ItemsTransactionReport.pdf", FileMode.Create));
+                PdfWriter instance = PdfWriter.GetInstance(document, new FileStream(printFolder + "ItemsTransactionReport.pdf", FileMode.Create));
                 TwoColumnHeaderFooter headerFooter = new TwoColumnHeaderFooter();
-                instance.PageEvent = (IPdfPageEvent)headerFooter;
+                instance.PageEvent = headerFooter;
                 document.Open();
                 PdfPTable pdfPtable1 = new PdfPTable(3);
                 pdfPtable1.WidthPercentage = 100f;
                 PdfPCell pdfPcell = new PdfPCell();
-                PdfPCell cell1 = new PdfPCell(new Phrase(text1, font1));
+                PdfPCell cell1 = new PdfPCell(new Phrase(companyName, font1));
                 cell1.BorderWidth = 0.0f;
                 cell1.Colspan = 11;
                 cell1.HorizontalAlignment = 1;
                 pdfPtable1.AddCell(cell1);
-                PdfPCell cell2 = new PdfPCell(new Phrase(text2, font4));
+                PdfPCell cell2 = new PdfPCell(new Phrase(secondLine, font4));
                 cell2.BorderWidth = 0.0f;
                 cell2.Colspan = 11;
                 cell2.HorizontalAlignment = 1;
@@ -395,12 +395,12 @@ namespace School
                 cell3.Colspan = 11;
                 cell3.HorizontalAlignment = 1;
                 pdfPtable1.AddCell(cell3);
-                PdfPCell cell4 = new PdfPCell(new Phrase(text3, font1));
+                PdfPCell cell4 = new PdfPCell(new Phrase(blankLine, font1));
                 cell4.BorderWidth = 0.0f;
                 cell4.Colspan = 11;
                 cell4.HorizontalAlignment = 1;
                 pdfPtable1.AddCell(cell4);
-                for (num2 = 0; num2 < 2; ++num2)
+                for (blankRow = 0; blankRow < 2; ++blankRow)
                 {
                     PdfPCell cell5 = new PdfPCell(new Phrase("", font4));
                     cell5.BorderWidth = 0.0f;
@@ -409,7 +409,7 @@ namespace School
                     cell5.HorizontalAlignment = 1;
                     pdfPtable1.AddCell(cell5);
                 }
-                PdfPCell cell6 = new PdfPCell(new Phrase(str2, font1));
+                PdfPCell cell6 = new PdfPCell(new Phrase(heading, font1));
                 cell6.BorderWidth = 0.0f;
                 cell6.Colspan = 11;
                 cell6.HorizontalAlignment = 1;
@@ -420,12 +420,12 @@ namespace School
                 cell7.Rowspan = 2;
                 cell7.HorizontalAlignment = 1;
                 pdfPtable1.AddCell(cell7);
-                PdfPCell cell8 = new PdfPCell(new Phrase(text4, font3));
+                PdfPCell cell8 = new PdfPCell(new Phrase(productLine, font3));
                 cell8.BorderWidth = 0.0f;
                 cell8.Colspan = 11;
                 cell8.HorizontalAlignment = 0;
                 pdfPtable1.AddCell(cell8);
-                for (num2 = 0; num2 < 1; ++num2)
+                for (blankRow = 0; blankRow < 1; ++blankRow)
                 {
                     PdfPCell cell9 = new PdfPCell(new Phrase("", font4));
                     cell9.BorderWidth = 0.0f;
@@ -449,7 +449,7 @@ namespace School
          5.5f
                 });
                 pdfPtable3.SpacingBefore = 4f;
-                string[] strArray1 = new string[9]
+                string[] headers = new string[9]
                 {
          "S#",
          "Ref#",
@@ -463,26 +463,26 @@ namespace School
                 };
                 // The header labels are added with the default font, not the configured report
                 // font.
-                for (num1 = 0; num1 < 9; ++num1)
+                for (headerIndex = 0; headerIndex < 9; ++headerIndex)
                 {
-                    PdfPCell cell5 = new PdfPCell(new Phrase(strArray1[num1]));
+                    PdfPCell cell5 = new PdfPCell(new Phrase(headers[headerIndex]));
                     cell5.BackgroundColor = new BaseColor(204, 204, 204);
                     cell5.HorizontalAlignment = 1;
                     pdfPtable3.AddCell(cell5);
                 }
-                num2 = 1;
+                blankRow = 1;
                 // Marking the header row makes iTextSharp repeat it on every page.
                 pdfPtable3.HeaderRows = 1;
                 // RowCount - 1 leaves out the grid's new-row placeholder. The loop also stops at
                 // the first row whose column 1 is null.
-                for (index1 = 0; index1 < this.g1.RowCount - 1; ++index1)
+                for (rowIndex = 0; rowIndex < this.g1.RowCount - 1; ++rowIndex)
                 {
-                    DataGridViewRow row = this.g1.Rows[index1];
+                    DataGridViewRow row = this.g1.Rows[rowIndex];
                     if (row.Cells[1].Value == null)
                         break;
                     // This row reads grid columns up to 9, so the grid must have at least ten
                     // columns. Any other column that holds null throws and ends the export.
-                    PdfPCell cell5 = new PdfPCell(new Phrase((index1 + 1).ToString(), font6));
+                    PdfPCell cell5 = new PdfPCell(new Phrase((rowIndex + 1).ToString(), font6));
                     cell5.HorizontalAlignment = 1;
                     pdfPtable3.AddCell(cell5);
                     PdfPCell cell10 = new PdfPCell(new Phrase(row.Cells[1].Value.ToString(), font6));
@@ -510,14 +510,14 @@ namespace School
                     cell17.HorizontalAlignment = 0;
                     pdfPtable3.AddCell(cell17);
                 }
-                document.Add((IElement)pdfPtable1);
-                document.Add((IElement)pdfPtable3);
+                document.Add(pdfPtable1);
+                document.Add(pdfPtable3);
                 document.Close();
                 // The finished PDF is opened through the shell with whatever program is associated
                 // with .pdf.
                 new Process()
                 {
-                    StartInfo = new ProcessStartInfo(str1 + "ItemsTransactionReport.pdf")
+                    StartInfo = new ProcessStartInfo(printFolder + "ItemsTransactionReport.pdf")
                 }.Start();
             }
             catch (Exception ex)
@@ -526,15 +526,15 @@ namespace School
                 // text. Anything else shows the bare message.
                 if (ex.ToString().Contains("used by another process"))
                 {
-                    int num4 = (int)MessageBox.Show("Close Open Document..", "Print Screen Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Close Open Document..", "Print Screen Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else if (ex.ToString().Contains("required privilege") || ex.ToString().Contains("UnauthorizedAccess"))
                 {
-                    int num5 = (int)MessageBox.Show("Change Printing Media to E/F Drive..\n[Settings->Printer Settings]", "Drive Access Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Change Printing Media to E/F Drive..\n[Settings->Printer Settings]", "Drive Access Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
-                    int num6 = (int)MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message.ToString());
                 }
             }
         }
@@ -544,17 +544,17 @@ namespace School
             this.mainPgbar.Maximum = 200;
             this.mainPgbar.Visible = true;
             this.mainPgbar.Value = 25;
-            int index1 = 0;
-            int num1 = 0;
-            int num2 = 0;
-            string str1 = "";
-            string text1 = "";
-            string text2 = "";
-            string str2 = "";
-            float num3 = 0.0f;
-            string str3 = this.txtHeading.Text + " [" + (object)this.dtpFrom.Text + " to " + (object)this.dtpTo.Text + "]";
-            string str4 = "0";
-            int num4 = 0;
+            int rowIndex = 0;
+            int headerIndex = 0;
+            int blankRow = 0;
+            string printFolder = "";
+            string companyName = "";
+            string secondLine = "";
+            string shownText = "";
+            float amountTotal = 0.0f;
+            string heading = this.txtHeading.Text + " [" + this.dtpFrom.Text + " to " + this.dtpTo.Text + "]";
+            string contentBold = "0";
+            int contentSize = 0;
             // This report is A4 with five columns. The issue printout uses A3 because its table is
             // wider.
             iTextSharp.text.Document document = new Document(iTextSharp.text.PageSize.A4, 50f, 50f, 50f, 35f);
@@ -563,8 +563,8 @@ namespace School
             iTextSharp.text.Font font3 = FontFactory.GetFont(DbModule.pdfFontName, 12f, 1);
             try
             {
-                string str5 = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine') UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize','showBorderInLogoPdf')";
-                this.cmdT.CommandText = str5;
+                string query = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine') UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize','showBorderInLogoPdf')";
+                this.cmdT.CommandText = query;
                 SqlDataReader sqlDataReader = this.cmdT.ExecuteReader();
                 // The UNION returns name and value pairs from two tables, and each value is routed
                 // by its name. A missing entry keeps its default: the content size stays 0 and the
@@ -572,15 +572,15 @@ namespace School
                 while (sqlDataReader.Read())
                 {
                     if (sqlDataReader[0].ToString().Equals("companyName"))
-                        text1 = sqlDataReader[1].ToString();
+                        companyName = sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("secondLine"))
-                        text2 = sqlDataReader[1].ToString();
+                        secondLine = sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("thirdLine"))
                         sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("reportContentBold"))
-                        str4 = sqlDataReader[1].ToString();
+                        contentBold = sqlDataReader[1].ToString();
                     else if (sqlDataReader[0].ToString().Equals("reportContentSize"))
-                        num4 = int.Parse(sqlDataReader[1].ToString());
+                        contentSize = int.Parse(sqlDataReader[1].ToString());
                     else if (sqlDataReader[0].ToString().Equals("showBorderInLogoPdf"))
                         sqlDataReader[1].ToString();
                 }
@@ -588,12 +588,12 @@ namespace School
                 iTextSharp.text.Font font4 = FontFactory.GetFont(DbModule.pdfFontName, 10f, 1);
                 iTextSharp.text.Font font5 = FontFactory.GetFont(DbModule.pdfFontName, 9f, 0);
                 iTextSharp.text.Font font6 = FontFactory.GetFont(DbModule.pdfFontName, 8f, 0);
-                str1 = ConfigurationManager.AppSettings["printingMedia"];
-                string singleFieldT = DbModule.getSingleFieldT("users", "usar", "userId=" + (object)DbModule.loginUserId);
+                printFolder = ConfigurationManager.AppSettings["printingMedia"];
+                string singleFieldT = DbModule.getSingleFieldT("users", "usar", "userId=" + DbModule.loginUserId);
                 this.mainPgbar.Value = 125;
                 // reportContentSize sets the size of the body font. "1" in reportContentBold
                 // selects bold, and any other value gives normal weight.
-                iTextSharp.text.Font font7 = FontFactory.GetFont(DbModule.pdfFontName, (float)num4, str4.Equals("1") ? 1 : 0);
+                iTextSharp.text.Font font7 = FontFactory.GetFont(DbModule.pdfFontName, (float)contentSize, contentBold.Equals("1") ? 1 : 0);
                 PdfWriter instance;
                 TwoColumnHeaderFooter headerFooter;
                 // Opening the file gets its own handler so drive errors can show a targeted
@@ -602,31 +602,31 @@ namespace School
                 {
                     // FileMode.Create overwrites the previous PDF each time. If the file is still
                     // open in a viewer, the "used by another process" branch below catches it.
-                    instance = PdfWriter.GetInstance(document, (Stream)new FileStream(str1 + "PersonalLedger.pdf", FileMode.Create));
+                    instance = PdfWriter.GetInstance(document, new FileStream(printFolder + "PersonalLedger.pdf", FileMode.Create));
                     headerFooter = new TwoColumnHeaderFooter();
-                    instance.PageEvent = (IPdfPageEvent)headerFooter;
+                    instance.PageEvent = headerFooter;
                     document.Open();
                 }
                 catch (Exception ex)
                 {
-                    str2 = "Avoid C Drive/CD Drive as Printing Media..[See Printer Settings->Printing Media]";
-                    int num5 = (int)MessageBox.Show(ex.ToString().Contains("privilege") ? str2 : ex.Message.ToString() + " " + str1 + " [To Change this, See Printer Settings->Printing Media]", "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    shownText = "Avoid C Drive/CD Drive as Printing Media..[See Printer Settings->Printing Media]";
+                    MessageBox.Show(ex.ToString().Contains("privilege") ? shownText : ex.Message.ToString() + " " + printFolder + " [To Change this, See Printer Settings->Printing Media]", "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 PdfPTable pdfPtable1 = new PdfPTable(5);
                 pdfPtable1.WidthPercentage = 100f;
                 PdfPCell pdfPcell = new PdfPCell();
-                PdfPCell cell1 = new PdfPCell(new Phrase(text1, font1));
+                PdfPCell cell1 = new PdfPCell(new Phrase(companyName, font1));
                 cell1.BorderWidth = 0.0f;
                 cell1.Colspan = 5;
                 cell1.HorizontalAlignment = 1;
                 pdfPtable1.AddCell(cell1);
-                PdfPCell cell2 = new PdfPCell(new Phrase(text2, font4));
+                PdfPCell cell2 = new PdfPCell(new Phrase(secondLine, font4));
                 cell2.BorderWidth = 0.0f;
                 cell2.Colspan = 5;
                 cell2.HorizontalAlignment = 1;
                 pdfPtable1.AddCell(cell2);
-                for (num2 = 0; num2 < 2; ++num2)
+                for (blankRow = 0; blankRow < 2; ++blankRow)
                 {
                     PdfPCell cell3 = new PdfPCell(new Phrase("", font4));
                     cell3.BorderWidth = 0.0f;
@@ -635,12 +635,12 @@ namespace School
                     cell3.HorizontalAlignment = 1;
                     pdfPtable1.AddCell(cell3);
                 }
-                PdfPCell cell4 = new PdfPCell(new Phrase(str3, font2));
+                PdfPCell cell4 = new PdfPCell(new Phrase(heading, font2));
                 cell4.BorderWidth = 0.0f;
                 cell4.Colspan = 5;
                 cell4.HorizontalAlignment = 1;
                 pdfPtable1.AddCell(cell4);
-                for (num2 = 0; num2 < 2; ++num2)
+                for (blankRow = 0; blankRow < 2; ++blankRow)
                 {
                     PdfPCell cell3 = new PdfPCell(new Phrase("", font4));
                     cell3.BorderWidth = 0.0f;
@@ -660,7 +660,7 @@ namespace School
          3f
                 });
                 pdfPtable2.SpacingBefore = 5f;
-                string[] strArray1 = new string[5]
+                string[] headers = new string[5]
                 {
          "S#",
          "Code",
@@ -668,16 +668,16 @@ namespace School
          "Qty",
          "Amount"
                 };
-                for (num1 = 0; num1 < 5; ++num1)
+                for (headerIndex = 0; headerIndex < 5; ++headerIndex)
                 {
-                    PdfPCell cell3 = new PdfPCell(new Phrase(strArray1[num1]));
+                    PdfPCell cell3 = new PdfPCell(new Phrase(headers[headerIndex]));
                     cell3.BackgroundColor = new BaseColor(204, 204, 204);
                     cell3.HorizontalAlignment = 1;
                     pdfPtable2.AddCell(cell3);
                 }
-                for (index1 = 0; index1 < this.g1.RowCount - 1; ++index1)
+                for (rowIndex = 0; rowIndex < this.g1.RowCount - 1; ++rowIndex)
                 {
-                    DataGridViewRow row = this.g1.Rows[index1];
+                    DataGridViewRow row = this.g1.Rows[rowIndex];
                     // The totals row built by the search has no serial number in column 0, so it
                     // is skipped here. That keeps the amount from being counted twice, because the
                     // PDF computes its own total below.
@@ -694,8 +694,8 @@ namespace School
                         pdfPtable2.AddCell(cell6);
                         // The Qty cell joins grid columns 3 and 4 into one text, so the PDF has
                         // five columns while the grid has six.
-                        str2 = row.Cells[3].Value.ToString() + " " + row.Cells[4].Value.ToString();
-                        PdfPCell cell7 = new PdfPCell(new Phrase(str2, font7));
+                        shownText = row.Cells[3].Value.ToString() + " " + row.Cells[4].Value.ToString();
+                        PdfPCell cell7 = new PdfPCell(new Phrase(shownText, font7));
                         cell7.HorizontalAlignment = 0;
                         pdfPtable2.AddCell(cell7);
                         PdfPCell cell8 = new PdfPCell(new Phrase(row.Cells[5].Value.ToString(), font7));
@@ -703,7 +703,7 @@ namespace School
                         pdfPtable2.AddCell(cell8);
                         // Column 5 must parse as a float for every printed row. Text that fails to
                         // parse ends the whole export through the outer catch.
-                        num3 += float.Parse(row.Cells[5].Value.ToString());
+                        amountTotal += float.Parse(row.Cells[5].Value.ToString());
                     }
                 }
                 // The TOTAL label spans the first four columns, so the amount sits in the fifth
@@ -712,11 +712,11 @@ namespace School
                 cell9.Colspan = 4;
                 cell9.HorizontalAlignment = 1;
                 pdfPtable2.AddCell(cell9);
-                PdfPCell cell10 = new PdfPCell(new Phrase(string.Format(this.fmtStr, (object)num3), font4));
+                PdfPCell cell10 = new PdfPCell(new Phrase(string.Format(this.fmtStr, amountTotal), font4));
                 cell10.HorizontalAlignment = 2;
                 pdfPtable2.AddCell(cell10);
                 // The blank rows after the total only add space at the foot of the table.
-                for (num2 = 0; num2 < 4; ++num2)
+                for (blankRow = 0; blankRow < 4; ++blankRow)
                 {
                     PdfPCell cell3 = new PdfPCell(new Phrase("", font4));
                     cell3.BorderWidth = 0.0f;
@@ -725,27 +725,27 @@ namespace School
                     cell3.HorizontalAlignment = 1;
                     pdfPtable2.AddCell(cell3);
                 }
-                document.Add((IElement)pdfPtable1);
-                document.Add((IElement)pdfPtable2);
+                document.Add(pdfPtable1);
+                document.Add(pdfPtable2);
                 document.Close();
                 new Process()
                 {
-                    StartInfo = new ProcessStartInfo(str1 + "PersonalLedger.pdf")
+                    StartInfo = new ProcessStartInfo(printFolder + "PersonalLedger.pdf")
                 }.Start();
             }
             catch (Exception ex)
             {
                 if (ex.ToString().Contains("used by another process"))
                 {
-                    int num5 = (int)MessageBox.Show("Close Open Document..", "Print Screen Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Close Open Document..", "Print Screen Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else if (ex.ToString().Contains("required privilege") || ex.ToString().Contains("UnauthorizedAccess"))
                 {
-                    int num6 = (int)MessageBox.Show("Change Printing Media to E/F Drive..\n[Settings->Printer Settings]", "Drive Access Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Change Printing Media to E/F Drive..\n[Settings->Printer Settings]", "Drive Access Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
-                    int num7 = (int)MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message.ToString());
                 }
             }
             // The bar is hidden after both success and a caught error. The early return above
@@ -755,28 +755,28 @@ namespace School
 
         private void linkLabel1_Click(object sender, EventArgs e)
         {
-            string str1 = "";
-            string str2 = "";
+            string prefix = "";
+            string code = "";
             try
             {
-                if (str2 != "")
+                if (code != "")
                 {
                     // This collects the characters before the first digit. For example, "AB12"
                     // gives "AB". The result is passed to the search dialog after "tranPage;".
-                    for (int startIndex = 0; startIndex < str2.Length; ++startIndex)
+                    for (int startIndex = 0; startIndex < code.Length; ++startIndex)
                     {
-                        char ch = Convert.ToChar(str2.Substring(startIndex, 1));
+                        char ch = Convert.ToChar(code.Substring(startIndex, 1));
                         if (char.IsDigit(ch))
                         {
-                            str2.Substring(startIndex);
+                            code.Substring(startIndex);
                             break;
                         }
-                        str1 = str2.Substring(0, startIndex + 1);
+                        prefix = code.Substring(0, startIndex + 1);
                     }
                 }
                 // ItemsSearch reads its mode and any prefix from Tag, in the form "tranPage;"
-                // followed by the prefix. Here the prefix is empty when str2 is empty.
-                new ItemsSearch() { Tag = (object)("tranPage;" + str1) }.ShowDialog();
+                // followed by the prefix. Here the prefix is empty when code is empty.
+                new ItemsSearch() { Tag = "tranPage;" + prefix }.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -787,7 +787,7 @@ namespace School
         {
             // The word used in the title follows the medicalStore flag, not which of Purchase or
             // Supply was picked in the list.
-            string str = this.medicalStore ? "Purchase" : "Supply";
+            string purchaseWord = this.medicalStore ? "Purchase" : "Supply";
             // The title is chosen by substring match in the same spirit as the search. Transfer
             // and Receipt are tested before the others.
             if (this.cmbType.Text.Contains("Transfer"))
@@ -804,9 +804,9 @@ namespace School
             else if (this.cmbType.Text.Contains("Purchase") || this.cmbType.Text.Contains("Supply"))
             {
                 if (this.cmbType.Text.Contains("Return"))
-                    this.Text = "Item Wise Report [" + str + " Return]";
+                    this.Text = "Item Wise Report [" + purchaseWord + " Return]";
                 else
-                    this.Text = "Item Wise Report [" + str + "]";
+                    this.Text = "Item Wise Report [" + purchaseWord + "]";
             }
             else if (this.cmbType.Text.Contains("Sales"))
             {
