@@ -83,12 +83,12 @@ namespace School
             string numth = (fmtStr == "{0:0.00}") ? "2" : "3";
             mainPgbar.Maximum = 200; mainPgbar.Visible = true; mainPgbar.Value = 25; g7.DataSource = null;
             DataRow dr = null; int j = 0;
-            float grossTot = 0f; float discTot = 0; float taxTot = 0f; string t = "";
+            float grossTot = 0f; float discTot = 0; float taxTot = 0f; string locationId = "";
             try
             {
                 // Looks up the location id by name, doubling single quotes inside the literal. Any
-                // failure leaves t empty and the search goes on.
-                t = DbModule.getSingleFieldT("locationMaster", "locationId", "location='" + cmbLocation7.Text.Replace("'", "''") + "'");
+                // failure leaves locationId empty and the search goes on.
+                locationId = DbModule.getSingleFieldT("locationMaster", "locationId", "location='" + cmbLocation7.Text.Replace("'", "''") + "'");
             }
             catch (Exception) { }
             try
@@ -214,14 +214,14 @@ namespace School
         private void btnExcel7_Click(object sender, EventArgs e)
         {
             int i = 0; int j = 0; int rowIdx = 0; int rowCount = 0; int colCount = 0;
-            string errMsg = ""; string drFrom = ""; string basicTitle = ""; string N1 = ""; string N2 = ""; string N3 = ""; string zSqlHead = ""; string reportHeading = "";
+            string errMsg = ""; string drFrom = ""; string basicTitle = ""; string companyName = ""; string secondLine = ""; string thirdLine = ""; string zSqlHead = ""; string reportHeading = "";
             ExcelDocument workbook = new ExcelDocument();
             DataGridViewRow dr;
             Font fontV14B = new Font("Verdana", 14, FontStyle.Bold); Font fontA12B = new Font("Arial", 12, FontStyle.Bold); Font fontA10B = new Font("Arial", 10, FontStyle.Bold);
             try
             {
                 reportHeading = txtHeading7.Text;
-                //get N1,/N2,N3
+                //get companyName,/secondLine,thirdLine
                 zSqlHead = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine') UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize')";
                 cmdT.CommandText = zSqlHead;
                 SqlDataReader zdr = cmdT.ExecuteReader();
@@ -229,15 +229,15 @@ namespace School
                 {
                     if (zdr[0].ToString().Equals("companyName"))
                     {
-                        N1 = zdr[1].ToString();
+                        companyName = zdr[1].ToString();
                     }
                     else if (zdr[0].ToString().Equals("secondLine"))
                     {
-                        N2 = zdr[1].ToString();
+                        secondLine = zdr[1].ToString();
                     }
                     else if (zdr[0].ToString().Equals("thirdLine"))
                     {
-                        N3 = zdr[1].ToString();
+                        thirdLine = zdr[1].ToString();
                     }
                 }
                 zdr.Close();
@@ -275,7 +275,7 @@ namespace School
                 }
                 // Heading text goes in column 2. Row 4 is written blank as a spacer, and row 5
                 // carries the report title with the date range.
-                workbook[1, 2].Value = N1; workbook[2, 2].Value = N2; workbook[3, 2].Value = N3; workbook.WriteCell(4, 2, ""); workbook[5, 2].Font = fontA12B; workbook.WriteCell(5, 2, reportHeading + "[" + dtpFrom7.Text + " - " + dtpTo7.Text + "]");
+                workbook[1, 2].Value = companyName; workbook[2, 2].Value = secondLine; workbook[3, 2].Value = thirdLine; workbook.WriteCell(4, 2, ""); workbook[5, 2].Font = fontA12B; workbook.WriteCell(5, 2, reportHeading + "[" + dtpFrom7.Text + " - " + dtpTo7.Text + "]");
                 // Starts at grid column 1 and writes to j - 1, so the S# column is left out and
                 // the sheet columns move one place left.
                 for (j = 1; j < colCount; j++)
