@@ -22,7 +22,7 @@ namespace School
 
         private void cmbCommodity2_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            SqlDataReader sqlDataReader = (SqlDataReader)null;
+            SqlDataReader sqlDataReader = null;
             if (!this.formLoaded)
                 return;
             try
@@ -33,23 +33,23 @@ namespace School
                 this.cmbItemGroup22.Items.Clear();
                 // The grid is cleared whenever the group changes, so rows from the earlier group
                 // are never moved under the new one.
-                this.g2.DataSource = (object)null;
+                this.g2.DataSource = null;
                 // With no group chosen, the category lists stay empty.
                 if (this.cmbCommodity2.Text.Equals("-Select One-"))
                     return;
                 this.cmdR.CommandText = "select_itemsGroup_all_on_commodity";
                 this.cmdR.Parameters.Clear();
-                this.cmdR.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = (object)this.cmbCommodity2.Text;
+                this.cmdR.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = this.cmbCommodity2.Text;
                 sqlDataReader = this.cmdR.ExecuteReader();
                 while (sqlDataReader.Read())
                 {
-                    this.cmbItemGroup2.Items.Add((object)sqlDataReader["category"].ToString());
-                    this.cmbItemGroup22.Items.Add((object)sqlDataReader["category"].ToString());
+                    this.cmbItemGroup2.Items.Add(sqlDataReader["category"].ToString());
+                    this.cmbItemGroup22.Items.Add(sqlDataReader["category"].ToString());
                 }
                 // The reader is closed before the lookup below, which uses the database again.
                 sqlDataReader.Close();
-                this.cmbItemGroup2.Items.Add((object)"-Select One-");
-                this.cmbItemGroup22.Items.Add((object)"-Select One-");
+                this.cmbItemGroup2.Items.Add("-Select One-");
+                this.cmbItemGroup22.Items.Add("-Select One-");
                 // A count of 2 means exactly one category plus the placeholder, so that category
                 // is picked at once.
                 if (this.cmbItemGroup2.Items.Count == 2)
@@ -81,7 +81,7 @@ namespace School
             string orderBy = this.btnSearch2.Tag.ToString().Equals("C") ? "ig.itemGroup" : "im.item";
             // Only the category combo, the search button and the two match-mode options may start
             // a search, and only after the form has loaded.
-            if (!this.formLoaded || !(sender == (object)this.cmbItemGroup2) && !(sender == (object)this.btnSearch2) && (!(sender == (object)this.optInMiddle2) && !(sender == (object)this.optStartWith2)))
+            if (!this.formLoaded || !(sender == this.cmbItemGroup2) && !(sender == this.btnSearch2) && (!(sender == this.optInMiddle2) && !(sender == this.optStartWith2)))
                 return;
             try
             {
@@ -92,12 +92,12 @@ namespace School
                     // Each filter is added only when its box holds a real choice, and values go in
                     // as parameters, not text.
                     query = query + " and ig.cyId=(select cyId from commodities where commodity=@pCommodity)";
-                    this.cmdT.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = (object)this.cmbCommodity2.Text;
+                    this.cmdT.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = this.cmbCommodity2.Text;
                 }
                 if (!this.cmbItemGroup2.Text.Equals("-Select One-"))
                 {
                     query = query + " AND ig.itemGroup=@pItemGroup";
-                    this.cmdT.Parameters.Add("@pItemGroup", SqlDbType.VarChar).Value = (object)this.cmbItemGroup2.Text;
+                    this.cmdT.Parameters.Add("@pItemGroup", SqlDbType.VarChar).Value = this.cmbItemGroup2.Text;
                 }
                 if (!this.txtItemName2.Text.Trim().Equals(""))
                 {
@@ -106,12 +106,12 @@ namespace School
                     // between them.
                     pattern = this.optStartWith2.Checked ? this.txtItemName2.Text.Trim() + "%" : "%" + this.txtItemName2.Text.Trim().Replace(" ", "%") + "%";
                     query = query + " AND im.item LIKE @pItem";
-                    this.cmdT.Parameters.Add("@pItem", SqlDbType.VarChar).Value = (object)pattern;
+                    this.cmdT.Parameters.Add("@pItem", SqlDbType.VarChar).Value = pattern;
                 }
                 this.cmdT.CommandText = query + " ORDER BY " + orderBy;
                 sqlDataAdapter.SelectCommand = this.cmdT;
                 sqlDataAdapter.Fill(dataSet);
-                this.g2.DataSource = (object)dataSet.Tables[0];
+                this.g2.DataSource = dataSet.Tables[0];
                 // The item id and group id columns are hidden but kept, because the move reads
                 // them from each row.
                 this.g2.Columns[this.ith2].Visible = false;
@@ -119,21 +119,21 @@ namespace School
                 float width = (float)this.tabMain2.Width;
                 // Widths are shares of the tab width. On a 1000-pixel tab the serial column gets
                 // 50 and the product name 250.
-                this.g2.Columns[this.sl2].Width = (int)Convert.ToInt16((float)width * 5f / 100f);
-                this.g2.Columns[this.ic2].Width = (int)Convert.ToInt16((float)width * 9f / 100f);
-                this.g2.Columns[this.im2].Width = (int)Convert.ToInt16((float)width * 25f / 100f);
-                this.g2.Columns[this.ig2].Width = (int)Convert.ToInt16((float)width * 15f / 100f);
-                this.g2.Columns[this.cy2].Width = (int)Convert.ToInt16((float)width * 10f / 100f);
-                this.g2.Columns[this.sk2].Width = (int)Convert.ToInt16((float)width * 8f / 100f);
-                this.g2.Columns[this.cc2].Width = (int)Convert.ToInt16((float)width * 12f / 100f);
-                this.g2.Columns[this.yn2].Width = (int)Convert.ToInt16((float)width * 10f / 100f);
+                this.g2.Columns[this.sl2].Width = (int)Convert.ToInt16(width * 5f / 100f);
+                this.g2.Columns[this.ic2].Width = (int)Convert.ToInt16(width * 9f / 100f);
+                this.g2.Columns[this.im2].Width = (int)Convert.ToInt16(width * 25f / 100f);
+                this.g2.Columns[this.ig2].Width = (int)Convert.ToInt16(width * 15f / 100f);
+                this.g2.Columns[this.cy2].Width = (int)Convert.ToInt16(width * 10f / 100f);
+                this.g2.Columns[this.sk2].Width = (int)Convert.ToInt16(width * 8f / 100f);
+                this.g2.Columns[this.cc2].Width = (int)Convert.ToInt16(width * 12f / 100f);
+                this.g2.Columns[this.yn2].Width = (int)Convert.ToInt16(width * 10f / 100f);
                 // RowCount - 1 skips the grid's last row, which is the empty new-row placeholder.
                 for (int index = 0; index < this.g2.RowCount - 1; ++index)
                 {
                     // Serial numbers are written here and the Move column is emptied, so nothing
                     // arrives already marked.
-                    this.g2.Rows[index].Cells[this.sl2].Value = (object)(index + 1).ToString();
-                    this.g2.Rows[index].Cells[this.yn2].Value = (object)"";
+                    this.g2.Rows[index].Cells[this.sl2].Value = (index + 1).ToString();
+                    this.g2.Rows[index].Cells[this.yn2].Value = "";
                 }
                 this.g2.Columns[this.sl2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 this.g2.Columns[this.yn2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -185,7 +185,7 @@ namespace School
             int newIgId = 0;
             int newItemId = 0;
             int changedCount = 0;
-            DataGridViewRow dataGridViewRow = (DataGridViewRow)null;
+            DataGridViewRow dataGridViewRow = null;
             // Location id 1 is the head-office login. Other locations are refused, and the button
             // stays disabled.
             if (DbModule.loginLocationId != 1)
@@ -206,7 +206,7 @@ namespace School
                     newIgId = int.Parse(DbModule.getSingleFieldT("itemsGroup", "igId", "itemGroup='" + this.cmbItemGroup22.Text.Replace("'", "''") + "'"));
                     // The highest existing itemId in the destination category is the base for the
                     // new ids assigned below.
-                    newItemId = int.Parse(DbModule.getSingleFieldT("itemsMaster", "max(itemId)", "igId=" + (object)newIgId));
+                    newItemId = int.Parse(DbModule.getSingleFieldT("itemsMaster", "max(itemId)", "igId=" + newIgId));
                 }
                 catch (Exception ex)
                 {
@@ -214,7 +214,7 @@ namespace School
                 }
                 if (newIgId == 0)
                 {
-                    MessageBox.Show("Select Valid Category/Brand under [New Category/Brand Name] NEWID:" + (object)newIgId, "[Destination Category/Brand Missing!]", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Select Valid Category/Brand under [New Category/Brand Name] NEWID:" + newIgId, "[Destination Category/Brand Missing!]", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
@@ -254,7 +254,7 @@ namespace School
                         this.cmdW.Parameters.Add("@pOldItemId", SqlDbType.Int);
                         this.cmdW.Parameters.Add("@pOldIgId", SqlDbType.Int);
                         this.cmdW.Parameters.Add("@pNewItemId", SqlDbType.Int);
-                        this.cmdW.Parameters.Add("@pNewIgId", SqlDbType.Int).Value = (object)newIgId;
+                        this.cmdW.Parameters.Add("@pNewIgId", SqlDbType.Int).Value = newIgId;
                         int index = 0;
                         while (index < this.g2.RowCount - 1)
                         {
@@ -267,16 +267,16 @@ namespace School
                                 // category. If that category's highest itemId is 40 and three rows
                                 // are marked, they become 41, 42 and 43.
                                 ++newItemId;
-                                this.cmdW.Parameters[0].Value = (object)dataGridViewRow.Cells[this.ith2].Value.ToString();
-                                this.cmdW.Parameters[1].Value = (object)dataGridViewRow.Cells[this.igh2].Value.ToString();
-                                this.cmdW.Parameters[2].Value = (object)newItemId;
+                                this.cmdW.Parameters[0].Value = dataGridViewRow.Cells[this.ith2].Value.ToString();
+                                this.cmdW.Parameters[1].Value = dataGridViewRow.Cells[this.igh2].Value.ToString();
+                                this.cmdW.Parameters[2].Value = newItemId;
                                 this.cmdW.ExecuteNonQuery();
                                 ++changedCount;
                             }
                             ++index;
                         }
                         sqlTransaction.Commit();
-                        MessageBox.Show("OK..[" + (object)changedCount + " Product's Category Changed]", "Category Change!!!");
+                        MessageBox.Show("OK..[" + changedCount + " Product's Category Changed]", "Category Change!!!");
                         this.txtItemName.Text = "";
                         // The search handler returns at once while formLoaded is false, so setting
                         // the source category here starts no search by itself.
@@ -285,7 +285,7 @@ namespace School
                         this.formLoaded = true;
                         // The search runs once, on purpose, with cmbItemGroup2 as sender, which
                         // passes the sender check, so the grid shows the destination category.
-                        this.btnSearch2_Click((object)this.cmbItemGroup2, e);
+                        this.btnSearch2_Click(this.cmbItemGroup2, e);
                         this.btnOK2.Enabled = false;
                     }
                     catch (Exception ex)
@@ -299,10 +299,10 @@ namespace School
 
         private void btnAllY2_Click(object sender, System.EventArgs e)
         {
-            DataGridViewRow dataGridViewRow = (DataGridViewRow)null;
+            DataGridViewRow dataGridViewRow = null;
             // One handler serves both buttons: the all-Y button marks Y, and any other sender
             // marks N.
-            string str = sender == (object)this.btnAllY2 ? "Y" : "N";
+            string mark = sender == this.btnAllY2 ? "Y" : "N";
             try
             {
                 for (int index = 0; index < this.g2.Rows.Count - 1; ++index)
@@ -310,7 +310,7 @@ namespace School
                     dataGridViewRow = this.g2.Rows[index];
                     // Only rows that carry a serial number are marked.
                     if (!dataGridViewRow.Cells[this.sl2].Value.ToString().Equals(""))
-                        dataGridViewRow.Cells[this.yn2].Value = (object)str;
+                        dataGridViewRow.Cells[this.yn2].Value = mark;
                 }
             }
             catch (Exception ex)
