@@ -125,34 +125,34 @@ namespace School
             this.cmdT.Connection = DbModule.con;
             SqlDataReader rs = null;
             string bmId = "0";
-            string encEmailSenderUserId = "";
+            string scratchText = "";
             string SmsUserId = "";
             string SmsPassword = "";
-            string smsContent = "";
-            string sender2 = "";
-            string sender3 = "";
-            string sender4 = "";
-            string smsToCaption = "";
-            string smsMessageCaption = "";
-            string smsMessageRouteCap = "";
+            string smsGateway = "";
+            string smsAddress = "";
+            string countryCode = "";
+            string smsUserIdCap = "";
+            string smsPwdCap = "";
+            string senderIdCap = "";
+            string smsToCap = "";
             string smsMsgCap = "";
             string route = "";
             string smsRouteCap = "";
             string SmsSender = "";
-            string encEmailPass;
+            string defaultBatchName;
 
             try
             {
                 // A single query reads both tables with UNION, so each row is a name/value pair.
                 // The loop below matches each pair by exact, case-sensitive name. Names it does
                 // not test for are read and ignored.
-                encEmailSenderUserId = "select fentry,entryvalue from registryTable where fentry in('paisaHas2DigitsOnly','defaultAdmissionTo'," +
+                scratchText = "select fentry,entryvalue from registryTable where fentry in('paisaHas2DigitsOnly','defaultAdmissionTo'," +
                                 "'batchName','courseName','semester','division','dfBatchId','1to1SemesterToCourse') UNION " +
                                 "select fentry,entryValue from companyTableSms where fentry in('SMSAddress','SMSGateway','SMSUserId','SMSPwd','senderId'," +
                                 "'phoneNoInSms','emailSenderId','emailSenderPwd','emailServer','emailPort','SMSUserIdCap'," +
                                 "'SMSPwdCap','senderIdCap','toCap','msgCap','countryCode','route','routeCap','msgType','msgTypeCap','countryCode')";
 
-                this.cmdT.CommandText = encEmailSenderUserId;
+                this.cmdT.CommandText = scratchText;
                 rs = this.cmdT.ExecuteReader();
                 this.mainPgbar.Value = 100;
 
@@ -169,7 +169,7 @@ namespace School
                     {
                         // This overwrites the query text held in the same variable. That is
                         // harmless only because the command text was already assigned above.
-                        encEmailSenderUserId = rs[1].ToString();
+                        scratchText = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("batchName"))
                     {
@@ -199,7 +199,7 @@ namespace School
                     }
                     else if (rs[0].ToString().Equals("SMSGateway"))
                     {
-                        smsContent = rs[1].ToString();
+                        smsGateway = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("SMSUserId"))
                     {
@@ -215,27 +215,27 @@ namespace School
                     }
                     else if (rs[0].ToString().Equals("SMSAddress"))
                     {
-                        sender2 = rs[1].ToString();
+                        smsAddress = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("countryCode"))
                     {
-                        sender3 = rs[1].ToString();
+                        countryCode = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("SMSUserIdCap"))
                     {
-                        sender4 = rs[1].ToString();
+                        smsUserIdCap = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("SMSPwdCap"))
                     {
-                        smsToCaption = rs[1].ToString();
+                        smsPwdCap = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("senderIdCap"))
                     {
-                        smsMessageCaption = rs[1].ToString();
+                        senderIdCap = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("toCap"))
                     {
-                        smsMessageRouteCap = rs[1].ToString();
+                        smsToCap = rs[1].ToString();
                     }
                     else if (rs[0].ToString().Equals("msgCap"))
                     {
@@ -260,21 +260,21 @@ namespace School
                 this.lblSemester2.Text = this.lblSemester.Text;
                 this.lblDivision2.Text = this.lblDivision.Text;
                 // The user id, password and sender id are stored encrypted and are decrypted with
-                // DbModule.key before being packed into the Tag. encEmailSenderUserId is reused
+                // DbModule.key before being packed into the Tag. scratchText is reused
                 // here only as a temporary holder for each encrypted value.
-                encEmailSenderUserId = SmsUserId;
-                SmsUserId = DbModule.Decryption(encEmailSenderUserId, DbModule.key);
-                encEmailSenderUserId = SmsPassword;
-                SmsPassword = DbModule.Decryption(encEmailSenderUserId, DbModule.key);
-                encEmailSenderUserId = SmsSender;
-                SmsSender = DbModule.Decryption(encEmailSenderUserId, DbModule.key);
+                scratchText = SmsUserId;
+                SmsUserId = DbModule.Decryption(scratchText, DbModule.key);
+                scratchText = SmsPassword;
+                SmsPassword = DbModule.Decryption(scratchText, DbModule.key);
+                scratchText = SmsSender;
+                SmsSender = DbModule.Decryption(scratchText, DbModule.key);
                 // The gateway settings travel to the SMS button as one semicolon-joined string in
                 // a fixed order of 13 fields, so whatever reads the Tag must split on ';' in this
                 // same order. A value that itself contains ';' would shift every later field. A
                 // country code stored as "NA" becomes an empty last field.
-                this.btnSendSms.Tag = smsContent + ";" + sender4 + ";" + SmsUserId + ";" + smsToCaption + ";" + SmsPassword + ";"
-                    + smsMessageCaption + ";" + SmsSender + ";" + smsMessageRouteCap + ";" + smsMsgCap + ";" + smsRouteCap + ";" + route + ";" + sender2 + ";"
-                    + (sender3.Equals("NA") ? "" : sender3);
+                this.btnSendSms.Tag = smsGateway + ";" + smsUserIdCap + ";" + SmsUserId + ";" + smsPwdCap + ";" + SmsPassword + ";"
+                    + senderIdCap + ";" + SmsSender + ";" + smsToCap + ";" + smsMsgCap + ";" + smsRouteCap + ";" + route + ";" + smsAddress + ";"
+                    + (countryCode.Equals("NA") ? "" : countryCode);
                 this.cmdR.CommandText = "select_studCourses_all";
                 this.cmdR.Parameters.Clear();
                 rs = this.cmdR.ExecuteReader();
@@ -314,8 +314,8 @@ namespace School
                 this.cmbBatch3.Items.Add("-Select One-");
                 // A result of "0" is treated as "no batch found", and the combos then show the
                 // placeholder. Otherwise the stored default batch name is selected by its text.
-                encEmailPass = DbModule.getSingleFieldT("batchMaster", "batchName", "bmId=" + bmId);
-                this.cmbBatch.Text = encEmailPass.Equals("0") ? "-Select One-" : encEmailPass;
+                defaultBatchName = DbModule.getSingleFieldT("batchMaster", "batchName", "bmId=" + bmId);
+                this.cmbBatch.Text = defaultBatchName.Equals("0") ? "-Select One-" : defaultBatchName;
                 this.cmbBatch2.Text = this.cmbBatch.Text;
                 this.cmbBatch3.Text = this.cmbBatch.Text;
                 this.cmdR.CommandText = "select_all_semesterNames";
@@ -350,7 +350,7 @@ namespace School
                 // picks the current month later on.
                 for (int count = 1; count <= 12; ++count)
                 {
-                    this.cmbMonth3.Items.Add((object)new DataItem(count, CModule.getMonthName(count)));
+                    this.cmbMonth3.Items.Add(new DataItem(count, CModule.getMonthName(count)));
                 }
 
                 this.cmbMonth3.Items.Add("-Select One-");
@@ -384,8 +384,8 @@ namespace School
             {
             }
 
-            this.toolTip1.SetToolTip((Control)this.btnPresent, "Click on any Row under UserId  & Cick here..");
-            this.toolTip1.SetToolTip((Control)this.btnAbsent, "Click on any Row under UserId  & Cick here..");
+            this.toolTip1.SetToolTip(this.btnPresent, "Click on any Row under UserId  & Cick here..");
+            this.toolTip1.SetToolTip(this.btnAbsent, "Click on any Row under UserId  & Cick here..");
 
             try
             {
@@ -628,7 +628,7 @@ namespace School
             {
                 ((MainForm)this.ParentForm).statusStrip.Items[4].Text = CModule.softwareBy;
                 ((MainForm)this.ParentForm).statusStrip.Items[4].ForeColor = Color.Black;
-                ((Form)this.ParentForm).Text = DbModule.mainCaption;
+                this.ParentForm.Text = DbModule.mainCaption;
             }
             catch (Exception ex)
             {
