@@ -31,11 +31,11 @@ namespace School
 		private void txtIc_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			SqlDataReader sqlDataReader = null;
-			string text = "";
-			string value = "0";
-			string text2 = this.txtIc.Text.Trim();
-			string text3 = "";
-			string text4 = "";
+			string unit = "";
+			string rate = "0";
+			string typedCode = this.txtIc.Text.Trim();
+			string codePrefix = "";
+			string codeDigits = "";
 			char c = 'c';
 			TextInfo textInfo = new CultureInfo("en-us", false).TextInfo;
 			try
@@ -44,40 +44,40 @@ namespace School
 				{
 					if (!this.txtIc.Text.Equals(""))
 					{
-						// The loop stops at the first digit, so text3 holds every character before
-						// it and text4 everything from it to the end, e.g. "AB123" gives "AB" and
-						// "123". With no digit, text3 is the whole input and text4 stays empty.
-						for (int i = 0; i < text2.Length; i++)
+						// The loop stops at the first digit, so codePrefix holds every character before
+						// it and codeDigits everything from it to the end, e.g. "AB123" gives "AB" and
+						// "123". With no digit, codePrefix is the whole input and codeDigits stays empty.
+						for (int i = 0; i < typedCode.Length; i++)
 						{
-							c = Convert.ToChar(text2.Substring(i, 1));
+							c = Convert.ToChar(typedCode.Substring(i, 1));
 							if (char.IsDigit(c))
 							{
-								text4 = text2.Substring(i);
+								codeDigits = typedCode.Substring(i);
 								break;
 							}
-							text3 = text2.Substring(0, i + 1);
+							codePrefix = typedCode.Substring(0, i + 1);
 						}
-						// text4 is compared with "0", not with empty, so input with no digit at
+						// codeDigits is compared with "0", not with empty, so input with no digit at
 						// all still takes this branch and is queried with an empty number part;
 						// only an input whose digit part is exactly "0" opens the list view.
-						if (text4 != "0")
+						if (codeDigits != "0")
 						{
-							this.cmdIc.Parameters[0].Value = text3;
-							this.cmdIc.Parameters[1].Value = text4;
+							this.cmdIc.Parameters[0].Value = codePrefix;
+							this.cmdIc.Parameters[1].Value = codeDigits;
 							// Rate type "H" is sent as "0"; every other rate type is passed
 							// through as typed.
 							this.cmdIc.Parameters[4].Value = ((this.cmbRateType.Text == "H") ? "0" : this.cmbRateType.Text);
 							sqlDataReader = this.cmdIc.ExecuteReader();
 							if (sqlDataReader.Read())
 							{
-								value = sqlDataReader["rate"].ToString();
+								rate = sqlDataReader["rate"].ToString();
 								sqlDataReader["mrp"].ToString();
-								text = sqlDataReader["sUnit"].ToString();
+								unit = sqlDataReader["sUnit"].ToString();
 								this.txtIc.Text = sqlDataReader["itemCode"].ToString();
 								this.txtCy.Text = sqlDataReader["cyCode"].ToString();
 								this.txtIt.Text = sqlDataReader["item"].ToString();
-								this.txtRt.Text = value;
-								this.txtUt.Text = text;
+								this.txtRt.Text = rate;
+								this.txtUt.Text = unit;
 								this.txtMic.Text = sqlDataReader["catelogCode"].ToString();
 								// The hidden grid cells are filled here as well as the text boxes,
 								// because later steps such as the batch lookup and the duplicate
@@ -142,12 +142,12 @@ namespace School
 		/// </summary>
 		private void fillItemDetails(string cellData, bool fromItemCode, string cyCode)
 		{
-			string text = "";
+			string codePrefix = "";
 			string str = "";
-			string text2 = "0";
+			string codeDigits = "0";
 			SqlDataReader sqlDataReader = null;
-			string text3 = "";
-			string text4 = "0";
+			string unit = "";
+			string rate = "0";
 			TextInfo textInfo = new CultureInfo("en-us", false).TextInfo;
 			try
 			{
@@ -158,24 +158,24 @@ namespace School
 						char c = Convert.ToChar(cellData.Substring(j, 1));
 						if (char.IsDigit(c))
 						{
-							text2 = cellData.Substring(j);
+							codeDigits = cellData.Substring(j);
 							break;
 						}
-						text = cellData.Substring(0, j + 1);
+						codePrefix = cellData.Substring(0, j + 1);
 					}
 					// A numeric part other than "0" searches by full code; otherwise the letter
 					// prefix is searched together with cyCode.
-					if (text2 != "0")
+					if (codeDigits != "0")
 					{
-						this.cmdIc.Parameters[0].Value = text;
-						this.cmdIc.Parameters[1].Value = text2;
+						this.cmdIc.Parameters[0].Value = codePrefix;
+						this.cmdIc.Parameters[1].Value = codeDigits;
 						this.cmdIc.Parameters[4].Value = ((this.cmbRateType.Text == "H") ? "0" : this.cmbRateType.Text);
 						sqlDataReader = this.cmdIc.ExecuteReader();
 					}
 					else
 					{
 						this.cmdCc.Parameters[0].Value = cyCode;
-						this.cmdCc.Parameters[1].Value = text;
+						this.cmdCc.Parameters[1].Value = codePrefix;
 						this.cmdCc.Parameters[4].Value = ((this.cmbRateType.Text == "H") ? "0" : this.cmbRateType.Text);
 						sqlDataReader = this.cmdCc.ExecuteReader();
 					}
@@ -185,23 +185,23 @@ namespace School
 					this.cmdItem.Parameters[0].Value = cellData;
 					sqlDataReader = this.cmdItem.ExecuteReader();
 				}
-				int num = -1;
+				int rowIndex = -1;
 				this.lvwDetails.Items.Clear();
 				while (sqlDataReader.Read())
 				{
-					num++;
+					rowIndex++;
 					// A unit type containing "R" shows the sale unit and rate; any other shows the
 					// purchase unit and wrate.
 					if (this.cmbUnitType.Text.Contains("R"))
 					{
-						text3 = sqlDataReader["sUnit"].ToString();
-						text4 = sqlDataReader["rate"].ToString();
+						unit = sqlDataReader["sUnit"].ToString();
+						rate = sqlDataReader["rate"].ToString();
 						sqlDataReader["mrp"].ToString();
 					}
 					else
 					{
-						text3 = sqlDataReader["pUnit"].ToString();
-						text4 = sqlDataReader["wrate"].ToString();
+						unit = sqlDataReader["pUnit"].ToString();
+						rate = sqlDataReader["wrate"].ToString();
 						sqlDataReader["mwp"].ToString();
 					}
 					// A ratio of 1 or 12 shows the unit alone; any other ratio is appended, e.g.
@@ -217,24 +217,24 @@ namespace School
 					// ratio, 10 catelogCode, 11 stock, 12 bhMust, 13 unit, 18 salesTax. Inserting
 					// or removing a column shifts all of them.
 					this.lvwDetails.Items.Add(sqlDataReader["itemCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["cyCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["ItemId"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["IgId"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["Item"].ToString())));
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["ruRatio"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["makerCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(text4);
-					this.lvwDetails.Items[num].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["pUnit"].ToString())) + str);
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["makerId"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["catelogCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["stock"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["bhMust"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(text3)));
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["shelflocation"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["mrp"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["pr"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["landingCost"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["salesTax"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["cyCode"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["ItemId"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["IgId"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["Item"].ToString())));
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["ruRatio"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["makerCode"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(rate);
+					this.lvwDetails.Items[rowIndex].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["pUnit"].ToString())) + str);
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["makerId"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["catelogCode"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["stock"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["bhMust"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(unit)));
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["shelflocation"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["mrp"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["pr"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["landingCost"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["salesTax"].ToString());
 				}
 				sqlDataReader.Close();
 				this.lvwDetails.Visible = true;
@@ -298,11 +298,11 @@ namespace School
 				this.g1.CurrentRow.Cells[this.txh].Value = this.lvwDetails.SelectedItems[0].SubItems[18].Text;
 				// The unit column holds "Unit/ratio"; only the part before the slash goes into the
 				// row.
-				string[] array = this.lvwDetails.SelectedItems[0].SubItems[8].Text.Split(new char[]
+				string[] unitParts = this.lvwDetails.SelectedItems[0].SubItems[8].Text.Split(new char[]
 				{
 					'/'
 				});
-				this.g1.CurrentRow.Cells[this.puh].Value = array[0];
+				this.g1.CurrentRow.Cells[this.puh].Value = unitParts[0];
 				this.g1.CurrentRow.Cells[this.utt].Value = this.cmbUnitType.Text.Substring(0, 1);
 				this.txtQy.Focus();
 			}
@@ -348,12 +348,12 @@ namespace School
 		/// </summary>
 		private void fillColumnsFindDuplicateAndDeleteEmptyRows(string cellData, bool newCode)
 		{
-			int num = 0;
+			int matchCount = 0;
 			int index = 0;
 			SqlDataReader sqlDataReader = null;
-			string text = "";
-			string value = "0";
-			string text2 = "";
+			string codePrefix = "";
+			string codeDigits = "0";
+			string unit = "";
 			TextInfo textInfo = new CultureInfo("en-us", false).TextInfo;
 			if (newCode)
 			{
@@ -369,10 +369,10 @@ namespace School
 							char c = Convert.ToChar(cellData.Substring(i, 1));
 							if (char.IsDigit(c))
 							{
-								value = cellData.Substring(i);
+								codeDigits = cellData.Substring(i);
 								break;
 							}
-							text = cellData.Substring(0, i + 1);
+							codePrefix = cellData.Substring(0, i + 1);
 							i++;
 						}
 					}
@@ -382,31 +382,31 @@ namespace School
 					MessageBox.Show(ex.Message.ToString());
 				}
 			}
-			if (text != "" && value != "0")
+			if (codePrefix != "" && codeDigits != "0")
 			{
 				try
 				{
-					this.cmdIc.Parameters[0].Value = text;
-					this.cmdIc.Parameters[1].Value = value;
+					this.cmdIc.Parameters[0].Value = codePrefix;
+					this.cmdIc.Parameters[1].Value = codeDigits;
 					this.cmdIc.Parameters[4].Value = ((this.cmbRateType.Text == "H") ? "0" : this.cmbRateType.Text);
 					sqlDataReader = this.cmdIc.ExecuteReader();
 					if (sqlDataReader.Read())
 					{
 						if (this.cmbUnitType.Text.Contains("R"))
 						{
-							text2 = sqlDataReader["sUnit"].ToString();
+							unit = sqlDataReader["sUnit"].ToString();
 							sqlDataReader["rate"].ToString();
 							sqlDataReader["mrp"].ToString();
 						}
 						else
 						{
-							text2 = sqlDataReader["pUnit"].ToString();
+							unit = sqlDataReader["pUnit"].ToString();
 							sqlDataReader["wrate"].ToString();
 							sqlDataReader["mwp"].ToString();
 						}
 						this.g1.CurrentRow.Cells[this.cy].Value = sqlDataReader["cyCode"].ToString();
 						this.g1.CurrentRow.Cells[this.it].Value = sqlDataReader["item"].ToString();
-						this.g1.CurrentRow.Cells[this.ut].Value = textInfo.ToTitleCase(textInfo.ToLower(text2));
+						this.g1.CurrentRow.Cells[this.ut].Value = textInfo.ToTitleCase(textInfo.ToLower(unit));
 						this.g1.CurrentRow.Cells[this.uph].Value = sqlDataReader["upn"].ToString();
 						this.g1.CurrentRow.Cells[this.uph].Value = sqlDataReader["pUnit"].ToString();
 						// Stock may come back as DBNull when the item has no stock row, so it is
@@ -476,9 +476,9 @@ namespace School
 						}
 						if (this.gdr.Cells[this.ic].Value.ToString() == cellData)
 						{
-							num++;
+							matchCount++;
 						}
-						if (num > 1)
+						if (matchCount > 1)
 						{
 							MessageBox.Show("Duplicate Entry at S#" + (index + 1));
 							this.g1.Rows.Remove(this.g1.CurrentRow);
@@ -505,9 +505,9 @@ namespace School
 		private void txtBh_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			SqlDataReader sqlDataReader = null;
-			int num = -1;
+			int rowIndex = -1;
 			this.lvwBatchNos.Items.Clear();
-			string value = "0";
+			string rate = "0";
 			if (e.KeyChar == '\r')
 			{
 				try
@@ -522,18 +522,18 @@ namespace School
 						sqlDataReader = this.cmdBhNos.ExecuteReader();
 						while (sqlDataReader.Read())
 						{
-							num++;
+							rowIndex++;
 							// The row's unit type, "R" or not, decides whether the sale rate or
 							// wrate is shown for each batch.
-							value = ((this.g1.CurrentRow.Cells[this.utt].Value.ToString() == "R") ? sqlDataReader["rate"].ToString() : sqlDataReader["wrate"].ToString());
+							rate = ((this.g1.CurrentRow.Cells[this.utt].Value.ToString() == "R") ? sqlDataReader["rate"].ToString() : sqlDataReader["wrate"].ToString());
 							this.lvwBatchNos.Items.Add(sqlDataReader["batchNo"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["expiry"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["mrp"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["stockA"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["discountR"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["batchId"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["code"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(value);
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["expiry"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["mrp"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["stockA"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["discountR"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["batchId"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["code"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(rate);
 						}
 						sqlDataReader.Close();
 						this.lvwBatchNos.Visible = true;
@@ -564,11 +564,11 @@ namespace School
 		{
 			// Copies the chosen batch into the row and works out the line tax and amount. Sub-item
 			// indexes follow the order of the columns added in txtBh_KeyPress.
-			float num = 0f;
-			string text = "0";
-			string text2 = "0";
-			string text3 = "0";
-			string text4 = "0";
+			float amount = 0f;
+			string quantity = "0";
+			string rate = "0";
+			string taxPercent = "0";
+			string discount = "0";
 			try
 			{
 				this.txtBh.Text = this.lvwBatchNos.SelectedItems[0].Text;
@@ -581,18 +581,18 @@ namespace School
 				this.g1.CurrentRow.Cells[this.mf].Value = this.lvwBatchNos.SelectedItems[0].SubItems[6].Text;
 				this.txtRt.Text = this.lvwBatchNos.SelectedItems[0].SubItems[7].Text;
 				this.g1.CurrentRow.Cells[this.rt].Value = this.txtRt.Text;
-				text2 = (this.txtRt.Text.Equals("") ? "0" : this.txtRt.Text);
-				text = (this.txtQy.Text.Equals("") ? "0" : this.txtQy.Text);
-				text3 = (this.g1.CurrentRow.Cells[this.txh].Value.ToString().Equals("") ? "0" : this.g1.CurrentRow.Cells[this.txh].Value.ToString());
-				text4 = ((this.txtDc.Text.Equals("") ? "0" : this.txtDc.Text));
+				rate = (this.txtRt.Text.Equals("") ? "0" : this.txtRt.Text);
+				quantity = (this.txtQy.Text.Equals("") ? "0" : this.txtQy.Text);
+				taxPercent = (this.g1.CurrentRow.Cells[this.txh].Value.ToString().Equals("") ? "0" : this.g1.CurrentRow.Cells[this.txh].Value.ToString());
+				discount = ((this.txtDc.Text.Equals("") ? "0" : this.txtDc.Text));
 				// Net = rate × quantity − discount, and tax = net × tax% / 100. For example, rate
 				// 10, qty 3, discount 2 and tax 5 give net 28 and tax 1.4. The amount adds the tax
 				// after it has been formatted and parsed back, so the total matches the rounded
 				// figure on screen.
-				num = float.Parse(text2) * float.Parse(text) - float.Parse(text4);
-				this.txtTx.Text = string.Format(this.fmtStr, num * float.Parse(text3) / 100f);
-				num += float.Parse(this.txtTx.Text);
-				this.txtAm.Text = string.Format(this.fmtStr, num);
+				amount = float.Parse(rate) * float.Parse(quantity) - float.Parse(discount);
+				this.txtTx.Text = string.Format(this.fmtStr, amount * float.Parse(taxPercent) / 100f);
+				amount += float.Parse(this.txtTx.Text);
+				this.txtAm.Text = string.Format(this.fmtStr, amount);
 				this.g1.CurrentRow.Cells[this.tx].Value = this.txtTx.Text;
 				this.g1.CurrentRow.Cells[this.am].Value = this.txtAm.Text;
 				this.findTotals(false, true);
@@ -649,42 +649,42 @@ namespace School
 		/// </summary>
 		private void txtEy_Leave(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool badExpiry = false;
 			try
 			{
 				if (this.txtEy.Text.Contains("/"))
 				{
-					string[] array = this.txtEy.Text.Split(new char[]
+					string[] expiryParts = this.txtEy.Text.Split(new char[]
 					{
 						'/'
 					});
 					// The two-digit year counts from 2000, e.g. "07/12" means 2012.
-					if (int.Parse(array[0]) == 0 || int.Parse(array[0]) > 12 || 2000 + int.Parse(array[1]) < DateTime.Now.Year || int.Parse(array[1]) > 31)
+					if (int.Parse(expiryParts[0]) == 0 || int.Parse(expiryParts[0]) > 12 || 2000 + int.Parse(expiryParts[1]) < DateTime.Now.Year || int.Parse(expiryParts[1]) > 31)
 					{
-						flag = true;
+						badExpiry = true;
 					}
 				}
 				else
 				{
-					flag = true;
+					badExpiry = true;
 				}
-				if (flag)
+				if (badExpiry)
 				{
-					string text = "Incorrect Expiry Date.. [use MM/YY. Ex., 02/12, 07/12..12/12 etc]";
-					MessageBox.Show(text, "Incorrect Date/Format!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					string message = "Incorrect Expiry Date.. [use MM/YY. Ex., 02/12, 07/12..12/12 etc]";
+					MessageBox.Show(message, "Incorrect Date/Format!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					this.txtEy.Text = "00/00";
 					this.g1.CurrentRow.Cells[this.ey].Value = this.txtEy.Text;
 				}
 				else
 				{
-					string[] array2 = this.txtEy.Text.Split(new char[]
+					string[] fullYearParts = this.txtEy.Text.Split(new char[]
 					{
 						'/'
 					});
-					array2[1] = "20" + array2[1];
+					fullYearParts[1] = "20" + fullYearParts[1];
 					// An expiry more than three years after the system date only warns; it is
 					// still accepted.
-					if (int.Parse(array2[1]) - CModule.systemDate.Year > 3)
+					if (int.Parse(fullYearParts[1]) - CModule.systemDate.Year > 3)
 					{
 						MessageBox.Show("Check Expiry Date: " + this.txtEy.Text, "Long Expiry Date!");
 					}
@@ -741,15 +741,15 @@ namespace School
 			if (this.formLoaded && !this.oldCustNo.Equals(this.txtCustNo.Text))
 			{
 				SqlDataReader sqlDataReader = null;
-				string text = "";
+				string customerName = "";
 				try
 				{
 					// A result of "0" is taken to mean the customer number was not found. The
 					// first letter of the name also sets the letter box.
-					text = DbModule.getSingleFieldT("customers", "customer", "custNo='" + this.txtCustNo.Text.Replace("'", "''") + "'");
-					if (!text.Equals("0"))
+					customerName = DbModule.getSingleFieldT("customers", "customer", "custNo='" + this.txtCustNo.Text.Replace("'", "''") + "'");
+					if (!customerName.Equals("0"))
 					{
-						this.txtLetter.Text = text.Substring(0, 1);
+						this.txtLetter.Text = customerName.Substring(0, 1);
 						this.cmdR.CommandText = "select_customer_details_on_custNo";
 						this.cmdR.Parameters.Clear();
 						this.cmdR.Parameters.Add("@pCustNo", SqlDbType.VarChar).Value = this.txtCustNo.Text.Trim();
@@ -862,19 +862,19 @@ namespace School
 		/// </summary>
 		private int getBatchId(DataGridViewRow row)
 		{
-			int num = 0;
-			int num2 = 0;
+			int stockStatus = 0;
+			int batchId = 0;
 			int itemId = 0;
 			string text = "";
-			string text2 = "";
+			string batchFilter = "";
 			try
 			{
 				itemId = DbModule.getItemId(row.Cells[this.ic].Value.ToString());
-				num = int.Parse(DbModule.getBatchStockStatus(row.Cells[this.bh].Value.ToString(), itemId, int.Parse(row.Cells[this.igh].Value.ToString())).ToString());
-				switch (num)
+				stockStatus = int.Parse(DbModule.getBatchStockStatus(row.Cells[this.bh].Value.ToString(), itemId, int.Parse(row.Cells[this.igh].Value.ToString())).ToString());
+				switch (stockStatus)
 				{
 				case 0:
-					num2 = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "MAX(batchId)", string.Concat(new object[]
+					batchId = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "MAX(batchId)", string.Concat(new object[]
 					{
 						"itemId=",
 						itemId,
@@ -883,7 +883,7 @@ namespace School
 					})).ToString()) + 1;
 					break;
 				case 1:
-					num2 = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "MAX(batchId)", string.Concat(new object[]
+					batchId = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "MAX(batchId)", string.Concat(new object[]
 					{
 						"itemId=",
 						itemId,
@@ -892,7 +892,7 @@ namespace School
 					})).ToString()) + 1;
 					break;
 				case 2:
-					text2 = string.Concat(new object[]
+					batchFilter = string.Concat(new object[]
 					{
 						"itemId=",
 						itemId,
@@ -902,13 +902,13 @@ namespace School
 					});
 					// The lookup is only parsed when it is not empty, so a missing batch leaves
 					// the id at 0 instead of throwing.
-					if (DbModule.getSingleFieldT("itemsBatchStock", "batchId", text2).ToString() != "")
+					if (DbModule.getSingleFieldT("itemsBatchStock", "batchId", batchFilter).ToString() != "")
 					{
-						num2 = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "batchId", text2).ToString());
+						batchId = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "batchId", batchFilter).ToString());
 					}
 					break;
 				case 3:
-					text2 = string.Concat(new object[]
+					batchFilter = string.Concat(new object[]
 					{
 						"itemId=",
 						itemId,
@@ -918,9 +918,9 @@ namespace School
 						row.Cells[this.bh].Value.ToString().Replace("'", "''"),
 						"'"
 					});
-					if (DbModule.getSingleFieldT("itemsBatchStock", "batchId", text2).ToString() != "")
+					if (DbModule.getSingleFieldT("itemsBatchStock", "batchId", batchFilter).ToString() != "")
 					{
-						num2 = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "batchId", text2).ToString());
+						batchId = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "batchId", batchFilter).ToString());
 					}
 					break;
 				}
@@ -929,7 +929,7 @@ namespace School
 			{
 				MessageBox.Show(ex.Message.ToString());
 			}
-			return num2;
+			return batchId;
 		}
 
 		/// <summary>
@@ -938,11 +938,11 @@ namespace School
 		/// </summary>
 		private char existingBatch(int itemId, int igId, string batchNo)
 		{
-			string text = "";
-			int num = 0;
+			string batchFilter = "";
+			int batchCount = 0;
 			try
 			{
-				text = string.Concat(new object[]
+				batchFilter = string.Concat(new object[]
 				{
 					"itemId=",
 					itemId,
@@ -952,16 +952,16 @@ namespace School
 					(batchNo ?? "").Replace("'", "''"),
 					"'"
 				});
-				if (DbModule.getSingleFieldT("itemsBatchStock", "COUNT(*)", text) != "")
+				if (DbModule.getSingleFieldT("itemsBatchStock", "COUNT(*)", batchFilter) != "")
 				{
-					num = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "COUNT(*)", text));
+					batchCount = int.Parse(DbModule.getSingleFieldT("itemsBatchStock", "COUNT(*)", batchFilter));
 				}
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message.ToString());
 			}
-			if (num > 0)
+			if (batchCount > 0)
 			{
 				return 'Y';
 			}
