@@ -369,18 +369,18 @@ namespace School
                         // read 1, 2, 3.
                         for (int i = 0; i < g1.RowCount - 1; i++)
                         {
-                            g1.Rows[i].Cells[0].Value = (i + 1).ToString();
+                            g1.Rows[i].Cells[sL].Value = (i + 1).ToString();
                         }
                         // Column 1 holds the id read back in g1_CellClick and column 4 a field not
                         // shown. Hiding them keeps the columns in place, so the cell indexes stay
                         // valid.
-                        g1.Columns[1].Visible = false;
-                        g1.Columns[0].Width = 50;
-                        g1.Columns[2].Width = 70;
-                        g1.Columns[3].Width = 350;
-                        g1.Columns[4].Visible = false;
-                        g1.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        g1.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        g1.Columns[pg].Visible = false;
+                        g1.Columns[sL].Width = 50;
+                        g1.Columns[gr].Width = 70;
+                        g1.Columns[ic].Width = 350;
+                        g1.Columns[cp].Visible = false;
+                        g1.Columns[sL].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        g1.Columns[gr].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     }
                 }
                 catch (Exception msg10)
@@ -542,10 +542,10 @@ namespace School
                 // are ignored.
                 if (e.RowIndex >= 0 && e.RowIndex < g1.RowCount - 1)
                 {
-                    txtGrade.Text = g1.CurrentRow.Cells[2].Value.ToString();
-                    txtIndicator.Text = g1.CurrentRow.Cells[3].Value.ToString();
+                    txtGrade.Text = g1.CurrentRow.Cells[gr].Value.ToString();
+                    txtIndicator.Text = g1.CurrentRow.Cells[ic].Value.ToString();
                     clickedRow = e.RowIndex;
-                    clickedId = int.Parse(g1.CurrentRow.Cells[1].Value.ToString());
+                    clickedId = int.Parse(g1.CurrentRow.Cells[pg].Value.ToString());
                     btnAdd.Enabled = false;
                     btnEdit.Enabled = true;
                     btnRemove.Enabled = true;
