@@ -72,7 +72,7 @@ namespace School
 
             txtIndicator.CharacterCasing = CharacterCasing.Upper;
 
-            SqlDataAdapter a = new SqlDataAdapter();
+            SqlDataAdapter adapter = new SqlDataAdapter();
             DataSet ds = new DataSet();
 
             try
@@ -105,21 +105,21 @@ namespace School
                 cmdR.CommandText = "fill_extraAssessment_tree";
                 cmdR.Parameters.Clear();
                 r = cmdR.ExecuteReader();
-                // p, q, t and u are the indexes of the current node at each level. Each starts at
-                // -1 and is bumped before use, so the first node at a level gets index 0.
-                int p = -1;
-                int q = -1;
-                int t = -1;
-                int u = -1;
+                // mainIndex, subIndex, partIndex and gradeIndex are the indexes of the current node
+                // at each level. Each starts at -1 and is bumped before use, so the first node at a
+                // level gets index 0.
+                int mainIndex = -1;
+                int subIndex = -1;
+                int partIndex = -1;
+                int gradeIndex = -1;
                 string preMain = "";
                 string main = "";
                 string preSub = "";
                 string sub = "";
                 string prePart = "";
                 string part = "";
-                string prePg = "";
-                // This local pg hides the class constant of the same name inside this method.
-                string pg = "";
+                string preGrade = "";
+                string grade = "";
                 TreeNode rootNode = new TreeNode();
                 rootNode.Text = "CCE-CBSE";
                 rootNode.Expand();
@@ -133,55 +133,55 @@ namespace School
                     // Empty captions never create a node.
                     if (preMain != main && !main.Equals(""))
                     {
-                        p++;
-                        q = -1;
+                        mainIndex++;
+                        subIndex = -1;
                         preSub = "";
-                        TreeNode subTreeNode = new TreeNode(main);
-                        rootNode.Nodes.Add(subTreeNode);
-                        subTreeNode.Expand();
-                        subTreeNode.ForeColor = Color.Green;
+                        TreeNode mainNode = new TreeNode(main);
+                        rootNode.Nodes.Add(mainNode);
+                        mainNode.Expand();
+                        mainNode.ForeColor = Color.Green;
                     }
 
                     sub = r["scaption"].ToString();
                     if (preSub != sub && !sub.Equals(""))
                     {
-                        q++;
-                        t = -1;
+                        subIndex++;
+                        partIndex = -1;
                         prePart = "";
-                        TreeNode subTreeNode2 = new TreeNode(sub);
-                        // Indexing by p assumes a main node already exists. A first row with an
-                        // empty main caption would index -1 and throw, which the catch below
-                        // swallows.
-                        rootNode.Nodes[p].Nodes.Add(subTreeNode2);
-                        subTreeNode2.Expand();
-                        subTreeNode2.ForeColor = Color.DeepPink;
+                        TreeNode subNode = new TreeNode(sub);
+                        // Indexing by mainIndex assumes a main node already exists. A first row
+                        // with an empty main caption would index -1 and throw, which the catch
+                        // below swallows.
+                        rootNode.Nodes[mainIndex].Nodes.Add(subNode);
+                        subNode.Expand();
+                        subNode.ForeColor = Color.DeepPink;
                     }
 
                     part = r["pcaption"].ToString();
                     if (prePart != part && !part.Equals(""))
                     {
-                        t++;
-                        u = -1;
-                        prePg = "";
-                        TreeNode subTreeNode3 = new TreeNode(part);
-                        rootNode.Nodes[p].Nodes[q].Nodes.Add(subTreeNode3);
-                        subTreeNode3.Expand();
-                        subTreeNode3.ForeColor = Color.DarkViolet;
+                        partIndex++;
+                        gradeIndex = -1;
+                        preGrade = "";
+                        TreeNode partNode = new TreeNode(part);
+                        rootNode.Nodes[mainIndex].Nodes[subIndex].Nodes.Add(partNode);
+                        partNode.Expand();
+                        partNode.ForeColor = Color.DarkViolet;
                     }
 
-                    pg = r["gcaption"].ToString();
-                    if (prePg != pg && !pg.Equals(""))
+                    grade = r["gcaption"].ToString();
+                    if (preGrade != grade && !grade.Equals(""))
                     {
-                        u++;
-                        TreeNode subTree01 = new TreeNode(pg);
-                        subTree01.Checked = false;
-                        rootNode.Nodes[p].Nodes[q].Nodes[t].Nodes.Add(subTree01);
+                        gradeIndex++;
+                        TreeNode gradeNode = new TreeNode(grade);
+                        gradeNode.Checked = false;
+                        rootNode.Nodes[mainIndex].Nodes[subIndex].Nodes[partIndex].Nodes.Add(gradeNode);
                         // The leaf Tag holds pgId as a string. The search matches on it and
                         // btnAdd2_Click saves it, so only leaves may carry a Tag.
-                        subTree01.Tag = r["pgId"].ToString();
-                        subTree01.ForeColor = Color.OrangeRed;
+                        gradeNode.Tag = r["pgId"].ToString();
+                        gradeNode.ForeColor = Color.OrangeRed;
                     }
-                    prePg = pg;
+                    preGrade = grade;
                     prePart = part;
                     preSub = sub;
                     preMain = main;
@@ -212,16 +212,16 @@ namespace School
                 // field leaves that combo as it is.
                 if (this.Tag != null && !this.Tag.ToString().Equals("menu"))
                 {
-                    string[] str1 = this.Tag.ToString().Split(';');
-                    cmbMainPart.Text = str1[0];
-                    txtGrade.Text = str1[3];
-                    if (!str1[2].Equals("-Select One-"))
+                    string[] tagFields = this.Tag.ToString().Split(';');
+                    cmbMainPart.Text = tagFields[0];
+                    txtGrade.Text = tagFields[3];
+                    if (!tagFields[2].Equals("-Select One-"))
                     {
-                        cmbSubPart.Text = str1[2];
+                        cmbSubPart.Text = tagFields[2];
                     }
-                    if (!str1[1].Equals("-Select One-"))
+                    if (!tagFields[1].Equals("-Select One-"))
                     {
-                        cmbParticulars.Text = str1[1];
+                        cmbParticulars.Text = tagFields[1];
                     }
                 }
 
@@ -231,7 +231,7 @@ namespace School
                 // CModule.
                 dtpDate.Text = CModule.systemDate.ToLongDateString();
             }
-            catch (Exception msg123)
+            catch (Exception ex)
             {
             }
 
@@ -267,7 +267,7 @@ namespace School
                 tabPage1.BackgroundImage= this.BackgroundImage;
                 tabPage2.BackgroundImage = this.BackgroundImage;
             }
-            catch (Exception ms)
+            catch (Exception ex)
             {
             }
         }
@@ -308,7 +308,7 @@ namespace School
         private void cmbMainPart_SelectedIndexChanged(object sender, EventArgs e)
         {
             SqlDataReader r = null;
-            SqlDataAdapter a = new SqlDataAdapter();
+            SqlDataAdapter adapter = new SqlDataAdapter();
             DataSet ds = new DataSet();
 
             // Edit and remove are disabled on every change until a grid row is clicked again.
@@ -361,8 +361,8 @@ namespace School
                         cmdR.Parameters.Clear();
                         cmdR.Parameters.Add("@pCaption", SqlDbType.VarChar).Value = cmbParticulars.Text;
                         // ds is new on each call, so the grid always shows only the latest fill.
-                        a.SelectCommand = cmdR;
-                        a.Fill(ds);
+                        adapter.SelectCommand = cmdR;
+                        adapter.Fill(ds);
                         g1.DataSource = ds.Tables[0];
                         // RowCount - 1 skips the empty new-row line the grid shows at the end.
                         // Column 0 is overwritten with a 1-based serial number, so 3 data rows
@@ -383,7 +383,7 @@ namespace School
                         g1.Columns[gr].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     }
                 }
-                catch (Exception msg10)
+                catch (Exception ex)
                 {
                 }
             }
@@ -441,26 +441,26 @@ namespace School
                 ((MainForm)this.ParentForm).statusStrip.Items[4].ForeColor = Color.Black;
                 ((MainForm)this.ParentForm).Text = DbModule.mainCaption;
             }
-            catch (Exception m1) { }
+            catch (Exception ex) { }
             try
             {
                 Close();
             }
-            catch (Exception m1) { }
+            catch (Exception ex) { }
         }
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            string[] fore = new string[15];
+            string[] foreignTables = new string[15];
             // foreignTable may list several tables separated by ';'. Otherwise it is placed in the
             // first slot of a 15-slot array, and the loop below stops at the first empty slot.
             if (foreignTable.Contains(';'))
             {
-                fore = foreignTable.Split(';');
+                foreignTables = foreignTable.Split(';');
             }
             else
             {
-                fore[0] = foreignTable;
+                foreignTables[0] = foreignTable;
             }
             
             if(cmbMainPart.Text.Equals("") || txtIndicator.Text.Equals(""))
@@ -480,16 +480,16 @@ namespace School
                         // listed table with this key blocks the delete.
                         if (foreignTable != "NA")
                         {
-                            for (int i = 0; i < fore.Length; i++)
+                            for (int i = 0; i < foreignTables.Length; i++)
                             {
-                                if (fore[i] == null)
+                                if (foreignTables[i] == null)
                                 {
                                     break;
                                 }
 
                                 // The count is parsed as an int. An error here is shown and
                                 // nothing is deleted.
-                                rowCount = int.Parse(DbModule.getSingleFieldT(fore[i],
+                                rowCount = int.Parse(DbModule.getSingleFieldT(foreignTables[i],
                                     "COUNT(*)",
                                     keyField + "=" + clickedId)
                                     );
@@ -504,9 +504,9 @@ namespace School
                             }
                         }
                     }
-                    catch (Exception ms)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show(ms.Message, cmbMainPart.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message, cmbMainPart.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
@@ -551,7 +551,7 @@ namespace School
                     btnRemove.Enabled = true;
                 }
             }
-            catch (Exception msg95)
+            catch (Exception ex)
             {
             }
         }
@@ -566,7 +566,7 @@ namespace School
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            string t1 = "I. How to Add an Entry\n\n"
+            string helpText = "I. How to Add an Entry\n\n"
                    + "(i)  Select the Entry under Step (1)\n"
                    + "(ii)  Type in under step (2) \n"
                    + "(iii)  Finally Click OK\n\n"
@@ -579,7 +579,7 @@ namespace School
                    + "(i)  Select the Entry under Step (1)\n"
                    + "(ii)  Select Entry to Remove \n"
                    + " (iii)  Finally Click Remove";
-            MessageBox.Show(t1, this.Text + "-Help?");
+            MessageBox.Show(helpText, this.Text + "-Help?");
         }
 
         /// <summary>
@@ -602,17 +602,17 @@ namespace School
                     // Unticks every leaf first, so ticks from a previous pupil do not carry over.
                     // The five nested loops reach the leaves: root, main, sub, part, then
                     // indicator.
-                    foreach (TreeNode m1 in tv.Nodes)
+                    foreach (TreeNode rootNode in tv.Nodes)
                     {
-                        foreach (TreeNode m2 in m1.Nodes)
+                        foreach (TreeNode mainNode in rootNode.Nodes)
                         {
-                            foreach (TreeNode m3 in m2.Nodes)
+                            foreach (TreeNode subNode in mainNode.Nodes)
                             {
-                                foreach (TreeNode m4 in m3.Nodes)
+                                foreach (TreeNode partNode in subNode.Nodes)
                                 {
-                                    foreach (TreeNode m5 in m4.Nodes)
+                                    foreach (TreeNode gradeNode in partNode.Nodes)
                                     {
-                                        m5.Checked = false;
+                                        gradeNode.Checked = false;
                                     }
                                 }
                             }
@@ -676,19 +676,19 @@ namespace School
                             while (r.Read())
                             {
                                 pgId = r["pgId"].ToString();
-                                foreach (TreeNode m1 in tv.Nodes)
+                                foreach (TreeNode rootNode in tv.Nodes)
                                 {
-                                    foreach (TreeNode m2 in m1.Nodes)
+                                    foreach (TreeNode mainNode in rootNode.Nodes)
                                     {
-                                        foreach (TreeNode m3 in m2.Nodes)
+                                        foreach (TreeNode subNode in mainNode.Nodes)
                                         {
-                                            foreach (TreeNode m4 in m3.Nodes)
+                                            foreach (TreeNode partNode in subNode.Nodes)
                                             {
-                                                foreach (TreeNode m5 in m4.Nodes)
+                                                foreach (TreeNode gradeNode in partNode.Nodes)
                                                 {
-                                                    if (m5.Tag.ToString().Equals(pgId))
+                                                    if (gradeNode.Tag.ToString().Equals(pgId))
                                                     {
-                                                        m5.Checked = true;
+                                                        gradeNode.Checked = true;
                                                         // The break leaves only the innermost loop. The
                                                         // other part nodes are still scanned for the same
                                                         // pgId.
@@ -712,9 +712,9 @@ namespace School
                     }
                 }
             }
-            catch(Exception m5)
+            catch(Exception ex)
             {
-                MessageBox.Show(m5.Message.ToString());
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 
@@ -769,7 +769,7 @@ namespace School
                     r.Close();
                 }
             }
-            catch (Exception m1)
+            catch (Exception ex)
             {
             }
 
@@ -809,21 +809,21 @@ namespace School
                 cmdW.Parameters.Add("@pPgId", SqlDbType.SmallInt);
 
                 noOfEntries = 0;
-                foreach (TreeNode m1 in tv.Nodes)
+                foreach (TreeNode rootNode in tv.Nodes)
                 {
-                    foreach (TreeNode m2 in m1.Nodes)
+                    foreach (TreeNode mainNode in rootNode.Nodes)
                     {
-                        foreach (TreeNode m3 in m2.Nodes)
+                        foreach (TreeNode subNode in mainNode.Nodes)
                         {
-                            foreach (TreeNode m4 in m3.Nodes)
+                            foreach (TreeNode partNode in subNode.Nodes)
                             {
-                                foreach (TreeNode m5 in m4.Nodes)
+                                foreach (TreeNode gradeNode in partNode.Nodes)
                                 {
                                     // Only leaves are read. Ticks on the root or on group nodes
                                     // are not saved.
-                                    if (m5.Checked == true)
+                                    if (gradeNode.Checked == true)
                                     {
-                                        cmdW.Parameters[1].Value = m5.Tag.ToString();
+                                        cmdW.Parameters[1].Value = gradeNode.Tag.ToString();
                                         cmdW.ExecuteNonQuery();
                                         noOfEntries++;
                                     }
@@ -837,10 +837,10 @@ namespace School
                 // but the master is still saved.
                 MessageBox.Show("OK, " + noOfEntries.ToString() + "  Entries Recorded..");
             }
-            catch (Exception m5)
+            catch (Exception ex)
             {
                 trn.Rollback();
-                MessageBox.Show(m5.Message.ToString());
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 
