@@ -16,38 +16,38 @@ namespace School
 		/// </summary>
 		private void fillItemDetails(string cellData, bool fromItemCode)
 		{
-			string text = "";
-			string text2 = "0";
+			string codePrefix = "";
+			string codeDigits = "0";
 			SqlDataReader sqlDataReader = null;
 			try
 			{
 				if (this.optItemCode2Product.Checked)
 				{
 					// Splits the code at its first digit into a letter prefix and a numeric tail.
-					// For example, "AB123" gives text "AB" and text2 "123". A code that starts
-					// with a digit leaves text as "" and text2 as the whole code.
+					// For example, "AB123" gives codePrefix "AB" and codeDigits "123". A code that starts
+					// with a digit leaves codePrefix as "" and codeDigits as the whole code.
 					for (int i = 0; i < cellData.Length; i++)
 					{
 						char c = Convert.ToChar(cellData.Substring(i, 1));
 						if (char.IsDigit(c))
 						{
-							text2 = cellData.Substring(i);
+							codeDigits = cellData.Substring(i);
 							break;
 						}
-						text = cellData.Substring(0, i + 1);
+						codePrefix = cellData.Substring(0, i + 1);
 					}
-					// text2 still being "0" means the code had no digit. In that case the prefix
+					// codeDigits still being "0" means the code had no digit. In that case the prefix
 					// alone is searched together with the text in txtCy.
-					if (text2 != "0")
+					if (codeDigits != "0")
 					{
-						this.cmdIc.Parameters[0].Value = text;
-						this.cmdIc.Parameters[1].Value = text2;
+						this.cmdIc.Parameters[0].Value = codePrefix;
+						this.cmdIc.Parameters[1].Value = codeDigits;
 						sqlDataReader = this.cmdIc.ExecuteReader();
 					}
 					else
 					{
 						this.cmdCc.Parameters[0].Value = this.txtCy.Text;
-						this.cmdCc.Parameters[1].Value = text;
+						this.cmdCc.Parameters[1].Value = codePrefix;
 						sqlDataReader = this.cmdCc.ExecuteReader();
 					}
 				}
@@ -62,39 +62,39 @@ namespace School
 					sqlDataReader = this.cmdItem.ExecuteReader();
 				}
 				// Starts at -1 so that the first row read is added at index 0, matching
-				// Items[num].
-				int num = -1;
+				// Items[rowIndex].
+				int rowIndex = -1;
 				this.lvwDetails.Items.Clear();
 				while (sqlDataReader.Read())
 				{
-					num++;
+					rowIndex++;
 					TextInfo textInfo = new CultureInfo("en-us", false).TextInfo;
-					string text3 = "";
+					string ratioSuffix = "";
 					// The ratio is shown after the unit, as in "Box/10", except when it is 1 or
 					// equal to cc.
 					if (int.Parse(sqlDataReader["ruRatio"].ToString()) != 1 && int.Parse(sqlDataReader["ruRatio"].ToString()) != cc)
 					{
-						text3 = "/" + sqlDataReader["ruRatio"].ToString();
+						ratioSuffix = "/" + sqlDataReader["ruRatio"].ToString();
 					}
 					this.lvwDetails.Items.Add(sqlDataReader["itemCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["cyCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["ItemId"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["IgId"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["Item"].ToString())));
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["ruRatio"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["makerCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["rate"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["pUnit"].ToString())) + text3);
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["makerId"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["catelogCode"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["stock"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["bhMust"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["pUnit"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["shelflocation"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["mrp"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["pr"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["landingCost"].ToString());
-					this.lvwDetails.Items[num].SubItems.Add(sqlDataReader["salesTax"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["cyCode"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["ItemId"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["IgId"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["Item"].ToString())));
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["ruRatio"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["makerCode"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["rate"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(textInfo.ToTitleCase(textInfo.ToLower(sqlDataReader["pUnit"].ToString())) + ratioSuffix);
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["makerId"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["catelogCode"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["stock"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["bhMust"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["pUnit"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["shelflocation"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["mrp"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["pr"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["landingCost"].ToString());
+					this.lvwDetails.Items[rowIndex].SubItems.Add(sqlDataReader["salesTax"].ToString());
 				}
 				sqlDataReader.Close();
 				this.lvwDetails.Visible = true;
@@ -106,8 +106,8 @@ namespace School
 				// and reported as a selection error.
 				if (ex.ToString().Contains("Failed to convert parameter value from a String to a Int32"))
 				{
-					string text3 = "Incorrect Item Code/Code Selected, but " + this.lblCc.Text + " given..";
-					MessageBox.Show(text3, "Code Vs " + this.lblCc.Text + " Selection Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					string message = "Incorrect Item Code/Code Selected, but " + this.lblCc.Text + " given..";
+					MessageBox.Show(message, "Code Vs " + this.lblCc.Text + " Selection Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 				else
 				{
@@ -145,15 +145,15 @@ namespace School
 				this.txtRt.Text = this.lvwDetails.SelectedItems[0].SubItems[7].Text;
 				this.txtUt.Text = this.lvwDetails.SelectedItems[0].SubItems[8].Text;
 				this.txtCc.Text = this.lvwDetails.SelectedItems[0].SubItems[am].Text;
-				this.g1.CurrentRow.Cells[2].Value = this.txtIc.Text;
+				this.g1.CurrentRow.Cells[ic].Value = this.txtIc.Text;
 				this.g1.CurrentRow.Cells[ich].Value = this.txtIc.Text;
-				this.g1.CurrentRow.Cells[1].Value = this.txtCy.Text;
+				this.g1.CurrentRow.Cells[cy].Value = this.txtCy.Text;
 				this.g1.CurrentRow.Cells[ith].Value = this.lvwDetails.SelectedItems[0].SubItems[2].Text;
 				this.g1.CurrentRow.Cells[igh].Value = this.lvwDetails.SelectedItems[0].SubItems[3].Text;
 				this.g1.CurrentRow.Cells[ruh].Value = this.lvwDetails.SelectedItems[0].SubItems[5].Text;
 				this.g1.CurrentRow.Cells[it].Value = this.txtIt.Text;
-				this.g1.CurrentRow.Cells[3].Value = this.txtMfg.Text;
-				this.g1.CurrentRow.Cells[7].Value = this.txtRt.Text;
+				this.g1.CurrentRow.Cells[mf].Value = this.txtMfg.Text;
+				this.g1.CurrentRow.Cells[rt].Value = this.txtRt.Text;
 				this.g1.CurrentRow.Cells[ut].Value = this.txtUt.Text;
 				this.g1.CurrentRow.Cells[mfh].Value = this.lvwDetails.SelectedItems[0].SubItems[9].Text;
 				this.g1.CurrentRow.Cells[cc].Value = this.txtCc.Text;
@@ -169,7 +169,7 @@ namespace School
 		{
 			try
 			{
-				bool flag = false;
+				bool codeChanged = false;
 				// listViewActive is true only while focus is being moved into a pop-up list.
 				// Skipping here keeps the row from being refilled or removed during that move.
 				if (!this.listViewActive)
@@ -178,9 +178,9 @@ namespace School
 					// the row.
 					if (!this.g1.CurrentRow.Cells[ich].Value.ToString().Equals(this.txtIc.Text))
 					{
-						flag = true;
+						codeChanged = true;
 					}
-					this.fillColumnsFindDuplicateAndDeleteEmptyRows(this.txtIc.Text, flag);
+					this.fillColumnsFindDuplicateAndDeleteEmptyRows(this.txtIc.Text, codeChanged);
 				}
 				this.oldItemCode = this.txtIc.Text;
 			}
@@ -201,10 +201,10 @@ namespace School
 		/// </summary>
 		private void fillColumnsFindDuplicateAndDeleteEmptyRows(string cellData, bool newCode)
 		{
-			int num = 0;
+			int codeCount = 0;
 			SqlDataReader sqlDataReader = null;
-			string text = "";
-			string text2 = "0";
+			string codePrefix = "";
+			string codeDigits = "0";
 			if (newCode)
 			{
 				try
@@ -216,10 +216,10 @@ namespace School
 							char c = Convert.ToChar(cellData.Substring(i, 1));
 							if (char.IsDigit(c))
 							{
-								text2 = cellData.Substring(i);
+								codeDigits = cellData.Substring(i);
 								break;
 							}
-							text = cellData.Substring(0, i + 1);
+							codePrefix = cellData.Substring(0, i + 1);
 						}
 					}
 				}
@@ -227,18 +227,18 @@ namespace School
 				{
 				}
 			}
-			// A lookup needs both a letter prefix and a numeric tail. When newCode is false, text
+			// A lookup needs both a letter prefix and a numeric tail. When newCode is false, codePrefix
 			// stays "", so only the duplicate check runs.
-			if (text != "" && text2 != "0")
+			if (codePrefix != "" && codeDigits != "0")
 			{
 				try
 				{
-					this.cmdIc.Parameters[0].Value = text;
-					this.cmdIc.Parameters[1].Value = text2;
+					this.cmdIc.Parameters[0].Value = codePrefix;
+					this.cmdIc.Parameters[1].Value = codeDigits;
 					sqlDataReader = this.cmdIc.ExecuteReader();
 					if (sqlDataReader.Read())
 					{
-						this.g1.CurrentRow.Cells[1].Value = sqlDataReader["cyCode"].ToString();
+						this.g1.CurrentRow.Cells[cy].Value = sqlDataReader["cyCode"].ToString();
 						this.g1.CurrentRow.Cells[it].Value = sqlDataReader["item"].ToString();
 						this.g1.CurrentRow.Cells[ut].Value = sqlDataReader["pUnit"].ToString();
 						// A null stock is shown as "0" so later parsing of the cell does not fail.
@@ -260,13 +260,13 @@ namespace School
 							// The batch is filled only when the row has none yet, so a batch the
 							// user already chose is kept. A batch number of "NA" still sets the
 							// batch id but leaves the batch and expiry cells as they are.
-							if (this.g1.CurrentRow.Cells[5].Value.ToString().Equals("") || this.g1.CurrentRow.Cells[5].Value.ToString().Equals(""))
+							if (this.g1.CurrentRow.Cells[bh].Value.ToString().Equals("") || this.g1.CurrentRow.Cells[bh].Value.ToString().Equals(""))
 							{
 								this.g1.CurrentRow.Cells[bih].Value = sqlDataReader["batchId"].ToString();
 								if (sqlDataReader["batchNo"].ToString() != "NA")
 								{
-									this.g1.CurrentRow.Cells[5].Value = sqlDataReader["batchNo"].ToString();
-									this.g1.CurrentRow.Cells[6].Value = sqlDataReader["expiryDate"].ToString();
+									this.g1.CurrentRow.Cells[bh].Value = sqlDataReader["batchNo"].ToString();
+									this.g1.CurrentRow.Cells[ey].Value = sqlDataReader["expiryDate"].ToString();
 								}
 							}
 						}
@@ -285,29 +285,29 @@ namespace School
 			{
 				if (cellData != "")
 				{
-					int num3 = 0;
+					int rowIndex = 0;
 					// RowCount - 1 leaves out the grid's blank new-entry row. The scan stops at
 					// the first row with an empty code, so codes below a gap are not compared.
-					while (num3 < this.g1.RowCount - 1)
+					while (rowIndex < this.g1.RowCount - 1)
 					{
-						this.gdr = this.g1.Rows[num3];
-						if (!(this.gdr.Cells[2].Value.ToString() != ""))
+						this.gdr = this.g1.Rows[rowIndex];
+						if (!(this.gdr.Cells[ic].Value.ToString() != ""))
 						{
 							break;
 						}
-						if (this.gdr.Cells[2].Value.ToString() == cellData)
+						if (this.gdr.Cells[ic].Value.ToString() == cellData)
 						{
-							num++;
+							codeCount++;
 						}
 						// A count of 2 means the code occurs twice among the filled rows. The
 						// current row is then removed, whichever of the two it is.
-						if (num > 1)
+						if (codeCount > 1)
 						{
-							MessageBox.Show("Duplicate Entry at S#" + (num3 + 1));
+							MessageBox.Show("Duplicate Entry at S#" + (rowIndex + 1));
 							this.g1.Rows.Remove(this.g1.CurrentRow);
 							break;
 						}
-						num3++;
+						rowIndex++;
 					}
 				}
 				else
@@ -323,7 +323,7 @@ namespace School
 		private void txtMfg_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			SqlDataReader sqlDataReader = null;
-			int num = -1;
+			int rowIndex = -1;
 			this.lvwMfg.Items.Clear();
 			// Searches makers only when Enter is pressed with text present. Any other key still
 			// clears the old list.
@@ -335,10 +335,10 @@ namespace School
 					sqlDataReader = this.cmdMfg.ExecuteReader();
 					while (sqlDataReader.Read())
 					{
-						num++;
+						rowIndex++;
 						this.lvwMfg.Items.Add(sqlDataReader["code"].ToString());
-						this.lvwMfg.Items[num].SubItems.Add(sqlDataReader["maker"].ToString());
-						this.lvwMfg.Items[num].SubItems.Add(sqlDataReader["makerId"].ToString());
+						this.lvwMfg.Items[rowIndex].SubItems.Add(sqlDataReader["maker"].ToString());
+						this.lvwMfg.Items[rowIndex].SubItems.Add(sqlDataReader["makerId"].ToString());
 					}
 					sqlDataReader.Close();
 					this.lvwMfg.Visible = true;
@@ -374,7 +374,7 @@ namespace School
 					this.txtMfg.Text = this.lvwMfg.SelectedItems[0].Text;
 					this.g1.CurrentRow.Cells[mfh].Value = this.lvwMfg.SelectedItems[0].SubItems[2].Text;
 					this.g1.CurrentRow.Cells[mfp].Value = this.txtMfg.Text;
-					this.g1.CurrentRow.Cells[3].Value = this.txtMfg.Text;
+					this.g1.CurrentRow.Cells[mf].Value = this.txtMfg.Text;
 				}
 				this.txtQy.Focus();
 			}
@@ -421,7 +421,7 @@ namespace School
 		private void txtBh_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			SqlDataReader sqlDataReader = null;
-			int num = -1;
+			int rowIndex = -1;
 			this.lvwBatchNos.Items.Clear();
 			if (e.KeyChar == '\r')
 			{
@@ -429,7 +429,7 @@ namespace School
 				{
 					// Batches are listed only when the row has positive item and group ids and no
 					// batch yet. If a batch is already set, Enter moves straight on to expiry.
-					if (int.Parse(this.g1.CurrentRow.Cells[ith].Value.ToString()) > 0 && int.Parse(this.g1.CurrentRow.Cells[igh].Value.ToString()) > 0 && this.g1.CurrentRow.Cells[5].Value.ToString().Equals(""))
+					if (int.Parse(this.g1.CurrentRow.Cells[ith].Value.ToString()) > 0 && int.Parse(this.g1.CurrentRow.Cells[igh].Value.ToString()) > 0 && this.g1.CurrentRow.Cells[bh].Value.ToString().Equals(""))
 					{
 						this.cmdBhNos.Parameters[0].Value = this.g1.CurrentRow.Cells[ith].Value.ToString();
 						this.cmdBhNos.Parameters[1].Value = this.g1.CurrentRow.Cells[igh].Value.ToString();
@@ -440,14 +440,14 @@ namespace School
 						sqlDataReader = this.cmdBhNos.ExecuteReader();
 						while (sqlDataReader.Read())
 						{
-							num++;
+							rowIndex++;
 							this.lvwBatchNos.Items.Add(sqlDataReader["batchNo"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["expiry"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["mrp"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["stockA"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["discountR"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["batchId"].ToString());
-							this.lvwBatchNos.Items[num].SubItems.Add(sqlDataReader["code"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["expiry"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["mrp"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["stockA"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["discountR"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["batchId"].ToString());
+							this.lvwBatchNos.Items[rowIndex].SubItems.Add(sqlDataReader["code"].ToString());
 						}
 						sqlDataReader.Close();
 						this.lvwBatchNos.Visible = true;
@@ -455,7 +455,7 @@ namespace School
 						this.lvwBatchNos.Focus();
 						this.listViewActive = false;
 					}
-					else if (!this.g1.CurrentRow.Cells[5].Value.ToString().Equals(""))
+					else if (!this.g1.CurrentRow.Cells[bh].Value.ToString().Equals(""))
 					{
 						this.txtEy.Focus();
 					}
@@ -485,11 +485,11 @@ namespace School
 				this.txtEy.Text = this.lvwBatchNos.SelectedItems[0].SubItems[1].Text;
 				this.txtMrp.Text = this.lvwBatchNos.SelectedItems[0].SubItems[2].Text;
 				this.txtMfg.Text = this.lvwBatchNos.SelectedItems[0].SubItems[6].Text;
-				this.g1.CurrentRow.Cells[5].Value = this.txtBh.Text;
-				this.g1.CurrentRow.Cells[6].Value = this.txtEy.Text;
+				this.g1.CurrentRow.Cells[bh].Value = this.txtBh.Text;
+				this.g1.CurrentRow.Cells[ey].Value = this.txtEy.Text;
 				this.g1.CurrentRow.Cells[skh].Value = this.lvwBatchNos.SelectedItems[0].SubItems[3].Text;
 				this.g1.CurrentRow.Cells[bih].Value = this.lvwBatchNos.SelectedItems[0].SubItems[5].Text;
-				this.g1.CurrentRow.Cells[3].Value = this.txtMfg.Text;
+				this.g1.CurrentRow.Cells[mf].Value = this.txtMfg.Text;
 				this.txtEy.Focus();
 			}
 			catch (Exception)
@@ -538,46 +538,46 @@ namespace School
 		/// </summary>
 		private void txtEy_Leave(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool invalidDate = false;
 			try
 			{
 				if (!this.txtEy.Text.Contains("/"))
 				{
-					flag = true;
+					invalidDate = true;
 				}
 				else
 				{
-					string[] array = this.txtEy.Text.Split(new char[]
+					string[] monthYear = this.txtEy.Text.Split(new char[]
 					{
 						'/'
 					});
 					// For example, "07/25" passes in 2025, while "07/24" fails because 2024 is
 					// before 2025. A part that is not a number throws, and the catch leaves the
 					// text unchanged with no message.
-					if (int.Parse(array[0]) == 0 || int.Parse(array[0]) > cc || 2000 + int.Parse(array[1]) < DateTime.Now.Year || int.Parse(array[1]) > 31)
+					if (int.Parse(monthYear[0]) == 0 || int.Parse(monthYear[0]) > cc || 2000 + int.Parse(monthYear[1]) < DateTime.Now.Year || int.Parse(monthYear[1]) > 31)
 					{
-						flag = true;
+						invalidDate = true;
 					}
 				}
-				if (flag)
+				if (invalidDate)
 				{
-					string text = "Incorrect Expiry Date.. [use MM/YY. Ex., 02/12, 07/12..12/12 etc]";
-					MessageBox.Show(text, "Incorrect Date/Format!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					string message = "Incorrect Expiry Date.. [use MM/YY. Ex., 02/12, 07/12..12/12 etc]";
+					MessageBox.Show(message, "Incorrect Date/Format!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					// A rejected date is replaced with "00/00" in both the box and the grid, so
 					// the row does not keep the bad text.
 					this.txtEy.Text = "00/00";
-					this.g1.CurrentRow.Cells[6].Value = this.txtEy.Text;
+					this.g1.CurrentRow.Cells[ey].Value = this.txtEy.Text;
 				}
 				else
 				{
-					string[] array = this.txtEy.Text.Split(new char[]
+					string[] monthYear = this.txtEy.Text.Split(new char[]
 					{
 						'/'
 					});
-					array[1] = "20" + array[1];
+					monthYear[1] = "20" + monthYear[1];
 					// Only warns, and does not reject, when expiry is more than 3 years past the
 					// system date. For example, "12/30" against 2025 gives 5.
-					if (int.Parse(array[1]) - School.CModule.systemDate.Year > 3)
+					if (int.Parse(monthYear[1]) - School.CModule.systemDate.Year > 3)
 					{
 						MessageBox.Show("Check Expiry Date: " + this.txtEy.Text, "Long Expiry Date!");
 					}
@@ -594,97 +594,97 @@ namespace School
 		/// </summary>
 		private void findTotals(bool full)
 		{
-			float num = 0f;
-			float num2 = 0f;
-			float num3 = 0f;
-			float num4 = 0f;
-			float num5 = 0f;
-			float num6 = 0f;
+			float rate = 0f;
+			float quantity = 0f;
+			float lineAmount = 0f;
+			float total = 0f;
+			float discount = 0f;
+			float tax = 0f;
 			try
 			{
-				float num7 = 0f;
-				float num8 = 0f;
-				float num9 = 0f;
+				float expenses = 0f;
+				float taxTotal = 0f;
+				float additionalAmount = 0f;
 				if (full)
 				{
 					if (this.txtRt.Text != "")
 					{
-						num = float.Parse(this.txtRt.Text);
+						rate = float.Parse(this.txtRt.Text);
 					}
 					if (this.txtQy.Text != "")
 					{
-						num2 = float.Parse(this.txtQy.Text);
+						quantity = float.Parse(this.txtQy.Text);
 					}
 					if (this.txtDu.Text != "")
 					{
-						num5 = float.Parse(this.txtDu.Text);
+						discount = float.Parse(this.txtDu.Text);
 					}
 					if (this.txtTx.Text != "")
 					{
-						num6 = float.Parse(this.txtTx.Text);
+						tax = float.Parse(this.txtTx.Text);
 					}
-					num3 = num * num2 - num5 + num6;
-					this.txtAm.Text = string.Format(this.fmtStr, num3);
+					lineAmount = rate * quantity - discount + tax;
+					this.txtAm.Text = string.Format(this.fmtStr, lineAmount);
 					this.g1.CurrentRow.Cells[am].Value = this.txtAm.Text;
 					// Recomputes every row, not just the current one. It stops at the first row
 					// with an empty code or item.
 					for (int i = 0; i < this.g1.Rows.Count; i++)
 					{
 						DataGridViewRow dataGridViewRow = this.g1.Rows[i];
-						num = 0f;
-						num2 = 0f;
-						num5 = 0f;
-						num6 = 0f;
-						if (dataGridViewRow.Cells[2].Value == null || !(dataGridViewRow.Cells[2].Value.ToString() != "") || !(dataGridViewRow.Cells[it].Value.ToString() != ""))
+						rate = 0f;
+						quantity = 0f;
+						discount = 0f;
+						tax = 0f;
+						if (dataGridViewRow.Cells[ic].Value == null || !(dataGridViewRow.Cells[ic].Value.ToString() != "") || !(dataGridViewRow.Cells[it].Value.ToString() != ""))
 						{
 							break;
 						}
 						// Rate and quantity are used only when both are present; otherwise that
 						// row's product counts as 0.
-						if (dataGridViewRow.Cells[7].Value.ToString() != "" && dataGridViewRow.Cells[4].Value.ToString() != "")
+						if (dataGridViewRow.Cells[rt].Value.ToString() != "" && dataGridViewRow.Cells[qy].Value.ToString() != "")
 						{
-							num = float.Parse(dataGridViewRow.Cells[7].Value.ToString());
-							num2 = float.Parse(dataGridViewRow.Cells[4].Value.ToString());
+							rate = float.Parse(dataGridViewRow.Cells[rt].Value.ToString());
+							quantity = float.Parse(dataGridViewRow.Cells[qy].Value.ToString());
 						}
-						if (dataGridViewRow.Cells[8].Value.ToString() != "")
+						if (dataGridViewRow.Cells[du].Value.ToString() != "")
 						{
-							num5 = float.Parse(dataGridViewRow.Cells[8].Value.ToString());
+							discount = float.Parse(dataGridViewRow.Cells[du].Value.ToString());
 						}
-						if (dataGridViewRow.Cells[9].Value.ToString() != "")
+						if (dataGridViewRow.Cells[tx].Value.ToString() != "")
 						{
-							num6 = float.Parse(dataGridViewRow.Cells[9].Value.ToString());
+							tax = float.Parse(dataGridViewRow.Cells[tx].Value.ToString());
 						}
-						num3 = num * num2 - num5 + num6;
-						num8 += num6;
-						num4 += num3;
-						dataGridViewRow.Cells[am].Value = string.Format(this.fmtStr, num3);
+						lineAmount = rate * quantity - discount + tax;
+						taxTotal += tax;
+						total += lineAmount;
+						dataGridViewRow.Cells[am].Value = string.Format(this.fmtStr, lineAmount);
 					}
 				}
-				// num5 is reused here for the order-level discount after holding each line's
+				// discount is reused here for the order-level discount after holding each line's
 				// discount in the loop above.
-				num5 = 0f;
-				num7 = 0f;
-				num9 = 0f;
+				discount = 0f;
+				expenses = 0f;
+				additionalAmount = 0f;
 				if (this.txtDiscount.Text != "")
 				{
-					num5 = float.Parse(this.txtDiscount.Text);
+					discount = float.Parse(this.txtDiscount.Text);
 				}
 				if (this.txtExpenses.Text != "")
 				{
-					num7 = float.Parse(this.txtExpenses.Text);
+					expenses = float.Parse(this.txtExpenses.Text);
 				}
 				if (this.txtAstRs.Text != "")
 				{
-					num9 = float.Parse(this.txtAstRs.Text);
+					additionalAmount = float.Parse(this.txtAstRs.Text);
 				}
-				this.txtTotal.Text = string.Format(this.fmtStr, num4);
-				this.txtTaxRs.Text = string.Format(this.fmtStr, num8);
-				this.txtDiscount.Text = string.Format(this.fmtStr, num5);
-				this.txtExpenses.Text = string.Format(this.fmtStr, num7);
-				this.txtAstRs.Text = string.Format(this.fmtStr, num9);
+				this.txtTotal.Text = string.Format(this.fmtStr, total);
+				this.txtTaxRs.Text = string.Format(this.fmtStr, taxTotal);
+				this.txtDiscount.Text = string.Format(this.fmtStr, discount);
+				this.txtExpenses.Text = string.Format(this.fmtStr, expenses);
+				this.txtAstRs.Text = string.Format(this.fmtStr, additionalAmount);
 				// Grand total = line total + expenses + additional amount − discount. For example,
 				// 500 + 20 + 10 − 30 = 500.
-				this.lblGrandTotal.Text = string.Format(this.fmtStr, num4 + num7 + num9 - num5);
+				this.lblGrandTotal.Text = string.Format(this.fmtStr, total + expenses + additionalAmount - discount);
 				if (this.txtPaid.Text.Equals(""))
 				{
 					this.txtPaid.Text = string.Format(this.fmtStr, 0);
@@ -705,18 +705,18 @@ namespace School
 			this.mainPgbar.Maximum = 200;
 			this.mainPgbar.Visible = true;
 			this.mainPgbar.Value = 25;
-			int num = 0;
-			int num3 = 0;
-			int num5 = 0;
-			int num6 = 0;
-			float num7 = 0f;
-			string text = "0";
-			string text2 = "";
-			string text3 = "0";
-			string text4 = "0";
-			string text5 = School.CModule.dateTimeId();
+			int savedLines = 0;
+			int supplierAccId = 0;
+			int rowIndex = 0;
+			int filledRows = 0;
+			float baseQuantity = 0f;
+			string srcId = "0";
+			string messageOrEntryNo = "";
+			string employeeId = "0";
+			string requestSrcId = "0";
+			string dateId = School.CModule.dateTimeId();
 			// "0" from dateTimeId is treated as a bad system date, and nothing is saved.
-			if (text5.Equals("0"))
+			if (dateId.Equals("0"))
 			{
 				MessageBox.Show("ERROR!! System Date is Incorrect", "Check Your Computer Date", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -729,8 +729,8 @@ namespace School
 				// Only a new order asks again when orders already exist on this approval.
 				if (sender == this.btnAdd && pOrderEntries > 0)
 				{
-					text2 = " Purchase Order[s] on this [Purchase Request Approval] already exit[s]. Do you want to Add one more?";
-					if (MessageBox.Show(pOrderEntries.ToString() + " " + text2, "Additional Purchase Order on " + this.txtApprovalNo.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+					messageOrEntryNo = " Purchase Order[s] on this [Purchase Request Approval] already exit[s]. Do you want to Add one more?";
+					if (MessageBox.Show(pOrderEntries.ToString() + " " + messageOrEntryNo, "Additional Purchase Order on " + this.txtApprovalNo.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
 						return;
 					}
@@ -741,55 +741,55 @@ namespace School
 				}
 				try
 				{
-					num5 = 0;
+					rowIndex = 0;
 					// Counts rows with quantity, rate and item, stopping at the first row with an
-					// empty code. The rows that are checked and saved next are the first num6
+					// empty code. The rows that are checked and saved next are the first filledRows
 					// rows.
-					while (num5 < this.g1.Rows.Count)
+					while (rowIndex < this.g1.Rows.Count)
 					{
-						DataGridViewRow dataGridViewRow = this.g1.Rows[num5];
-						if (dataGridViewRow.Cells[2].Value == null || !(dataGridViewRow.Cells[2].Value.ToString() != ""))
+						DataGridViewRow dataGridViewRow = this.g1.Rows[rowIndex];
+						if (dataGridViewRow.Cells[ic].Value == null || !(dataGridViewRow.Cells[ic].Value.ToString() != ""))
 						{
 							break;
 						}
-						if (!dataGridViewRow.Cells[4].Value.ToString().Equals("") && !dataGridViewRow.Cells[7].Value.ToString().Equals("") && !dataGridViewRow.Cells[it].Value.ToString().Equals(""))
+						if (!dataGridViewRow.Cells[qy].Value.ToString().Equals("") && !dataGridViewRow.Cells[rt].Value.ToString().Equals("") && !dataGridViewRow.Cells[it].Value.ToString().Equals(""))
 						{
-							num6++;
+							filledRows++;
 						}
-						num5++;
+						rowIndex++;
 					}
-					num5 = 0;
-					while (num5 < num6)
+					rowIndex = 0;
+					while (rowIndex < filledRows)
 					{
-						DataGridViewRow dataGridViewRow = this.g1.Rows[num5];
+						DataGridViewRow dataGridViewRow = this.g1.Rows[rowIndex];
 						// A zero quantity, or an item name shorter than 3 characters, stops the
 						// save before any database write.
-						if (dataGridViewRow.Cells[2].Value.ToString() != "" && (float.Parse(dataGridViewRow.Cells[4].Value.ToString()) == 0f || dataGridViewRow.Cells[it].Value.ToString().Length < 3))
+						if (dataGridViewRow.Cells[ic].Value.ToString() != "" && (float.Parse(dataGridViewRow.Cells[qy].Value.ToString()) == 0f || dataGridViewRow.Cells[it].Value.ToString().Length < 3))
 						{
-							MessageBox.Show("Invalid Code/Quantity at S#" + (num5 + 1).ToString());
+							MessageBox.Show("Invalid Code/Quantity at S#" + (rowIndex + 1).ToString());
 							return;
 						}
-						num5++;
+						rowIndex++;
 					}
-					if (num6 == 0)
+					if (filledRows == 0)
 					{
 						((MainForm)this.ParentForm).statusStrip.Items[4].Text = "No Item in the Purchase Cart..";
 						return;
 					}
-					num3 = int.Parse(School.DbModule.getSingleFieldT("accounts", "accId", "account='" + this.cmbSupplier.Text.Replace("'", "''") + "'"));
-					text3 = School.DbModule.getSingleFieldT("employees", "employeeId", "employeeNo='" + this.cmbEmpNo.Text.Replace("'", "''") + "'");
+					supplierAccId = int.Parse(School.DbModule.getSingleFieldT("accounts", "accId", "account='" + this.cmbSupplier.Text.Replace("'", "''") + "'"));
+					employeeId = School.DbModule.getSingleFieldT("employees", "employeeId", "employeeNo='" + this.cmbEmpNo.Text.Replace("'", "''") + "'");
 					if (!this.txtApprovalNo.Text.Equals(""))
 					{
-						text4 = School.DbModule.getSingleFieldT("WoPurchaseRequestMaster", "srcId", "entryNo='" + this.txtApprovalNo.Text.Replace("'", "''") + "'");
+						requestSrcId = School.DbModule.getSingleFieldT("WoPurchaseRequestMaster", "srcId", "entryNo='" + this.txtApprovalNo.Text.Replace("'", "''") + "'");
 					}
 					if (sender == this.btnAdd && this.chkAuto.Checked && this.txtApprovalNo.Visible)
 					{
 						// The entry number follows the approval number, with a count suffix from
 						// the second order on. For example, approval "PR5" with 2 existing orders
 						// gives "PR5-3".
-						text2 = this.txtApprovalNo.Text + ((pOrderEntries == 0) ? "" : ("-" + (pOrderEntries + 1).ToString()));
-						this.cmbEntryNo.Items.Add(text2);
-						this.cmbEntryNo.Text = text2;
+						messageOrEntryNo = this.txtApprovalNo.Text + ((pOrderEntries == 0) ? "" : ("-" + (pOrderEntries + 1).ToString()));
+						this.cmbEntryNo.Items.Add(messageOrEntryNo);
+						this.cmbEntryNo.Text = messageOrEntryNo;
 					}
 					else if (sender == this.btnAdd && !this.txtApprovalNo.Visible && this.chkAuto.Checked)
 					{
@@ -799,7 +799,7 @@ namespace School
 					}
 					else if (sender == this.btnEdit)
 					{
-						text = School.DbModule.getSingleFieldT("pOrderMaster", "srcId", "entryNo='" + this.cmbEntryNo.Text.Replace("'", "''") + "'");
+						srcId = School.DbModule.getSingleFieldT("pOrderMaster", "srcId", "entryNo='" + this.cmbEntryNo.Text.Replace("'", "''") + "'");
 					}
 				}
 				catch (Exception ex)
@@ -816,29 +816,29 @@ namespace School
 				{
 					this.cmdW.CommandText = "add_edit_pOrderMaster";
 					this.cmdW.Parameters.Clear();
-					// text is "0" for a new order, or the existing srcId when editing.
-					this.cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = text;
+					// srcId is "0" for a new order, or the existing one when editing.
+					this.cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
 					this.cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = this.cmbEntryNo.Text;
 					this.cmdW.Parameters.Add("@pAmount", SqlDbType.Float).Value = this.txtTotal.Text;
 					this.cmdW.Parameters.Add("@pfdate", SqlDbType.SmallDateTime).Value = this.dtpDate.Value.ToLongDateString();
-					this.cmdW.Parameters.Add("@pAccId", SqlDbType.SmallInt).Value = num3;
-					this.cmdW.Parameters.Add("@pEmployeeId", SqlDbType.SmallInt).Value = text3;
+					this.cmdW.Parameters.Add("@pAccId", SqlDbType.SmallInt).Value = supplierAccId;
+					this.cmdW.Parameters.Add("@pEmployeeId", SqlDbType.SmallInt).Value = employeeId;
 					this.cmdW.Parameters.Add("@pInterState", SqlDbType.Char, 1).Value = ((this.chkInterState.Checked) ? "Y" : "N");
 					this.cmdW.Parameters.Add("@pExpenses", SqlDbType.Float).Value = (this.txtExpenses.Text.Equals("") ? "0" : this.txtExpenses.Text);
 					this.cmdW.Parameters.Add("@pAdvance", SqlDbType.Float).Value = (this.txtPaid.Text.Equals("") ? "0" : this.txtPaid.Text);
 					// The master row always gets location 1. Its lines get the login location.
 					this.cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = 1;
 					this.cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = School.DbModule.loginUserId;
-					this.cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = text5;
-					this.cmdW.Parameters.Add("@pRequestSrcId", SqlDbType.Int).Value = text4;
+					this.cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = dateId;
+					this.cmdW.Parameters.Add("@pRequestSrcId", SqlDbType.Int).Value = requestSrcId;
 					this.cmdW.Parameters.Add("@pDeliverydate", SqlDbType.SmallDateTime).Value = this.dtpDeliveryDate.Value.ToLongDateString();
 					// The returned srcId links each line to this master row.
-					text = this.cmdW.ExecuteScalar().ToString();
-					num = 0;
+					srcId = this.cmdW.ExecuteScalar().ToString();
+					savedLines = 0;
 					this.mainPgbar.Value = 100;
 					this.cmdW.CommandText = "add_pOrderSub";
 					this.cmdW.Parameters.Clear();
-					this.cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = text;
+					this.cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
 					this.cmdW.Parameters.Add("@pItemId", SqlDbType.Int);
 					this.cmdW.Parameters.Add("@pIgId", SqlDbType.Int);
 					this.cmdW.Parameters.Add("@pQuantity", SqlDbType.Float);
@@ -846,26 +846,26 @@ namespace School
 					this.cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);
 					this.cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = School.DbModule.loginLocationId;
 					this.cmdW.Parameters.Add("@pBatchId", SqlDbType.Int).Value = 0;
-					num5 = 0;
-					while (num5 < num6)
+					rowIndex = 0;
+					while (rowIndex < filledRows)
 					{
-						DataGridViewRow dataGridViewRow = this.g1.Rows[num5];
-						num++;
-						int num8 = int.Parse(dataGridViewRow.Cells[ith].Value.ToString());
-						int num9 = int.Parse(dataGridViewRow.Cells[igh].Value.ToString());
-						float num10 = float.Parse(dataGridViewRow.Cells[7].Value.ToString());
+						DataGridViewRow dataGridViewRow = this.g1.Rows[rowIndex];
+						savedLines++;
+						int itemId = int.Parse(dataGridViewRow.Cells[ith].Value.ToString());
+						int igId = int.Parse(dataGridViewRow.Cells[igh].Value.ToString());
+						float rate = float.Parse(dataGridViewRow.Cells[rt].Value.ToString());
 						// Quantity is stored in base units: quantity × ruRatio. For example, 4
 						// packs with a ratio of 10 gives 40.
-						num7 = float.Parse(dataGridViewRow.Cells[4].Value.ToString()) * int.Parse(dataGridViewRow.Cells[ruh].Value.ToString());
-						this.cmdW.Parameters[1].Value = num8;
-						this.cmdW.Parameters[2].Value = num9;
-						this.cmdW.Parameters[3].Value = num7;
-						this.cmdW.Parameters[4].Value = dataGridViewRow.Cells[7].Value.ToString();
+						baseQuantity = float.Parse(dataGridViewRow.Cells[qy].Value.ToString()) * int.Parse(dataGridViewRow.Cells[ruh].Value.ToString());
+						this.cmdW.Parameters[1].Value = itemId;
+						this.cmdW.Parameters[2].Value = igId;
+						this.cmdW.Parameters[3].Value = baseQuantity;
+						this.cmdW.Parameters[4].Value = dataGridViewRow.Cells[rt].Value.ToString();
 						// Serial numbers are 1-based, in grid order.
-						this.cmdW.Parameters[5].Value = (num5 + 1).ToString();
+						this.cmdW.Parameters[5].Value = (rowIndex + 1).ToString();
 						this.cmdW.ExecuteNonQuery();
 						this.mainPgbar.Value = 90;
-						num5++;
+						rowIndex++;
 					}
 					// The counter moves only for an auto-numbered new order without an approval.
 					// Approval-based numbers do not use it.
