@@ -17,27 +17,27 @@ namespace School
             // assigned below must stay within that Maximum.
             mainPgbar.Maximum = 200; mainPgbar.Visible = true; mainPgbar.Value = 25;
 
-            int k = 0, itemid = 0, pid = 0;
-            float imAmount = 0, prl = 0, mdisrs = 0, discRs = 0, bcode = 0, taxV = 0, discount = 0;
-            int id = 0, itemSlNo = 0, sno = 0, srno = 0, rowCount = 0;
-            string mat = "0", bno = "0", disc = "0", qty = "0", prate = "0", tim = "",
+            int k = 0, itemid = 0, igId = 0;
+            float imAmount = 0, prl = 0, giftQuantity = 0, discRs = 0, baseQuantity = 0, taxV = 0, netCharges = 0;
+            int supplierAccId = 0, itemSlNo = 0, journalSlNo = 0, srcId = 0, rowCount = 0;
+            string purchaseAccId = "0", loadUnloadAccId = "0", discountRcvdAccId = "0", qty = "0", prate = "0", tim = "",
                 batchNo = "0", makerId = "0",
-                bid = "", cid = "1", st = CModule.dateTimeId(),
-                st1 = "0", pbid = "0";
-            string[] last_n_split = null;
-            DateTime ex = System.DateTime.Now;
-            float drs = 0, pmrp = 0, pdis1 = 0, pdis2 = 0;
+                freightAccId = "", cashAccId = "1", dateId = CModule.dateTimeId(),
+                ruRatio = "0", batchId = "0";
+            string[] expiryParts = null;
+            DateTime expiryDate = System.DateTime.Now;
+            float mrp = 0, exciseDuty = 0, discountPercent = 0, rate = 0;
             DataGridViewRow r;
 
             string imTaxAmount = "0";
             float avgPamt = 0, share = 0;
 
             TextInfo myTI = new CultureInfo("en-us", false).TextInfo;
-            bool flag = true;
+            bool dateConfirmed = true;
 
-            // A "0" from dateTimeId means no date id could be built. The same st is later stored
+            // A "0" from dateTimeId means no date id could be built. The same dateId is later stored
             // as @pLmyDateId, so saving stops here.
-            if (st.Equals("0"))
+            if (dateId.Equals("0"))
             {
                 MessageBox.Show("ERROR!! System Date is Incorrect", "Check Your Computer Date", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
             }
@@ -47,18 +47,18 @@ namespace School
             if ((dtpPurDate.Value - CModule.systemDate).Days != 0)
             {
                 tim = "Your Computer Date [" + CModule.systemDate.ToShortDateString() + "] and Bill Date [" + dtpPurDate.Text.Replace("-", "/") + "] are Different.\nCheck, Whether Financial Year Changed [Month of March to April].";
-                flag = false;
+                dateConfirmed = false;
                 if (MessageBox.Show(tim + "\nAre You Sure to Save?", "[Different Computer Date & Bill/Transaction Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     if (MessageBox.Show(tim + "\nAre you Absolutely Sure to Save?", "[Different Computer Date & Bill/Transaction Date!]", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // After the double confirmation, the plain "Continue with Saving?" prompt
                         // at 123 is skipped.
-                        flag = true; askB4SavingIm = false;
+                        dateConfirmed = true; askB4SavingIm = false;
                     }
                 }
             }
-            if (!flag)
+            if (!dateConfirmed)
             {
                 MessageBox.Show("Not Saved.  If Financial Year Change Required, See Settings->School Settings", "[Different Computer Date & Bill/Transaction Date!]", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -149,11 +149,11 @@ namespace School
             {
                 // The supplier's account id is looked up by its name. Quotes are doubled because
                 // the name is placed inside a SQL string literal.
-                id = int.Parse(DbModule.getSingleFieldT("accounts", "accId", "account='" + cmbSupplier.Text.Replace("'", "''") + "'"));
+                supplierAccId = int.Parse(DbModule.getSingleFieldT("accounts", "accId", "account='" + cmbSupplier.Text.Replace("'", "''") + "'"));
 
-                // On edit, srno is the existing source id of this entry number. It is used to
+                // On edit, srcId is the existing source id of this entry number. It is used to
                 // remove the old stock and to reuse the old journal serial.
-                if (sender == btnEdit) { srno = int.Parse(DbModule.getSingleFieldT("purchaseMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'")); }
+                if (sender == btnEdit) { srcId = int.Parse(DbModule.getSingleFieldT("purchaseMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'")); }
 
                 //Generate Inv No
                 if (sender == btnAdd && chkAuto.Checked)
@@ -168,12 +168,12 @@ namespace School
                     }
                 }
                 //GET Ids
-                mat = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='purchaseAccId'");
+                purchaseAccId = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='purchaseAccId'");
                 // Each registry value is the id of the ledger head used for that charge. "0" means
                 // the head has not been set, which 162–165 check.
-                bno = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='loadUnloadPaidId'");
-                disc = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='discountRcvdId'");
-                bid = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='freightPaidAcId'");
+                loadUnloadAccId = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='loadUnloadPaidId'");
+                discountRcvdAccId = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='discountRcvdId'");
+                freightAccId = DbModule.getSingleFieldT("registryTable", "entryvalue", "fentry='freightPaidAcId'");
 
                 if (sender == btnAdd)
                 {
@@ -183,17 +183,17 @@ namespace School
                     cmdR.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpPurDate.Value.ToLongDateString();
                     // A new entry takes the serial after the highest one already used on the bill
                     // date. On edit, the first serial of the old journal lines is reused.
-                    sno = int.Parse(cmdR.ExecuteScalar().ToString()) + 1;
+                    journalSlNo = int.Parse(cmdR.ExecuteScalar().ToString()) + 1;
                     mainPgbar.Value = 90;
                 }
-                else { sno = int.Parse(DbModule.getSingleFieldT("journal", "min(slNo)", "srcid=" + srno)); }
+                else { journalSlNo = int.Parse(DbModule.getSingleFieldT("journal", "min(slNo)", "srcid=" + srcId)); }
 
-                if (mat.Equals("0")) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Purchases A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+                if (purchaseAccId.Equals("0")) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Purchases A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                 // The discount, freight and unloading heads are only required when their amount is
                 // above zero.
-                if (disc.Equals("0") && float.Parse(txtLessRs.Text) > 0) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Discount Received A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
-                if (bid.Equals("0") && float.Parse(txtExp2Party.Text) > 0) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Freight Paid A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
-                if (bno.Equals("0") && float.Parse(txtExp2LocaL.Text) > 0) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Load/Unload A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+                if (discountRcvdAccId.Equals("0") && float.Parse(txtLessRs.Text) > 0) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Discount Received A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+                if (freightAccId.Equals("0") && float.Parse(txtExp2Party.Text) > 0) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Freight Paid A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+                if (loadUnloadAccId.Equals("0") && float.Parse(txtExp2LocaL.Text) > 0) { MessageBox.Show("Refer to Voucher Entries->A/c Settings->Select Correct A/c Name..", "Incorrect Load/Unload A/c", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
                 //Get BatchIds FOR: BatchNos
                 cmdR.CommandText = "get_batchId_on_batchNo";
@@ -233,7 +233,7 @@ namespace School
                 {
                     cmdW.CommandText = "update_stock_on_purchase_remove";
                     cmdW.Parameters.Clear();
-                    cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srno;
+                    cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                     cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                     cmdW.ExecuteNonQuery();
                     mainPgbar.Value = 100;
@@ -241,25 +241,25 @@ namespace School
                 //Add SourceMaster
                 cmdW.CommandText = "add_edit_sources";
                 cmdW.Parameters.Clear();
-                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srno;
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                 cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = "Pur Inv#:" + txtEntryNo.Text.Trim();
                 cmdW.Parameters.Add("@pEntryNo2", SqlDbType.VarChar).Value = myTI.ToTitleCase(cmbSupplier.Text.ToLower());
                 cmdW.Parameters.Add("@pDate", SqlDbType.SmallDateTime).Value = dtpPurDate.Value.ToLongDateString();
                 cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                 // add_edit_sources returns the source id. That id links the purchase master, item
                 // lines and journal entries.
-                srno = int.Parse(cmdW.ExecuteScalar().ToString());
+                srcId = int.Parse(cmdW.ExecuteScalar().ToString());
                 mainPgbar.Value = 100;
                 // The invoice value is the item amounts plus the total tax plus txtAst. Example:
                 // 1800 + 150 + 50 = 2000.
                 imAmount = float.Parse(g2.Columns[am].HeaderText) + float.Parse(txtTaxRs.Text) + float.Parse(txtAst.Text);
                 cmdW.CommandText = "add_edit_purchaseMaster";
                 cmdW.Parameters.Clear();
-                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srno;
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                 cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = txtEntryNo.Text.Trim();
                 cmdW.Parameters.Add("@pAmount", SqlDbType.Float).Value = imAmount;
                 cmdW.Parameters.Add("@pPurchaseDate", SqlDbType.SmallDateTime).Value = dtpPurDate.Value.ToLongDateString();
-                cmdW.Parameters.Add("@pAccId", SqlDbType.SmallInt).Value = id;
+                cmdW.Parameters.Add("@pAccId", SqlDbType.SmallInt).Value = supplierAccId;
                 cmdW.Parameters.Add("@pInterState", SqlDbType.Char, 1).Value = chkInterState.Checked ? "Y" : "N";
                 cmdW.Parameters.Add("@pDiscount", SqlDbType.Float).Value = txtLessRs.Text.Equals("") ? "0" : txtLessRs.Text;
                 cmdW.Parameters.Add("@pExpenses", SqlDbType.Float).Value = txtExp2Party.Text.Equals("") ? "0" : txtExp2Party.Text;
@@ -268,7 +268,7 @@ namespace School
                 cmdW.Parameters.Add("@pPaymentMode", SqlDbType.VarChar).Value = "CASH";
                 cmdW.Parameters.Add("@pAst", SqlDbType.Float).Value = txtAst.Text.Equals("") ? "0" : txtAst.Text;
                 cmdW.Parameters.Add("@pLmyUserId", SqlDbType.SmallInt).Value = DbModule.loginUserId;
-                cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = st;
+                cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = dateId;
                 cmdW.Parameters.Add("@pCtId", SqlDbType.SmallInt).Value = ctId;
                 cmdW.Parameters.Add("@pTaxesAsSum", SqlDbType.Float).Value = txtTaxRs.Text.Equals("") ? "0" : txtTaxRs.Text;
                 cmdW.Parameters.Add("@pReceivedByEmpNo", SqlDbType.VarChar).Value = cmbEmpNo.Text;
@@ -277,7 +277,7 @@ namespace School
                 cmdW.ExecuteNonQuery();
                 mainPgbar.Value = 100;
                 //Add Purchase Items
-                discount = float.Parse(txtExp2Party.Text) + float.Parse(txtExp2LocaL.Text) - float.Parse(txtLessRs.Text);
+                netCharges = float.Parse(txtExp2Party.Text) + float.Parse(txtExp2LocaL.Text) - float.Parse(txtLessRs.Text);
                 cmdW.CommandText = "add_purchasesub_add_edit_itemsBatchStock_edit_itemstock";
                 cmdW.Parameters.Clear();
                 // Later code sets these parameters by position, so their order here must match the
@@ -293,7 +293,7 @@ namespace School
                 cmdW.Parameters.Add("@pMakerId", SqlDbType.Int);
                 cmdW.Parameters.Add("@pDiscountR", SqlDbType.Float).Value = 0;
                 cmdW.Parameters.Add("@pDiscountW", SqlDbType.Float);
-                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srno;
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                 cmdW.Parameters.Add("@pRate", SqlDbType.Float);
                 cmdW.Parameters.Add("@pDiscountRs", SqlDbType.Float);
                 cmdW.Parameters.Add("@pGift", SqlDbType.Float);
@@ -313,36 +313,36 @@ namespace School
                     r = g1.Rows[k];
                     mainPgbar.Value = k * 2 + 10;
                     itemSlNo++;
-                    mdisrs = float.Parse(r.Cells[fr].Value.ToString().Equals("") ? "0" : r.Cells[fr].Value.ToString());
+                    giftQuantity = float.Parse(r.Cells[fr].Value.ToString().Equals("") ? "0" : r.Cells[fr].Value.ToString());
                     discRs = float.Parse(r.Cells[dc].Value.ToString().Equals("") ? "0" : r.Cells[dc].Value.ToString());
                     taxV = float.Parse(r.Cells[tx].Value.ToString().Equals("") ? "0" : r.Cells[tx].Value.ToString());
-                    drs = float.Parse(r.Cells[mp].Value.ToString().Equals("") ? "0" : r.Cells[mp].Value.ToString());
+                    mrp = float.Parse(r.Cells[mp].Value.ToString().Equals("") ? "0" : r.Cells[mp].Value.ToString());
 
-                    pdis1 = float.Parse(r.Cells[dr].Value.ToString().Equals("") ? "0" : r.Cells[dr].Value.ToString());
-                    pdis2 = float.Parse(r.Cells[rt].Value.ToString().Equals("") ? "0" : r.Cells[rt].Value.ToString());
+                    discountPercent = float.Parse(r.Cells[dr].Value.ToString().Equals("") ? "0" : r.Cells[dr].Value.ToString());
+                    rate = float.Parse(r.Cells[rt].Value.ToString().Equals("") ? "0" : r.Cells[rt].Value.ToString());
 
                     itemid = int.Parse(r.Cells[ith].Value.ToString());
-                    pid = int.Parse(r.Cells[igh].Value.ToString());
+                    igId = int.Parse(r.Cells[igh].Value.ToString());
 
-                    st1 = r.Cells[ruh].Value.ToString().Equals("") ? "1" : r.Cells[ruh].Value.ToString();
+                    ruRatio = r.Cells[ruh].Value.ToString().Equals("") ? "1" : r.Cells[ruh].Value.ToString();
                     qty = r.Cells[qy].Value.ToString().Equals("") ? "0" : r.Cells[qy].Value.ToString();
                     // Quantity is converted to base units with the row's unit ratio, which
-                    // defaults to 1. Example: 3 boxes × 12 = 36. The gift quantity in mdisrs is
+                    // defaults to 1. Example: 3 boxes × 12 = 36. The gift quantity (giftQuantity) is
                     // scaled the same way.
-                    bcode = float.Parse(r.Cells[qy].Value.ToString()) * float.Parse(st1);
+                    baseQuantity = float.Parse(r.Cells[qy].Value.ToString()) * float.Parse(ruRatio);
                     imTaxAmount = r.Cells[am].Value.ToString().Equals("") ? "0" : r.Cells[am].Value.ToString();
-                    mdisrs *= float.Parse(st1);
+                    giftQuantity *= float.Parse(ruRatio);
                     // This is the per-unit cost with a share of the net extra charge. Example: a
                     // line of 500 for quantity 10, on an invoice of 2000, with 100 in charges:
                     // share = 25, so 50 + 100 × 25 / 100 / 10 = 52.5.
                     avgPamt = float.Parse(imTaxAmount) / float.Parse(qty);
-                    if (discount > 0)
+                    if (netCharges > 0)
                     {
                         share = float.Parse(imTaxAmount) * 100 / imAmount;
-                        avgPamt += discount * share / 100 / float.Parse(qty);
+                        avgPamt += netCharges * share / 100 / float.Parse(qty);
                     }
 
-                    pbid = r.Cells[bih].Value.ToString().Equals("") ? "0" : r.Cells[bih].Value.ToString(); //Batch Id
+                    batchId = r.Cells[bih].Value.ToString().Equals("") ? "0" : r.Cells[bih].Value.ToString(); //Batch Id
 
                     makerId = r.Cells[mfh].Value.ToString().Equals("") ? "1" : r.Cells[mfh].Value.ToString();
 
@@ -350,15 +350,15 @@ namespace School
                     // The expiry cell is MM/YY. Unbatched or "00/00" rows default to "01/31",
                     // which becomes 31 Jan 2031.
                     tim = r.Cells[ey].Value.ToString().Equals("00/00") || batchNo.Equals("NA") ? "01/31" : r.Cells[ey].Value.ToString();
-                    last_n_split = tim.Split('/');
+                    expiryParts = tim.Split('/');
                     // The text is built day-first as 28/MM/20YY. It parses correctly only under a
                     // day-first short date format, which the SmallDateTime error message at 433
                     // mentions.
-                    tim = "28/" + last_n_split[0] + "/20" + last_n_split[1];
-                    ex = System.DateTime.Parse(tim);
+                    tim = "28/" + expiryParts[0] + "/20" + expiryParts[1];
+                    expiryDate = System.DateTime.Parse(tim);
                     // Day 28 is pushed to the month's last day. Example: 28/04/2025 + 2 = 30 April
                     // 2025, and 28/02/2024 + 1 = 29 February 2024 in a leap year.
-                    switch (ex.Month)
+                    switch (expiryDate.Month)
                     {
                         case 1:
                         case 3:
@@ -367,34 +367,34 @@ namespace School
                         case 8:
                         case 10:
                         case 12:
-                            ex = ex.AddDays(3); break;
+                            expiryDate = expiryDate.AddDays(3); break;
                         case 2:
-                            ex = ex.AddDays(DateTime.IsLeapYear(ex.Year) ? 1 : 0); break;
+                            expiryDate = expiryDate.AddDays(DateTime.IsLeapYear(expiryDate.Year) ? 1 : 0); break;
                         case 4:
                         case 6:
                         case 9:
                         case 11:
-                            ex = ex.AddDays(2); break;
+                            expiryDate = expiryDate.AddDays(2); break;
                     }
                     cmdW.Parameters[0].Value = itemid;
-                    cmdW.Parameters[1].Value = pid;
-                    cmdW.Parameters[3].Value = bcode;
-                    cmdW.Parameters[4].Value = pbid;
+                    cmdW.Parameters[1].Value = igId;
+                    cmdW.Parameters[3].Value = baseQuantity;
+                    cmdW.Parameters[4].Value = batchId;
                     cmdW.Parameters[5].Value = batchNo;
-                    cmdW.Parameters[6].Value = ex.ToLongDateString();
+                    cmdW.Parameters[6].Value = expiryDate.ToLongDateString();
                     cmdW.Parameters[8].Value = makerId;
-                    cmdW.Parameters[10].Value = pdis1;
-                    cmdW.Parameters[12].Value = pdis2;
+                    cmdW.Parameters[10].Value = discountPercent;
+                    cmdW.Parameters[12].Value = rate;
                     cmdW.Parameters[13].Value = discRs;
-                    cmdW.Parameters[14].Value = mdisrs;
+                    cmdW.Parameters[14].Value = giftQuantity;
                     cmdW.Parameters[15].Value = itemSlNo;
                     cmdW.Parameters[16].Value = taxV;
-                    cmdW.Parameters[17].Value = pmrp;
-                    cmdW.Parameters[18].Value = st1;
+                    cmdW.Parameters[17].Value = exciseDuty;
+                    cmdW.Parameters[18].Value = ruRatio;
                     cmdW.Parameters[19].Value = prl;
                     cmdW.Parameters[20].Value = r.Cells[txh].Value.ToString().Equals("") ? "0" : r.Cells[txh].Value.ToString();
-                    cmdW.Parameters[21].Value = drs;
-                    cmdW.Parameters[23].Value = pdis2;
+                    cmdW.Parameters[21].Value = mrp;
+                    cmdW.Parameters[23].Value = rate;
                     cmdW.Parameters[24].Value = avgPamt;
                     
                     cmdW.ExecuteNonQuery();
@@ -407,68 +407,68 @@ namespace School
                 cmdW.Parameters.Add("@pJournalId", SqlDbType.Int).Value = 0;
                 cmdW.Parameters.Add("@pDebitAccId", SqlDbType.Int);
                 cmdW.Parameters.Add("@pCreditAccId", SqlDbType.Int);
-                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srno;
+                cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = srcId;
                 cmdW.Parameters.Add("@pAmount", SqlDbType.Float);
                 cmdW.Parameters.Add("@pSlNo", SqlDbType.Int);
                 cmdW.Parameters.Add("@pUsarId", SqlDbType.Int).Value = DbModule.loginUserId;
                 cmdW.Parameters.Add("@pLocationId", SqlDbType.Int).Value = DbModule.loginLocationId;
                 cmdW.Parameters.Add("@pOtherAccId", SqlDbType.Int);
-                cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = st;
+                cmdW.Parameters.Add("@pLmyDateId", SqlDbType.Int).Value = dateId;
                 cmdW.Parameters.Add("@pFirmId", SqlDbType.SmallInt).Value = ctId;
                 cmdW.Parameters.Add("@pSubFirmId", SqlDbType.SmallInt).Value = 0;
                 // Purchases are debited, and the supplier is credited, for the full invoice value.
                 // The supplier is also passed as the other account.
                 imAmount = float.Parse(g2.Columns[am].HeaderText) + float.Parse(txtTaxRs.Text) + float.Parse(txtAst.Text);                
-                cmdW.Parameters[1].Value = mat;
-                cmdW.Parameters[2].Value = id;
+                cmdW.Parameters[1].Value = purchaseAccId;
+                cmdW.Parameters[2].Value = supplierAccId;
                 cmdW.Parameters[4].Value = imAmount;
-                sno++;
-                cmdW.Parameters[5].Value = sno;
-                cmdW.Parameters[8].Value = id;
+                journalSlNo++;
+                cmdW.Parameters[5].Value = journalSlNo;
+                cmdW.Parameters[8].Value = supplierAccId;
                 cmdW.ExecuteNonQuery();
                 // Freight is debited to the freight head and credited to the supplier, because the
                 // supplier's bill includes it.
                 if (float.Parse(txtExp2Party.Text) > 0)
                 {
                     //atomFreight
-                    cmdW.Parameters[1].Value = bid;	        //chargeAcc Taxes/duties/Frieghts paid
-                    cmdW.Parameters[2].Value = id;	        //supplier
+                    cmdW.Parameters[1].Value = freightAccId;	        //chargeAcc Taxes/duties/Frieghts paid
+                    cmdW.Parameters[2].Value = supplierAccId;	        //supplier
                     cmdW.Parameters[4].Value = txtExp2Party.Text;
-                    sno++;
-                    cmdW.Parameters[5].Value = sno;
+                    journalSlNo++;
+                    cmdW.Parameters[5].Value = journalSlNo;
                     cmdW.ExecuteNonQuery();
                 }
-                // Unloading is credited to account cid ("1") rather than the supplier, because it
+                // Unloading is credited to account cashAccId ("1") rather than the supplier, because it
                 // is paid locally.
                 if (float.Parse(txtExp2LocaL.Text) > 0)
                 {
-                    cmdW.Parameters[1].Value = bno;  //HEAD:bno (Unload Paid)
-                    cmdW.Parameters[2].Value = cid;
+                    cmdW.Parameters[1].Value = loadUnloadAccId;  //HEAD:loadUnloadAccId (Unload Paid)
+                    cmdW.Parameters[2].Value = cashAccId;
                     cmdW.Parameters[4].Value = txtExp2LocaL.Text;
-                    sno++;
-                    cmdW.Parameters[5].Value = sno;
+                    journalSlNo++;
+                    cmdW.Parameters[5].Value = journalSlNo;
                     cmdW.ExecuteNonQuery();
                 }
                 //atomDisc
                 if (float.Parse(txtLessRs.Text) > 0)
                 {	//Supplier
-                    cmdW.Parameters[1].Value = id;
-                    cmdW.Parameters[2].Value = disc;	//HEAD:disc (Disc Rcvd)
+                    cmdW.Parameters[1].Value = supplierAccId;
+                    cmdW.Parameters[2].Value = discountRcvdAccId;	//HEAD:discountRcvdAccId (Disc Rcvd)
                     cmdW.Parameters[4].Value = txtLessRs.Text;
-                    sno++;
-                    cmdW.Parameters[5].Value = sno;
+                    journalSlNo++;
+                    cmdW.Parameters[5].Value = journalSlNo;
                     cmdW.ExecuteNonQuery();
                 }
                 //atomPaid
-                if (id > 1)
+                if (supplierAccId > 1)
                 {
                     if (float.Parse(txtPaid.Text) > 0)
                     {
-                        cmdW.Parameters[1].Value = id;
-                        cmdW.Parameters[2].Value = cid;
-                        sno++;
+                        cmdW.Parameters[1].Value = supplierAccId;
+                        cmdW.Parameters[2].Value = cashAccId;
+                        journalSlNo++;
                         cmdW.Parameters[4].Value = txtPaid.Text;
-                        cmdW.Parameters[5].Value = sno;
+                        cmdW.Parameters[5].Value = journalSlNo;
                         cmdW.ExecuteNonQuery();
                     }
                 }
@@ -501,7 +501,7 @@ namespace School
                 }
                 else if (ex1.ToString().Contains("SmallDateTime"))
                 {
-                    MessageBox.Show("Invalid date format:ensure ShortDateFormat in Control Panel(dd/mm/yyyy)", ex.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Invalid date format:ensure ShortDateFormat in Control Panel(dd/mm/yyyy)", expiryDate.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
