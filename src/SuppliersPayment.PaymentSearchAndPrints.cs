@@ -24,9 +24,9 @@ namespace School
         /// </summary>
         private void btnWorkInProgress_Click(object sender, EventArgs e)
         {
-            int i, j, k;
+            int i, j, serialNo;
             DataGridViewRow drow;
-            string pdfPath = "", comName="", pdfReportContentBold="0", line2="", line1="";
+            string pdfPath = "", comName="", pdfReportContentBold="0", line2="", line3="";
             // The title uses the from-date exactly as the date picker displays it.
             string reportTitle = "Work In Progress & Amount Payable [From:"+dtpFromDate.Text+"]";
             string teamAc = "Team:";
@@ -50,11 +50,11 @@ namespace School
                 // Both halves of the UNION must return two columns, name then value, so "select *"
                 // depends on registryTable having exactly two columns. Each name is matched by
                 // exact, case-sensitive text.
-                string str = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine')" +
+                string sql = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine')" +
                 "" +
                 " UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize'," +
                 "'showBorderInLogoPdf','showSalesPages','coExperienceLabel')";
-                cmdT.CommandText = str;
+                cmdT.CommandText = sql;
 
                 SqlDataReader dr = cmdT.ExecuteReader();
                 while (dr.Read())
@@ -69,7 +69,7 @@ namespace School
                     }
                     else if (dr[0].ToString().Equals("thirdLine"))
                     {
-                        line1 = dr[1].ToString();
+                        line3 = dr[1].ToString();
                     }
                     else if (dr[0].ToString().Equals("reportContentBold"))
                     {
@@ -110,11 +110,11 @@ namespace School
                 }
                 catch (Exception ex)
                 {
-                    string str22 = "Avoid C Drive/CD Drive as Printing Media..[See Printer Settings->Printing Media]";
+                    string printingMediaHint = "Avoid C Drive/CD Drive as Printing Media..[See Printer Settings->Printing Media]";
                     // A "privilege" error points the user to the printing-media setting. Any other
                     // error shows the full exception with the path. In both cases the method
                     // returns before any table is built.
-                    System.Windows.Forms.MessageBox.Show(ex.ToString().Contains("privilege") ? str22 : ex.ToString() + " " + pdfPath + " [To Change this, " +
+                    System.Windows.Forms.MessageBox.Show(ex.ToString().Contains("privilege") ? printingMediaHint : ex.ToString() + " " + pdfPath + " [To Change this, " +
                     "See Printer Settings->Printing Media]",
                         "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -185,7 +185,7 @@ namespace School
                     table3.AddCell(cell3);
                 }
 
-                k = 1;
+                serialNo = 1;
                 // The first row is a header row, so iTextSharp repeats the column titles on every
                 // page.
                 table3.HeaderRows = 1;
@@ -198,7 +198,7 @@ namespace School
                     if (drow.Cells[1].Value == null)
                         break;
 
-                    cell3 = new PdfPCell(new Phrase((k).ToString(), pdfBodyFont));
+                    cell3 = new PdfPCell(new Phrase((serialNo).ToString(), pdfBodyFont));
                     cell3.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table3.AddCell(cell3);
                     cell3 = new PdfPCell(new Phrase(drow.Cells[1].Value.ToString(), pdfBodyFont));
@@ -211,7 +211,7 @@ namespace School
                     cell3.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
                     table3.AddCell(cell3);
                     
-                    k++;
+                    serialNo++;
                 }
 
                 // The heading table is added before the list, so it appears only at the top of the
@@ -254,15 +254,15 @@ namespace School
         /// </summary>
         private void btnPrintVoucherOLD_Click(object sender, EventArgs e)
         {
-            int i, j, k;
-            string pdfPath = "", comName = "", line2 = "", line1 = "";
-            string compId = "0", paidAcId = "Team Payment";
+            int i, j, serialNo;
+            string pdfPath = "", comName = "", line2 = "", line3 = "";
+            string servicePaidAccId = "0", expensesHead = "Team Payment";
             decimal grandT = 0;
             TextInfo enCon = new CultureInfo("en-us", false).TextInfo;
             // The registry entry servicePaidId holds an account id. Its account name becomes the
             // "Expenses Head" on the voucher, replacing the default "Team Payment".
-            compId = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='servicePaidId'");
-            paidAcId = DbModule.getSingleFieldT("accounts", "account", "accId=" + compId);
+            servicePaidAccId = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='servicePaidId'");
+            expensesHead = DbModule.getSingleFieldT("accounts", "account", "accId=" + servicePaidAccId);
 
             string showCustomerLogo = "0", showLogoBorder = "0", share_link = "Expenses Report [Work Order#: " + txtEntryNo.Text + "]";
             string pdfReportContentBold1 = "0";
@@ -280,11 +280,11 @@ namespace School
                 Font subFontSmall5 = FontFactory.GetFont(DbModule.pdfFontName, 9, iTextSharp.text.Font.NORMAL, greenColor);
 
 
-                string str = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine')" +
+                string sql = "select fentry,entryvalue from companyTable where fentry in('companyName','secondLine','thirdLine')" +
                 "" +
                 " UNION select * from registryTable where fentry in('printingMedia','reportContentBold','reportContentSize'," +
                 "'showBorderInLogoPdf','showSalesPages','coExperienceLabel')";
-                cmdT.CommandText = str;
+                cmdT.CommandText = sql;
 
                 showCustomerLogo = ConfigurationManager.AppSettings["showCustomerLogo"];
 
@@ -301,7 +301,7 @@ namespace School
                     }
                     else if (dr[0].ToString().Equals("thirdLine"))
                     {
-                        line1 = dr[1].ToString();
+                        line3 = dr[1].ToString();
                     }
                     else if (dr[0].ToString().Equals("reportContentBold"))
                     {
@@ -336,8 +336,8 @@ namespace School
                 }
                 catch (Exception ex)
                 {
-                    string str22 = "Avoid C Drive/CD Drive as Printing Media..[See Printer Settings->Printing Media]";
-                    System.Windows.Forms.MessageBox.Show(ex.ToString().Contains("privilege") ? str22 : ex.ToString() + " " + pdfPath + " [To Change this, " +
+                    string printingMediaHint = "Avoid C Drive/CD Drive as Printing Media..[See Printer Settings->Printing Media]";
+                    System.Windows.Forms.MessageBox.Show(ex.ToString().Contains("privilege") ? printingMediaHint : ex.ToString() + " " + pdfPath + " [To Change this, " +
                     "See Printer Settings->Printing Media]",
                         "Drive Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -488,20 +488,20 @@ namespace School
                     table3.AddCell(cell3);
                 }
 
-                k = 1;
+                serialNo = 1;
                 table3.HeaderRows = 1;
                 // The single detail row is printed only for a positive amount. An empty or
                 // non-numeric amount throws, and the outer catch shows the message instead of a
                 // PDF.
                 if (float.Parse(txtAmount.Text.ToString()) > 0)
                 {
-                    cell3 = new PdfPCell(new Phrase((k).ToString(), pdfBodyFont));
+                    cell3 = new PdfPCell(new Phrase((serialNo).ToString(), pdfBodyFont));
                     cell3.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table3.AddCell(cell3);
                     cell3 = new PdfPCell(new Phrase(dtpDate.Text, pdfBodyFont));
                     cell3.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
                     table3.AddCell(cell3);
-                    cell3 = new PdfPCell(new Phrase(paidAcId, pdfBodyFont));
+                    cell3 = new PdfPCell(new Phrase(expensesHead, pdfBodyFont));
                     cell3.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
                     table3.AddCell(cell3);
                     cell3 = new PdfPCell(new Phrase(txtEntryNo.Text, pdfBodyFont));
