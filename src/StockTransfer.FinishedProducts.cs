@@ -324,8 +324,8 @@ namespace School
                 {
                     try
                     {
-                        // An unknown Ref# or a failed lookup leaves srcId at 0, and then only an
-                        // empty transaction is committed.
+                        // An unknown Ref# or a failed lookup leaves srcId at 0, and then nothing is
+                        // removed.
                         srcId = int.Parse(DbModule.getSingleFieldT("finishedProductsMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'"));
                         if (srcId == 0)
                         {
