@@ -479,10 +479,6 @@ namespace School
                     if (!r.Cells[pa].Value.ToString().Equals("") && !r.Cells[pam].Value.ToString().Equals(""))
                     {
                         paySum += float.Parse(r.Cells[pam].Value.ToString());
-                        if (r.Cells[pah].Value.ToString().Equals(basicPayId))
-                            basic = float.Parse(r.Cells[pam].Value.ToString());
-                        if (r.Cells[pah].Value.ToString().Equals(hraId))
-                            hra = float.Parse(r.Cells[pam].Value.ToString());
                     }
                     // basic and hra are gathered from all rows before this loop, so a Gosi row
                     // uses the full values wherever it sits.
