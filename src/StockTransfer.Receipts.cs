@@ -109,9 +109,9 @@ namespace School
         {
             mainPgbar.Maximum = 200; mainPgbar.Visible = true; mainPgbar.Value = 25;
             int i = 0, rows = 0, option = 0, slNo = 0;
-            // receiptFinanceYr holds a receiptMaster srcId. It stays "0" for a new receipt and is
-            // looked up for an edit.
-            string receiptFinanceYr = "0", transferFinanceYr = "", slmVal = "0", s6 = "0";
+            // receiptSrcId stays "0" for a new receipt and is looked up for an edit. receiptEntryNo is
+            // the Ref# a transfer's receipt takes at the receiving location.
+            string receiptSrcId = "0", receiptEntryNo = "", slmVal = "0", s6 = "0";
             string fromLocationId = "0", toLocationId = "0";
             int itemId = 0, igId = 0;
             float qty = 0;
@@ -211,7 +211,7 @@ namespace School
                     {
                         // An edited transfer finds its receipt through the transferSrcId link
                         // rather than by entry number.
-                        receiptFinanceYr = DbModule.getSingleFieldT("receiptMaster", "srcId", "transferSrcId=" + transferSrcId);
+                        receiptSrcId = DbModule.getSingleFieldT("receiptMaster", "srcId", "transferSrcId=" + transferSrcId);
                     }
                 }
                 // For a receipt, the chosen site is the source and the logged-on site receives. A
@@ -223,7 +223,7 @@ namespace School
                     toLocationId = DbModule.loginLocationId.ToString();
                     transferSrcId = DbModule.getSingleFieldT("transferMaster", "srcId", "entryNo='" + cmbTransferEntryNo4Receipt.Text.Replace("'", "''") + "'");
                     if (sender == btnEditReceipt)
-                        receiptFinanceYr = DbModule.getSingleFieldT("receiptMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
+                        receiptSrcId = DbModule.getSingleFieldT("receiptMaster", "srcId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
                 }
                 // Sized so that the per-row progress values set below stay within the maximum.
                 mainPgbar.Maximum = (rows * 5) + 200; mainPgbar.Visible = true;
@@ -273,8 +273,8 @@ namespace School
                     {
                         // A transfer always needs a receipt number at the destination. Without
                         // one, nothing further is saved here.
-                        transferFinanceYr = DbModule.getEntryNoWithYear("StockReceiptNo", int.Parse(toLocationId));
-                        if (transferFinanceYr.Equals(""))
+                        receiptEntryNo = DbModule.getEntryNoWithYear("StockReceiptNo", int.Parse(toLocationId));
+                        if (receiptEntryNo.Equals(""))
                         {
                             ss = "Receipt Ref# not generated, so only Transfer is Done & Auto Receipt not Effected.  [Solution: Logon to " + cmbLocationOrTeam.Text +
                                 ", try to Enter Stock Receipt seperately]";
@@ -292,16 +292,16 @@ namespace School
                         {
                             cmdW.CommandText = "update_stock_on_receipt_remove";
                             cmdW.Parameters.Clear();
-                            cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = receiptFinanceYr;
+                            cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = receiptSrcId;
                             cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = toLocationId;
                             cmdW.ExecuteNonQuery();
                         }
                         cmdW.CommandText = "add_edit_receiptMaster";
                         cmdW.Parameters.Clear();
-                        cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = receiptFinanceYr;
+                        cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = receiptSrcId;
                         // A receipt uses the typed or auto number, and a transfer uses the number
                         // generated for the destination.
-                        cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = (sender == btnAddReceipt || sender == btnEditReceipt) ? txtEntryNo.Text : transferFinanceYr;
+                        cmdW.Parameters.Add("@pEntryNo", SqlDbType.VarChar).Value = (sender == btnAddReceipt || sender == btnEditReceipt) ? txtEntryNo.Text : receiptEntryNo;
                         cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = toLocationId;
                         // An empty total is sent as 0.
                         cmdW.Parameters.Add("@pAmount", SqlDbType.Float).Value = (txtTotal.Text.Equals("")) ? "0" : txtTotal.Text;
@@ -317,10 +317,10 @@ namespace School
                         // Replaces the looked-up srcId with the one the procedure returns. For a
                         // new receipt this is the newly created row; every line below is tied to
                         // it.
-                        receiptFinanceYr = cmdW.ExecuteScalar().ToString();
+                        receiptSrcId = cmdW.ExecuteScalar().ToString();
                         cmdW.CommandText = "add_receiptSub_add_edit_itemsBatchStock_add_edit_itemstock";
                         cmdW.Parameters.Clear();
-                        cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = receiptFinanceYr;
+                        cmdW.Parameters.Add("@pSrcId", SqlDbType.Int).Value = receiptSrcId;
                         cmdW.Parameters.Add("@pItemId", SqlDbType.Int);
                         cmdW.Parameters.Add("@pIgId", SqlDbType.Int);
                         cmdW.Parameters.Add("@pQuantity", SqlDbType.Float);
@@ -398,7 +398,7 @@ namespace School
                             cmdW.CommandText = "update_entryNo_on_locationId";
                             cmdW.Parameters.Clear();
                             cmdW.Parameters.Add("@pFEntry", SqlDbType.VarChar).Value = "StockReceiptNo";
-                            cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar).Value = (sender == btnAddReceipt) ? txtEntryNo.Text : transferFinanceYr;
+                            cmdW.Parameters.Add("@pEntryValue", SqlDbType.VarChar).Value = (sender == btnAddReceipt) ? txtEntryNo.Text : receiptEntryNo;
                             cmdW.Parameters.Add("@pLocationId", SqlDbType.SmallInt).Value = toLocationId;
                             cmdW.ExecuteNonQuery();
                         }
@@ -423,7 +423,7 @@ namespace School
                         else
                         {
                             if (sender == btnAddTransfer)
-                                ss = "OK, Stock Transferred & Receipt effected in " + cmbLocationOrTeam.Text + ". Note Down Receipt Ref#: " + transferFinanceYr;
+                                ss = "OK, Stock Transferred & Receipt effected in " + cmbLocationOrTeam.Text + ". Note Down Receipt Ref#: " + receiptEntryNo;
                             else
                                 ss = "OK, Stock Position Changed in both Places";
 
@@ -435,7 +435,7 @@ namespace School
                     {
                         ok = false;
                         trans.Rollback();
-                        if (sender == btnAddReceipt || sender == btnAddTransfer) receiptFinanceYr = "0";
+                        if (sender == btnAddReceipt || sender == btnAddTransfer) receiptSrcId = "0";
                         ++tries;
                         if (tries == 3)
                         {
