@@ -99,7 +99,7 @@ namespace School.Tests
             Assert.Equal(0, Convert.ToInt32(S("SELECT COUNT(*) FROM itemsStock WHERE itemId=" + id + " AND igId=" + group)));
         }
 
-        /// <summary>Issue 39: the sizes fill the size list, not the warranty list; a product with its pack box
+        /// <summary>The sizes fill the size list, not the warranty list; a product with its pack box
         /// emptied is refused with the entries message rather than failing in the click.</summary>
         [Fact]
         public void SizesAreListedAndAnEmptyPackIsRefused()

@@ -420,7 +420,7 @@ namespace School.Tests
             finally { Exec("UPDATE registryTable SET entryValue='0' WHERE fentry='materialIssueOnRequestOnly'"); }
         }
 
-        /// <summary>Issue 39: where issuing goes by request and unapproved requests may be issued, a new issue or
+        /// <summary>Where issuing goes by request and unapproved requests may be issued, a new issue or
         /// return page shows its new Ref#.</summary>
         [Fact]
         public void IssueAndReturnByRequestShowTheirNewRef()
