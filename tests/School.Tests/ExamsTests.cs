@@ -327,6 +327,11 @@ namespace School.Tests
                 Pick(f, "cmbBatch", "2030-31");
                 Pick(f, "cmbSemester", "STD 8X");
                 Assert.Equal(new object[] { "A8" }, Get<ComboBox>(f, "cmbDivision").Items.Cast<object>());
+                // the class picked again still lists its one division once, chosen
+                Pick(f, "cmbSemester", "-Select One-");
+                Pick(f, "cmbSemester", "STD 8X");
+                Assert.Equal(new object[] { "A8" }, Get<ComboBox>(f, "cmbDivision").Items.Cast<object>());
+                Assert.Equal("A8", Get<ComboBox>(f, "cmbDivision").Text);
                 Click(f, "btnSearchTimeTable");
                 var g1 = Get<DataGridView>(f, "g1");
                 Assert.Equal(new[] { "1", "10/06/30", "MATHS8X", "09:30", "12:30", "WRITTEN 8X", "DUTY TEACHER" },
