@@ -1990,11 +1990,11 @@ namespace School
                 {
                     // ss is computed here and never read afterwards.
                     string ss =  txtItemGroup.Text.Equals("") ? txtIgCode.Text : txtItemGroup.Text;
-                    clearControls();
                     // A search runs by name first and by code only if the name is empty. Editing
                     // is turned off because the result spans groups and g1_CellClick ignores
                     // clicks on it.
                     showItems("", txtItemGroup.Text, txtIgCode.Text, false);
+                    clearControls();
                     btAdd.Enabled = false; btChange.Enabled = false; btRemove.Enabled = false;
                 }
                 catch (Exception x)

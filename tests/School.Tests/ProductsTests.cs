@@ -182,6 +182,19 @@ namespace School.Tests
             Assert.Equal(1, Convert.ToInt32(S("SELECT COUNT(*) FROM itemsGroup WHERE itemGroup='PT PULSES'")));
         }
 
+        // A search by code alone lists the categories of that code, not the last list.
+        [Fact]
+        public void CategoryIsFoundByItsCode()
+        {
+            Q("INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) SELECT 'PT MAIZE', 'PM', cyId, 0, 0, 'N' FROM commodities WHERE commodity='PT GROCERY'");
+            var f = fx.Open("ItemGroupManagement", "NA");
+            Pick(f, "cmbCommodity", "PT GROCERY");
+            Get<TextBox>(f, "txtIgCode").Text = "PR";
+            Click(f, "btnRefresh");
+            var g1 = Get<DataGridView>(f, "g1");
+            Assert.Equal(new[] { "PT RICE" }, Enumerable.Range(0, g1.RowCount - 1).Select(i => g1.Rows[i].Cells[3].Value.ToString()));
+        }
+
         int Products(string name)
         {
             Q("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio) SELECT ISNULL(MAX(itemId), 0) + 1, " + group + ", '" + name + "', 0, 1 FROM itemsMaster WHERE igId=" + group);
