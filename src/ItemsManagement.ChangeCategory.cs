@@ -242,6 +242,7 @@ namespace School
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message.ToString());
+                        return;
                     }
                     // All marked rows move inside one transaction, so the commit applies them
                     // together.
