@@ -691,8 +691,11 @@ namespace School
                 // ik.locationId=@pLocId in WHERE drops rows where the left join found no stock row
                 // at this location.
                 sqlStr += " WHERE cm.inventory='Y' AND ik.locationId=@pLocId";
+                if (!cmbCommodity.Text.Equals("-Select One-"))
+                {
                 sqlStr += " AND commodity=@pCommodity";
                 cmdT.Parameters.Add("@pCommodity", SqlDbType.VarChar).Value = cmbCommodity.Text;
+                }
 
                     
                     if (!cmbItemGroup.Text.Equals("-Select One-"))

@@ -263,6 +263,22 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
+        // The product search with the group list left at its placeholder looks in every group.
+        [Fact]
+        public void ProductSearchWithoutAGroupFindsByName()
+        {
+            var f = fx.Open("ItemsSearch", "menu");
+            try
+            {
+                Pick(f, "cmbCommodity", "-Select One-");
+                Text(f, "txtItemName", "IRPEN");
+                Click(f, "btnSearch");
+                var g = Get<DataGridView>(f, "g1");
+                Assert.Equal("IRPEN", Cell(g, RowOf(g, 2, "IRX1"), 4));
+            }
+            finally { f.Close(); }
+        }
+
         // IMWR job 1: the menu modes search sales, purchases (the form sends @pCustomer) and a kind
         // read by a procedure of db/ (transfers); job 2: the PDF of the list.
         [Fact]
