@@ -60,10 +60,8 @@ namespace School
             cmdW.CommandType = CommandType.StoredProcedure;
             dtpFrom.Format = DateTimePickerFormat.Custom;
             dtpFrom.CustomFormat = "dd-MM-yyyy";
-            // Sets the From date to the first day of the current system month. The text is read
-            // back through the dd-MM-yyyy custom format set just above, so the format must be set
-            // first.
-            dtpFrom.Text = "01-" + CModule.systemDate.Month.ToString() + "-" + CModule.systemDate.Year.ToString();
+            // Sets the From date to the first day of the current system month.
+            dtpFrom.Value = new DateTime(CModule.systemDate.Year, CModule.systemDate.Month, 1);
             dtpTo.Format = DateTimePickerFormat.Custom;
             dtpTo.CustomFormat = "dd-MM-yyyy";
             dtpTo.Text = CModule.systemDate.ToLongDateString();

@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static School.Tests.Ui;
@@ -476,7 +478,12 @@ namespace School.Tests
             Exec("INSERT INTO transferMaster (srcId, entryNo, fdate, toLocationId, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9101, 'STR9101', '" + Today + "', 2, 14, 1, 1, 1, 0, 'RPT')");
             Exec("INSERT INTO transferSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9101, 1, 3, " + group + ", 7, 2, 1, " + batch + ", 0)");
             foreach (var n in new[] { "TransferReport.pdf", "TransferReportSub.pdf", "StockTransfer_Report.xls" }) File.Delete(Media + n);
-            var f = fx.Open("StockTransferReport", "transfer");
+            // Opened where dates are written month first, the From date is still this month's first day.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Form f;
+            try { f = fx.Open("StockTransferReport", "transfer"); } finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(new DateTime(CModule.systemDate.Year, CModule.systemDate.Month, 1), Get<DateTimePicker>(f, "dtpFrom").Value.Date);
             Text(f, "txtEntryNo", "STR9101");
             Click(f, "btnSearchTransfer");
             Assert.Equal("STR9101", Cell(Get<DataGridView>(f, "g1"), 0, 2));
