@@ -149,6 +149,7 @@ namespace School
                     ti = new System.Globalization.CultureInfo("en-us", false).TextInfo;
                     // When ruRatio is neither 1 nor skh the unit shows its ratio, e.g. pUnit
                     // "STRIP" with ruRatio 10 shows "Strip/10".
+                    uStr = "";
                     if (int.Parse(r["ruRatio"].ToString()) != 1 && int.Parse(r["ruRatio"].ToString()) != skh)
                         uStr = "/" + r["ruRatio"].ToString();
                     // lvwDetails_KeyPress reads these by position (1 cyCode, 2 ItemId, 3 IgId, 4

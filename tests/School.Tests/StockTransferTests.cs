@@ -81,6 +81,11 @@ namespace School.Tests
             Pick(f, "cmbLocationOrTeam", "BRANCH ST");
             Text(f, "txtEntryNo", "STI9201");
             CellClick(f, "g1", "g1_CellClick", 0, 2);
+            // The group code and Enter list its products; a pack's "/ratio" stays on its own unit.
+            Exec("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, makerId, pr) VALUES (4, " + group + ", 'ALUMINIUM CABLE', 0, 10, 0, 2)");
+            Text(f, "txtIc", "CB");
+            Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+            Assert.Equal(new[] { "/10", "" }, Get<ListView>(f, "lvwDetails").Items.Cast<ListViewItem>().Select(i => i.SubItems[8].Text));
             // A code typed and left without the list fills the row's product and unit.
             Text(f, "txtIc", "CB3");
             Call(f, "txtIc_Leave", Get<TextBox>(f, "txtIc"), EventArgs.Empty);
