@@ -439,7 +439,7 @@ namespace School
                             // Any other start date is set back to the first day of its month, for
                             // example 17 March becomes 1 March.
                             if (dtpFrom.Value.Day > 1)
-                                dtpFrom.Text = "01-" + dtpFrom.Value.Month.ToString() + "-" + dtpFrom.Value.Year.ToString();
+                                dtpFrom.Value = new DateTime(dtpFrom.Value.Year, dtpFrom.Value.Month, 1);
                         }
                         // Changing the start always sets the end to the last day of the financial
                         // year.
@@ -489,7 +489,7 @@ namespace School
                         else
                         {
                             if (dtpFrom7.Value.Day > 1)
-                                dtpFrom7.Text = "01-" + dtpFrom7.Value.Month.ToString() + "-" + dtpFrom7.Value.Year.ToString();
+                                dtpFrom7.Value = new DateTime(dtpFrom7.Value.Year, dtpFrom7.Value.Month, 1);
                         }
                         dtpTo7.Text = (CModule.beginFinYear.AddYears(1).AddDays(-1)).ToShortDateString();
                         formLoaded = true;

@@ -610,9 +610,8 @@ namespace School
                             {
                                 if (dtpFrom.Value.Day > 1)
                                 {
-                                    // Built as day-month-year text. It relies on the current
-                                    // culture reading it in that order.
-                                    dtpFrom.Text = "01-" + dtpFrom.Value.Month.ToString() + "-" + dtpFrom.Value.Year.ToString();
+                                    // Moves the From date to the first of its month.
+                                    dtpFrom.Value = new DateTime(dtpFrom.Value.Year, dtpFrom.Value.Month, 1);
                                 }
                             }
                         }
@@ -676,9 +675,8 @@ namespace School
                             {
                                 if (dtpFrom3.Value.Day > 1)
                                 {
-                                    // Moves the From date to the first of its month, built in
-                                    // day-month-year order.
-                                    dtpFrom3.Text = "01-" + dtpFrom3.Value.Month.ToString() + "-" + dtpFrom3.Value.Year.ToString();
+                                    // Moves the From date to the first of its month.
+                                    dtpFrom3.Value = new DateTime(dtpFrom3.Value.Year, dtpFrom3.Value.Month, 1);
                                 }
                             }
                         }

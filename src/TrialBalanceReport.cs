@@ -1118,7 +1118,7 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
 
  private void dtpFrom_ValueChanged(object sender, EventArgs e)
  {
-     // One handler serves both pickers. formLoaded is cleared while the handler sets Text itself,
+     // One handler serves both pickers. formLoaded is cleared while the handler sets them itself,
      // so those changes do not re-enter it.
      if (formLoaded)
      {
@@ -1141,7 +1141,7 @@ string s2=(error101.ToString().Contains("privilege"))?s101:error101.Message.ToSt
                      }
                      else if (dtpFrom.Value.Day > 1)
                      {
-                         dtpFrom.Text = "01-" + dtpFrom.Value.Month.ToString() + "-" + dtpFrom.Value.Year.ToString();
+                         dtpFrom.Value = new DateTime(dtpFrom.Value.Year, dtpFrom.Value.Month, 1);
                      }
                  }
                  dtpTo.Text = CModule.beginFinYear.AddYears(1).AddDays(-1).ToShortDateString();

@@ -325,6 +325,12 @@ namespace School.Tests
             Assert.Equal("GRAND TOTAL", Get<DataGridView>(f, "g1").Rows[Get<DataGridView>(f, "g1").RowCount - 2].Cells[1].Value);
             Assert.Equal("1700", S("SELECT closingBalance FROM accounts WHERE account='ADMT CASH BOX'"));
             Assert.Equal("2;12", S("SELECT CONVERT(varchar,balanceType)+';'+CONVERT(varchar,mainHeadId) FROM accounts WHERE account='ADMT ADVANCE'"));
+            // A From date picked where dates are written month first still moves to the 1st of its own month.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { Get<DateTimePicker>(f, "dtpFrom").Value = CModule.beginFinYear.AddMonths(1).AddDays(16); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(CModule.beginFinYear.AddMonths(1), Get<DateTimePicker>(f, "dtpFrom").Value);
             f.Close();
         }
 
