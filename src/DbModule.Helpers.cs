@@ -392,9 +392,9 @@ namespace School {
     gCurrency = getSingleFieldT("registryTable", "entryValue", "fentry='currency'");
     dfLocation = getSingleFieldT("locationMaster", "location", "locationId=1");
     pdfFontName = "BaseFont." + getSingleFieldT("registryTable", "entryValue", "fentry='pdfFontName'");
-    CModule.beginFinYear = DateTime.Parse("01-04-" + z.Substring(0, 4));
+    CModule.beginFinYear = new DateTime(int.Parse(z.Substring(0, 4)), 4, 1);
     string osbcdate = getSingleFieldT("registryTable", "entryValue", "fentry='osbalancecutoffdate'");
-    try { CModule.cutoffdate = DateTime.Parse(osbcdate.Substring(0, 2) + "-" + osbcdate.Substring(3, 2) + "-" + osbcdate.Substring(6, 4)); }
+    try { CModule.cutoffdate = new DateTime(int.Parse(osbcdate.Substring(6, 4)), int.Parse(osbcdate.Substring(3, 2)), int.Parse(osbcdate.Substring(0, 2))); }
     catch (Exception) { MessageBox.Show("Cut-off-Date Error..[see Voucher Entries->A/c Settings]", "[Contact Admin]", MessageBoxButtons.OK, MessageBoxIcon.Error); }
    }
    catch (Exception) { }
