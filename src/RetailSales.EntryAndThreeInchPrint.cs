@@ -428,7 +428,7 @@ namespace School
 
         /// <summary>
         /// Draws one receipt page on 3-inch paper. Line positions run from x=20 to x=285. Any
-        /// exception stops drawing for the rest of the page without a message.
+        /// exception stops drawing for the rest of the page and its message is shown.
         /// </summary>
         private void PrintIn3Inch_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -694,8 +694,9 @@ namespace School
                 // reset somewhere else.
                 pageNumber++;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 

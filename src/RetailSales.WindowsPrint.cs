@@ -7,9 +7,9 @@ namespace School
         /// <summary>
         /// Draws one bill page from the grid g1, the form's text boxes, app settings and values
         /// looked up through cmdR. It always ends with HasMorePages set to false, so a bill prints
-        /// on a single page no matter how many rows it has. Any exception is swallowed by the empty
-        /// catch, so a missing setting or an unparsable cell stops drawing at that point and the
-        /// page comes out partly drawn, with no message.
+        /// on a single page no matter how many rows it has. Any exception, such as a missing setting
+        /// or an unparsable cell, stops drawing at that point and its message is shown, so the
+        /// page comes out partly drawn.
         /// </summary>
         private void winPrint_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
@@ -909,8 +909,9 @@ namespace School
                 e.HasMorePages = false;
                 pageNumber += 1;
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
             }
         }
     }
