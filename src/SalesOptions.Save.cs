@@ -98,8 +98,8 @@ namespace School
             #region "AppSettings Update"
 
             // The app-setting writes are not part of the database transaction; they run once the
-            // update above has committed. Any exception in this block is swallowed, which leaves
-            // the settings partly saved with no message.
+            // update above has committed. An exception in this block shows its message, and the
+            // settings written before it stay saved.
             try
             {
                 entryValue = chkShowTaxRate.Checked ? "1" : "0";
@@ -268,9 +268,9 @@ namespace School
 
                 MessageBox.Show("OK..");
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                MessageBox.Show(exc.Message.ToString());
             }
 
 

@@ -105,6 +105,16 @@ namespace School.Tests
         }
 
         [Fact]
+        public void Ok_reports_a_printer_batch_file_it_cannot_write()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "pbat.bat"));   // taken by a folder
+            var f = fx.Open("SalesOptions", "menu");
+            Get<TextBox>(f, "txtPrinterPort").Text = "LPT2";
+            Get<Button>(f, "cmdOk").PerformClick();
+            Assert.Contains("pbat.bat", fx.Messages.Single());
+        }
+
+        [Fact]
         public void Ok_with_media_and_port_unchanged_leaves_pbat_alone()
         {
             var f = fx.Open("SalesOptions", "menu");
