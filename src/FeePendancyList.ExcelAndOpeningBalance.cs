@@ -530,6 +530,7 @@ namespace School
                 if (e.RowIndex >= 0 && e.RowIndex < g5.RowCount - 1 && !g5.CurrentRow.Cells[pd5].Value.ToString().Equals("Y"))
                 {
                     lblStudent5.Text = g5.CurrentRow.Cells[st5].Value.ToString();
+                    lblStudent5.Tag = g5.CurrentRow;
                     txtDetails5.Text = g5.CurrentRow.Cells[od5].Value.ToString();
                     txtDetails52.Text = g5.CurrentRow.Cells[ed5].Value.ToString();
                     txtAmount5.Text = g5.CurrentRow.Cells[oa5].Value.ToString();
@@ -605,6 +606,7 @@ namespace School
         {
             string d = "";
             string cm = CModule.dateTimeId();
+            DataGridViewRow row = (DataGridViewRow)lblStudent5.Tag ?? g5.CurrentRow;
             try
             {
                 // Only the edited columns are changed; the original details and amount stay as
@@ -616,15 +618,16 @@ namespace School
                 cmdT.Parameters.AddWithValue("@pAmount", txtAmount52.Text);
                 cmdT.Parameters.AddWithValue("@pUserId", DbModule.loginUserId);
                 cmdT.Parameters.AddWithValue("@pDateId", cm);
-                // The student id comes from the hidden first column of the selected row. Saving
-                // while the total row is selected sends a null id, which matches no student.
-                cmdT.Parameters.AddWithValue("@pStudId", g5.CurrentRow.Cells[sd5].Value.ToString());
+                // The student id comes from the hidden first column of the row last loaded into
+                // the fields (the selected row until one is loaded); clicking a settled or the
+                // total row loads nothing, so the fields' student is still the one saved.
+                cmdT.Parameters.AddWithValue("@pStudId", row.Cells[sd5].Value.ToString());
                 cmdT.ExecuteNonQuery();
                 cmdT.Parameters.Clear();
                 // The grid is updated in place, so the totals row is not recalculated until the
                 // next search.
-                g5.CurrentRow.Cells[ed5].Value = txtDetails52.Text;
-                g5.CurrentRow.Cells[ea5].Value = txtAmount52.Text;
+                row.Cells[ed5].Value = txtDetails52.Text;
+                row.Cells[ea5].Value = txtAmount52.Text;
                 MessageBox.Show("OK..");
             }
             catch (Exception err)

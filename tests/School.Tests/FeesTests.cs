@@ -390,6 +390,56 @@ namespace School.Tests
             f.Close();
         }
 
+        static bool busSeeded;
+
+        // The class FB STD1 (IR COURSE, IR-2031) whose Others instalments 1 and 2 (200, 100) are both
+        // due; its student FA CAT shares the bus FP BUS 1 with FP ANN (one instalment due in FP STD1)
+        // and has 40 carried over, and FA DAN's carried-over balance is settled.
+        static void SeedBus()
+        {
+            SeedRates();
+            if (busSeeded) return;
+            busSeeded = true;
+            AppFixture.Query(
+                "SET IDENTITY_INSERT buses ON;INSERT INTO buses (busId, busNo) VALUES (961, 'FP BUS 1');SET IDENTITY_INSERT buses OFF;" +
+                "SET IDENTITY_INSERT semesterNames ON;INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (9751, 'FB STD1', 'FB1', 9, 9751, 9731, 9731);SET IDENTITY_INSERT semesterNames OFF;" +
+                "SET IDENTITY_INSERT semesterMaster ON;INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (9751, 9751, 9731, 9731, '2030-06-01', '2031-03-31', 40, 2, 0);SET IDENTITY_INSERT semesterMaster OFF;" +
+                "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9751, 9751, 1, 6, '2020-01-01');" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9752, 9751, 2, 6, '2020-02-01');SET IDENTITY_INSERT semFeeMaster OFF;" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9751, 9701, 200);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9752, 9701, 100);" +
+                "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId, busId) VALUES (9751, 'FB961', 'FA CAT', 'F', 9751, 9741, 9751, 1, 961);" +
+                "INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) VALUES (9752, 'FB962', 'FA DAN', 'M', 9751, 9741, 9751, 1);SET IDENTITY_INSERT studentMaster OFF;" +
+                "UPDATE studentMaster SET busId=961 WHERE studId=9701;" +
+                "INSERT INTO studentObSub (studId, particulars, amount, particulars2, amount2, paid) VALUES (9751, 'FB DUES', 40, 'FB DUES', 40, 'N');" +
+                "INSERT INTO studentObSub (studId, particulars, amount, particulars2, amount2, paid) VALUES (9752, 'FB PAID', 25, 'FB PAID', 25, 'Y');" +
+                "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (9751, 9751, 9751, 9741, 1, 2, 'Y', 0, 100);" +
+                "INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (9752, 9752, 9751, 9741, 2, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
+        }
+
+        // FeePendancyList job 16: a settled row clicked after a student is loaded loads nothing, so OK
+        // saves the loaded student's edited balance, not onto the settled student.
+        [Fact]
+        public void PreviousYearBalanceSavedForTheLoadedStudent()
+        {
+            SeedBus();
+            var f = fx.Open("FeePendancyList", "menu");
+            Tab(f, "tabPage5");
+            Pick(f, "cmbCourse5", "IR COURSE");
+            Pick(f, "cmbBatch5", "IR-2031");
+            Pick(f, "cmbSemester5", "FB STD1");
+            Click(f, "btnSearch5");
+            CellClick(f, "g5", "g5_CellClick", 0, 2);
+            Text(f, "txtDetails52", "FB DUES LESS");
+            Text(f, "txtAmount52", "30.00");
+            CellClick(f, "g5", "g5_CellClick", 1, 2);
+            Click(f, "btnOK5");
+            string Saved(int id) => S("SELECT particulars2 + '|' + CONVERT(varchar, CAST(amount2 AS DECIMAL(9,2))) FROM studentObSub WHERE studId=" + id);
+            Assert.Equal("FB DUES LESS|30.00", Saved(9751));
+            Assert.Equal("FB PAID|25.00", Saved(9752));
+            Assert.Equal("FB PAID", Cell(Get<DataGridView>(f, "g5"), 1, 6));
+            f.Close();
+        }
+
         // Issue 33: fee rates entered (InstallmentRates) and fees collected (FeeCollection).
         static bool ratesSeeded;
 
