@@ -25,7 +25,7 @@ namespace School
             DataGridViewRow r;
             string[] vInstalment2nd, students;
 
-            string studId = "", smId = "0", paidUpto = "0", am_Id = "0";
+            string studId = "", smId = "0", studSmId = "0", paidUpto = "0", am_Id = "0";
             float totalDue = 0, totalPaid = 0, totalLess = 0, inst_totalDue = 0, balance = 0;
             float prevTotalDue = 0, prevTotalPaid = 0, prevTotalLess = 0;
             float finalTotalClass, finalTotalPaid, finalTotalLess, finalBalance;
@@ -177,7 +177,7 @@ namespace School
                             inst_totalDue = 0;
 
                             studId = dt[i].Rows[j1]["studId"].ToString();
-                            smId = dt[i].Rows[j1]["smId"].ToString();
+                            studSmId = dt[i].Rows[j1]["smId"].ToString();
                             paidUpto = dt[i].Rows[j1]["paidUpto"].ToString();
                             am_Id = dt[i].Rows[j1]["amId"].ToString();
                             newAdm = (dt[i].Rows[j1]["newAdmn"].ToString().Equals("Y")) ? true : false;
@@ -199,7 +199,7 @@ namespace School
                                 cmdR.CommandText = "get_prev_year_transfered_balance";
                                 cmdR.Parameters.Clear();
                                 cmdR.Parameters.Add("@pStudId", SqlDbType.Int).Value = studId;
-                                cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = smId;
+                                cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = studSmId;
                                 cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = typeId[i];
 
                                 Dr = cmdR.ExecuteReader();
@@ -222,7 +222,7 @@ namespace School
                             cmdR.CommandText = "fee_due_on_amId_instalment_feeType_feeId";
                             cmdR.Parameters.Clear();
                             cmdR.Parameters.Add("@pAmId", SqlDbType.Int).Value = am_Id;
-                            cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = smId;
+                            cmdR.Parameters.Add("@pSmId", SqlDbType.SmallInt).Value = studSmId;
                             cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = typeId[i];
                             // Instalment and fee id are filled in per loop; they are set below by
                             // position, so they must stay the 4th and 5th parameters.

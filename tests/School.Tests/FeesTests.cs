@@ -416,6 +416,25 @@ namespace School.Tests
                 "INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (9752, 9752, 9751, 9741, 2, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
         }
 
+        // FeePendancyList job 3 by bus: the bus picked with the Van fee, then all fee types listed. Every
+        // pass takes the instalments due from the list's class (none for a bus alone), so FA CAT gets
+        // no Others instalments counted by FP ANN's class, the last student of the pass before.
+        [Fact]
+        public void BusListOfAllFeeTypes()
+        {
+            SeedBus();
+            var f = fx.Open("FeePendancyList", "menu");
+            var ft = Get<ComboBox>(f, "cmbFeeType");
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "Van");
+            Pick(f, "cmbBusNo", "FP BUS 1");
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(d => d.dataField == "[ALL]");
+            Click(f, "btnSearchAll");
+            var g = Get<DataGridView>(f, "g1");
+            Assert.Equal("FA CAT [FB STD1]|FP ANN [FP STD1]", Cell(g, 0, 4) + "|" + Cell(g, 1, 4));
+            Assert.Equal("0.00|", Cell(g, 0, 8) + "|" + Cell(g, 0, 16));
+            f.Close();
+        }
+
         // FeePendancyList job 16: a settled row clicked after a student is loaded loads nothing, so OK
         // saves the loaded student's edited balance, not onto the settled student.
         [Fact]
