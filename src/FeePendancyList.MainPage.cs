@@ -399,7 +399,7 @@ namespace School
                 // Transfer is allowed only for the all-types view and only for login user id 1.
                 btnTransfer.Enabled = (cmbFeeType.Text.Equals("[ALL]") && DbModule.loginUserId == 1) ? true : false;
       }
-            catch (Exception ex) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -458,7 +458,7 @@ namespace School
                     tabMain3.Controls.Add(g33, 0, 1);
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
         }
     }

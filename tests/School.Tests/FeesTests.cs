@@ -390,6 +390,21 @@ namespace School.Tests
             f.Close();
         }
 
+        // FeePendancyList job 13 by year: a year with no classes yet is told, not left an empty list.
+        [Fact]
+        public void MonthlyBreakupOfAYearWithoutClassesIsTold()
+        {
+            SeedFees();
+            AppFixture.Query("IF NOT EXISTS (SELECT 1 FROM batchMaster WHERE batchName='FP-2032') INSERT INTO batchMaster (batchName, dateFrom, dateTo, displayOrder) VALUES ('FP-2032', '2031-06-01', '2032-03-31', 9)");
+            var f = ClassOnTab("3");
+            Pick(f, "cmbSemester3", "-Select One-");
+            Pick(f, "cmbBatch3", "FP-2032");
+            fx.Messages.Clear();
+            Click(f, "btnSearchAll3");
+            Assert.Contains(fx.Messages, m => m.StartsWith("Error: "));
+            f.Close();
+        }
+
         static bool busSeeded;
 
         // The class FB STD1 (IR COURSE, IR-2031) whose Others instalments 1 and 2 (200, 100) are both
