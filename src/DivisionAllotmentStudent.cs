@@ -132,7 +132,15 @@ namespace School
                     cmdR.CommandText = "check_permission_on_userId_permission";
                     cmdR.Parameters.Add("@pUserId", SqlDbType.Int).Value = DbModule.loginUserId;
                     cmdR.Parameters.Add("@pPermission", SqlDbType.VarChar).Value = "STUDENT MODULE";
-                    cmdR.ExecuteScalar().ToString();
+                    if (cmdR.ExecuteScalar().ToString().Equals("0"))
+                    {
+                        mainPgbar.Visible = false;
+                        MessageBox.Show("No Permission for STUDENT MODULE..", "Access Denied!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        // Closed once Load has returned: a child closed within its own Load makes the
+                        // MDI Show fail.
+                        this.BeginInvoke(new MethodInvoker(this.Close));
+                        return;
+                    }
                 }
 
                 // All settings come from the same procedure. Only the value of parameter 0 changes

@@ -372,6 +372,23 @@ namespace School.Tests
             f.Close();
         }
 
+        // DivisionAllotment: a user without the STUDENT MODULE permission (staff, who has the students
+        // menu) is refused and the page closes.
+        [Fact]
+        public void AllotmentRefusedWithoutStudentModule()
+        {
+            short user = DbModule.loginUserId;
+            try
+            {
+                DbModule.loginUserId = 3;
+                fx.Messages.Clear();
+                var f = fx.Open("DivisionAllotment", "normal");
+                Assert.Contains("No Permission for STUDENT MODULE..", fx.Messages);
+                Assert.True(f.IsDisposed);
+            }
+            finally { DbModule.loginUserId = user; }
+        }
+
         // DivisionAllotment job 12: fee collection, the division page (Tag "dvn") and the class's
         // student reports (Tag class + ";inner") open modally from the allotment and close.
         [Fact]
