@@ -539,6 +539,7 @@ namespace School
                     dr.Close();
             }
 
+            searchActive = false;
             formLoaded = true;
             mainPgbar.Visible = false;
         }

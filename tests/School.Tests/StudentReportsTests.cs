@@ -210,6 +210,10 @@ namespace School.Tests
             Assert.Contains(fx.Messages, m => m.Contains("3 Entries Saved"));
             Assert.Equal("1 1", S("SELECT CONVERT(varchar, COUNT(*)) FROM studAttendanceMaster WHERE fdate='2026-07-02'") + " " +
                 S("SELECT CONVERT(varchar, COUNT(*)) FROM studAttendanceMaster WHERE fdate='2026-07-06'"));
+            // After the reopened register, a class picked again fills in its batch.
+            Click(f, "btnClear");
+            Pick(f, "cmbSemester", "STD 5");
+            Assert.Equal("2026-27", Get<ComboBox>(f, "cmbBatch").Text);
             f.Close();
         }
 
