@@ -327,10 +327,10 @@ namespace School {
             SqlDataAdapter dad = new SqlDataAdapter();
             DataSet dst = new DataSet();
             try {
-                // Refreshes the grid after a removal using fixed pixel widths. Unlike the block
-                // handler, it adds no parameters to the command before filling.
+                // Refreshes the grid for the chosen block using fixed pixel widths.
                 cmdR.CommandText = "select_room_on_block";
                 cmdR.Parameters.Clear();
+                cmdR.Parameters.Add("@pBlock", SqlDbType.VarChar).Value = cmbBlock.Text;
                 dad.SelectCommand = cmdR;
                 dad.Fill(dst);
                 g1.DataSource = dst.Tables[0];
