@@ -67,7 +67,7 @@ namespace School
                 regKey.SetValue("sLongDate", "dddd,MMMM dd,yyyy");
 
                 // Each step overwrites the status, so only the last step's result is returned; an
-                // exception in any step skips the rest and returns the last value set.
+                // exception in any step skips the rest and returns "Q" with its message.
                 connection = configureDatabase();
                 connection = configureDatabase2();
                 connection = configureDatabase3();
@@ -75,8 +75,10 @@ namespace School
                 connection = configureDatabase33();
                 connection = configureDatabase4();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // "C" stays when no connection was made; past that the failure is told as "Q".
+                if (!connection.Equals("C")) connection = "Q" + ex.Message.ToString();
             }
             return connection;
         }

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace School.Tests
@@ -22,6 +23,15 @@ namespace School.Tests
             Assert.Equal("Y", DbModule.configureDatabase4());
             Assert.Equal(0, AppFixture.Scalar("select count(*) from configureDatabaseErrMsg"));
             Assert.Equal("1", AppFixture.Scalar("select entryValue from registryTable where fentry='billPdfPrintOK'"));
+        }
+
+        [Fact]
+        public void A_start_that_cannot_set_the_date_format_tells_why()
+        {
+            // connect() writes the date formats under this key before the upgrade steps.
+            Registry.CurrentUser.DeleteSubKeyTree(@"Control Panel\International");
+            try { Assert.StartsWith("Q", DbModule.connect()); }
+            finally { Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close(); }
         }
 
         [Fact]
