@@ -135,7 +135,7 @@ namespace School
                     if (cmdR.ExecuteScalar().ToString().Equals("0"))
                     {
                         mainPgbar.Visible = false;
-                        MessageBox.Show("No Permission for STUDENT MODULE..", "Access Denied!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("YOU ARE NOT AUTHORISED TO THIS PAGE", "Access Denied", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         // Closed once Load has returned: a child closed within its own Load makes the
                         // MDI Show fail.
                         this.BeginInvoke(new MethodInvoker(this.Close));

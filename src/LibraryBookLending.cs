@@ -59,6 +59,14 @@ namespace School
                     cmdR.Parameters.Add("@pPermission", SqlDbType.VarChar).Value = "LIBRARY MODULE";
 
                     string CanAccess = cmdR.ExecuteScalar().ToString();
+                    if (CanAccess.Equals("0"))
+                    {
+                        MessageBox.Show("YOU ARE NOT AUTHORISED TO THIS PAGE", "Access Denied", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        // Closed once Load has returned: a child closed within its own Load makes the
+                        // MDI Show fail.
+                        this.BeginInvoke(new MethodInvoker(this.Close));
+                        return;
+                    }
 
                 }
 

@@ -383,7 +383,7 @@ namespace School.Tests
                 DbModule.loginUserId = 3;
                 fx.Messages.Clear();
                 var f = fx.Open("DivisionAllotment", "normal");
-                Assert.Contains("No Permission for STUDENT MODULE..", fx.Messages);
+                Assert.Contains("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages);
                 Assert.True(f.IsDisposed);
             }
             finally { DbModule.loginUserId = user; }

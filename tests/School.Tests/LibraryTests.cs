@@ -51,6 +51,22 @@ namespace School.Tests
             Application.DoEvents();
         }
 
+        // Lending: a user without the LIBRARY MODULE permission (staff) is refused and the page closes.
+        [Fact]
+        public void LendingRefusedWithoutLibraryModule()
+        {
+            short user = DbModule.loginUserId;
+            try
+            {
+                DbModule.loginUserId = 3;
+                fx.Messages.Clear();
+                var f = fx.Open("LibraryBookLending", "lending");
+                Assert.Contains("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages);
+                Assert.True(f.IsDisposed);
+            }
+            finally { DbModule.loginUserId = user; }
+        }
+
         // Lending job 1: the two menu modes.
         [Fact]
         public void LendingLoadsByMode()
