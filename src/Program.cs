@@ -11,7 +11,7 @@ namespace School
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // "C": no connection; "Y": every upgrade step ran; "D" or "Q<message>": a step failed.
+            // "C": no connection; "Y": every upgrade step ran; "Q<message>": a step failed.
             string status = DbModule.connect();
             if (status.Equals("C"))
             {
