@@ -567,8 +567,8 @@ namespace School
                     DataItem m = (DataItem)cmbMonth3.SelectedItem;
                     string mth = m.idField.ToString();
                     // Builds the first day of the chosen month. For example, month 3 and year 2024
-                    // give 01-3-2024, and toDate is then 31 Mar 2024.
-                    cd = DateTime.Parse("01-" + mth + "-" + nudYear3.Value.ToString());
+                    // give 1 Mar 2024, and toDate is then 31 Mar 2024.
+                    cd = new DateTime((int)nudYear3.Value, int.Parse(mth), 1);
                     fromDate = cd;
                     toDate = fromDate.AddMonths(1).AddDays(-1);
 
