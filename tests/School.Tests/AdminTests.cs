@@ -326,10 +326,7 @@ namespace School.Tests
             Assert.Equal("1700", S("SELECT closingBalance FROM accounts WHERE account='ADMT CASH BOX'"));
             Assert.Equal("2;12", S("SELECT CONVERT(varchar,balanceType)+';'+CONVERT(varchar,mainHeadId) FROM accounts WHERE account='ADMT ADVANCE'"));
             // A From date picked where dates are written month first still moves to the 1st of its own month.
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-            try { Get<DateTimePicker>(f, "dtpFrom").Value = CModule.beginFinYear.AddMonths(1).AddDays(16); }
-            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            MonthFirst(() => Get<DateTimePicker>(f, "dtpFrom").Value = CModule.beginFinYear.AddMonths(1).AddDays(16));
             Assert.Equal(CModule.beginFinYear.AddMonths(1), Get<DateTimePicker>(f, "dtpFrom").Value);
             f.Close();
         }

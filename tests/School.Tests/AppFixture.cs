@@ -116,6 +116,15 @@ namespace School.Tests
             return f;
         }
 
+        /// <summary>Opens a form as Open does, with another user logged in; the user before is put back.</summary>
+        public Form OpenAs(short user, string className, string mode)
+        {
+            short before = DbModule.loginUserId;
+            DbModule.loginUserId = user;
+            try { return Open(className, mode); }
+            finally { DbModule.loginUserId = before; }
+        }
+
         /// <summary>Rows the stand-in holds, read on a connection of the test's own.</summary>
         public static DataTable Query(string sql)
         {

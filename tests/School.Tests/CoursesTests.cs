@@ -377,16 +377,10 @@ namespace School.Tests
         [Fact]
         public void AllotmentRefusedWithoutStudentModule()
         {
-            short user = DbModule.loginUserId;
-            try
-            {
-                DbModule.loginUserId = 3;
-                fx.Messages.Clear();
-                var f = fx.Open("DivisionAllotment", "normal");
-                Assert.Contains("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages);
-                Assert.True(f.IsDisposed);
-            }
-            finally { DbModule.loginUserId = user; }
+            fx.Messages.Clear();
+            var f = fx.OpenAs(3, "DivisionAllotment", "normal");
+            Assert.Contains("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages);
+            Assert.True(f.IsDisposed);
         }
 
         // DivisionAllotment job 12: fee collection, the division page (Tag "dvn") and the class's

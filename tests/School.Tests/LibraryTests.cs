@@ -55,16 +55,10 @@ namespace School.Tests
         [Fact]
         public void LendingRefusedWithoutLibraryModule()
         {
-            short user = DbModule.loginUserId;
-            try
-            {
-                DbModule.loginUserId = 3;
-                fx.Messages.Clear();
-                var f = fx.Open("LibraryBookLending", "lending");
-                Assert.Contains("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages);
-                Assert.True(f.IsDisposed);
-            }
-            finally { DbModule.loginUserId = user; }
+            fx.Messages.Clear();
+            var f = fx.OpenAs(3, "LibraryBookLending", "lending");
+            Assert.Contains("YOU ARE NOT AUTHORISED TO THIS PAGE", fx.Messages);
+            Assert.True(f.IsDisposed);
         }
 
         // Lending job 1: the two menu modes.

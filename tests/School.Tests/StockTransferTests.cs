@@ -1,9 +1,7 @@
 using System;
 using System.Configuration;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static School.Tests.Ui;
@@ -484,10 +482,8 @@ namespace School.Tests
             Exec("INSERT INTO transferSub (srcId, slNo, itemId, igId, quantity, rate, locationId, batchId, duration) VALUES (9101, 1, 3, " + group + ", 7, 2, 1, " + batch + ", 0)");
             foreach (var n in new[] { "TransferReport.pdf", "TransferReportSub.pdf", "StockTransfer_Report.xls" }) File.Delete(Media + n);
             // Opened where dates are written month first, the From date is still this month's first day.
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            Form f;
-            try { f = fx.Open("StockTransferReport", "transfer"); } finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Form f = null;
+            MonthFirst(() => f = fx.Open("StockTransferReport", "transfer"));
             Assert.Equal(new DateTime(CModule.systemDate.Year, CModule.systemDate.Month, 1), Get<DateTimePicker>(f, "dtpFrom").Value.Date);
             Text(f, "txtEntryNo", "STR9101");
             Click(f, "btnSearchTransfer");

@@ -373,10 +373,7 @@ namespace School.Tests
             SeedEmployee();
             var f = fx.Open("StudAttendanceRr", "NA");
             // Searched where dates are written month first, the register is still this month's.
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-            try { Click(f, "btnSearch3"); }
-            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            MonthFirst(() => Click(f, "btnSearch3"));
             var row = Get<DataGridView>(f, "g3").Rows.Cast<DataGridViewRow>().First(r => ("" + r.Cells[2].Value).StartsWith("RR KUMAR"));
             Assert.Equal("1.5", row.Cells[3].Value);
             Assert.Equal("P M A", row.Cells[4].Value + " " + row.Cells[5].Value + " " + row.Cells[6].Value);

@@ -31,6 +31,15 @@ namespace School.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Runs a step where dates are written month first (en-US), as on such a machine.</summary>
+        public static void MonthFirst(Action step)
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { step(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         public static void Text(Form f, string control, string text) { Get<Control>(f, control).Text = text; Application.DoEvents(); }
 
         public static void Pick(Form f, string combo, string text) { Get<ComboBox>(f, combo).Text = text; Application.DoEvents(); }
