@@ -160,8 +160,7 @@ namespace School
                             actCode = DbModule.getSingleFieldT("accounts", "accId", "account='" + cmbFeeViaAc.Text.Replace("'", "''") + "'");
                         
                         // The parsed result is discarded, so this line only fails when the setting
-                        // is missing or not numeric. Any failure in this block is ignored and
-                        // saving goes on with defaults.
+                        // is not numeric. Any failure in this block is shown and stops the save.
                         int.Parse(DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='printContinously'"));
                         cashActId = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='cashDiscountAllowedId'");
                         salesId = DbModule.getSingleFieldT("registryTable", "entryValue", "fentry='salesAccId'");
@@ -180,8 +179,8 @@ namespace School
                         // below 2. For any other buyer account, an overpayment is recorded in
                         // full.
                         rc = txtCurrency.Text;
-                        // float.Parse throws on empty or non-numeric text. Inside this outer try,
-                        // that ends the save silently with nothing written.
+                        // float.Parse throws on empty or non-numeric text. That is shown and ends
+                        // the save with nothing written.
                         if (salAccId < 2 && float.Parse(txtCurrency.Text) > float.Parse(lblGrandTotal.Text))
                         {
                             rc = lblGrandTotal.Text;
@@ -217,7 +216,11 @@ namespace School
                             gr.Cells[xnh].Value = cmdR.ExecuteScalar(); mainPgbar.Value = 120;
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message.ToString());
+                        return;
+                    }
 
                     mainPgbar.Maximum = j * 2 + 200; mainPgbar.Visible = true;
                      int k = 1;
