@@ -495,8 +495,7 @@ namespace School
                             e.Graphics.DrawString(text, printFont, System.Drawing.Brushes.Black, x, g);
                         }
                         // The rate and amount columns print only when btnBundleSearch.Tag is "1".
-                        // On 3- and 4-inch paper, g also advances only inside that branch. With
-                        // Tag other than "1", every row is drawn on the same line.
+                        // The row advance below does not depend on the Tag.
                         if (btnBundleSearch.Tag.ToString().Equals("1"))
                         {
                             x = dnW;
@@ -511,8 +510,8 @@ namespace School
                             x = batchW;
                             x = x + CModule.rjjw(text, totalWidthw, printFont, e.Graphics);
                             e.Graphics.DrawString(text, printFont, System.Drawing.Brushes.Black, x, g);
-                            g += 20;
                         }
+                        g += 20;
                     }
                     else if (paperSize.Equals("4Inch"))
                     {
@@ -549,8 +548,8 @@ namespace School
                             x = qtyW;
                             x = x + CModule.rjjw(text, totalWidthw, printFont, e.Graphics);
                             e.Graphics.DrawString(text, printFont, System.Drawing.Brushes.Black, x, g);
-                            g += 20;
                         }
+                        g += 20;
                     }
                     else if (paperSize.Equals("7Inch"))
                     {
@@ -618,8 +617,8 @@ namespace School
                             x = tamW;
                             x = x + CModule.rjjw(text, totalWidthw, printFont, e.Graphics);
                             e.Graphics.DrawString(text, printFont, System.Drawing.Brushes.Black, x, g);
-                            g += 20;
                         }
+                        g += 20;
                     }
                     else if (paperSize.Equals("Others"))
                     {
@@ -696,8 +695,7 @@ namespace School
                             x = x + CModule.rjjw(text, freeWidth, printFont, e.Graphics);
                             e.Graphics.DrawString(text, printFont, System.Drawing.Brushes.Black, x, g);
                         }
-                        // On Others paper the row advance does not depend on the Tag, unlike the
-                        // other sizes.
+                        // On every paper size the row advance does not depend on the Tag.
                         g += 20;
                     }
                 }
