@@ -231,9 +231,8 @@ namespace School
 				x11 = showMrp ? x10 + rateWidth : x10;
 				x12 = ((medicalStore && showBatchExpiry.Equals("1"))) ? x11 + batchWidth : x11;
 				x13 = ((medicalStore && showBatchExpiry.Equals("1"))) ? x12 + taxRateWidth : x12;
-				// When Free is shown, x14 is freewidth itself, not an offset from x13. The Free
-				// caption and its divider are therefore placed at that absolute value.
-				x14 = showFree ? freewidth : x13;
+				// When Free is shown, its column follows the Total column.
+				x14 = showFree ? x13 + totalWidth : x13;
 				if (btnBundleSearch.Tag.ToString().Equals("1"))
 				{
 					x = x1;
@@ -366,7 +365,8 @@ namespace School
 				e.Graphics.DrawString(qtyTotal.ToString(), cntfnt, Brushes.Black, x + 5, y);
 				if (btnBundleSearch.Tag.ToString().Equals("1"))
 				{
-					x = x6;
+					// The Total column is x6 on 3 inch paper and x7 (after MRP) on 4 inch.
+					x = paperSize.Equals("4Inch") ? x7 : x6;
 					// This passes a header string into fmtStr. A numeric format leaves it as the
 					// text already formatted by findTotals. When the tag is not "1", temp stays
 					// empty, so an empty string is drawn at x5.
@@ -375,7 +375,7 @@ namespace School
 				x += CModule.rjjw(temp, totalWidth, cntfnt, e.Graphics);
 				e.Graphics.DrawString(temp, cntfnt, Brushes.Black, x, y);
 				prX = x2;
-				amX = x6;
+				amX = paperSize.Equals("4Inch") ? x7 : x6;
 				// rateWidth is a by-value parameter, so this assignment has no effect outside the
 				// method.
 				rateWidth = totalWidth;
