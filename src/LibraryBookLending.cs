@@ -513,6 +513,11 @@ namespace School
                 else
                 {
                     blId = DbModule.getSingleFieldT("bookLending", "blId", "entryNo='" + txtEntryNo.Text.Trim().Replace("'", "''") + "'");
+                    if (blId.Equals("0"))
+                    {
+                        MessageBox.Show("Issue No not Found..", txtEntryNo.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                 }
 
 
@@ -542,6 +547,7 @@ namespace School
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                return;
             }
 
             SqlTransaction sqlTrans = DbModule.con.BeginTransaction();
@@ -886,8 +892,18 @@ namespace School
             {
                 MessageBox.Show(ex.Message.ToString());
             }
+            if (blId.Equals("0"))
+            {
+                MessageBox.Show("Issue No not Found..", txtEntryNo.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
 
             string sBookStatusId = DbModule.getSingleFieldT("bookStatus", "statusId", "fstatus='" + cmbBookStatus.Text.Replace("'", "''") + "'");
+            if (sBookStatusId.Equals("0"))
+            {
+                MessageBox.Show("Return Status Missing..", "Book Return/Renewal", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
 
 
             SqlTransaction sqlTrans = DbModule.con.BeginTransaction();

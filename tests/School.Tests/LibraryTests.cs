@@ -21,8 +21,8 @@ namespace School.Tests
             fx.Answer = DialogResult.Yes;
             if (seeded) return;
             seeded = true;
-            // A student (LB7721), a book of category LN / sub-category LE with copies 11-14, a block with
-            // a room seated by a division, a designation and two employees.
+            // A student (LB7721), a book of category LN / sub-category LE with copies 11-16 (13, 15 and 16
+            // issued), a block with a room seated by a division, a designation and two employees.
             AppFixture.Query(
                 "INSERT INTO studentstatus (statuse) VALUES ('LIB ACTIVE');" +
                 "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) " +
@@ -30,10 +30,13 @@ namespace School.Tests
                 "INSERT INTO studentParentSub (studId, father) VALUES (7721, 'LIB FATHER');INSERT INTO studentObSub (studId) VALUES (7721);" +
                 "INSERT INTO bookCategories (category, categoryCode) VALUES ('LIB NOVELS', 'LN');INSERT INTO bookSubCategories (subCategory, subCategoryCode) VALUES ('LIB ENGLISH', 'LE');" +
                 "SET IDENTITY_INSERT bookMaster ON;INSERT INTO bookMaster (bookId, title, categoryId, subCategoryId, bookAuthor, publisher, noCopies, price, pages, remarks, isbn, bookDescription, initialBN) " +
-                " VALUES (7721, 'LIB FIRST BOOK', (SELECT categoryId FROM bookCategories WHERE categoryCode='LN'), (SELECT subCategoryId FROM bookSubCategories WHERE subCategoryCode='LE'), 'AN AUTHOR', 'A PRESS', 4, 100, 200, 'NA', '123', 'A NOVEL', 11);SET IDENTITY_INSERT bookMaster OFF;" +
+                " VALUES (7721, 'LIB FIRST BOOK', (SELECT categoryId FROM bookCategories WHERE categoryCode='LN'), (SELECT subCategoryId FROM bookSubCategories WHERE subCategoryCode='LE'), 'AN AUTHOR', 'A PRESS', 6, 100, 200, 'NA', '123', 'A NOVEL', 11);SET IDENTITY_INSERT bookMaster OFF;" +
                 "INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7721, 11, 1);INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7721, 12, 1);" +
                 "INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7721, 13, 2);INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7721, 14, 1);" +
                 "INSERT INTO bookLending (blId, studId, entryNo, bookId, bookSlNo, issueDate, issueStatusId, remarks, returnableDate, fstatus) VALUES (7721, 7721, 'LBR1', 7721, 13, '2026-01-05', 2, 'NA', '2026-01-20', 'P');" +
+                "INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7721, 15, 2);INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7721, 16, 2);" +
+                "INSERT INTO bookLending (blId, studId, entryNo, bookId, bookSlNo, issueDate, issueStatusId, remarks, returnableDate, fstatus) VALUES (7722, 7721, 'LBE1', 7721, 15, '2026-01-06', 2, 'NA', '2026-01-21', 'P');" +
+                "INSERT INTO bookLending (blId, studId, entryNo, bookId, bookSlNo, issueDate, issueStatusId, remarks, returnableDate, fstatus) VALUES (7723, 7721, 'LBS1', 7721, 16, '2026-01-06', 2, 'NA', '2026-01-21', 'P');" +
                 "SET IDENTITY_INSERT blocks ON;INSERT INTO blocks (blockId, block) VALUES (7721, 'LIB BLOCK');SET IDENTITY_INSERT blocks OFF;" +
                 "SET IDENTITY_INSERT roomcategory ON;INSERT INTO roomcategory (categoryId, category) VALUES (7721, 'LIB HALL');SET IDENTITY_INSERT roomcategory OFF;" +
                 "SET IDENTITY_INSERT rooms ON;INSERT INTO rooms (roomId, roomNo, categoryId, blockId) VALUES (7721, 'LB1', 7721, 7721);SET IDENTITY_INSERT rooms OFF;" +
@@ -127,6 +130,64 @@ namespace School.Tests
             Click(f, "btnIssueAdd");
             Assert.Contains(fx.Messages, m => m != null && m.StartsWith("ERROR!! Issue Date"));
             Assert.Equal("1", S("SELECT statusId FROM bookSub WHERE bookId=7721 AND bookSlNo=14"));
+            f.Close();
+        }
+
+        // Issue rule: an unknown USR No stops the save after its error; no issue is written and the copy stays.
+        [Fact]
+        public void IssueStopsOnUnknownStudent()
+        {
+            var f = fx.Open("LibraryBookLending", "lending");
+            Text(f, "txtBookNo", "LNLE14");
+            Click(f, "btnSearch");
+            Text(f, "txtUsrNo", "LB-NONE");
+            fx.Messages.Clear();
+            Click(f, "btnIssueAdd");
+            Assert.DoesNotContain("OK", fx.Messages);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM bookLending WHERE entryNo='" + Get<TextBox>(f, "txtEntryNo").Text + "'"));
+            Assert.Equal("1", S("SELECT statusId FROM bookSub WHERE bookId=7721 AND bookSlNo=14"));
+            f.Close();
+        }
+
+        // Issue edit rule: an Issue No changed after its search and not found stops the save; no issue is added.
+        [Fact]
+        public void IssueEditStopsOnUnknownIssueNo()
+        {
+            var f = fx.Open("LibraryBookLending", "lending");
+            Text(f, "txtEntryNo", "LBE1");
+            Click(f, "btnSearchIssueNo");
+            Assert.True(Get<Button>(f, "btnIssueEdit").Enabled);
+            Text(f, "txtEntryNo", "LBE-NONE");
+            fx.Messages.Clear();
+            Click(f, "btnIssueEdit");
+            Assert.DoesNotContain("OK", fx.Messages);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM bookLending WHERE entryNo='LBE-NONE'"));
+            f.Close();
+        }
+
+        // Return rules: an Issue No changed after its search and not found, or no return status chosen,
+        // stops the save; the issue and its copy stay as they were.
+        [Fact]
+        public void ReturnStopsOnUnknownIssueNoOrStatus()
+        {
+            var f = fx.Open("LibraryBookLending", "return");
+            Text(f, "txtEntryNo", "LBE1");
+            Click(f, "btnSearchIssueNo");
+            Text(f, "txtEntryNo", "LBE-NONE");
+            fx.Messages.Clear();
+            Click(f, "btnReturnEdit");
+            Assert.DoesNotContain("OK", fx.Messages);
+            f.Close();
+
+            f = fx.Open("LibraryBookLending", "return");
+            Text(f, "txtBookNo", "LNLE16");
+            Click(f, "btnSearch");
+            Assert.Equal("LBS1", Get<TextBox>(f, "txtEntryNo").Text);
+            Assert.Equal("-Select One-", Get<ComboBox>(f, "cmbBookStatus").Text);
+            fx.Messages.Clear();
+            Click(f, "btnReturnAdd");
+            Assert.DoesNotContain("OK", fx.Messages);
+            Assert.Equal("P|2", S("SELECT bl.fstatus + '|' + CONVERT(varchar, bs.statusId) FROM bookLending bl JOIN bookSub bs ON bs.bookId=bl.bookId AND bs.bookSlNo=bl.bookSlNo WHERE bl.entryNo='LBS1'"));
             f.Close();
         }
 
