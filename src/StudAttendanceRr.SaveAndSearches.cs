@@ -74,7 +74,7 @@ namespace School
                     if (id.Equals("0"))
                         // Save attendanceMaster....Save attendanceSub
                         sql = "insert into studAttendanceMaster(fdate,smId,divisionId,cyUserId,lmyUserId,lmyDateId,remarks) values('" + CModule.yyyymmdd(dtpDate.Text) + "'," + cmbSemester.Tag.ToString() + "," + cmbDivision.Tag.ToString() + "," + DbModule.loginUserId + "," + DbModule.loginUserId + "," + ch
-                            + ",@pRemarks);" + "declare @pAmId int;set @pAmId=(select max(amId) from studAttendanceMaster);";
+                            + ",@pRemarks);" + "declare @pAmId int;set @pAmId=SCOPE_IDENTITY();";
                     else
                         // Edit attendanceMaster....Delete attendanceSub.....Save attendanceSub
                         sql = "declare @pAmId int;set @pAmId=" + id + ";" + "update studAttendanceMaster set remarks=@pRemarks where amId=@pAmId;" + "delete from studAttendanceSub where amId=@pAmId;";
