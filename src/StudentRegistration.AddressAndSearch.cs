@@ -118,7 +118,7 @@ namespace School
         }
         
     }
-    catch (Exception) { }
+    catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); return; }
 
     // Parent, both addresses, admission and status update are committed together at 181.
     SqlTransaction trans = DbModule.con.BeginTransaction(); 

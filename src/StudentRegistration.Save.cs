@@ -381,6 +381,7 @@ namespace School
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                return;
             }
 
 
