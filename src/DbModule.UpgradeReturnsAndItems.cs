@@ -802,10 +802,12 @@ namespace School
                     cmdT.ExecuteNonQuery();
 
                     // Rows are reinserted without their old ids, so they get new identity values
-                    // starting at 10. Employees whose designationId is no longer found are set to
-                    // 15. employeeAddressSub is emptied in the same batch.
+                    // starting at 10. Employees and supplier contacts follow their designation to its
+                    // new id by name; employees whose designationId is no longer found are set to 15.
                     s1 = "CREATE TABLE designations(designationId smallint IDENTITY (10,1),designation varchar(50) unique,acronym varchar(40),ftype char(1),dpNo smallint);insert into designations select designation,acronym,ftype,dpNo from designations2;"
-                    + "update employees set designationId=15 where designationId not in(select designationId from designations);drop TABLE designations2;delete from employeeAddressSub;delete from MENUBAR where  displayOrder=12540;insert into deletions values('customers','accId;accId;accId;accId;accId;debitaccId;creditaccId;accId','salesMaster;salesReturnMaster;purchaseMaster;purReturnMaster;pOrderMaster;journal;journal;nonCashSources','Sale;Sales Return;Purchase;Purchase Return;Purchase Order;Payment;Payment;Payment-Check etc');insert into registryTable values('enablePunchingSms',0);insert into registryTable values('empPunchingSms',1);";
+                    + "update employees set designationId=(select n.designationId from designations n join designations2 o on n.designation=o.designation where o.designationId=employees.designationId) where designationId in(select designationId from designations2);"
+                    + "update customers set ContactdsgnId=(select n.designationId from designations n join designations2 o on n.designation=o.designation where o.designationId=customers.ContactdsgnId) where ContactdsgnId in(select designationId from designations2);"
+                    + "update employees set designationId=15 where designationId not in(select designationId from designations);drop TABLE designations2;delete from MENUBAR where  displayOrder=12540;insert into deletions values('customers','accId;accId;accId;accId;accId;debitaccId;creditaccId;accId','salesMaster;salesReturnMaster;purchaseMaster;purReturnMaster;pOrderMaster;journal;journal;nonCashSources','Sale;Sales Return;Purchase;Purchase Return;Purchase Order;Payment;Payment;Payment-Check etc');insert into registryTable values('enablePunchingSms',0);insert into registryTable values('empPunchingSms',1);";
                     cmdT.CommandText = s1;
                     cmdT.ExecuteNonQuery();
 

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
+using static School.Tests.Ui;
 
 namespace School.Tests
 {
@@ -23,6 +24,31 @@ namespace School.Tests
             Assert.Equal("Y", DbModule.configureDatabase4());
             Assert.Equal(0, AppFixture.Scalar("select count(*) from configureDatabaseErrMsg"));
             Assert.Equal("1", AppFixture.Scalar("select entryValue from registryTable where fentry='billPdfPrintOK'"));
+        }
+
+        // Issue 43 find 27: the step that rebuilds designations (ids from 10) on a database with a removed
+        // designation keeps employees and supplier contacts on the same designation, and addresses stay.
+        [Fact]
+        public void Designations_rebuilt_by_an_upgrade_keep_employees_contacts_and_addresses()
+        {
+            Exec("INSERT INTO designations (designation, acronym, ftype, dpNo) VALUES ('ST GONE', 'STG', 'S', 1);" +
+                "INSERT INTO designations (designation, acronym, ftype, dpNo) VALUES ('ST KEPT', 'STK', 'S', 1);" +
+                "INSERT INTO designations (designation, acronym, ftype, dpNo) VALUES ('ST LAST', 'STL', 'S', 1);" +
+                "INSERT INTO employees (employeeNo, employee, lastName, designationId) SELECT 'ST-E1', 'ST KEEPER', 'NA', designationId FROM designations WHERE designation='ST KEPT';" +
+                "INSERT INTO employeeAddressSub (employeeId, faddress, ksa) SELECT employeeId, 'ST STREET', 'N' FROM employees WHERE employeeNo='ST-E1';" +
+                "INSERT INTO customers (accId, custNo, customer, csb, ContactdsgnId) SELECT 97701, 'ST1', 'ST SUPPLIER', 'S', designationId FROM designations WHERE designation='ST KEPT';" +
+                "DELETE FROM designations WHERE designation='ST GONE'");
+            // The step runs again as on a database without it: its marker, procedure and rows go first.
+            string flag = S("SELECT entryValue FROM registryTable WHERE fentry='enablePunchingSms'");
+            Exec("DROP PROCEDURE add_edit_designations;DELETE FROM registryTable WHERE fentry IN ('empPunchingSms','enablePunchingSms');DELETE FROM deletions WHERE tableName='customers'");
+            try
+            {
+                Assert.Equal("Y", DbModule.configureDatabase33());
+                Assert.Equal("ST KEPT", S("SELECT d.designation FROM customers c JOIN designations d ON c.ContactdsgnId=d.designationId WHERE c.accId=97701"));
+            }
+            finally { Exec("UPDATE registryTable SET entryValue='" + flag + "' WHERE fentry='enablePunchingSms';DELETE FROM customers WHERE accId=97701"); }
+            Assert.Equal("ST KEPT", S("SELECT d.designation FROM employees e JOIN designations d ON e.designationId=d.designationId WHERE e.employeeNo='ST-E1'"));
+            Assert.Equal("ST STREET", S("SELECT a.faddress FROM employeeAddressSub a JOIN employees e ON a.employeeId=e.employeeId WHERE e.employeeNo='ST-E1'"));
         }
 
         [Fact]
