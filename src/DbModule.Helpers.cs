@@ -304,7 +304,7 @@ namespace School {
    SqlDataReader dr = null;
    int i = 0, totRows = 0;
    string resStr = "";
-   string[] ids = null;
+   string[] ids = { };
    string[] foreignTables = null;
    string[] msgs = null;
    try {
@@ -504,7 +504,7 @@ namespace School {
    SqlDataReader dr = null;
    int i = 0, totRows = 0;
    string resStr = "";
-   string[] ids = null;
+   string[] ids = { };
    string[] foreignTables = null;
    string[] msgs = null;
    try {

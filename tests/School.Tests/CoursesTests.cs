@@ -96,6 +96,22 @@ namespace School.Tests
             f.Close();
         }
 
+        // Issue 43 find 28: a table without rows in deletions has nothing that stops the removal.
+        [Fact]
+        public void CourseRemovedWithoutDeletionRules()
+        {
+            Exec("INSERT INTO studentCourses (course, displayOrder) VALUES ('IT NORULES', 6);DELETE FROM deletions WHERE tableName='studentCourses'");
+            try
+            {
+                var f = fx.Open("Courses", "normal");
+                CellClick(f, "g1", "g1_CellClick", RowOf(Get<DataGridView>(f, "g1"), 2, "IT NORULES"), 1);
+                Click(f, "btnRemove");
+                Assert.Equal("0", S("SELECT COUNT(*) FROM studentCourses WHERE course='IT NORULES'"));
+                f.Close();
+            }
+            finally { Exec("INSERT INTO deletions (tableName, ids, foreignTable, msgs) VALUES ('studentCourses', 'courseId;relatedCourseId', 'semesterMaster;semesterNames', 'Standard Activation;Standard Name')"); }
+        }
+
         // Courses job 3: a new academic year copies the model year's standards and their divisions.
         [Fact]
         public void BatchFromPreviousYearCreatesStandardsAndDivisions()
