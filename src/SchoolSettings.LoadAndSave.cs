@@ -10,8 +10,8 @@ namespace School {
 		/// <summary>
 		/// Fills every control from the database and app config in one pass. Item lists are loaded
 		/// first and each selection is set afterwards, so saved values can be matched against the
-		/// list entries. Any failure inside a try block stops the rest of that block without a
-		/// message.
+		/// list entries. Any failure inside a try block stops the rest of that block; only the
+		/// first block shows its message.
 		/// </summary>
 		private void SchoolSettings_Load(object sender, EventArgs e) {
 			cmdR.Connection = DbModule.con;
@@ -91,9 +91,7 @@ namespace School {
 				cmbEntrySemester.Tag = cmdR.ExecuteScalar().ToString();
 				cmdR.Parameters[0].Value = "dfFeeTypeId";
 				str = cmdR.ExecuteScalar().ToString();
-				// A stored 0 is read as 1 because line 369 uses this value minus one as a list
-				// position. That makes the saved fee-type id act as a 1-based position in the
-				// select_feeType_all rows.
+				// A stored 0 (no default) is read as fee type id 1.
 				cmbFeeType.Tag = str.Equals("0") ? "1" : str;
 				cmdR.Parameters[0].Value = "schoolSettings";
 				cmdR.ExecuteScalar().ToString();
@@ -409,10 +407,10 @@ namespace School {
 				while (sdr.Read())
 					cmbFeeType.Items.Add(new DataItem(int.Parse(sdr["feeTypeId"].ToString()), sdr["feeType"].ToString()));
 				sdr.Close();
-				// Picks the fee type by position, not by its DataItem id. Tag "1" selects the
-				// first row; Tag "0" would give -1 and clear the selection, which line 85
-				// prevents.
-				cmbFeeType.SelectedIndex = int.Parse(cmbFeeType.Tag.ToString()) - 1;
+				// Picks the fee type whose DataItem id is the saved dfFeeTypeId; none is picked
+				// when no row has that id.
+				foreach (DataItem d in cmbFeeType.Items)
+					if (d.idField.ToString().Equals(cmbFeeType.Tag.ToString())) cmbFeeType.SelectedItem = d;
 				// DISTINCT is taken over both columns, so a main menu can appear on several
 				// consecutive rows. The loop below adds each name only once.
 				cmdT.CommandText = "select distinct mainmenu,displayorder from menubar order by displayorder";
@@ -437,6 +435,7 @@ namespace School {
 			catch (Exception err) {
 				if (sdr != null && !sdr.IsClosed)
 					sdr.Close();
+				MessageBox.Show(err.Message);
 			}
 
 			try {
@@ -542,8 +541,8 @@ namespace School {
 					{ "vanFeeId", idOf("fees", "feeId", "fee", cmbVanFee.Text) },
 					{ "hostelFeeId", idOf("fees", "feeId", "fee", cmbHostelFee.Text) },
 					{ "tuitionFeeId", idOf("fees", "feeId", "fee", cmbTuitionFee.Text) },
-					// Load selects the fee type by position (the entry minus one), so the position is saved.
-					{ "dfFeeTypeId", cmbFeeType.SelectedIndex < 0 ? null : (cmbFeeType.SelectedIndex + 1).ToString() },
+					// Load selects the fee type by its id, which is saved.
+					{ "dfFeeTypeId", cmbFeeType.SelectedIndex < 0 ? null : ((DataItem)cmbFeeType.SelectedItem).idField.ToString() },
 					{ "feeViaAccId", idOf("accounts", "accId", "account", cmbFeeViaAc.Text) },
 					{ "salesMaxBalance", txtSaleMaxBalance.Text },
 					{ "sameDueDate", chkSameDueDate.Checked ? "Y" : "N" }, { "showHostelFee", chkShowHostelFee.Checked ? "1" : "0" },
@@ -569,8 +568,8 @@ namespace School {
 					{ "dfCityId", idOf("cities", "cityId", "city", cmbCity.Text) },
 					{ "dfPlaceId", idOf("places", "placeId", "place", cmbPlace.Text) },
 					{ "dfTalukId", idOf("taluks", "talukId", "taluk", cmbTaluk.Text) },
-					// Load leaves these lists empty when its block stops earlier (e.g. at a fee type
-					// list with no rows); an unfilled list keeps its entry.
+					// Load leaves these lists empty when its block stops earlier (e.g. at a missing
+					// setting); an unfilled list keeps its entry.
 					{ "menuExpansionNdx", cmbMainMenu3.SelectedIndex < 0 ? null : cmbMainMenu3.SelectedIndex.ToString() },
 					{ "dfCustomerLetter", cmbLetter3.Items.Count == 0 ? null : cmbLetter3.Text },
 					// Load ticks the box for a stored "0".

@@ -610,7 +610,8 @@ namespace School.Tests
         }
 
         // Issue 33.1: each tab's settings saved to the entries Load reads them from, and a saved
-        // financial year taking effect at once where the code keeps it from the start.
+        // financial year taking effect at once where the code keeps it from the start. Issue 43: the
+        // default fee type shown and saved by its id (the seeded ids skip 5), a failed load told.
         [Fact]
         public void SettingsSavedAndFinancialYearTakesEffect()
         {
@@ -618,8 +619,10 @@ namespace School.Tests
             string Entry(string e) => S("SELECT entryValue FROM registryTable WHERE fentry='" + e + "'");
             try
             {
+                Exec("UPDATE registryTable SET entryValue='6' WHERE fentry='dfFeeTypeId'");
                 fx.Messages.Clear();
                 var f = fx.Open("SchoolSettings", "menu");
+                Assert.Equal("Others", Get<ComboBox>(f, "cmbFeeType").Text);
                 Pick(f, "cmbFinYear", "2027-2028");
                 Text(f, "txtClassTeacher", "FP TUTOR");
                 Click(f, "btnSubmit");
@@ -627,12 +630,17 @@ namespace School.Tests
                 Assert.Equal(new DateTime(2027, 4, 1), CModule.beginFinYear);
                 Text(f, "txtSmsMinAmount", "250");
                 Click(f, "btnSubmit2");
-                Assert.Equal("250", Entry("smsMinAmount"));
+                Assert.Equal(new[] { "250", "6" }, new[] { Entry("smsMinAmount"), Entry("dfFeeTypeId") });
                 Pick(f, "cmbCity", "-Select One-");
                 Click(f, "cmdOk");
                 Assert.Equal("0", Entry("dfCityId"));
                 Assert.Equal(new[] { "OK..", "OK..", "OK.." }, fx.Messages);
                 f.Close();
+                // A saved main menu position past the menus (one taken away since) stops the load with its message.
+                Exec("UPDATE registryTable SET entryValue='99' WHERE fentry='menuExpansionNdx'");
+                fx.Messages.Clear();
+                fx.Open("SchoolSettings", "menu").Close();
+                Assert.Single(fx.Messages);
             }
             finally
             {
