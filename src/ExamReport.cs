@@ -2811,8 +2811,8 @@ em.smId=sm.smId join semesterNames sn on sm.semNameId=sn.semNameId where nameId=
                         // Columns 6 and 10 are term totals: each subject's marks in columns 3..5
                         // (or 7..9) scaled by their weight percent. For example, marks 40, 30 and
                         // 20 with weights 10, 10 and 20 give 4 + 3 + 4 = 11. An empty cell adds
-                        // nothing.
-                        if (examCodeStr.Contains("Total"))
+                        // nothing. Grades are text, so they get no term total.
+                        if (examCodeStr.Contains("Total") && !searchFactor.Equals("grade"))
                         {
                             if (exm == c6)
                             {
