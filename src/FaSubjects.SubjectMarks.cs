@@ -314,8 +314,8 @@ namespace School
                 return;
             }
 
-            // A weight of zero counts as missing, just like an unselected combo box.
-            if ((cmbSemester.Text.Equals("-Select One-")) || (cmbMonthFrom.Text.Equals("-Select One-")) || (cmbMonthTo.Text.Equals("-Select One-")) || (cmbExamCode.Text.Equals("-Select One-")) ||  (cmbTerm.Text.Equals("-Select One-")) || (float.Parse(txtWeight.Text) == 0))
+            // A weight that is empty, not a number or zero counts as missing, just like an unselected combo box.
+            if ((cmbSemester.Text.Equals("-Select One-")) || (cmbMonthFrom.Text.Equals("-Select One-")) || (cmbMonthTo.Text.Equals("-Select One-")) || (cmbExamCode.Text.Equals("-Select One-")) ||  (cmbTerm.Text.Equals("-Select One-")) || !float.TryParse(txtWeight.Text, out float weight) || (weight == 0))
             {
                 sad = lblSemester.Text.Replace("* ", "") + "/Assessment/Term/From-To/Weight Missing..";
                 MessageBox.Show(sad, "Check * Compulsory Entries", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -326,7 +326,7 @@ namespace School
             {
                 sad = Convert.ToString(g11.Rows[n].Cells[5].Value);
                 sad = (sad == "") ? "0" : sad;
-                totMark += float.Parse(sad);
+                totMark += float.TryParse(sad, out float mark) ? mark : 0;
             }
             if (totMark == 0)
             {
