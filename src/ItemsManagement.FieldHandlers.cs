@@ -559,10 +559,17 @@ namespace School
 
         private void txtValue_Leave(object sender, System.EventArgs e)
         {
-            // An empty box becomes 0 formatted with fmtStr. Non-numeric text makes float.Parse
-            // throw, and with no catch here the exception leaves the handler.
-            txtValue.Text = ((txtValue.Text != ("")) ?
-            (string.Format(fmtStr, float.Parse(txtValue.Text))) : (string.Format(fmtStr, float.Parse("0"))));
+            // An empty box becomes 0 formatted with fmtStr. Non-numeric text (such as two decimal
+            // points) is shown as an error in a message box and left unchanged.
+            try
+            {
+                txtValue.Text = ((txtValue.Text != ("")) ?
+                (string.Format(fmtStr, float.Parse(txtValue.Text))) : (string.Format(fmtStr, float.Parse("0"))));
+            }
+            catch (System.Exception exc)
+            {
+                System.Windows.Forms.MessageBox.Show(exc.Message.ToString());
+            }
         }
 
         private void txtReorderLelvel_Leave(object sender, System.EventArgs e)
@@ -571,8 +578,15 @@ namespace School
 
         private void txtCoCommision_Leave(object sender, System.EventArgs e)
         {
-            txtCoCommision.Text = ((txtCoCommision.Text != ("")) ?
-            (string.Format(fmtStr, float.Parse(txtCoCommision.Text))) : (string.Format(fmtStr, float.Parse("0"))));
+            try
+            {
+                txtCoCommision.Text = ((txtCoCommision.Text != ("")) ?
+                (string.Format(fmtStr, float.Parse(txtCoCommision.Text))) : (string.Format(fmtStr, float.Parse("0"))));
+            }
+            catch (System.Exception exc)
+            {
+                System.Windows.Forms.MessageBox.Show(exc.Message.ToString());
+            }
         }
 
         private void txtSp1W_Leave(object sender, System.EventArgs e)
