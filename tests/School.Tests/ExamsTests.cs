@@ -97,6 +97,16 @@ namespace School.Tests
             var f = OpenFaSubjects();
             fx.Messages.Clear();
             int examId = DefineExam(f);
+            // Issue 43.41: a weight box left empty is refused with the missing-entry message.
+            Get<TextBox>(f, "txtWeight").Text = "";
+            Click(f, "btnAdd1");
+            Assert.EndsWith("Weight Missing..", fx.Messages.Last());
+            // a maximum mark typed with a letter fails the save, which is rolled back
+            int exams = Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM examMaster WHERE smId=" + smId));
+            Get<TextBox>(f, "txtWeight").Text = "10";
+            Get<DataGridView>(f, "g11").Rows[0].Cells[5].Value = "4O";
+            Click(f, "btnAdd1");
+            Assert.Equal(exams, Convert.ToInt32(AppFixture.Scalar("SELECT COUNT(*) FROM examMaster WHERE smId=" + smId)));
             var r = AppFixture.Query("SELECT em.weight, em.dateFrom, em.dateTo, f.maxMark FROM examMaster em JOIN faSub1 f ON f.examId=em.examId WHERE em.examId=" + examId).Rows;
             Assert.Equal(1, r.Count); // SCIENCE8X had no mark and is left out
             Assert.Equal(10.0, Convert.ToDouble(r[0][0]));
@@ -235,7 +245,20 @@ namespace School.Tests
             r.GetType().GetMethod("lblExamWeight_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(r, new object[] { null, EventArgs.Empty });
             Assert.Contains("FA1:   10\n", fx.Messages.Last());
             Assert.EndsWith("TOTAL: 10", fx.Messages.Last());
+            // Issue 43.40: with grades, FA3 of the second half-year is shown past the first half-year's total.
+            if (AppFixture.Scalar("SELECT nameId FROM examNames WHERE examCode='FA3'") == null)
+                Exec("INSERT INTO examNames(examCode,examName,fstId) VALUES('FA3','FORMATIVE THREE',0)");
+            Exec("INSERT INTO examMaster(smId,termId,weight,nameId) SELECT smId,termId,weight,(SELECT nameId FROM examNames WHERE examCode='FA3') FROM examMaster WHERE examId=" + examId);
+            int fa3 = Convert.ToInt32(AppFixture.Scalar("SELECT MAX(examId) FROM examMaster WHERE smId=" + smId));
+            Exec("INSERT INTO faSub1(examId,subjectId,maxMark) SELECT " + fa3 + ",subjectId,maxMark FROM faSub1 WHERE examId=" + examId + ";" +
+                "INSERT INTO markMaster(examId,subjectId,divisionId) SELECT " + fa3 + ",subjectId,divisionId FROM markMaster WHERE examId=" + examId + ";" +
+                "INSERT INTO marksub(mmId,studId,mark) SELECT (SELECT mmId FROM markMaster WHERE examId=" + fa3 + "),ms.studId,ms.mark FROM marksub ms JOIN markMaster mm ON ms.mmId=mm.mmId WHERE mm.examId=" + examId);
+            Get<RadioButton>(r, "optGrade").Checked = true;
+            Click(r, "btnShowReport");
+            Assert.Equal("A2", Cell(g4, 0, 3));
+            Assert.Equal("A2", Cell(g4, 0, 7));
             r.Close();
+            Exec("EXEC delete_examMaster_on_examId " + fa3);
             Exec("EXEC delete_examMaster_on_examId " + examId);
         }
 

@@ -250,6 +250,10 @@ namespace School.Tests
                 Call(f, "btnAll_Click", Get<LinkLabel>(f, "lnkAllY"), EventArgs.Empty);
                 Assert.Equal("N", Cell(g, 0, 13));
                 Assert.Equal("9000000961", Cell(g, 0, 12));
+                // Issue 43.42: with no row marked nothing is sent, and the page says so.
+                fx.Messages.Clear();
+                Click(f, "btnSMS");
+                Assert.StartsWith("Message Sending Failed", fx.Messages.Single());
                 f.Close();
             }
             finally { try { gateway.Kill(); } catch { } }

@@ -100,12 +100,20 @@ namespace School.Tests
         }
 
         /// <summary>The sizes fill the size list, not the warranty list; a product with its pack box
-        /// emptied is refused with the entries message rather than failing in the click.</summary>
+        /// emptied is refused with the entries message rather than failing in the click. A value or
+        /// commission typed with two decimal points shows its error on leaving the box.</summary>
         [Fact]
         public void SizesAreListedAndAnEmptyPackIsRefused()
         {
             Q("INSERT INTO sizes (sise) VALUES ('PT XL')");
             var f = Products();
+            foreach (var box in new[] { "txtValue", "txtCoCommision" })
+            {
+                Text(f, box, "1.2.3");
+                Call(f, box + "_Leave", f, EventArgs.Empty);
+                Assert.Equal("1.2.3", Get<TextBox>(f, box).Text);
+            }
+            Assert.Equal(2, fx.Messages.Count(m => m.Contains("format")));
             Assert.Contains("PT XL", Get<ComboBox>(f, "cmbSize").Items.Cast<string>());
             Assert.DoesNotContain("PT XL", Get<ComboBox>(f, "cmbWarranty").Items.Cast<string>());
             Get<TextBox>(f, "txtItemName").Text = "PT SONA";
