@@ -507,6 +507,21 @@ namespace School
         {
             try
             {
+                // Slots 2..numOfFtypes are first shown again and put back in the table, as an
+                // earlier fee type with fewer fees may have hidden and removed them.
+                Label[] lbls = { lblFee, lblFee2, lblFee3, lblFee4, lblFee5, lblFee6, lblFee7 };
+                TextBox[] txts = { txtFee, txtFee2, txtFee3, txtFee4, txtFee5, txtFee6, txtFee7 };
+                int[] cols = { f1, f2, f3, f4, f5, f6, f7 };
+                for (int z = 2; z <= numOfFtypes && z <= 7; z++)
+                {
+                    lbls[z - 1].Visible = true;
+                    txts[z - 1].Visible = true;
+                    tabMiddle2.Controls.Add(lbls[z - 1], cols[z - 1] + 1, 0);
+                    tabMiddle2.Controls.Add(txts[z - 1], cols[z - 1] + 1, 1);
+                    tabMiddle2.ColumnStyles[cols[z - 1] + 1].SizeType = SizeType.Percent;
+                    tabMiddle2.ColumnStyles[cols[z - 1] + 1].Width = 9;
+                    g22.Columns[cols[z - 1]].Visible = true;
+                }
                 // The loop runs from f7 down to the first unused slot, so with numOfFtypes = 3,
                 // cases 7..4 run. Slot 1 is never hidden. Case 3 hides the controls but leaves
                 // them in the table.

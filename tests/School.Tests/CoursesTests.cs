@@ -44,7 +44,8 @@ namespace School.Tests
                 "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (951, 951, 951, 951, 1, 2, 'Y', 0, 100);" +
                 "INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (952, 952, 951, 0, 0, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
             // Fee mode: IT ANN goes by bus IT-BUS1 and paid van fee 300 at rate 50% last year; fee type
-            // IT FEETYPE has IT TUITION 1000 and IT VAN 200 in each of two instalments.
+            // IT FEETYPE has IT TUITION 1000 and IT VAN 200 in each of two instalments; IT ONE FEETYPE
+            // has IT TUITION alone.
             AppFixture.Query(
                 "SET IDENTITY_INSERT buses ON;INSERT INTO buses (busId, busNo) VALUES (951, 'IT-BUS1');SET IDENTITY_INSERT buses OFF;UPDATE studentMaster SET busId=951 WHERE studId=951;" +
                 "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (950, 951, 950, 0, 0, 3, 'Y', 300, 50);SET IDENTITY_INSERT admissionMaster OFF;" +
@@ -52,6 +53,7 @@ namespace School.Tests
                 "SET IDENTITY_INSERT fees ON;INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (951, 'IT TUITION', 1000, 1, 'Y', 'Y');" +
                 "INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (952, 'IT VAN', 200, 2, 'Y', 'Y');SET IDENTITY_INSERT fees OFF;" +
                 "INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (951, 951);INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (952, 951);" +
+                "INSERT INTO feeTypes (feeTypeId, feeType, caption) VALUES (953, 'IT ONE FEETYPE', 'IT One');INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (951, 953);" +
                 "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (951, 951, 1, 951, '2030-07-01');" +
                 "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (952, 951, 2, 951, '2030-10-01');SET IDENTITY_INSERT semFeeMaster OFF;" +
                 "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (951, 951, 1000);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (951, 952, 200);" +
@@ -612,6 +614,24 @@ namespace School.Tests
                 f.Close();
             }
             finally { Exec(clear); }
+        }
+
+        // Fee mode: a fee type with one fee hides the second fee's box and column, and the type
+        // with two fees picked again shows them again.
+        [Fact]
+        public void VanFeeTypeWithMoreFeesShowsItsFeesAgain()
+        {
+            var f = VanFee();
+            var ft = Get<ComboBox>(f, "cmbFeeType");
+            var g22 = Get<DataGridView>(f, "g22");
+            Assert.True(g22.Columns[2].Visible);
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(i => i.idField == 953);
+            Assert.False(g22.Columns[2].Visible);
+            ft.SelectedItem = ft.Items.Cast<DataItem>().First(i => i.idField == 951);
+            Assert.Equal("It Van", Get<Label>(f, "lblFee2").Text);
+            Assert.True(g22.Columns[2].Visible);
+            Assert.Contains(Get<TextBox>(f, "txtFee2"), Get<TableLayoutPanel>(f, "tabMiddle2").Controls.Cast<Control>());
+            f.Close();
         }
 
         // DivisionAllotment jobs 7-8 (fee mode): the instalment-wise rates of a class with its grand
