@@ -282,9 +282,9 @@ namespace School {
                 cmdW.CommandText = "add_edit_rooms";
                 cmdW.Parameters.Clear();
                 cmdW.Parameters.Add("@pRoomno", SqlDbType.VarChar).Value = txtRoomNo.Text;
-                // Stays 0 until a grid row is clicked, then holds that row's hidden id. Both OK
-                // and Edit run this handler, and this value is the only thing that tells them
-                // apart.
+                // 0 until a grid row is clicked and again after a save or removal; between, that
+                // row's hidden id. Both OK and Edit run this handler, and this value is the only
+                // thing that tells them apart.
                 cmdW.Parameters.Add("@proomId", SqlDbType.VarChar).Value = clickedId;
                 cmdW.Parameters.Add("@pCategory", SqlDbType.VarChar).Value = cmbCategory.Text;
                 cmdW.Parameters.Add("@pBlock", SqlDbType.VarChar).Value = cmbBlock.Text;
@@ -292,8 +292,12 @@ namespace School {
                 T.Commit();
                 MessageBox.Show("OK..");
                 txtRoomNo.Text = "";
+                // Back to adding: the clicked id is cleared, OK enabled and Edit/Remove disabled.
+                clickedId = 0;
+                btAdd.Enabled = true;
+                cmdEdit.Enabled = false;
+                btnRemove.Enabled = false;
                 // Reloads the grid for the current block so the new or edited room appears.
-                // clickedId is not reset here, so a later OK still carries the last clicked id.
                 cmbBlock_SelectedIndexChanged(sender, e);
                 return;
             } catch (Exception Ex) {
@@ -412,6 +416,10 @@ namespace School {
                 cmdW.ExecuteNonQuery().ToString();
                 T.Commit();
                 MessageBox.Show("OK..");
+                clickedId = 0;
+                btAdd.Enabled = true;
+                cmdEdit.Enabled = false;
+                btnRemove.Enabled = false;
                 cmbBlock_SelectedIndexChanged(sender, e);
             } catch (Exception Ex) {
                 T.Rollback();

@@ -241,10 +241,18 @@ namespace School.Tests
             Click(f, "cmdEdit");
             string id = S("SELECT roomId FROM rooms WHERE roomNo='LB3' AND blockId=7721");
             Assert.NotEqual("", id);
+            // After an edit, and after a removal, OK adds a new room again.
+            Text(f, "txtRoomNo", "LB4");
+            Click(f, "btAdd");
+            Assert.Equal("1", S("SELECT COUNT(*) FROM rooms WHERE roomNo='LB4' AND blockId=7721"));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM rooms WHERE roomId=" + id));
             ClickRow(f, "g1", RowOf(g, 2, "LB3"));
             Click(f, "btnRemove");
             Assert.Equal("0", S("SELECT COUNT(*) FROM rooms WHERE roomId=" + id));
             Assert.DoesNotContain(Enumerable.Range(0, g.RowCount), r => Convert.ToString(g.Rows[r].Cells[2].Value) == "LB3");
+            Text(f, "txtRoomNo", "LB5");
+            Click(f, "btAdd");
+            Assert.Equal("1", S("SELECT COUNT(*) FROM rooms WHERE roomNo='LB5' AND blockId=7721"));
 
             ClickRow(f, "g1", RowOf(g, 2, "LB1"));
             fx.Messages.Clear();
