@@ -514,8 +514,8 @@ namespace School
                     r = 0; q = 0;
                     if (gdr.Cells[2].Value.ToString() != "" && gdr.Cells[9].Value.ToString() != "")
                     {
-                        // With oldItems true no row is recomputed; each filled row gets the amount
-                        // worked from txtRt and txtQy.
+                        // With oldItems true no row is recomputed; each filled row keeps the amount
+                        // in its amount cell (0 if empty).
                         if (!oldItems)
                         {
                             if (gdr.Cells[8].Value.ToString() != "" && gdr.Cells[3].Value.ToString() != "")
@@ -524,6 +524,7 @@ namespace School
                             amount = r*q;
 
                         }
+                        else amount = gdr.Cells[am].Value.ToString() != "" ? float.Parse(gdr.Cells[am].Value.ToString()) : 0;
                         total += amount;
                         gdr.Cells[am].Value = string.Format(fmtStr,amount);
                     }

@@ -136,6 +136,29 @@ namespace School.Tests
             Assert.Equal(batch.ToString(), S("SELECT s.batchId FROM transferSub s JOIN transferMaster m ON s.srcId=m.srcId WHERE m.entryNo='STI9201'"));
         }
 
+        // A second line filled from its batch# (Enter in the code box) leaves the first line's amount
+        // as it was, and the total adds both lines.
+        [Fact]
+        public void LineFilledByBatchNoKeepsTheOtherLinesAmount()
+        {
+            Exec("INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) VALUES ('ST TIN WIRES', 'TN', 9201, 0, 0, 'N')");
+            string tin = S("SELECT MAX(igId) FROM itemsGroup");
+            Exec("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, makerId, pr, sp1) VALUES (1, " + tin + ", 'TIN WIRE', 0, 1, 0, 2, 3)");
+            Exec("INSERT INTO itemsBatchStock (itemId, igId, locationId, batchNo, mrp, stockA) VALUES (1, " + tin + ", 1, 'STN9201', 0, 20)");
+            var f = Typed("transfer");
+            var g1 = Get<DataGridView>(f, "g1");
+            Line(f, 5);
+            CellClick(f, "g1", "g1_CellClick", 1, 2);
+            Get<RadioButton>(f, "optBatchNo2Product").Checked = true;
+            Text(f, "txtIc", "STN9201");
+            Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+            Assert.Equal("TIN WIRE", Cell(g1, 1, 9));
+            Text(f, "txtQy", "2");
+            Call(f, "txtQy_Leave", Get<TextBox>(f, "txtQy"), EventArgs.Empty);
+            Assert.Equal(10.0, double.Parse(Cell(g1, 0, 11)));
+            Assert.Equal(16.0, double.Parse(Get<TextBox>(f, "txtTotal").Text));
+        }
+
         [Fact]
         public void TransferWithAutoReceiptSavedLoadedEditedAndRemoved()
         {
