@@ -238,6 +238,22 @@ namespace School.Tests
             Assert.Equal("0", S("SELECT COUNT(*) FROM journal WHERE srcId=" + src));
         }
 
+        // A customer's cheque receipt keeps the status date given for it, not the voucher's date.
+        [Fact]
+        public void ReceiptChequeKeepsItsStatusDate()
+        {
+            var f = Ledger("cust", "SP CUSTOMER ONE");
+            Pick(f, "cmbPaymentMode", "CHEQUE");
+            Text(f, "txtTransactionNo", "RCHQ35");
+            Pick(f, "cmbBank", "SP BANK");
+            DateTime day = Get<DateTimePicker>(f, "dtpDate").Value.Date.AddDays(-2);
+            Get<DateTimePicker>(f, "dtpStatusDate").Value = day;
+            Text(f, "txtAmount", "30.00");
+            Click(f, "btnReceiptAdd");
+            Assert.Contains("OK..", fx.Messages);
+            Assert.Equal(day.ToString("dd/MM/yyyy"), S("SELECT CONVERT(varchar, statusDate, 103) FROM nonCashSources WHERE entryNo='RCHQ35'"));
+        }
+
         // An advance receipt posts its interest line at the interest amount, not the receipt's.
         [Fact]
         public void AdvanceReceiptPostsInterestAtItsOwnAmount()
