@@ -126,7 +126,7 @@ BEGIN
 END
 GO
 -- A renewal: @pAdd Y adds a row; otherwise the row of the last renewal (@pOldRenewalDate) changes.
-CREATE PROCEDURE add_edit_booklendingSub @pBlId smallint, @pRenewalDate smalldatetime, @pReturnableDate smalldatetime,
+CREATE PROCEDURE add_edit_booklendingSub @pBlId int, @pRenewalDate smalldatetime, @pReturnableDate smalldatetime,
  @pOldRenewalDate smalldatetime, @pAdd char(1) AS
 IF @pAdd = 'Y'
     INSERT INTO bookLendingSub (blId, renewalDate, returnableDate) VALUES (@pBlId, @pRenewalDate, @pReturnableDate)

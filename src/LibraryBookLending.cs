@@ -348,6 +348,7 @@ namespace School
             }
             catch (Exception ex)
             {
+                if (dr != null && !dr.IsClosed) dr.Close();
                 MessageBox.Show(ex.Message.ToString());
             }
             }
@@ -775,6 +776,7 @@ namespace School
             }
             catch (Exception ex)
             {
+                if (dr != null && !dr.IsClosed) dr.Close();
                 MessageBox.Show(ex.Message.ToString());
             }
 
@@ -944,7 +946,7 @@ namespace School
                 {
                     cmdW.CommandText = "add_edit_booklendingSub";
                     cmdW.Parameters.Clear();
-                    cmdW.Parameters.Add("@pBlId", SqlDbType.SmallInt).Value = blId;
+                    cmdW.Parameters.Add("@pBlId", SqlDbType.Int).Value = blId;
                     cmdW.Parameters.Add("@pRenewalDate", SqlDbType.SmallDateTime).Value = dtpReturnDate.Text;
                     cmdW.Parameters.Add("@pReturnableDate", SqlDbType.SmallDateTime).Value = dtpReturnableDate.Text;
                     cmdW.Parameters.Add("@pOldRenewalDate", SqlDbType.SmallDateTime).Value = oldRenewalDate.ToLongDateString();

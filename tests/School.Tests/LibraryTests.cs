@@ -221,6 +221,54 @@ namespace School.Tests
             f.Close();
         }
 
+        // Renewal of an issue whose id is beyond the small-integer range: saved, its renewal row kept.
+        [Fact]
+        public void RenewIssueOfLargeId()
+        {
+            AppFixture.Query("INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7721, 17, 2);" +
+                "INSERT INTO bookLending (blId, studId, entryNo, bookId, bookSlNo, issueDate, issueStatusId, remarks, returnableDate, fstatus) VALUES (40000, 7721, 'LBW1', 7721, 17, '2026-01-07', 2, 'NA', '2026-01-22', 'P');");
+            var f = fx.Open("LibraryBookLending", "return");
+            Text(f, "txtBookNo", "LNLE17");
+            Click(f, "btnSearch");
+            Assert.Equal("LBW1", Get<TextBox>(f, "txtEntryNo").Text);
+            Get<ComboBox>(f, "cmbBookStatus").Text = "Renewed";
+            Get<DateTimePicker>(f, "dtpReturnableDate").Value = DateTime.Today.AddDays(14);
+            fx.Messages.Clear();
+            Click(f, "btnReturnAdd");
+            Assert.Contains("OK", fx.Messages);
+            Assert.Equal("W|3", S("SELECT fstatus + '|' + CONVERT(varchar, returnStatusId) FROM bookLending WHERE blId=40000"));
+            Assert.Equal("1", S("SELECT COUNT(*) FROM bookLendingSub WHERE blId=40000"));
+            f.Close();
+        }
+
+        // A book kept without its initial book number: its search and its issue's search show the error,
+        // and the searches after them still work.
+        [Fact]
+        public void SearchesGoOnAfterBookWithoutInitialNo()
+        {
+            AppFixture.Query("SET IDENTITY_INSERT bookMaster ON;INSERT INTO bookMaster (bookId, title, categoryId, subCategoryId, noCopies, initialBN) " +
+                " VALUES (7724, 'LIB NO INITIAL', (SELECT categoryId FROM bookCategories WHERE categoryCode='LN'), (SELECT subCategoryId FROM bookSubCategories WHERE subCategoryCode='LE'), 1, NULL);SET IDENTITY_INSERT bookMaster OFF;" +
+                "INSERT INTO bookSub (bookId, bookSlNo, statusId) VALUES (7724, 21, 2);" +
+                "INSERT INTO bookLending (blId, studId, entryNo, bookId, bookSlNo, issueDate, issueStatusId, remarks, returnableDate, fstatus) VALUES (7724, 7721, 'LBN1', 7724, 21, '2026-01-08', 2, 'NA', '2026-01-23', 'P');");
+            var f = fx.Open("LibraryBookLending", "return");
+            Text(f, "txtBookNo", "LNLE21");
+            Click(f, "btnSearch");
+            Text(f, "txtBookNo", "LNLE16");
+            fx.Messages.Clear();
+            Click(f, "btnSearch");
+            Assert.Empty(fx.Messages);
+            Assert.Equal("LBS1", Get<TextBox>(f, "txtEntryNo").Text);
+
+            Text(f, "txtEntryNo", "LBN1");
+            Click(f, "btnSearchIssueNo");
+            Text(f, "txtEntryNo", "LBE1");
+            fx.Messages.Clear();
+            Click(f, "btnSearchIssueNo");
+            Assert.Empty(fx.Messages);
+            Assert.Equal("Issued", Get<Label>(f, "lblBStatus2").Text);
+            f.Close();
+        }
+
         // RoomManagement jobs 1-4: list the block's rooms, add one (a duplicate is refused), edit it,
         // remove it (the grid follows); a room seated by a division stays.
         [Fact]
