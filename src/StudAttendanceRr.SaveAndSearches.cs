@@ -125,6 +125,7 @@ namespace School
                         return;
                     }
                     MessageBox.Show(eex.Message.ToString());
+                    return;
                 }
             }
 
@@ -491,7 +492,7 @@ namespace School
                     // g1.Tag gets the saved amId, which makes the next OK an edit instead of an
                     // insert.
                     g1.Tag = g2.CurrentRow.Cells[1].Value.ToString();
-                    dtpDate.Text = g2.CurrentRow.Cells[4].Value.ToString();
+                    dtpDate.Value = DateTime.ParseExact(g2.CurrentRow.Cells[4].Value.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                     txtRemarks.Text = g2.CurrentRow.Cells[6].Value.ToString();
                     cmbSemester.Tag = g2.CurrentRow.Cells[2].Value.ToString();
                     cmbDivision.Tag = g2.CurrentRow.Cells[3].Value.ToString();
@@ -537,6 +538,7 @@ namespace School
             {
                 if (dr != null && !dr.IsClosed)
                     dr.Close();
+                MessageBox.Show(eee.Message.ToString());
             }
 
             searchActive = false;
@@ -834,8 +836,7 @@ namespace School
             mainPgbar.Value = 25;
 
 
-            // 20 rows are made ready, so more than 20 detail rows throws and the rest are dropped
-            // silently.
+            // 20 rows are made ready; the grid grows while reading when there are more detail rows.
             g43.RowCount = 20;
             DataGridViewRow r = null;
 
@@ -857,6 +858,8 @@ namespace School
                     while (dr.Read())
                     {
                         i += 1;
+                        if (i >= g43.RowCount - 1)
+                            g43.RowCount = i + 2;
                         r = g43.Rows[i];
                         if (!(dr["Particulars"] is System.DBNull))
                         {
@@ -867,10 +870,9 @@ namespace School
                         }
                     }
                     dr.Close();
-                    // Rows with null Particulars are left blank but still use an index. The final
-                    // count only covers the filled rows, so blank rows in between can cut off
-                    // trailing entries.
-                    g43.RowCount = j + 1;
+                    // Rows with null Particulars are left blank but still use an index, so the
+                    // count is cut to the rows read plus one line.
+                    g43.RowCount = i + 2;
 
 
                 }

@@ -182,6 +182,21 @@ namespace School.Tests
         }
 
         [Fact]
+        public void A_register_that_fails_to_save_is_not_texted_and_stays_open()
+        {
+            var f = OpenRegister(8);
+            Click(f, "btnPresent");
+            Get<DataGridView>(f, "g1").Rows[1].Cells[5].Value = "1P";
+            fx.Messages.Clear();
+            Click(f, "btnSaveNsms");
+            Assert.Contains(fx.Messages, m => m.Contains("Error converting"));
+            Assert.DoesNotContain(fx.Messages, m => m.Contains("SMS Sent"));
+            Assert.DoesNotContain(requests, r => r.Contains("absent in class on 08-07-2026"));
+            Assert.True(Get<Button>(f, "btnSaveNsms").Enabled);
+            f.Close();
+        }
+
+        [Fact]
         public void A_saved_register_reopens_from_the_list_and_saves_as_an_edit()
         {
             var f = OpenRegister(2);
@@ -192,7 +207,9 @@ namespace School.Tests
             Get<DateTimePicker>(f, "dtpFrom2").Value = new DateTime(2026, 7, 2);
             Get<DateTimePicker>(f, "dtpTo2").Value = new DateTime(2026, 7, 2);
             Click(f, "btnSearch2");
-            CellClick(f, "g2", "g2_CellClick", 0, 0);
+            // Reopened where dates are written month first, the register keeps its own date.
+            MonthFirst(() => CellClick(f, "g2", "g2_CellClick", 0, 0));
+            Assert.Equal(new DateTime(2026, 7, 2), Get<DateTimePicker>(f, "dtpDate").Value.Date);
             var g1 = Get<DataGridView>(f, "g1");
             Assert.Equal("A", g1.Rows[0].Cells[5].Value);
             g1.Rows[0].Cells[5].Value = "P";
