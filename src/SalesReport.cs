@@ -321,7 +321,7 @@ namespace School
                 // Selects the first receipt and loads its line items into g2 straight away.
                 g1_CellClick(sender, new DataGridViewCellEventArgs(0, 0));
             }
-            catch (Exception exv) { }
+            catch (Exception exv) { MessageBox.Show(exv.Message.ToString()); }
             try
             {
                 string regFrom = dtpFromDate.Text.Replace("/", "-");
@@ -772,7 +772,7 @@ namespace School
                 g1.CurrentCell = g1.Rows[0].Cells[sl];
                 g1_CellClick(sender, new DataGridViewCellEventArgs(0, 0));
             }
-            catch (Exception exr) { }
+            catch (Exception exr) { MessageBox.Show(exr.Message.ToString()); }
             try
             {
                 string regFrom = dtpFromDate.Text.Replace("/", "-");

@@ -117,6 +117,27 @@ namespace School.Tests
             finally { f.Close(); }
         }
 
+        // A search that fails (a bill number typed with a letter after its digits) says so.
+        [Fact]
+        public void SalesSearchThatFailsSaysSo()
+        {
+            AppFixture.Query("SET IDENTITY_INSERT sources ON;INSERT INTO sources (srcId, entryNo, entryNo2) VALUES (9804, 'S/Bill#: 98A', 'WALK IN');SET IDENTITY_INSERT sources OFF;" +
+                "INSERT INTO salesMaster (srcId, entryNo, salesDate, accId, amount, received, discount, expenses, rounded, lmyuserId, locationId, cancel, wSale)" +
+                " VALUES (9804, 'B98A', '2001-01-05', 1, 10, 10, 0, 0, 0, 1, 1, 0, 'N');");
+            var f = OpenSales("menu");
+            try
+            {
+                fx.Messages.Clear();
+                Click(Get<Button>(f, "btnSearch"));
+                Assert.Empty(fx.Messages);
+                Get<DateTimePicker>(f, "dtpFromDate").Value = new DateTime(2001, 1, 1);
+                Get<DateTimePicker>(f, "dtpToDate").Value = new DateTime(2001, 1, 31);
+                Click(Get<Button>(f, "btnSearch"));
+                Assert.NotEmpty(fx.Messages);
+            }
+            finally { f.Close(); }
+        }
+
         // Job 1: search returns (button wired, totals at the returns columns) and their lines.
         [Fact]
         public void ReturnsSearchListsReturnsWithTotalsAndLines()
