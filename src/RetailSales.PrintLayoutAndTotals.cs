@@ -563,9 +563,9 @@ namespace School
 					g2.Columns[cm].HeaderText = string.Format(fmtStr, cmTotal);
 					g2.Columns[xh].HeaderText = string.Format(fmtStr, xhTotal);
 				}
-				// The surcharge is astRate percent of the tax total. For example, tax 200 at
-				// astRate 5 gives 10.
-				txtAst.Text = string.Format(fmtStr, (taxTotal * astRate) / 100);
+				// The surcharge is astRate percent of the tax total, which without a full pass is
+				// read back from g2's tax header. For example, tax 200 at astRate 5 gives 10.
+				txtAst.Text = string.Format(fmtStr, ((full ? taxTotal : float.Parse(g2.Columns[tx].HeaderText)) * astRate) / 100);
 				// This relies on g2's amount header being set, either here or by an earlier full
 				// pass. Each text box must parse as a float or the rest is skipped.
 				currentBillAmount = float.Parse(g2.Columns[am].HeaderText) + float.Parse(txtAst.Text) + float.Parse(txtExpense.Text) - float.Parse(txtLessRs.Text);
