@@ -100,7 +100,11 @@ namespace School
                     return;
                 }
             }
-            catch (Exception) { }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message.ToString());
+                return;
+            }
 
             if (askB4SavingIm)
                 if (MessageBox.Show("Continue with Saving?", "Payment from Customer", MessageBoxButtons.YesNo) == DialogResult.No) return;

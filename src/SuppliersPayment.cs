@@ -71,7 +71,11 @@ namespace School
                     return;
                 }
             }
-            catch (Exception) { }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message.ToString());
+                return;
+            }
 
             if (askB4SavingIm)
                 if (MessageBox.Show("Continue with Saving?", "Payment to Supplier", MessageBoxButtons.YesNo) == DialogResult.No) return;

@@ -254,6 +254,20 @@ namespace School.Tests
             Assert.Equal(day.ToString("dd/MM/yyyy"), S("SELECT CONVERT(varchar, statusDate, 103) FROM nonCashSources WHERE entryNo='RCHQ35'"));
         }
 
+        // A cheque receipt with its amount left empty is refused, and no cheque row is written.
+        [Fact]
+        public void ReceiptWithNoAmountSavesNothing()
+        {
+            var f = Ledger("cust", "SP CUSTOMER ONE");
+            Pick(f, "cmbPaymentMode", "CHEQUE");
+            Text(f, "txtTransactionNo", "RCHQ53");
+            Pick(f, "cmbBank", "SP BANK");
+            Text(f, "txtAmount", "");
+            Click(f, "btnReceiptAdd");
+            Assert.DoesNotContain("OK..", fx.Messages);
+            Assert.Equal("0", S("SELECT COUNT(*) FROM nonCashSources WHERE entryNo='RCHQ53'"));
+        }
+
         // An advance receipt posts its interest line at the interest amount, not the receipt's.
         [Fact]
         public void AdvanceReceiptPostsInterestAtItsOwnAmount()
