@@ -761,8 +761,7 @@ namespace School
         {
             int placeId = 0, stateId = 0, supId = 0, srcId = 0, seNo = 0;
             // This runs before the supplier-name check. Text that does not parse throws out of the
-            // handler. The Enter, KeyPress and Leave handlers try to keep the text numeric, but
-            // they do not allow a minus sign.
+            // handler. The Enter, KeyPress and Leave handlers try to keep the text numeric.
             float ob = float.Parse(txtOpBalance.Text);
             string lmyDate = CModule.dateTimeId();
             // CModule.dateTimeId returns "0" when the system date is rejected. Nothing is written
@@ -1353,12 +1352,17 @@ namespace School
         {
             try
             {
-                // Allows only digits, backspace (8) and a single '.'. A '-' cannot be typed.
-                if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && Convert.ToString(e.KeyChar) != ".")
+                // Allows only digits, backspace (8), a single '.' and a leading '-' for a credit
+                // balance.
+                if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && Convert.ToString(e.KeyChar) != "." && Convert.ToString(e.KeyChar) != "-")
                 {
                     e.Handled = true;
                 }
                 else if (txtOpBalance.Text.Contains(".") && Convert.ToString(e.KeyChar) == ".")
+                {
+                    e.Handled = true;
+                }
+                else if ((txtOpBalance.Text.Contains("-") || txtOpBalance.SelectionStart > 0) && Convert.ToString(e.KeyChar) == "-")
                 {
                     e.Handled = true;
                 }

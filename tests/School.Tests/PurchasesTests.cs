@@ -268,6 +268,27 @@ namespace School.Tests
             Assert.Equal("0," + acc + ",2500,Op. Balance", OpeningLines(acc));
         }
 
+        // A credit opening balance is typed with its minus sign, as the label and tooltip say.
+        [Fact]
+        public void Supplier_credit_opening_balance_typed_with_its_minus()
+        {
+            var f = fx.Open("Suppliers", "menu");
+            Get<TextBox>(f, "txtSupplier").Text = "THETA CREDITS";
+            var ob = Get<TextBox>(f, "txtOpBalance");
+            Raise(ob, "OnEnter", EventArgs.Empty);
+            foreach (char c in "-300")
+            {
+                var k = new KeyPressEventArgs(c);
+                Raise(ob, "OnKeyPress", k);
+                if (!k.Handled) ob.SelectedText = c.ToString();
+            }
+            Raise(ob, "OnLeave", EventArgs.Empty);
+            Assert.Equal("-300.00", ob.Text);
+            Click(f, "btnAdd");
+            int acc = Convert.ToInt32(S("SELECT accId FROM accounts WHERE account='THETA CREDITS'"));
+            Assert.Equal("0," + acc + ",300,Op. Balance", OpeningLines(acc));
+        }
+
         // Issue 29.9: the trial balance keeps a supplier's opening balance (its registry dates are put back).
         [Fact]
         public void Supplier_opening_balance_outlives_the_trial_balance()
