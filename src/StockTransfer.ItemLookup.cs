@@ -96,7 +96,7 @@ namespace School
                     { if(optBatchNo2Product.Checked && (e.KeyChar.Equals('/') || e.KeyChar.Equals('-'))){ e.Handled = false; } else e.Handled = true; }                                      
                 else e.Handled = false;
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { if (r != null && !r.IsClosed) r.Close(); MessageBox.Show(ex.Message.ToString()); }
         }
 
         private void fillItemDetails(string cellData, bool fromItemCode, string cyCode)
@@ -182,6 +182,7 @@ namespace School
             }
             catch (Exception ex)
             {
+                if (r != null && !r.IsClosed) r.Close();
                 // Matched on the exception text, so this branch fires only when the message holds
                 // that exact wording, as when cmdIc's numeric parameter gets text it cannot
                 // convert.

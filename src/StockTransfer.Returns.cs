@@ -513,8 +513,8 @@ namespace School
                             mainPgbar.Visible = false;
                         }
                     }
-                    catch (Exception) { }
-                    finally { xdr2.Close(); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
+                    finally { if (xdr2 != null) xdr2.Close(); }
 
                     //blank other rows
                     rownoOfOldItems = noOfOldItems;

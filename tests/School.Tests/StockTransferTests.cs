@@ -159,6 +159,46 @@ namespace School.Tests
             Assert.Equal(16.0, double.Parse(Get<TextBox>(f, "txtTotal").Text));
         }
 
+        /// <summary>Issue 45: a batch# looked up while the quantity box holds only "." shows its error and lets go
+        /// of the connection, so the batch# still fills the next row.</summary>
+        [Fact]
+        public void FailedBatchLookupIsShownAndTheNextRowIsStillFilled()
+        {
+            var f = Typed("transfer");
+            Get<RadioButton>(f, "optBatchNo2Product").Checked = true;
+            CellClick(f, "g1", "g1_CellClick", 0, 2);
+            Text(f, "txtQy", ".");
+            Text(f, "txtIc", "B1");
+            Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+            Assert.Single(fx.Messages);
+            CellClick(f, "g1", "g1_CellClick", 1, 2);
+            Text(f, "txtIc", "B1");
+            Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+            Assert.Equal("COPPER CABLE", Cell(Get<DataGridView>(f, "g1"), 1, 9));
+        }
+
+        /// <summary>Issue 45: a group listed by its code with a product of no unit ratio shows its error and lets
+        /// go of the connection, so the next code typed is still listed.</summary>
+        [Fact]
+        public void ProductWithoutARatioIsShownAndTheNextCodeIsStillListed()
+        {
+            Exec("INSERT INTO itemsGroup (itemGroup, igCode, cyId, discount, taxOnMrp, bhMust) VALUES ('ST BARE WIRES', 'BW', 9201, 0, 0, 'N')");
+            string bare = S("SELECT MAX(igId) FROM itemsGroup");
+            Exec("INSERT INTO itemsMaster (itemId, igId, item, unitId, ruRatio, makerId, pr) VALUES (1, " + bare + ", 'BARE WIRE', 0, NULL, 0, 2)");
+            try
+            {
+                var f = Typed("transfer");
+                CellClick(f, "g1", "g1_CellClick", 0, 2);
+                Text(f, "txtIc", "BW");
+                Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+                Assert.Single(fx.Messages);
+                Text(f, "txtIc", "CB3");
+                Call(f, "txtIc_KeyPress", Get<TextBox>(f, "txtIc"), new KeyPressEventArgs('\r'));
+                Assert.Equal("CB3", Get<ListView>(f, "lvwDetails").Items[0].Text);
+            }
+            finally { Exec("DELETE FROM itemsMaster WHERE igId=" + bare); }
+        }
+
         [Fact]
         public void TransferWithAutoReceiptSavedLoadedEditedAndRemoved()
         {
