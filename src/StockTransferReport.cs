@@ -236,7 +236,7 @@ namespace School
             // largest total is 9999999.99; with 3 decimals it is 999999.999.
             string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
-            float totalAmt = 0;
+            decimal totalAmt = 0;
             // Builds the date in year-month-day order with no zero padding, for example 2024-3-5.
             // Only the date part is used, so with BETWEEN a fdate holding a time after midnight on
             // the To day falls outside the range.
@@ -306,11 +306,10 @@ namespace School
                 {
                     dgvr = g1.Rows[rc];
                     dgvr.Cells[1].Value = (rc + 1).ToString();
-                    // Column 5 is the cast Total column. float keeps about seven significant
-                    // digits, so large sums can drift in the last places. A null amount yields an
-                    // empty string, float.Parse throws on it, and the rest of the search is
-                    // skipped.
-                    totalAmt += float.Parse(dgvr.Cells[5].Value.ToString());
+                    // Column 5 is the cast Total column, summed in decimal so that large sums
+                    // keep their cents. A null amount yields an empty string, decimal.Parse
+                    // throws on it, and the rest of the search is skipped.
+                    totalAmt += decimal.Parse(dgvr.Cells[5].Value.ToString());
                 }
                 g1.Columns[0].Visible = false;
                 g1.Columns[1].Width = 50;
@@ -598,7 +597,7 @@ namespace School
             DataSet dtst = new DataSet();
             string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
-            float totalAmt = 0;
+            decimal totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
             string toDtStr = dtpTo.Value.Year + "-" + dtpTo.Value.Month + "-" + dtpTo.Value.Day;
             try
@@ -645,7 +644,7 @@ namespace School
                 {
                     dgvr = g1.Rows[rc];
                     dgvr.Cells[1].Value = (rc + 1).ToString();
-                    totalAmt += float.Parse(dgvr.Cells[5].Value.ToString());
+                    totalAmt += decimal.Parse(dgvr.Cells[5].Value.ToString());
                 }
                 g1.Columns[0].Visible = false;
                 g1.Columns[1].Width = 50;
@@ -684,7 +683,7 @@ namespace School
             DataSet dtst = new DataSet();
             string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
-            float totalAmt = 0;
+            decimal totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
             string toDtStr = dtpTo.Value.Year + "-" + dtpTo.Value.Month + "-" + dtpTo.Value.Day;
             try
@@ -728,7 +727,7 @@ namespace School
                 {
                     dgvr = g1.Rows[rc];
                     dgvr.Cells[1].Value = (rc + 1).ToString();
-                    totalAmt += float.Parse(dgvr.Cells[5].Value.ToString());
+                    totalAmt += decimal.Parse(dgvr.Cells[5].Value.ToString());
                 }
                 g1.Columns[0].Visible = false;
                 g1.Columns[1].Width = 50;
@@ -767,7 +766,7 @@ namespace School
             DataSet dtst = new DataSet();
             string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
-            float totalAmt = 0;
+            decimal totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
             string toDtStr = dtpTo.Value.Year + "-" + dtpTo.Value.Month + "-" + dtpTo.Value.Day;
             try
@@ -811,7 +810,7 @@ namespace School
                 {
                     dgvr = g1.Rows[rc];
                     dgvr.Cells[1].Value = (rc + 1).ToString();
-                    totalAmt += float.Parse(dgvr.Cells[5].Value.ToString());
+                    totalAmt += decimal.Parse(dgvr.Cells[5].Value.ToString());
                 }
                 g1.Columns[0].Visible = false;
                 g1.Columns[1].Width = 50;
@@ -848,7 +847,7 @@ namespace School
             String fileName = "";
             String companyName = ""; String line2 = ""; String line3 = "";
             String locationName = ""; String repTitle = txtCaption.Text; String contentBold = "0";
-            float totalAmt = 0;
+            decimal totalAmt = 0;
             locationName = DbModule.getSingleFieldT("locationMaster", "location", "locationId=" + DbModule.loginLocationId);
             // ----
             Document doc = new Document(PageSize.A4, 50f, 50f, 50f, 35f);
@@ -1082,12 +1081,12 @@ namespace School
                     dc = g1.Rows[r];
                     if (this.Tag.ToString().Contains("consumption") || (this.Tag.ToString().Contains("finished")))
                     {
-                        totalAmt += float.Parse(g1.Rows[r].Cells[4].Value.ToString());
+                        totalAmt += decimal.Parse(g1.Rows[r].Cells[4].Value.ToString());
                         ccst = 3;
                     }
                     else
                     {
-                        totalAmt += float.Parse(g1.Rows[r].Cells[5].Value.ToString());
+                        totalAmt += decimal.Parse(g1.Rows[r].Cells[5].Value.ToString());
                     }
                 }
                 cell1 = new PdfPCell(new Phrase("TOTAL", MedBoldQt));
@@ -1326,7 +1325,7 @@ namespace School
             DataSet dtst = new DataSet();
             string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
-            float totalAmt = 0;
+            decimal totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
             string toDtStr = dtpTo.Value.Year + "-" + dtpTo.Value.Month + "-" + dtpTo.Value.Day;
             // ----- delete old pdf
@@ -1376,7 +1375,7 @@ namespace School
                     dgvr.Cells[1].Value = (rc + 1).ToString();
                     // The consumption layout has no party column, so Total sits at index 4 and the
                     // TOTAL label moves to column 3.
-                    totalAmt += float.Parse(dgvr.Cells[4].Value.ToString());
+                    totalAmt += decimal.Parse(dgvr.Cells[4].Value.ToString());
                 }
                 g1.Columns[0].Visible = false;
                 g1.Columns[1].Width = 50;
@@ -1416,8 +1415,8 @@ namespace School
             DataSet dtst = new DataSet();
             string decimalPlaces = (fmtStr == "{0:0.00}") ? "2" : "3";
             g3.DataSource = null;
-            // This search totals in decimal, unlike the float sums elsewhere, so its total does
-            // not lose precision.
+            // This search totals in decimal, as the others do, so its total does not lose
+            // precision.
             decimal totalAmt = 0;
             string frmDtStr = dtpFrom.Value.Year + "-" + dtpFrom.Value.Month + "-" + dtpFrom.Value.Day;
             string toDtStr = dtpTo.Value.Year + "-" + dtpTo.Value.Month + "-" + dtpTo.Value.Day;

@@ -563,6 +563,23 @@ namespace School.Tests
             Assert.Contains("STR9101", XlsText(Media + "StockTransfer_Report.xls"));
         }
 
+        /// <summary>Issue 45: a transfer in the millions is totalled to the cent under the list and in its PDF.</summary>
+        [Fact]
+        public void ReportTotalInTheMillionsKeepsItsCents()
+        {
+            Exec("INSERT INTO transferMaster (srcId, entryNo, fdate, toLocationId, amount, locationId, account, lmyUserId, lmyDateId, remarks) VALUES (9104, 'STR9104', '" + Today + "', 2, 1234567.89, 1, 1, 1, 0, 'RPT')");
+            File.Delete(Media + "TransferReport.pdf");
+            var f = fx.Open("StockTransferReport", "transfer");
+            Text(f, "txtEntryNo", "STR9104");
+            Click(f, "btnSearchTransfer");
+            Assert.Equal("1,234,567.89", Get<DataGridView>(f, "g2").Columns[5].HeaderText);
+            Click(f, "btnPdf");
+            // The total wraps in its narrow column, its cents on a line of their own.
+            string pdf = PdfText(Media + "TransferReport.pdf");
+            Assert.Contains("(1,234,567)", pdf);
+            Assert.Contains("(.89)", pdf);
+        }
+
         /// <summary>Picks the cable into the first row by its code and the list, as a user does where the
         /// batch box is hidden (medicalStore 0), so no batch is picked.</summary>
         static void PickLine(Form f, int qty)
