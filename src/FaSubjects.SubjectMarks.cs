@@ -121,6 +121,8 @@ namespace School
             }
             catch (Exception ex)
             {
+                if (rR != null && !rR.IsClosed)
+                    rR.Close();
                 MessageBox.Show(ex.Message.ToString());
             }
 

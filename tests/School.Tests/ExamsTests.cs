@@ -126,6 +126,30 @@ namespace School.Tests
             f.Close();
         }
 
+        // Issue 45.58: a class with more than 49 subjects stops the subject list with its message and
+        // leaves the connection free, so the class searched again with its two subjects lists them.
+        [Fact]
+        public void A_class_with_too_many_subjects_is_told_and_the_form_goes_on()
+        {
+            const string extras = "SELECT subjectId FROM subjects WHERE fSubject LIKE 'EXTRA8X %'";
+            Exec(string.Concat(Enumerable.Range(1, 49).Select(i => "INSERT INTO subjects(subjectCode,fSubject,fLanguage,displayOrder) VALUES('X" + i + "','EXTRA8X " + i + "','N'," + (100 + i) + ");")));
+            Exec("INSERT INTO semesterSubjects(smId,subjectId,main,displayOrder) SELECT " + smId + ",subjectId,'N',displayOrder FROM subjects WHERE subjectId IN (" + extras + ")");
+            try
+            {
+                var f = OpenFaSubjects();
+                fx.Messages.Clear();
+                Click(f, "btnBatchSearch");
+                Assert.StartsWith("Index was out of range", fx.Messages.Single());
+                Exec("DELETE FROM semesterSubjects WHERE subjectId IN (" + extras + ")");
+                fx.Messages.Clear();
+                Click(f, "btnBatchSearch");
+                Assert.Empty(fx.Messages);
+                Assert.Equal(3, Get<DataGridView>(f, "g11").RowCount);
+                f.Close();
+            }
+            finally { Exec("DELETE FROM semesterSubjects WHERE subjectId IN (" + extras + ");DELETE FROM subjects WHERE subjectId IN (" + extras + ")"); }
+        }
+
         [Fact]
         public void An_aspect_is_attached_given_a_maximum_and_subject_scores_are_saved()
         {
