@@ -360,7 +360,7 @@ namespace School
                         // and the instalment counts are looked up from that row's smId.
                         if (!datStr.Equals(dsmId))
                         {
-                            if (ft[cy1] == 2 || ft[cy1] == 6 || ft[cy1] == 1)
+                            if (ft[cy1] == 2 || ft[cy1] == 6 || ft[cy1] == 1 || ft[cy1] == 3)
                             {
                                 this.cmdR.CommandText = "get_currentInstalemt_on_smId_date";
                                 this.cmdR.Parameters.Clear();
@@ -569,7 +569,7 @@ namespace School
                     g2.Visible = false; this.tabMain2.Controls.Remove(g2); this.tabMain2.Controls.Add(g23, 0, 1);
                 }
             }
-            catch (Exception ex) { MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { if (r2 != null && !r2.IsClosed) r2.Close(); MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
     }
 }

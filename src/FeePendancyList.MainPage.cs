@@ -128,7 +128,8 @@ namespace School
                         // current instalment
                         if (typeId[i] == 2 ||
                             typeId[i] == 6 ||
-                            typeId[i] == 1)
+                            typeId[i] == 1 ||
+                            typeId[i] == 3)
                         {
                             cmdR.CommandText = "get_currentInstalemt_on_smId_date";
                             cmdR.Parameters.Clear();
@@ -137,8 +138,7 @@ namespace School
                                 dtpDate.Value.ToLongDateString();
                             cmdR.Parameters.Add("@pTypeId", SqlDbType.SmallInt).Value = typeId[i];
 
-                            // Instalment number that is due as of the chosen date. Types other
-                            // than 1, 2, 4 and 6 keep the value left by the previous pass.
+                            // Instalment number that is due as of the chosen date.
                             toInstalment = Int32.Parse(cmdR.ExecuteScalar().ToString());
                         }
                     else if (typeId[i] == 4)
@@ -399,7 +399,7 @@ namespace School
                 // Transfer is allowed only for the all-types view and only for login user id 1.
                 btnTransfer.Enabled = (cmbFeeType.Text.Equals("[ALL]") && DbModule.loginUserId == 1) ? true : false;
       }
-            catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
+            catch (Exception ex) { if (Dr != null && !Dr.IsClosed) Dr.Close(); MessageBox.Show(ex.Message.ToString()); }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -276,7 +276,7 @@ namespace School
                         isNewAdmn3 = dtf1[i13].Rows[i6]["newAdmn"].ToString().Equals("Y");
                         if (!rowSmid3.Equals(sid5))
                         {
-                            if (tid3[i13] == 2 || tid3[i13] == 6 || tid3[i13] == 1)
+                            if (tid3[i13] == 2 || tid3[i13] == 6 || tid3[i13] == 1 || tid3[i13] == 3)
                             {
                                 cmdR.CommandText = "get_currentInstalemt_on_smId_date";
                                 cmdR.Parameters.Clear();
@@ -458,7 +458,7 @@ namespace School
                     tabMain3.Controls.Add(g33, 0, 1);
                 }
             }
-            catch (Exception ex) { MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { if (sdr3 != null && !sdr3.IsClosed) sdr3.Close(); MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
         }
     }

@@ -313,8 +313,9 @@ namespace School.Tests
             f.Close();
         }
 
-        /// <summary>Opens FeePendancyList and sets the FP class on the tab of the given suffix ("2", "3", "5").</summary>
-        Form ClassOnTab(string n)
+        /// <summary>Opens FeePendancyList and sets the class (FP unless another is named) on the tab of the given
+        /// suffix ("2", "3", "5"), with the fee type Others unless another is named.</summary>
+        Form ClassOnTab(string n, string cls = "FP", string feeType = "Others")
         {
             SeedFees();
             // The year's instalments are counted up to a year after beginFinYear: a year that holds today.
@@ -322,10 +323,10 @@ namespace School.Tests
             if (CModule.beginFinYear > DateTime.Today || CModule.beginFinYear.AddYears(1) <= DateTime.Today) CModule.beginFinYear = fy;
             var f = fx.Open("FeePendancyList", "menu");
             Tab(f, "tabPage" + n);
-            Pick(f, "cmbCourse" + n, "FP COURSE");
-            Pick(f, "cmbBatch" + n, "FP-2031");
-            Pick(f, "cmbSemester" + n, "FP STD1");
-            if (n != "5") { var c = Get<ComboBox>(f, "cmbFeeType" + n); c.SelectedItem = c.Items.Cast<DataItem>().First(d => d.dataField == "Others"); }
+            Pick(f, "cmbCourse" + n, cls + " COURSE");
+            Pick(f, "cmbBatch" + n, cls + "-2031");
+            Pick(f, "cmbSemester" + n, cls + " STD1");
+            if (n != "5") { var c = Get<ComboBox>(f, "cmbFeeType" + n); c.SelectedItem = c.Items.Cast<DataItem>().First(d => d.dataField == feeType); }
             return f;
         }
 
@@ -407,6 +408,84 @@ namespace School.Tests
             Click(f, "btnSearchAll3");
             Assert.Contains(fx.Messages, m => m.StartsWith("Error: "));
             f.Close();
+        }
+
+        static bool examFeesSeeded;
+
+        // The class FX STD1 (FX COURSE, FX-2031, division FPA) whose Tuition instalments 1 and 2 (100
+        // each) are both due and whose Exam instalments 1 (70) and 2 (30, not due till 2099) follow,
+        // with the student FX961 who has paid nothing.
+        static void SeedExamFees()
+        {
+            SeedFees();
+            if (examFeesSeeded) return;
+            examFeesSeeded = true;
+            AppFixture.Query(
+                "SET IDENTITY_INSERT studentCourses ON;INSERT INTO studentCourses (courseId, course, displayOrder) VALUES (9771, 'FX COURSE', 9);SET IDENTITY_INSERT studentCourses OFF;" +
+                "SET IDENTITY_INSERT batchMaster ON;INSERT INTO batchMaster (bmId, batchName, dateFrom, dateTo, displayOrder) VALUES (9771, 'FX-2031', '2030-06-01', '2031-03-31', 9);SET IDENTITY_INSERT batchMaster OFF;" +
+                "SET IDENTITY_INSERT semesterNames ON;INSERT INTO semesterNames (semNameId, semesterName, acronym, displayOrder, pSemNameId, relatedCourseId, currentBmId) VALUES (9771, 'FX STD1', 'FX1', 9, 9771, 9771, 9771);SET IDENTITY_INSERT semesterNames OFF;" +
+                "SET IDENTITY_INSERT semesterMaster ON;INSERT INTO semesterMaster (smId, semNameId, bmId, courseId, dateFrom, dateTo, totalSeats, filledSeats, totalFee) VALUES (9771, 9771, 9771, 9771, '2030-06-01', '2031-03-31', 40, 1, 0);SET IDENTITY_INSERT semesterMaster OFF;" +
+                "INSERT INTO classdivisions (smId, divisionId, roomId, languageId, empId, strength, remarks) VALUES (9771, 9701, 0, 0, 0, 40, 'NA');" +
+                "SET IDENTITY_INSERT semFeeMaster ON;INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9771, 9771, 1, 2, '2020-01-01');" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9772, 9771, 2, 2, '2020-02-01');" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9773, 9771, 1, 3, '2020-01-01');" +
+                "INSERT INTO semFeeMaster (sfmId, smId, instalment, typeId, dueDate1) VALUES (9774, 9771, 2, 3, '2099-01-01');SET IDENTITY_INSERT semFeeMaster OFF;" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9771, 3, 100);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9772, 3, 100);" +
+                "INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9773, 5, 70);INSERT INTO semFeeSub (sfmId, feeId, feeAmount) VALUES (9774, 5, 30);" +
+                "SET IDENTITY_INSERT studentMaster ON;INSERT INTO studentMaster (studId, usrNo, student, gender, smId, divisionId, semNameId, statusId) VALUES (9771, 'FX961', 'FX EVE', 'F', 9771, 9701, 9771, 1);SET IDENTITY_INSERT studentMaster OFF;" +
+                "INSERT INTO studentObSub (studId) VALUES (9771);" +
+                "SET IDENTITY_INSERT admissionMaster ON;INSERT INTO admissionMaster (amId, studId, smId, divisionId, classNo, statusId, newAdmn, vanFee, tfRate) VALUES (9771, 9771, 9771, 9701, 1, 2, 'Y', 0, 100);SET IDENTITY_INSERT admissionMaster OFF;");
+        }
+
+        // Issue 45.62: with all fee types, the Exam fee counts its own instalments due (the first of
+        // two), not the Tuition fee's two before it, in the pending list, the collectable amounts and
+        // the monthly break-up.
+        [Fact]
+        public void AllFeeTypesCountExamInstalmentsOfTheirOwn()
+        {
+            SeedExamFees();
+            var p = fx.Open("FeePendancyList", "menu");
+            Pick(p, "cmbCourse", "FX COURSE");
+            Pick(p, "cmbBatch", "FX-2031");
+            Pick(p, "cmbSemester", "FX STD1");
+            Click(p, "btnSearchAll");
+            var g1 = Get<DataGridView>(p, "g1");
+            Assert.Equal("270.00|Tuition:200.00/- Exam:70.00/-", Cell(g1, 0, 5) + "|" + Cell(g1, 0, 16));
+            p.Close();
+            foreach (var n in new[] { "2", "3" })
+            {
+                var f = ClassOnTab(n, "FX", "[ALL]");
+                Click(f, "btnSearchAll" + n);
+                Assert.Equal("FX961, FX EVE|270.00", Cell(Get<DataGridView>(f, "g" + n), 0, 2) + "|" + Cell(Get<DataGridView>(f, "g" + n), 0, 3));
+                f.Close();
+            }
+        }
+
+        // Issue 45.60: a fee type with more than twenty fee heads stops each tab's search with its
+        // message and leaves the connection free, so the search runs again once the heads are fewer.
+        [Fact]
+        public void TooManyFeeHeadsAreToldAndTheNextSearchRuns()
+        {
+            SeedExamFees();
+            foreach (var n in new[] { "", "2", "3" })
+            {
+                Form f;
+                if (n == "") { f = fx.Open("FeePendancyList", "menu"); Pick(f, "cmbCourse", "FX COURSE"); Pick(f, "cmbBatch", "FX-2031"); Pick(f, "cmbSemester", "FX STD1"); }
+                else f = ClassOnTab(n, "FX", "[ALL]");
+                AppFixture.Query("SET IDENTITY_INSERT fees ON;" + string.Concat(Enumerable.Range(9781, 20).Select(i => "INSERT INTO fees (feeId, fee, amount, displayOrder, cfns, cfos) VALUES (" + i + ", 'FX HEAD " + i + "', 0, 9, 'Y', 'Y');INSERT INTO feesVsfeeType (feeId, feeTypeId) VALUES (" + i + ", 3);")) + "SET IDENTITY_INSERT fees OFF;");
+                try
+                {
+                    fx.Messages.Clear();
+                    Click(f, "btnSearchAll" + n);
+                    Assert.Contains("Index was outside the bounds of the array", fx.Messages.Single());
+                }
+                finally { AppFixture.Query("DELETE FROM feesVsfeeType WHERE feeId BETWEEN 9781 AND 9800;DELETE FROM fees WHERE feeId BETWEEN 9781 AND 9800"); }
+                fx.Messages.Clear();
+                Click(f, "btnSearchAll" + n);
+                Assert.Empty(fx.Messages);
+                Assert.Equal("270.00", Cell(Get<DataGridView>(f, "g" + (n == "" ? "1" : n)), 0, n == "" ? 5 : 3));
+                f.Close();
+            }
         }
 
         static bool busSeeded;
